@@ -1,0 +1,10 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace ZALRINIX
+{
+    public class PointTest : SystemOptimizationBase
+    {
+    }
+}

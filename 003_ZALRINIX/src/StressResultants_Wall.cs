@@ -1,0 +1,199 @@
+using System.Collections.Generic;
+
+namespace ZALRINIX
+{
+    /// <summary>
+    /// Normal force, moment and shear at head, middle and foot of a wall. A null source gives all
+    /// zeros.
+    /// </summary>
+    public class StressResultants_Wall
+    {
+        private double _normalForceFoot;
+        private double _normalForceMiddle;
+        private double _normalForceHead;
+        private double _momentumFoot;
+        private double _momentumMiddle;
+        private double _momentumHead;
+        private double _shearForceFoot;
+        private double _shearForceMiddle;
+        private double _shearForceHead;
+
+        /// <summary>
+        /// KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN ===
+        /// </summary>
+
+        public StressResultants_Wall()
+        {
+            _normalForceFoot = _normalForceMiddle = _normalForceHead = _momentumFoot = _momentumMiddle = _momentumHead = _shearForceFoot = _shearForceMiddle = _shearForceHead = 0;
+        }
+        public StressResultants_Wall(StressResultants_Wall orig)
+        {
+            if (null != orig)
+            {
+                _normalForceFoot = orig._normalForceFoot;
+                _normalForceMiddle = orig._normalForceMiddle;
+                _normalForceHead = orig._normalForceHead;
+                _momentumFoot = orig._momentumFoot;
+                _momentumMiddle = orig._momentumMiddle;
+                _momentumHead = orig._momentumHead;
+                _shearForceFoot = orig._shearForceFoot;
+                _shearForceMiddle = orig._shearForceMiddle;
+                _shearForceHead = orig._shearForceHead;
+                return;
+            }
+            _normalForceFoot = _normalForceMiddle = _normalForceHead = _momentumFoot = _momentumMiddle = _momentumHead = _shearForceFoot = _shearForceMiddle = _shearForceHead = 0;
+        }
+        /// <summary>
+        /// Scales every value by gamma, e.g. 10 kN with gamma 1.35 gives 13.5 kN.
+        /// </summary>
+        public StressResultants_Wall(StressResultants_Wall orig, double gamma)
+        {
+            if (null != orig)
+            {
+                _normalForceFoot = orig._normalForceFoot * gamma;
+                _normalForceMiddle = orig._normalForceMiddle * gamma;
+                _normalForceHead = orig._normalForceHead * gamma;
+                _momentumFoot = orig._momentumFoot * gamma;
+                _momentumMiddle = orig._momentumMiddle * gamma;
+                _momentumHead = orig._momentumHead * gamma;
+                _shearForceFoot = orig._shearForceFoot * gamma;
+                _shearForceMiddle = orig._shearForceMiddle * gamma;
+                _shearForceHead = orig._shearForceHead * gamma;
+                return;
+            }
+            _normalForceFoot = _normalForceMiddle = _normalForceHead = _momentumFoot = _momentumMiddle = _momentumHead = _shearForceFoot = _shearForceMiddle = _shearForceHead = 0;
+        }
+
+        /// <summary>
+        /// METHODEN === METHODEN === METHODEN === METHODEN === METHODEN === METHODEN === METHODEN === METHODEN ===
+        /// </summary>
+        public void AddLoad(StressResultants_Wall other, double psi)
+        {
+            if (null != other)
+            {
+                _normalForceFoot += other._normalForceFoot * psi;
+                _normalForceMiddle += other._normalForceMiddle * psi;
+                _normalForceHead += other._normalForceHead * psi;
+                _momentumFoot += other._momentumFoot * psi;
+                _momentumMiddle += other._momentumMiddle * psi;
+                _momentumHead += other._momentumHead * psi;
+                _shearForceFoot += other._shearForceFoot * psi;
+                _shearForceMiddle += other._shearForceMiddle * psi;
+                _shearForceHead += other._shearForceHead * psi;
+            }
+        }
+
+        public double NormalForceFoot { get { return _normalForceFoot; } set { _normalForceFoot = value; } }
+        public double NormalForceMiddle { get { return _normalForceMiddle; } set { _normalForceMiddle = value; } }
+        public double NormalForceHead { get { return _normalForceHead;} set { _normalForceHead = value; } }
+        public double MomentumFoot { get { return _momentumFoot; } set { _momentumFoot = value; } }
+        public double MomentumMiddle { get { return _momentumMiddle; } set { _momentumMiddle = value; } }
+        public double MomentumHead { get { return _momentumHead; } set { _momentumHead = value; } }
+        public double ShearForceFoot { get { return _shearForceFoot; } set { _shearForceFoot = value; } }
+        public double ShearForceMiddle { get { return _shearForceMiddle; } set { _shearForceMiddle = value; } }
+        public double ShearForceHead { get { return _shearForceHead; } set { _shearForceHead = value; } }
+
+        /// <summary>
+        /// Order is normal, shear, then moment, each as head, middle, foot. Consumers depend on
+        /// this order, which differs from the field order.
+        /// </summary>
+        public List<double> ValueList
+        {
+            get
+            {
+                return new List<double>
+                {
+                    _normalForceHead,
+                    _normalForceMiddle,
+                    _normalForceFoot,
+                    _shearForceHead,
+                    _shearForceMiddle,
+                    _shearForceFoot,
+                    _momentumHead,
+                    _momentumMiddle,
+                    _momentumFoot,
+                };
+            }
+        }
+    }//ENDE class StressResultants_Wall
+
+    /// <summary>
+    /// Wall resistances at head, middle and foot, plus auxiliary values for the interaction check
+    /// and the report.
+    /// </summary>
+    public class Resistances_Wall
+    {
+        private double _maxNormalForceFoot;
+        private double _maxNormalForceMiddle;
+        private double _maxNormalForceHead;
+        private double _maxShearForceFoot;
+        private double _maxShearForceMiddle;
+        private double _maxShearForceHead;
+
+        public double excentricityFoot;  //für Interaktionsnachweis (vertikal / horizontal)
+        public double phi1Foot;          //für Interaktionsnachweis (vertikal / horizontal)
+
+        public double sigmaD;        //für Betondruckspannung im Nachweisprotokoll
+        public double factor_c;      //für Betondruckspannung im Nachweisprotokoll
+        public double factor_alpha;  //für Betondruckspannung im Nachweisprotokoll
+        public double eps_D;         //für Dehnungen im Nachweisprotokoll
+        public double eps_R;         //für Dehnungen im Nachweisprotokoll
+
+        /// <summary>
+        /// KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN ===
+        /// </summary>
+        public Resistances_Wall()
+        {
+            _maxNormalForceFoot = _maxNormalForceMiddle = _maxNormalForceHead = _maxShearForceFoot = _maxShearForceMiddle = _maxShearForceHead = 0;
+            excentricityFoot = phi1Foot = sigmaD = factor_c = factor_alpha = 0;
+            eps_D = eps_R = 0;
+        }
+        public Resistances_Wall(Resistances_Wall orig)
+        {
+            // The copy takes only the six maxima; the public auxiliary fields stay at their
+            // default 0 because the early return skips the zeroing.
+            if (null != orig)
+            {
+                _maxNormalForceFoot = orig._maxNormalForceFoot;
+                _maxNormalForceMiddle = orig._maxNormalForceMiddle;
+                _maxNormalForceHead = orig._maxNormalForceHead;
+                _maxShearForceFoot = orig._maxShearForceFoot;
+                _maxShearForceMiddle = orig._maxShearForceMiddle;
+                _maxShearForceHead = orig._maxShearForceHead;
+                return;
+            }
+            _maxNormalForceFoot = _maxNormalForceMiddle = _maxNormalForceHead = _maxShearForceFoot = _maxShearForceMiddle = _maxShearForceHead = 0;
+            excentricityFoot = phi1Foot = sigmaD = factor_c = factor_alpha = 0;
+            eps_D = eps_R = 0;
+        }
+
+        /// <summary>
+        /// METHODEN === METHODEN === METHODEN === METHODEN === METHODEN === METHODEN === METHODEN === METHODEN ===
+        /// </summary>
+        public double MaxNormalForceFoot { get { return _maxNormalForceFoot; } set { _maxNormalForceFoot = value; } }
+        public double MaxNormalForceMiddle { get { return _maxNormalForceMiddle; } set { _maxNormalForceMiddle = value; } }
+        public double MaxNormalForceHead { get { return _maxNormalForceHead; } set { _maxNormalForceHead = value; } }
+        public double MaxShearForceFoot { get { return _maxShearForceFoot; } set { _maxShearForceFoot = value; } }
+        public double MaxShearForceMiddle {get { return _maxShearForceMiddle; } set { _maxShearForceMiddle = value; } }
+        public double MaxShearForceHead { get { return _maxShearForceHead; } set { _maxShearForceHead = value; } }
+        /// <summary>
+        /// Same head, middle, foot order as StressResultants_Wall.ValueList, minus the moments, so
+        /// the first six entries line up.
+        /// </summary>
+        public List<double> ValueList
+        {
+            get
+            {
+                return new List<double>
+                {
+                    _maxNormalForceHead,
+                    _maxNormalForceMiddle,
+                    _maxNormalForceFoot,
+                    _maxShearForceHead,
+                    _maxShearForceMiddle,
+                    _maxShearForceFoot
+                };
+            }
+        }
+    }//ENDE class Resistances_Wall
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+using System.Xml.XPath;
+
+namespace ZALRINIX
+{
+    public partial class DIN4149_fe : DIN4149_comp_base
+    {
+        //Optimierung von Wandendpunkten
+        public partial class OptimizationBevelWallEndpoints : SystemOptimizationBase
+        {
+            /// <summary>
+            /// Holds the building as BuildingDINfe. It stays null until something assigns it.
+            /// </summary>
+            private BuildingDINfe buildingFe = null;
+
+            //Eigene Parameter
+            private Boolean wallLengthChange = false;
+
+
+
+        }
+    }
+}

@@ -1,0 +1,788 @@
+#pragma warning disable 1591
+
+namespace ZALRINIX.Properties {
+    
+    
+    /// <summary>
+    ///   Stark typisierte Ressourcenklasse zum Suchen von lokalisierten Zeichenfolgen usw.
+    /// </summary>
+    // Diese Klasse wurde von der StronglyTypedResourceBuilder automatisch generiert
+    // -Klasse über ein Tool wie ResGen oder Visual Studio automatisch generiert.
+    // Um einen Member hinzuzufügen oder zu entfernen, bearbeiten Sie die ".ResX"-Datei und führen dann ResGen
+    // mit der /str-Option erneut aus, oder Sie erstellen Ihr VS-Projekt neu.
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        public class Text_DIN_EN_comp_common {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Text_DIN_EN_comp_common() {
+        }
+        
+        /// <summary>
+        ///   Gibt die zwischengespeicherte ResourceManager-Instanz zurück, die von dieser Klasse verwendet wird.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ZALRINIX.Properties.DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.Text_DIN_EN_comp_common", typeof(Text_DIN_EN_comp_common).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Überschreibt die CurrentUICulture-Eigenschaft des aktuellen Threads für alle
+        ///   Ressourcenzuordnungen, die diese stark typisierte Ressourcenklasse verwenden.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        public static string BuildingTreeEntry_Art_der_Verkehrslasten {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Art_der_Verkehrslasten", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Bedeutungsbeiwert {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Bedeutungsbeiwert", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Bedeutungskategorie {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Bedeutungskategorie", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Erdbebenzone {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Erdbebenzone", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Lastangriffspunkte_X {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Lastangriffspunkte_X", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Lastangriffspunkte_Y {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Lastangriffspunkte_Y", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_nichtstrukturelle_Elemente {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_nichtstrukturelle_Elemente", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Untergrundtyp {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Untergrundtyp", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Verhaltensbeiwerte {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Verhaltensbeiwerte", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_viskose_Daempfung {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_viskose_Daempfung", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Windlasten {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Windlasten", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Windlasten_X_Richtung {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Windlasten_X_Richtung", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeEntry_Windlasten_Y_Richtung {
+            get {
+                return ResourceManager.GetString("BuildingTreeEntry_Windlasten_Y_Richtung", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeValue_freies_Spektrum {
+            get {
+                return ResourceManager.GetString("BuildingTreeValue_freies_Spektrum", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeValue_Windlasten_aktiviert {
+            get {
+                return ResourceManager.GetString("BuildingTreeValue_Windlasten_aktiviert", resourceCulture);
+            }
+        }
+        
+        public static string BuildingTreeValue_Windlasten_deaktiviert {
+            get {
+                return ResourceManager.GetString("BuildingTreeValue_Windlasten_deaktiviert", resourceCulture);
+            }
+        }
+        
+        public static string CalcErrorMsgHeader_Datenbankabgleich {
+            get {
+                return ResourceManager.GetString("CalcErrorMsgHeader_Datenbankabgleich", resourceCulture);
+            }
+        }
+        
+        public static string CR_Bookmark_Stockwerk_n {
+            get {
+                return ResourceManager.GetString("CR_Bookmark_Stockwerk_n", resourceCulture);
+            }
+        }
+        
+        public static string CR_EffLength_Comment_LicenceProd_kein_Knicken {
+            get {
+                return ResourceManager.GetString("CR_EffLength_Comment_LicenceProd_kein_Knicken", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_ChartTitle_Antwortspektrum {
+            get {
+                return ResourceManager.GetString("CR_EqData_ChartTitle_Antwortspektrum", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_ChartTitle_Bemessungsspektrum {
+            get {
+                return ResourceManager.GetString("CR_EqData_ChartTitle_Bemessungsspektrum", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Anzahl_Stockwerke {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Anzahl_Stockwerke", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Art_der_Verkehrslasten {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Art_der_Verkehrslasten", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Bedeutungsbeiwert {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Bedeutungsbeiwert", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Bedeutungskategorie {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Bedeutungskategorie", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Erdbebenzone {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Erdbebenzone", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Hoehe_Stockwerk_n {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Hoehe_Stockwerk_n", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Hoehe_Stockwerke {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Hoehe_Stockwerke", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Verhaltensbeiwert_q_x {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Verhaltensbeiwert_q_x", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Verhaltensbeiwert_q_y {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Verhaltensbeiwert_q_y", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyLabel_Viskose_Daempfung {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyLabel_Viskose_Daempfung", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_PropertyVal_freies_Spektrum {
+            get {
+                return ResourceManager.GetString("CR_EqData_PropertyVal_freies_Spektrum", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_TableCaption_Antwortspektrum {
+            get {
+                return ResourceManager.GetString("CR_EqData_TableCaption_Antwortspektrum", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_TableRowCaption_Property {
+            get {
+                return ResourceManager.GetString("CR_EqData_TableRowCaption_Property", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_TableRowCaption_Untergrundtyp {
+            get {
+                return ResourceManager.GetString("CR_EqData_TableRowCaption_Untergrundtyp", resourceCulture);
+            }
+        }
+        
+        public static string CR_EqData_TableRowCaption_Value {
+            get {
+                return ResourceManager.GetString("CR_EqData_TableRowCaption_Value", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkAussergewEinwirkung_durchfuehren_Plural {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkAussergewEinwirkung_durchfuehren_Plural", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkAussergewEinwirkung_durchfuehren_Singular {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkAussergewEinwirkung_durchfuehren_Singular", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkAussergewEinwirkung_geprueft_Plural {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkAussergewEinwirkung_geprueft_Plural", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkAussergewEinwirkung_geprueft_Singular {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkAussergewEinwirkung_geprueft_Singular", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkAussergewEinwirkung_Listentrenner_und {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkAussergewEinwirkung_Listentrenner_und", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkLicProducts_Listentrenner_bzw {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkLicProducts_Listentrenner_bzw", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkLine_eta_gamma_M_both {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkLine_eta_gamma_M_both", resourceCulture);
+            }
+        }
+        
+        public static string CR_Evidence_RemarkLine_LicenceProducts {
+            get {
+                return ResourceManager.GetString("CR_Evidence_RemarkLine_LicenceProducts", resourceCulture);
+            }
+        }
+        
+        public static string CR_EvidenceEQ_RemarkLine_eta_gamma_m {
+            get {
+                return ResourceManager.GetString("CR_EvidenceEQ_RemarkLine_eta_gamma_m", resourceCulture);
+            }
+        }
+        
+        public static string CR_EvidenceEQ_ResultText_nicht_erbracht {
+            get {
+                return ResourceManager.GetString("CR_EvidenceEQ_ResultText_nicht_erbracht", resourceCulture);
+            }
+        }
+        
+        public static string CR_EvidenceWind_RemarkLine_eta_gamma_m {
+            get {
+                return ResourceManager.GetString("CR_EvidenceWind_RemarkLine_eta_gamma_m", resourceCulture);
+            }
+        }
+        
+        public static string CR_EvidenceWind_ResultText_nicht_erbracht {
+            get {
+                return ResourceManager.GetString("CR_EvidenceWind_ResultText_nicht_erbracht", resourceCulture);
+            }
+        }
+        
+        public static string CR_Label_Stockwerk_n {
+            get {
+                return ResourceManager.GetString("CR_Label_Stockwerk_n", resourceCulture);
+            }
+        }
+        
+        public static string CR_LoadCases_TableRowCaption_Beschreibung {
+            get {
+                return ResourceManager.GetString("CR_LoadCases_TableRowCaption_Beschreibung", resourceCulture);
+            }
+        }
+        
+        public static string CR_LoadCases_TableRowCaption_Kombination {
+            get {
+                return ResourceManager.GetString("CR_LoadCases_TableRowCaption_Kombination", resourceCulture);
+            }
+        }
+        
+        public static string CR_TabelRowCaption_Stockwerkskraefte_X {
+            get {
+                return ResourceManager.GetString("CR_TabelRowCaption_Stockwerkskraefte_X", resourceCulture);
+            }
+        }
+        
+        public static string CR_TabelRowCaption_Stockwerkskraefte_Y {
+            get {
+                return ResourceManager.GetString("CR_TabelRowCaption_Stockwerkskraefte_Y", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableCaption_Nachweis_Querkraft_Wandfuss {
+            get {
+                return ResourceManager.GetString("CR_TableCaption_Nachweis_Querkraft_Wandfuss", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Flaeche {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Flaeche", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Lastangriffspunkte_X {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Lastangriffspunkte_X", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Lastangriffspunkte_Y {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Lastangriffspunkte_Y", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Massenschwerpunkt_X {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Massenschwerpunkt_X", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Massenschwerpunkt_Y {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Massenschwerpunkt_Y", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Steifigkeitsmittelpunkt_X {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Steifigkeitsmittelpunkt_X", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Steifigkeitsmittelpunkt_Y {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Steifigkeitsmittelpunkt_Y", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Windkraefte_X {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Windkraefte_X", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowCaption_Windkraefte_Y {
+            get {
+                return ResourceManager.GetString("CR_TableRowCaption_Windkraefte_Y", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_Einwirkung {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_Einwirkung", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_massg_Lastfaelle_Normalkraft {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_massg_Lastfaelle_Normalkraft", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_massg_Lastfaelle_Querkraft {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_massg_Lastfaelle_Querkraft", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_massg_Lastfall_Normalkraft {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_massg_Lastfall_Normalkraft", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_massg_Lastfall_Querkraft {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_massg_Lastfall_Querkraft", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_neg_Windrichtung {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_neg_Windrichtung", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_Normalkraft {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_Normalkraft", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_pos_Windrichtung {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_pos_Windrichtung", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_Querkraft {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_Querkraft", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_Randdehnung {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_Randdehnung", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_Wandfuss {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_Wandfuss", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_Wandkopf {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_Wandkopf", resourceCulture);
+            }
+        }
+        
+        public static string CR_TableRowsCaption_Wandmitte {
+            get {
+                return ResourceManager.GetString("CR_TableRowsCaption_Wandmitte", resourceCulture);
+            }
+        }
+        
+        public static string EQZoneDlg_Info_Bedeutungsbeiwert {
+            get {
+                return ResourceManager.GetString("EQZoneDlg_Info_Bedeutungsbeiwert", resourceCulture);
+            }
+        }
+        
+        public static string EQZoneDlg_Info_Bedeutungskategorie {
+            get {
+                return ResourceManager.GetString("EQZoneDlg_Info_Bedeutungskategorie", resourceCulture);
+            }
+        }
+        
+        public static string EvidenceMsg_Nachweis_abgebrochen {
+            get {
+                return ResourceManager.GetString("EvidenceMsg_Nachweis_abgebrochen", resourceCulture);
+            }
+        }
+        
+        public static string EvidenceMsgHeader_Nachweis_abgebrochen {
+            get {
+                return ResourceManager.GetString("EvidenceMsgHeader_Nachweis_abgebrochen", resourceCulture);
+            }
+        }
+        
+        public static string GraphHeader_Bemessungsspektrum_X {
+            get {
+                return ResourceManager.GetString("GraphHeader_Bemessungsspektrum_X", resourceCulture);
+            }
+        }
+        
+        public static string GraphHeader_Bemessungsspektrum_Y {
+            get {
+                return ResourceManager.GetString("GraphHeader_Bemessungsspektrum_Y", resourceCulture);
+            }
+        }
+        
+        public static string GraphHeader_Elastisches_Antwortspektrum {
+            get {
+                return ResourceManager.GetString("GraphHeader_Elastisches_Antwortspektrum", resourceCulture);
+            }
+        }
+        
+        public static string InfoMsg_alte_bd_Version {
+            get {
+                return ResourceManager.GetString("InfoMsg_alte_bd_Version", resourceCulture);
+            }
+        }
+        
+        public static string InfoMsgHeader_alte_bd_Version {
+            get {
+                return ResourceManager.GetString("InfoMsgHeader_alte_bd_Version", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_MFP_Art_der_Verkehrslasten {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_MFP_Art_der_Verkehrslasten", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_MFP_Material_beliebig {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_MFP_Material_beliebig", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_MFP_Wandtyp_Zuordnungsfehler {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_MFP_Wandtyp_Zuordnungsfehler", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_approx_kein_Stein_oder_Moertel {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_approx_kein_Stein_oder_Moertel", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_approx_Mateigenschaften_unvollstaendig {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_approx_Mateigenschaften_unvollstaendig", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_approx_Rohdichte_0 {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_approx_Rohdichte_0", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_approx_Wanddicke_0 {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_approx_Wanddicke_0", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_Art_der_Verkehrslasten {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_Art_der_Verkehrslasten", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_beliebig_ohne_SFK {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_beliebig_ohne_SFK", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_d1_zu_klein {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_d1_zu_klein", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_d2_greater_d1 {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_d2_greater_d1", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_red_faktor_zu_klein {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_red_faktor_zu_klein", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_Unterzug_Mateigenschaften_unvollstaendig {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_Unterzug_Mateigenschaften_unvollstaendig", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_Unterzugtyp_Zuordnungsfehler {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_Unterzugtyp_Zuordnungsfehler", resourceCulture);
+            }
+        }
+        
+        public static string PlausibilityMsg_SFP_Wandtyp_Zuordnungsfehler {
+            get {
+                return ResourceManager.GetString("PlausibilityMsg_SFP_Wandtyp_Zuordnungsfehler", resourceCulture);
+            }
+        }
+        
+        public static string QuestHeader_SE_SFK2 {
+            get {
+                return ResourceManager.GetString("QuestHeader_SE_SFK2", resourceCulture);
+            }
+        }
+        
+        public static string Question_SE_SFK2 {
+            get {
+                return ResourceManager.GetString("Question_SE_SFK2", resourceCulture);
+            }
+        }
+        
+        public static string ReportEvidenceDescription_Vereinfachter_Nachweis {
+            get {
+                return ResourceManager.GetString("ReportEvidenceDescription_Vereinfachter_Nachweis", resourceCulture);
+            }
+        }
+        
+        public static string rgs_Floor_n_longDescr {
+            get {
+                return ResourceManager.GetString("rgs_Floor_n_longDescr", resourceCulture);
+            }
+        }
+        
+        public static string rgs_Floor_n_shortDescr {
+            get {
+                return ResourceManager.GetString("rgs_Floor_n_shortDescr", resourceCulture);
+            }
+        }
+        
+        public static string rgs_Wall_n_longDescr {
+            get {
+                return ResourceManager.GetString("rgs_Wall_n_longDescr", resourceCulture);
+            }
+        }
+        
+        public static string rgs_Wall_n_shortDescr {
+            get {
+                return ResourceManager.GetString("rgs_Wall_n_shortDescr", resourceCulture);
+            }
+        }
+        
+        public static string SEDlg_Title_VereinfachterNachweisNachDIN4149 {
+            get {
+                return ResourceManager.GetString("SEDlg_Title_VereinfachterNachweisNachDIN4149", resourceCulture);
+            }
+        }
+        
+        public static string SupportingWallCheck_MFP_Intro {
+            get {
+                return ResourceManager.GetString("SupportingWallCheck_MFP_Intro", resourceCulture);
+            }
+        }
+        
+        public static string SupportingWallCheck_MFP_Outro {
+            get {
+                return ResourceManager.GetString("SupportingWallCheck_MFP_Outro", resourceCulture);
+            }
+        }
+        
+        public static string SupportingWallCheck_MFP_Wand_x_zu_kurz {
+            get {
+                return ResourceManager.GetString("SupportingWallCheck_MFP_Wand_x_zu_kurz", resourceCulture);
+            }
+        }
+        
+        public static string SupportingWallCheck_SFP_Intro {
+            get {
+                return ResourceManager.GetString("SupportingWallCheck_SFP_Intro", resourceCulture);
+            }
+        }
+        
+        public static string SupportingWallCheck_SFP_Outro {
+            get {
+                return ResourceManager.GetString("SupportingWallCheck_SFP_Outro", resourceCulture);
+            }
+        }
+        
+        public static string SupportingWallCheck_SFP_Outro_simple_Evid {
+            get {
+                return ResourceManager.GetString("SupportingWallCheck_SFP_Outro_simple_Evid", resourceCulture);
+            }
+        }
+        
+        public static string SupportingWallCheck_SFP_Wand_x_zu_kurz {
+            get {
+                return ResourceManager.GetString("SupportingWallCheck_SFP_Wand_x_zu_kurz", resourceCulture);
+            }
+        }
+        
+        public static string VerformControl_description_comb {
+            get {
+                return ResourceManager.GetString("VerformControl_description_comb", resourceCulture);
+            }
+        }
+        
+        public static string VerformControl_description_eigenform {
+            get {
+                return ResourceManager.GetString("VerformControl_description_eigenform", resourceCulture);
+            }
+        }
+        
+        public static string VerformControl_description_loadcase {
+            get {
+                return ResourceManager.GetString("VerformControl_description_loadcase", resourceCulture);
+            }
+        }
+        
+        public static string WindComb_Id_guenstig {
+            get {
+                return ResourceManager.GetString("WindComb_Id_guenstig", resourceCulture);
+            }
+        }
+        
+        public static string WindComb_Id_Leiteinwirkung {
+            get {
+                return ResourceManager.GetString("WindComb_Id_Leiteinwirkung", resourceCulture);
+            }
+        }
+        
+        public static string WindComb_Id_unguenstig {
+            get {
+                return ResourceManager.GetString("WindComb_Id_unguenstig", resourceCulture);
+            }
+        }
+        
+        public static string WindCombDescrPart_staendige_Last {
+            get {
+                return ResourceManager.GetString("WindCombDescrPart_staendige_Last", resourceCulture);
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

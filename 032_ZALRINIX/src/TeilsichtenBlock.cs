@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using ReportGenerator;
+using DIN_EN_1998_NA_basics;
+using EasyFEMCalc;
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using DIN_EN_1998_NA_3;
+using WelvoDor;
+using static Considered_Mass_DIN_EN_1998_NA;
+using GenerateMesh_v2;
+using InfoCadMatInfo = DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.InfoCadMatInfo;
+using Globals = WelvoDor.Globals;
+using DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
+
+namespace ZALRINIX
+{
+    /// <summary>
+    /// Dieser Block erhält keine Choords oder anderen Informationen, er ist nur zum Aufbau von .gra nötig.
+    /// </summary>
+    public class TeilsichtenBlock : BlockWriter
+    {
+        public TeilsichtenBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw) : base(building, bw) { }
+
+        public override string Desc
+        {
+            get
+            {
+                return "TEILSICHTEN";
+            }
+        }
+
+        /// <summary>
+        /// The five leading ints match the pattern of the other blocks: 5, a count, a size, then 1,
+        /// 1.
+        /// </summary>
+        public override void Data()
+        {
+            try
+            {
+                Int(5);
+                Int(1);
+                Int(3);
+                Int(1);
+                Int(1);
+                // Four spaces take the place of the decimal-places field used in the other blocks.
+                String("    "); // Nachkommastellen == 4
+                Byte(1);
+                Byte(0);
+                Byte(0);
+                Byte(184);
+                Byte(7);
+                Byte(0);
+                Byte(0);
+            }
+            catch (Exception) { }
+        }
+    }
+}
