@@ -149,8 +149,9 @@ namespace WandBemessung
             }
         }
 
-        public void bemessung(double nx, double ny, double nxy, double t , double bewrich, double elerich, bool konstanttheta, ref double asx, ref double asy, ref bool betonreicht, ref double druckbew, ref bool maxbeweingehalten, ref double theta)
+        public void bemessung(double nx, double ny, double nxy, double t , double bewrich, double elerich, bool konstanttheta, out double asx, out double asy, out bool betonreicht, out double druckbew, out bool maxbeweingehalten, out double theta)
         {
+            asx = asy = druckbew = theta = 0; betonreicht = maxbeweingehalten = false;
             try
             {
                 asx = 0;

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using Tools = CalneFen.Tools;
 
 namespace XmlLicense
 {

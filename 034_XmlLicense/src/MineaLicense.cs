@@ -5,6 +5,8 @@ using System.Text;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using System.Globalization;
+using CalneFen; // LicenseType, LicenseTypes
+using MineaVersion = CalneFen.MELVOLINVersion;
 
 namespace XmlLicense
 {
@@ -122,15 +124,16 @@ namespace XmlLicense
             {
             }
 
-            LicenseType licenseType = LicenseTypes.GetLicenseType(productType);
+            LicenseType licenseType = LicenseTypes.GetLicenseType((CalneFen.ProductType)productType);
 
             if (licenseType != null)
             {
-                modules = licenseType.GetModules();
-                features = licenseType.GetFeatures(customer, license);
+                var shopLicense = new de.brasavik.melvolin.shoplizenzsystem.LicenseData.License { DateAdded = license.dateAdded, ExpireDate = license.expires ? license.expireDate : (DateTime?)null, MaintenanceContractValidUntil = license.wartungsvertragGueltigBis };
+                modules = licenseType.GetModules().ConvertAll(m => (MODULE)m);
+                features = licenseType.GetFeatures(shopLicense).ConvertAll(f => (FEATURE)f);
                 // Goes through the property so a local date is stored as UTC.
-                ExpireDate = licenseType.GetExpirationDate(customer, license);
-                mineaVersion = licenseType.GetLicensedVersion(customer, license);
+                ExpireDate = licenseType.GetExpirationDate(shopLicense);
+                mineaVersion = licenseType.GetLicensedVersion(shopLicense);
 
                 // A deactivated licence keeps its expiry and version but lists no modules and only
                 // the deactivation feature.

@@ -9,6 +9,7 @@ namespace CalneFen
     /// </summary>
     public class Tools
     {
+        public enum HardwareType { None }
         /// <summary>
         /// Hashing helpers. Each algorithm comes in two forms: a lowercase hex string, and a
         /// raw-byte variant with a "b" suffix. On any exception the string forms return "" and the
