@@ -668,11 +668,11 @@ namespace SAF
             bool type = this.Type == other.Type;
             bool material = this.Material == other.Material;
             bool thicknessType = this.ThicknessType == other.ThicknessType;
-            bool thicknesses = Lists.AreEqual(list1: this.Thicknesses, list2: other.Thicknesses);
+            bool thicknesses = Lists.AreEqual(A: this.Thicknesses, B: other.Thicknesses);
             bool systemPlaneAt = this.SystemPlaneAt == other.SystemPlaneAt;
-            bool nodes = Lists.AreEqual(list1: this.Nodes, list2: other.Nodes);
-            bool internalNodes = Lists.AreEqual(list1: this.InternalNodes, list2: other.InternalNodes);
-            bool edgeTypes = Lists.AreEqual(list1: this.EdgeTypes, list2: other.EdgeTypes);
+            bool nodes = Lists.AreEqual(A: this.Nodes, B: other.Nodes);
+            bool internalNodes = Lists.AreEqual(A: this.InternalNodes, B: other.InternalNodes);
+            bool edgeTypes = Lists.AreEqual(A: this.EdgeTypes, B: other.EdgeTypes);
             bool parentID = this.ParentID == other.ParentID;
             bool layer = this.Layer == other.Layer;
             bool lcstype = this.LCSType == other.LCSType;

@@ -55,8 +55,8 @@ namespace SAF
             return other != (object)null &&
                    this.Name == other.Name &&
                    this.ParentSurface == other.ParentSurface &&
-                   Lists.AreEqual(list1: this.Nodes, list2: other.Nodes) &&
-                   Lists.AreEqual(list1: this.Edges, list2: other.Edges) &&
+                   Lists.AreEqual(A: this.Nodes, B: other.Nodes) &&
+                   Lists.AreEqual(A: this.Edges, B: other.Edges) &&
                    this.Id == other.Id;
         }
 

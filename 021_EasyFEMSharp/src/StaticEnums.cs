@@ -94,6 +94,7 @@ namespace EasyFEMSharp
   {
     Ok,
     Warning,
+    Checked = Warning, // gate of SolverInit/Solve: Ok and Warning may solve; keeps the native values
     CanView,
     HasError,
     NeedCheck

@@ -71,6 +71,9 @@ namespace socket {
 			SSL_ERROR_WANT_ACCEPT = 8
 		}
 
+		public const int SSL_ERROR_WANT_READ = (int)SslError.SSL_ERROR_WANT_READ, SSL_ERROR_WANT_WRITE = (int)SslError.SSL_ERROR_WANT_WRITE;
+		public const int atype_pem = (int)X509Filetype.X509_FILETYPE_PEM;
+
 		public enum SslCacheCache {
 			SSL_SESS_CACHE_OFF = 0x0000,
 			SSL_SESS_CACHE_CLIENT = 0x0001,
