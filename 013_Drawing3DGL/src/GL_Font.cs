@@ -172,6 +172,7 @@ namespace Drawing3DGL
             // font folder is used; otherwise the font stays uninitialized.
             string fontFile = FONTS_PATH+fontName+".ttf";
             string backupFile = WIN_FONTS_PATH +BACKUP_FONT + ".ttf";
+            if (!File.Exists(backupFile)) backupFile = "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"; // no Windows font folder (Linux): Debian's fonts-dejavu-core
             if (File.Exists(fontFile))
             {
                 try

@@ -25,7 +25,7 @@ namespace Drawing3DGL
             // Half-extent of the grid. For example, GridCount 10 and GridDist 0.5 span −5..5.
             float d = GridCount * GridDist;
             // In the Y-up convention, the floor is the XZ plane.
-            if (axisSystem == AxisSystem.LHS_Y_UP)
+            if (axisSystem == AxisSystem.OpenGL)
             {
                 for (int i = -GridCount; i <= GridCount; i++)
                 {

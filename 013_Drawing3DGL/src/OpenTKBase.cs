@@ -11,6 +11,7 @@ using System.Threading;
 using System.Globalization;
 using System.Runtime.Serialization.Formatters.Binary;
 using OpenTK.Graphics;
+using Boolean = System.Boolean;
 
 namespace Drawing3DGL
 {

@@ -20,6 +20,7 @@ namespace Drawing3DGL
     {
 			try
 			{
+				if (Environment.OSVersion.Platform == PlatformID.Unix) { new Library().Dispose(); return true; } // Mono: the system FreeType (SharpFont.dll.config)
 				// A pointer size of 8 bytes means a 64-bit process. The relative paths are
 				// resolved by the Windows DLL search order.
 				if (Marshal.SizeOf(IntPtr.Zero) == 8)
