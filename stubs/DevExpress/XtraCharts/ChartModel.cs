@@ -154,7 +154,6 @@ namespace DevExpress.XtraCharts
         public string Text { get; set; } = "";
         public StringAlignment Alignment { get; set; } = StringAlignment.Center;
         public Font Font { get; set; }
-        public DXFont DXFont { get => Font; set => Font = value; }
         public Color TextColor { get; set; } = Color.Empty;
         public bool Visible { get => Visibility != DefaultBoolean.False; set => Visibility = value ? DefaultBoolean.True : DefaultBoolean.False; }
         public DefaultBoolean Visibility { get; set; } = DefaultBoolean.True;

@@ -73,7 +73,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Lets an in-place host give this editor the settings of a repository item.</summary>
         internal void SetProperties(RepositoryItem p)
         {
-            if (props != null) props.PropertiesChanged -= OnPropertiesChanged;
+            if (props != null) { props.PropertiesChanged -= OnPropertiesChanged; props.Appearance.Changed -= OnPropertiesChanged; }
             props = p;
             props.PropertiesChanged += OnPropertiesChanged;
             props.Appearance.Changed += OnPropertiesChanged;
@@ -120,7 +120,7 @@ namespace DevExpress.XtraEditors
             ChangingEventArgs ce = new ChangingEventArgs(editValue, value);
             EditValueChanging?.Invoke(this, ce);
             props.RaiseEditValueChanging(this, ce);
-            if (ce.Cancel) { ShowEditValue(); return false; }
+            if (ce.Cancel) { ShowEditValue(); SelectionStart = TextLength; return false; }
             editValue = ce.NewValue;
             OnEditValueChanged();
             return true;
@@ -217,13 +217,15 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible) continue;
                 EditorButton eb = b;
-                AddButton(string.IsNullOrEmpty(b.Caption) ? Glyph(b.Kind) : b.Caption, b.Enabled, () => PerformButtonClick(eb));
+                bool glyph = string.IsNullOrEmpty(b.Caption);
+                AddButton(glyph ? Glyph(b.Kind) : b.Caption, b.Enabled, () => PerformButtonClick(eb), b.Width > 0 ? b.Width : glyph ? 18 : TextRenderer.MeasureText(b.Caption, Font).Width + 10);
             }
         }
 
-        protected void AddButton(string text, bool enabled, Action click)
+        protected void AddButton(string text, bool enabled, Action click, int width = 18)
         {
-            Button btn = new Button { Name = "dxButton", Text = text, Dock = DockStyle.Right, Width = 18, Enabled = enabled, FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default, Font = new Font(FontFamily.GenericSansSerif, 6f) };
+            Button btn = new Button { Name = "dxButton", Text = text, Dock = DockStyle.Right, Width = width, Enabled = enabled, FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default };
+            if (width == 18) btn.Font = new Font(FontFamily.GenericSansSerif, 6f);
             btn.FlatAppearance.BorderSize = 0;
             btn.Click += (s, e) => click();
             Controls.Add(btn);

@@ -44,6 +44,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void ApplyProperties()
         {
+            bool s = sync;
             sync = true;
             try
             {
@@ -53,7 +54,7 @@ namespace DevExpress.XtraEditors
                 BeginUpdate();
                 try { FillItems(); } finally { EndUpdate(); }
             }
-            finally { sync = false; }
+            finally { sync = s; }
             ShowEditValue();
         }
 
@@ -225,7 +226,7 @@ namespace DevExpress.XtraEditors
 
         internal void SetProperties(RepositoryItem p)
         {
-            if (props != null) props.PropertiesChanged -= OnPropertiesChanged;
+            if (props != null) { props.PropertiesChanged -= OnPropertiesChanged; props.Appearance.Changed -= OnPropertiesChanged; }
             props = (RepositoryItemCheckEdit)p;
             props.PropertiesChanged += OnPropertiesChanged;
             props.Appearance.Changed += OnPropertiesChanged;

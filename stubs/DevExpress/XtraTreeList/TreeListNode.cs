@@ -11,7 +11,7 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         internal object[] cells = new object[0];
         internal object dataItem;
-        bool expanded = true, visible = true;
+        bool expanded, visible = true;
 
         internal TreeListNode(TreeList owner, TreeListNode parent, int id)
         {

@@ -65,14 +65,24 @@ namespace DevExpress.XtraEditors.Repository
         public void BeginInit() { }
         public void EndInit() { OnPropertiesChanged(); }
 
-        /// <summary>Copies the settings of another item of the same kind (public read/write properties).</summary>
+        /// <summary>Copies the settings of another item: its values, formats, mask, appearances and buttons.</summary>
         public virtual void Assign(RepositoryItem item)
         {
             if (item == null) return;
-            foreach (var p in GetType().GetProperties())
-                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.DeclaringType != typeof(Component) && p.Name != "Site" && p.DeclaringType.IsAssignableFrom(item.GetType()))
-                    p.SetValue(this, p.GetValue(item));
+            CopySettings(this, item);
             OnPropertiesChanged();
+        }
+
+        static void CopySettings(object to, object from)
+        {
+            foreach (var p in to.GetType().GetProperties())
+            {
+                if (p.GetIndexParameters().Length > 0 || p.DeclaringType == typeof(Component) || !p.DeclaringType.IsInstanceOfType(from)) continue;
+                object v = p.GetValue(from);
+                if (p.CanWrite) p.SetValue(to, v);
+                else if (v is System.Collections.IList src && p.GetValue(to) is System.Collections.IList dst) { dst.Clear(); foreach (object o in src) dst.Add(o); }
+                else if (v is FormatInfo || v is MaskProperties || v is AppearanceObject || v is AppearanceOptions || v is TextOptions) CopySettings(p.GetValue(to), v);
+            }
         }
 
         /// <summary>The text an in-place editor shows for a value.</summary>
