@@ -335,25 +335,25 @@ namespace ZALRINIX
 								    CompareResult cmp = mf.batchGetNorm(bdFile).batchCompare(cr.filename1, cr.filename2);
 								    switch (cmp)
 								    {
-									    case CompareResult.PathErr:
+									    case CompareResult.Error:
         									listBoxControlResults.Items.Add(cr.shortname + Properties.Text_MINEA_Main.BatchCompareResultSuffix_Fehler);
 										    break;
-									    case CompareResult.Same:
+									    case CompareResult.Identical:
         									listBoxControlResults.Items.Add(cr.shortname + Properties.Text_MINEA_Main.BatchCompareResultSuffix_Identisch);
 										    break;
-									    case CompareResult.Sig1:
+									    case CompareResult.Different20:
         									listBoxControlResults.Items.Add(cr.shortname + Properties.Text_MINEA_Main.BatchCompareResultSuffix_0_20_versch);
 										    break;
-									    case CompareResult.Sig2:
+									    case CompareResult.Different40:
         									listBoxControlResults.Items.Add(cr.shortname + Properties.Text_MINEA_Main.BatchCompareResultSuffix_20_40_versch);
 										    break;
-									    case CompareResult.Sig3:
+									    case CompareResult.Different60:
         									listBoxControlResults.Items.Add(cr.shortname + Properties.Text_MINEA_Main.BatchCompareResultSuffix_40_60_versch);
 										    break;
-									    case CompareResult.Sig4:
+									    case CompareResult.Different80:
         									listBoxControlResults.Items.Add(cr.shortname + Properties.Text_MINEA_Main.BatchCompareResultSuffix_60_80_versch);
 										    break;
-									    case CompareResult.Sig5:
+									    case CompareResult.Different100:
         									listBoxControlResults.Items.Add(cr.shortname + Properties.Text_MINEA_Main.BatchCompareResultSuffix_80_100_versch);
 										    break;
 								    }

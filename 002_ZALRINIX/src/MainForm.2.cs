@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList.Nodes;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using DevExpress.Utils;
-using EasyFEMCalc;
 using System.Drawing.Printing;
 
 namespace ZALRINIX
@@ -644,19 +643,19 @@ namespace ZALRINIX
                         string s = "";
                         switch (building.SingleFPMode_isPlausible(ref s))
                         {
-                            case Building.PlausibilityState.plausibel:
+                            case Building.PlausibilityState.CheckPassed:
                                 break;
-                            case Building.PlausibilityState.keinNachweisNotwendig:
+                            case Building.PlausibilityState.NoCalc:
                                 XtraMessageBox.Show(s, "Kein Nachweis notwendig!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
-                            case Building.PlausibilityState.hinweis:
+                            case Building.PlausibilityState.MinorFlaw:
                                 if (DialogResult.Yes != XtraMessageBox.Show(s + "\nMöchten Sie dennoch fortfahren?", "Daten korrekt?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                     return;
                                 break;
-                            case Building.PlausibilityState.nachweisNichtMoeglichAberModelAbhaengig:
+                            case Building.PlausibilityState.SevereFlaw:
                                 XtraMessageBox.Show(s, "Nachweis nicht möglich!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
-                            case Building.PlausibilityState.kritischerFehler:
+                            case Building.PlausibilityState.CriticalFlaw:
                                 XtraMessageBox.Show(s, "Kritischer Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             default:
@@ -669,23 +668,23 @@ namespace ZALRINIX
                         string s = "";
                         switch (building.MultiFPMode_isPlausible(ref s))
                         {
-                            case Building.PlausibilityState.keinNachweisNotwendig:
+                            case Building.PlausibilityState.NoCalc:
                                 XtraMessageBox.Show(s, "Kein Nachweis notwendig!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
-                            case Building.PlausibilityState.hinweis:
+                            case Building.PlausibilityState.MinorFlaw:
                                 if (DialogResult.Yes != XtraMessageBox.Show(s + "\nMöchten Sie dennoch fortfahren?", "Daten korrekt?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                     return;
                                 break;
-                            case Building.PlausibilityState.nachweisNichtMoeglichAberModelAbhaengig:
+                            case Building.PlausibilityState.SevereFlaw:
                                 XtraMessageBox.Show(s, "Nachweis nicht möglich!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
-                            case Building.PlausibilityState.kritischerFehler:
+                            case Building.PlausibilityState.CriticalFlaw:
                                 XtraMessageBox.Show(s, "Kritischer Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             default:
                                 XtraMessageBox.Show(s, "Kritischer Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
-                            case Building.PlausibilityState.plausibel:
+                            case Building.PlausibilityState.CheckPassed:
                                 break;
                         }
                     }

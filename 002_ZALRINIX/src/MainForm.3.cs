@@ -1,4 +1,3 @@
-using Common;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -373,7 +372,7 @@ namespace ZALRINIX
                                                 // hit band.
                                                 Pen p = new Pen(Color.Black, wall.Width / 10);
                                                 System.Drawing.Drawing2D.GraphicsPath graphicsPath = new System.Drawing.Drawing2D.GraphicsPath();
-                                                graphicsPath.AddLine(wall.X1, wall.Y1, wall.X2, wall.Y2);
+                                                graphicsPath.AddLine((float)wall.X1, (float)wall.Y1, (float)wall.X2, (float)wall.Y2);
                                                 // An exception, for example from a zero pen width or
                                                 // a degenerate line, only skips that wall. The pen
                                                 // and path are then not disposed.
@@ -431,7 +430,7 @@ namespace ZALRINIX
                                                 // The hit band is Width / 10 wide, as for walls.
                                                 Pen p = new Pen(Color.Black, joist.Width / 10);
                                                 System.Drawing.Drawing2D.GraphicsPath graphicsPath = new System.Drawing.Drawing2D.GraphicsPath();
-                                                graphicsPath.AddLine(joist.X1, joist.Y1, joist.X2, joist.Y2);
+                                                graphicsPath.AddLine((float)joist.X1, (float)joist.Y1, (float)joist.X2, (float)joist.Y2);
                                                 graphicsPath.Widen(p);
                                                 p.Dispose();
                                                 if (graphicsPath.IsVisible(mouseClick))
@@ -619,7 +618,7 @@ namespace ZALRINIX
                                                 // not disposed.
                                                 Pen p = new Pen(Color.Black, wall.Width / 10);
                                                 System.Drawing.Drawing2D.GraphicsPath graphicsPath = new System.Drawing.Drawing2D.GraphicsPath();
-                                                graphicsPath.AddLine(wall.X1, wall.Y1, wall.X2, wall.Y2);
+                                                graphicsPath.AddLine((float)wall.X1, (float)wall.Y1, (float)wall.X2, (float)wall.Y2);
                                                 graphicsPath.Widen(p);
                                                 p.Dispose();
                                                 if (graphicsPath.IsVisible(mouseClick))
@@ -693,8 +692,8 @@ namespace ZALRINIX
                                             {
                                                 Pen p = new Pen(Color.Black, looking4Joist.Width / 10);
                                                 System.Drawing.Drawing2D.GraphicsPath graphicsPath = new System.Drawing.Drawing2D.GraphicsPath();
-                                                graphicsPath.AddLine(looking4Joist.X1, looking4Joist.Y1,
-                                                    looking4Joist.X2, looking4Joist.Y2);
+                                                graphicsPath.AddLine((float)looking4Joist.X1, (float)looking4Joist.Y1,
+                                                    (float)looking4Joist.X2, (float)looking4Joist.Y2);
                                                 graphicsPath.Widen(p);
                                                 p.Dispose();
                                                 if (graphicsPath.IsVisible(mouseClick))

@@ -10,15 +10,11 @@ using System.Threading;
 using System.Drawing.Drawing2D;
 using System.Linq;
 
-using Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using Text;
-using ReportGeneration;
-using Tools;
+using reportGeneration;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
-using EasyFEMCalc;
 using ZALRINIX.Properties;
 
 namespace ZALRINIX

@@ -16,7 +16,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Controls;
 
-using EasyFEMCalc.Building;
 using NLog;
 
 namespace ZALRINIX

@@ -770,14 +770,14 @@ namespace ZALRINIX
                     // -1 means no material is assigned.
                     if (wall.MaterialType == -1)
                         continue;
-                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.Add, 0, wall.MaterialType);
+                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMat, 0, wall.MaterialType);
                 }
 
                 foreach (Joist joist in floor.joists)
                 {
                     if (joist.MaterialType == -1)
                         continue;
-                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.Add, joist.MaterialType);
+                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.addMat, joist.MaterialType);
                 }
             }
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZALRINIX_Basics;
 
 namespace ZALRINIX
 {
@@ -190,7 +189,7 @@ namespace ZALRINIX
         }
 
         // gibt die Basis-Matrix zur?qck, die alle Transformationen für die Bilderzeugung enth?lt
-        private Matrix givePanelDrawMatrix(bool zoomed)
+        private Matrix givePanelDrawMatrix(bool zoomed = true)
         {
             // Flips the y axis so world y grows upwards.
             Matrix m = new Matrix(1f, 0f, 0f, -1f, 0f, 0f);

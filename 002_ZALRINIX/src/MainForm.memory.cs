@@ -17,7 +17,7 @@ namespace ZALRINIX
     public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
         //!Norm module
-        private Norm norm = new Norm();
+        private Norm norm;
 
         //!Building data structures
         private Building building;
@@ -547,10 +547,10 @@ namespace ZALRINIX
                 // added to PlausibilityState later, falls to NotPossible.
                 switch (state)
                 {
-                    case Building.PlausibilityState.Ok:
-                    case Building.PlausibilityState.Warning:
+                    case Building.PlausibilityState.CheckPassed:
+                    case Building.PlausibilityState.MinorFlaw:
                         break;
-                    case Building.PlausibilityState.Empty:
+                    case Building.PlausibilityState.NoCalc:
                         return BatchCalcState.NotNeeded;
                     default:
                         return BatchCalcState.NotPossible;

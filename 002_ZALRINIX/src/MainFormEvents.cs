@@ -12,9 +12,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
-using EasyFEMCalc;
-using MINEA.Controls.Calculation;
-using ReportGeneration;
+using reportGeneration;
 using System.Drawing;
 using DevExpress.Utils;
 using System.Drawing.Printing;
@@ -233,7 +231,7 @@ namespace ZALRINIX
                                 f.maxX = Math.Max(Math.Max(newJoist.X1, newJoist.X2), f.maxX);
                                 f.maxY = Math.Max(Math.Max(newJoist.Y1, newJoist.Y2), f.maxY);
                                 if (newJoist.MaterialType != -1)
-                                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.InProject, newJoist.MaterialType);
+                                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.addMat, newJoist.MaterialType);
                             }
                             else
                             {
@@ -317,7 +315,7 @@ namespace ZALRINIX
                     // the selection. SelectedJoistIds is assumed to follow the tree selection
                     // order.
                     int s = SelectedJoistIds[0];
-                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.RemoveElem, building.floors[curFloor].joists[s].MaterialType);
+                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.delMat, building.floors[curFloor].joists[s].MaterialType);
                     joistTree.BeginUpdate();
                     joistTree.DeleteNode(joistTree.Selection[0]);
                     joistTree.EndUpdate();
@@ -406,7 +404,7 @@ namespace ZALRINIX
                     {
                         foreach (Joist sameWallSections in invalidWalls)
                         {
-                            Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.RemoveElem, sameWallSections.MaterialType);
+                            Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.delMat, sameWallSections.MaterialType);
                             // MaterialType -1 marks a joist without material; its old type is
                             // first removed from the used-types tally.
                             sameWallSections.MaterialType = -1;
@@ -518,14 +516,14 @@ namespace ZALRINIX
                         // When the type is unchanged, both calls get RemoveElem | InProject, so
                         // the used-types tally is treated alike on the removal and the adding
                         // side.
-                        Basics.UpdateUsedTypesMode umode = Basics.UpdateUsedTypesMode.RemoveElem;
+                        Basics.UpdateUsedTypesMode umode = Basics.UpdateUsedTypesMode.delMat;
                         if (prevMatWallType == newMatWallType)
-                            umode |= Basics.UpdateUsedTypesMode.InProject;
+                            umode |= Basics.UpdateUsedTypesMode.addMat;
                         Basics.updateUsedJoistTypes(umode, prevMatWallType);
 
-                        umode = Basics.UpdateUsedTypesMode.InProject;
+                        umode = Basics.UpdateUsedTypesMode.addMat;
                         if (prevMatWallType == newMatWallType)
-                            umode |= Basics.UpdateUsedTypesMode.RemoveElem;
+                            umode |= Basics.UpdateUsedTypesMode.delMat;
                         Basics.updateUsedJoistTypes(umode, wall.MaterialType);
                     }
                     joistTree.Invalidate();

@@ -12,13 +12,11 @@ using DevExpress.XtraLayout;
 using NLog;
 
 using ZALRINIX.Properties;
-using EasyFEMCalc;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Tools;
 using System.Xml.Serialization;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using ReportGeneration;
+using reportGeneration;
 using News;
 using CalneFen;
 using DevExpress.XtraEditors.Drawing;
@@ -171,7 +169,7 @@ namespace ZALRINIX
                                 // nothing to mark as used.
                                 if (copyPasteWall.MaterialType != -1)
                                 {
-                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddTypeToUsedBlubber, 0, copyPasteWall.MaterialType);
+                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMat, 0, copyPasteWall.MaterialType);
                                 }
                                 // Only the current floor is shown in the tree, so nodes are added
                                 // only for it; the other floors get the data alone.
@@ -240,7 +238,7 @@ namespace ZALRINIX
 
                                 if (copyPasteJoist.MaterialType != -1)
                                 {
-                                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.AddTypeToUsedBlubber, copyPasteJoist.MaterialType);
+                                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.addMat, copyPasteJoist.MaterialType);
                                 }
                                 if (floor == building.floors[curFloor])
                                 {
@@ -426,7 +424,7 @@ namespace ZALRINIX
 
                                 if (copyPasteWall.MaterialType != -1)
                                 {
-                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddTypeToUsedBlubber, 0, copyPasteWall.MaterialType);
+                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMat, 0, copyPasteWall.MaterialType);
                                 }
 
                                 if (floor == building.floors[curFloor])
@@ -475,7 +473,7 @@ namespace ZALRINIX
 
                                 if (copyPasteJoist.MaterialType != -1)
                                 {
-                                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.AddTypeToUsedBlubber, copyPasteJoist.MaterialType);
+                                    Basics.updateUsedJoistTypes(Basics.UpdateUsedTypesMode.addMat, copyPasteJoist.MaterialType);
                                 }
 
                                 if (floor == building.floors[curFloor])

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZALRINIX.Properties;
-using Common;
 
 namespace ZALRINIX
 {

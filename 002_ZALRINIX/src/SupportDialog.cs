@@ -8,7 +8,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.Utils;
 
-using Common;
 using ZALRINIX.Properties;
 
 namespace ZALRINIX

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ReportGeneration;
+using reportGeneration;
 
 namespace ZALRINIX
 {

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ZALRINIX.Properties;
-using ReportGeneration;
+using reportGeneration;
 using Tools;
 
 namespace ZALRINIX

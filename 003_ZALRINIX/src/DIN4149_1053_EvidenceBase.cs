@@ -428,7 +428,7 @@ namespace ZALRINIX
                     List<StabKraft> si = null;
                     // A new reader is created for every load case. ed and si are cleared after use
                     // so that large result lists are not kept alive between load cases.
-                    ba.BubGetLinearLoadcaseData_Spannungen(lc, bbePath, out ed, out si);
+                    ba.BubGetLinearLoadcaseData_Spannungen(lc, bbePath, ref ed, ref si);
 
                     BuildingForces bf = new BuildingForces();
                     // maxLc is passed only to satisfy the signature; linear names do not depend on
@@ -454,7 +454,7 @@ namespace ZALRINIX
                                 // GetWallForces hands back its own object through out, so the
                                 // preset floor and wall numbers are replaced by whatever it
                                 // returns. The object added to the floor is the returned one.
-                                mr.GetWallForces(ed, si, out wf, fl, wa);
+                                mr.GetWallForces(ed, si, ref wf, fl, wa);
                                 f.wallForces.Add(wf);
 
                                 // The bounds are those of the enclosing loop, so shear and moment
@@ -518,7 +518,7 @@ namespace ZALRINIX
                     List<Schnittkraft> si = null;
                     // Support forces and simple wall forces are taken from section forces, not
                     // stresses, and are not sign-flipped like the mesh wall forces.
-                    ba.BubGetLinearLoadcaseData_Schnittkraefte(lc, bbePath, out si);
+                    ba.BubGetLinearLoadcaseData_Schnittkraefte(lc, bbePath, ref si);
 
                     // Wandkräfte berechnen
                     for (int fl = 0; fl < pm.preparedBuilding.floors.Count; fl++)
@@ -529,7 +529,7 @@ namespace ZALRINIX
                             sf.floor = fl;
                             sf.support = su;
 
-                            mr.GetSupportForces(si, out sf, fl, su);
+                            mr.GetSupportForces(si, ref sf, fl, su);
                             // Appends to the floor record created in the first pass, so floor
                             // counts must match between the two passes.
                             linearForces[lc].floorForces[fl].supportForces.Add(sf);
@@ -542,7 +542,7 @@ namespace ZALRINIX
                                 WallForcesBase wf = GetEmptyWallForces();
                                 wf.floor = fl;
                                 wf.wall = wa;
-                                mr.GetSimpleWallForces(si, out wf, fl, wa);
+                                mr.GetSimpleWallForces(si, ref wf, fl, wa);
                                 // Simple wall forces are not negated and are not zeroed by
                                 // excentricityStatic, unlike the mesh wall forces of the first
                                 // pass.
@@ -582,7 +582,7 @@ namespace ZALRINIX
                     // Schnittkräfte einlesen
                     BubAccess ba = new BubAccess(null);
                     List<Schnittkraft> si = null;
-                    ba.BubGetLinearLoadcaseData_Schnittkraefte(lc, mr.StaticFileName, out si);
+                    ba.BubGetLinearLoadcaseData_Schnittkraefte(lc, mr.StaticFileName, ref si);
 
                     for (int fl = 0; fl < pm.preparedBuilding.floors.Count; fl++)
                     {
@@ -591,7 +591,7 @@ namespace ZALRINIX
 
                         // The method replaces f through out, so its floor number and the wall
                         // entries added below belong to the returned object.
-                        mr.GetSlabDimensioningResults(si, out f, fl);
+                        mr.GetSlabDimensioningResults(si, ref f, fl);
 
                         for (int wa = 0; wa < pm.preparedBuilding.floors[fl].nrwalls; wa++)
                         {
@@ -602,7 +602,7 @@ namespace ZALRINIX
                             // placeholder and not the object GetWallDimensioningResults returns.
                             f.wallResults.Add(wf);
 
-                            mr.GetWallDimensioningResults(si, out wf, fl, wa);
+                            mr.GetWallDimensioningResults(si, ref wf, fl, wa);
                         }
 
                         bd.floorResults.Add(f);
@@ -633,7 +633,7 @@ namespace ZALRINIX
                     BubAccess ba = new BubAccess(null);
                     List<ElementSpannung> ed = null;
                     List<StabKraft> si = null;
-                    ba.BubGetDynamicLoadcaseData_Spannungen(lc, bbePath, out ed, out si);
+                    ba.BubGetDynamicLoadcaseData_Spannungen(lc, bbePath, ref ed, ref si);
 
                     BuildingForces bf = new BuildingForces();
                     // The full count is passed so GetLoadcaseName can split the cases into an X
@@ -653,7 +653,7 @@ namespace ZALRINIX
                                 wf.floor = fl;
                                 wf.wall = wa;
                                 
-                                mr.GetWallForces(ed, si, out wf, fl, wa);
+                                mr.GetWallForces(ed, si, ref wf, fl, wa);
                                 f.wallForces.Add(wf);
                             }
                         }
@@ -675,7 +675,7 @@ namespace ZALRINIX
                     // Ergebnisse einlesen
                     BubAccess ba = new BubAccess(null);
                     List<Schnittkraft> si = null;
-                    ba.BubGetDynamicLoadcaseData_Schnittkraefte(lc, bbePath, out si);
+                    ba.BubGetDynamicLoadcaseData_Schnittkraefte(lc, bbePath, ref si);
 
                     for (int fl = 0; fl < pm.preparedBuilding.floors.Count; fl++)
                     {                        
@@ -685,7 +685,7 @@ namespace ZALRINIX
                             sf.floor = fl;
                             sf.support = su;
                             
-                            mr.GetSupportForces(si, out sf, fl, su);
+                            mr.GetSupportForces(si, ref sf, fl, su);
                             // The index relies on the first pass having added one entry per load
                             // case in order.
                             dynamicForces[lc].floorForces[fl].supportForces.Add(sf);
@@ -699,7 +699,7 @@ namespace ZALRINIX
                                 wf.floor = fl;
                                 wf.wall = wa;
                                 
-                                mr.GetSimpleWallForces(si, out wf, fl, wa);
+                                mr.GetSimpleWallForces(si, ref wf, fl, wa);
                                 dynamicForces[lc].floorForces[fl].wallForces.Add(wf);
                             }
                         }
@@ -1081,12 +1081,12 @@ namespace ZALRINIX
                 {
                     BubAccess ba = new BubAccess(null);
                     List<Schnittkraft> si = null;
-                    ba.BubGetDynamicLoadcaseData_Schnittkraefte(lc, mr.DynamicFileName, out si);
+                    ba.BubGetDynamicLoadcaseData_Schnittkraefte(lc, mr.DynamicFileName, ref si);
 
                     for (int fl = 0; fl < pm.preparedBuilding.floors.Count; fl++)
                     {
                         FloorDimensioningResults f = new FloorDimensioningResults();
-                        mr.GetSlabDimensioningResults(si, out f, fl);
+                        mr.GetSlabDimensioningResults(si, ref f, fl);
 
                         // The accumulation template is created from the first mode read. This
                         // assumes every later mode returns the same elements in the same order,
@@ -1122,7 +1122,7 @@ namespace ZALRINIX
                         for (int wa = 0; wa < pm.preparedBuilding.floors[fl].nrwalls; wa++)
                         {
                             WallDimensioningResults w = new WallDimensioningResults();
-                            mr.GetWallDimensioningResults(si, out w, fl, wa);
+                            mr.GetWallDimensioningResults(si, ref w, fl, wa);
 
                             if (bd.floorResults[fl].wallResults[wa].elementResults.Count == 0)
                             {
@@ -1244,12 +1244,12 @@ namespace ZALRINIX
                 {
                     BubAccess ba = new BubAccess(null);
                     List<Schnittkraft> si = null;
-                    ba.BubGetDynamicLoadcaseData_Schnittkraefte(lc, mr.DynamicFileName, out si);
+                    ba.BubGetDynamicLoadcaseData_Schnittkraefte(lc, mr.DynamicFileName, ref si);
 
                     for (int fl = 0; fl < pm.preparedBuilding.floors.Count; fl++)
                     {
                         FloorDimensioningResults f = new FloorDimensioningResults();
-                        mr.GetSlabDimensioningResults(si, out f, fl);
+                        mr.GetSlabDimensioningResults(si, ref f, fl);
 
                         if (bd2.floorResults[fl].slabResults.Count == 0)
                         {
@@ -1279,7 +1279,7 @@ namespace ZALRINIX
                         for (int wa = 0; wa < pm.preparedBuilding.floors[fl].nrwalls; wa++)
                         {
                             WallDimensioningResults w = new WallDimensioningResults();
-                            mr.GetWallDimensioningResults(si, out w, fl, wa);
+                            mr.GetWallDimensioningResults(si, ref w, fl, wa);
 
                             if (bd2.floorResults[fl].wallResults[wa].elementResults.Count == 0)
                             {

@@ -47,7 +47,7 @@ namespace ZALRINIX
             // EditValueChanged handlers, which write back the same values to _norm.Globals.
             InitializeComponent();
 
-            ExpertMath.Global.SetScale(this);
+            Global.SetScale(this);
 
             _norm = norm;
 
@@ -58,7 +58,7 @@ namespace ZALRINIX
             checkEditIgnoreExcentricities.Checked = _norm.Globals.IgnoreExcentricities;
             // The checkbox is only made visible in debug builds, yet its stored value is still
             // loaded and written back in every build.
-            if (ExpertMath.Global.IsDebug)
+            if (Global.IsDebug)
                 checkEditIgnoreExcentricities.Visible = true;
 
             spin_EQ_gamma_C.EditValue = _norm.Globals.Gamma_C_EQ;
@@ -83,7 +83,7 @@ namespace ZALRINIX
         {
             InitializeComponent();
 
-            ExpertMath.Global.SetScale(this);
+            Global.SetScale(this);
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace ZALRINIX
         /// holds a list of all bracing walls
         /// </summary>
         [XmlIgnore]
-        public List<wall_result> fe_results = new List<wall_result>();
+        public List<MeshResults.WallResult> fe_results = new List<MeshResults.WallResult>();
         /// <summary>
         /// holds sum of wall unit own load and unit load from walls
         /// </summary>

@@ -10,7 +10,7 @@ using System.Threading;
 using System.Resources;
 using ZALRINIX;
 using ZALRINIX.Properties;
-using ReportGeneration;
+using reportGeneration;
 //
 namespace ZALRINIX
 {

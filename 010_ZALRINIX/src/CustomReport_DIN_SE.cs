@@ -6,7 +6,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using ZALRINIX.Properties;
 using reportGeneration;
-using ReportGeneration;
 
 namespace ZALRINIX
 {

@@ -6,7 +6,6 @@ using DevExpress.XtraReports.UI;
 using reportGeneration;
 using Norm;
 using ZALRINIX.Properties;
-using ReportGeneration;
 
 
 namespace ZALRINIX

@@ -5,7 +5,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using ZALRINIX.Properties;
 using reportGeneration;
-using ReportGeneration;
 
 namespace ZALRINIX
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using mg = ZALRINIX.Properties.ReportGeneration;
+using mg = reportGeneration;
 using ZALRINIX.Properties;
 using reportGeneration;
 using DIN_EN_1998_NA_DE_basics;

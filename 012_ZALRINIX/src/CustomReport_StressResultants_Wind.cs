@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using mg = ZALRINIX.Properties.ReportGeneration;
+using mg = reportGeneration;
 using ZALRINIX.Properties;
 using reportGeneration;
 

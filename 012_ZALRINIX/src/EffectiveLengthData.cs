@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraReports.UI;
-using mg = ZALRINIX.Properties.ReportGeneration;
+using mg = reportGeneration;
 using ZALRINIX.Properties;
 using System.Drawing;
 using reportGeneration;

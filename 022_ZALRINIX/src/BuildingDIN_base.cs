@@ -29,6 +29,8 @@ namespace ZALRINIX
         protected static readonly int dinFileVersion = 4;
 
         public enum NonstrElementType { ungültig = 0, spröde = 1, duktil = 2, entkoppelt = 3 }
+        /// <summary>Kind of building as UseType value (1: residential).</summary>
+        public enum PartSubtype { residentialBuilding = 1 }
         #region DIN 4149 Section Variables
 
         protected string _state;
@@ -577,13 +579,13 @@ namespace ZALRINIX
                 // critical.
                 if (EQZone == 0)
                 {
-                    s += Properties.Text.PlausibilityMsg_SFP_Erdbebenzone_null;
+                    s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_Erdbebenzone_null;
                     retVal = maxStatus(retVal, PlausibilityState.warning);
                 }
 
                 if (BedrockClass == 0 || SubSoilClass == 0)
                 {
-                    s += Properties.Text.PlausibilityMsg_SFP_kein_Untergrundtyp;
+                    s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_kein_Untergrundtyp;
                     retVal = maxStatus(retVal, PlausibilityState.criticalError);
                     return retVal;
                 }
@@ -592,7 +594,7 @@ namespace ZALRINIX
             // Zero behaviour factors are rejected even with a custom spectrum.
             if (Factor_q_x == 0 || Factor_q_y == 0)
             {
-                s += Properties.Text.PlausibilityMsg_SFP_Verhaltensbeiwert_null;
+                s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_Verhaltensbeiwert_null;
                 retVal = maxStatus(retVal, PlausibilityState.criticalError);
                 return retVal;
             }
@@ -601,7 +603,7 @@ namespace ZALRINIX
             // entry, or indexing throws.
             if (!floors[0].slab.IsBraced)
             {
-                s += Properties.Text.PlausibilityMsg_SFP_keine_Scheibenwirkung;
+                s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_keine_Scheibenwirkung;
                 retVal = maxStatus(retVal, PlausibilityState.criticalError);
                 return retVal;
             }
@@ -626,13 +628,13 @@ namespace ZALRINIX
             {
                 if (EQZone == 0)
                 {
-                    s += Properties.Text.PlausibilityMsg_MFP_Erdbebenzone_null;
+                    s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_Erdbebenzone_null;
                     retVal = maxStatus(retVal, PlausibilityState.warning);
                 }
 
                 if (BedrockClass == 0 || SubSoilClass == 0)
                 {
-                    s += Properties.Text.PlausibilityMsg_MFP_kein_Untergrundtyp;
+                    s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_kein_Untergrundtyp;
                     retVal = maxStatus(retVal, PlausibilityState.criticalError);
                     return retVal;
                 }
@@ -640,14 +642,14 @@ namespace ZALRINIX
             
             if (Factor_q_x == 0 || Factor_q_y == 0)
             {
-                s += Properties.Text.PlausibilityMsg_MFP_Verhaltensbeiwert_null;
+                s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_Verhaltensbeiwert_null;
                 retVal = maxStatus(retVal, PlausibilityState.criticalError);
                 return retVal;
             }
             
             if (UseType == 0)
             {
-                s += Properties.Text.PlausibilityMsg_MFP_Art_der_Verkehrslasten;
+                s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_Art_der_Verkehrslasten;
                 retVal = maxStatus(retVal, PlausibilityState.criticalError);
                 return retVal;
             }
@@ -661,7 +663,7 @@ namespace ZALRINIX
                 int floorNr = floors.IndexOf(floor) + 1;
                 if (!floor.slab.IsBraced)
                 {
-                    s += string.Format(Properties.Text.PlausibilityMsg_MFP_keine_Scheibenwirkung, floorNr);
+                    s += string.Format(Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_keine_Scheibenwirkung, floorNr);
                     retVal = maxStatus(retVal, PlausibilityState.criticalError);
                     return retVal;
                 }

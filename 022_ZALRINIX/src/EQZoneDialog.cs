@@ -232,7 +232,7 @@ namespace ZALRINIX
             // rebuilds it.
             eqZoneTableAdapter.FillDistinct(eqZoneDataSet.EQZone);
             stateTableAdapter.FillDistinct(stateDataSet.EQZone);
-            for (int i = 0; i < DIN4149_base.permittedBedrockClasses.Length; i++)
+            for (int i = 0; i < DIN4149_base.permittedBedrockClasses.Count; i++)
                 bedrockDataSet.EQZone.AddEQZoneRow(DIN4149_base.permittedBedrockClasses[i].ToString());
             subSoil.Properties.Items.AddRange(DIN4149_base.permittedSubSoilClasses);
         }
@@ -682,7 +682,7 @@ namespace ZALRINIX
                 // are refilled.
                 bedrockDataSet.Clear();
                 subSoil.Properties.Items.Clear();
-                for (int i = 0; i < DIN4149_base.permittedBedrockClasses.Length; i++)
+                for (int i = 0; i < DIN4149_base.permittedBedrockClasses.Count; i++)
                     bedrockDataSet.EQZone.AddEQZoneRow(DIN4149_base.permittedBedrockClasses[i].ToString());
                 subSoil.Properties.Items.AddRange(DIN4149_base.permittedSubSoilClasses);
 

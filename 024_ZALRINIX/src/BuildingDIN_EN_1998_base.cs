@@ -958,7 +958,7 @@ namespace ZALRINIX
             // Single-floor-plan mode checks only the first floor's slab for diaphragm action.
             if(!floors[0].slab.IsBraced)
             {
-                s += Text_DIN_EN_1998_basics.PlausibilityMsg_SFP_keine_Scheibenwirkung;
+                s += Text_MINEA_Basics.PlausibilityMsg_SFP_keine_Scheibenwirkung;
                 ret = maxStatus(ret, PlausibilityState.Implausible);
                 return ret;
             }
@@ -992,7 +992,7 @@ namespace ZALRINIX
 
                 if (!f.slab.IsBraced)
                 {
-                    s += string.Format(Text_DIN_EN_1998_basics.PlausibilityMsg_MFP_keine_Scheibenwirkung, floorIndex);
+                    s += string.Format(Text_MINEA_Basics.PlausibilityMsg_MFP_keine_Scheibenwirkung, floorIndex);
                     ret = maxStatus(ret, PlausibilityState.Implausible);
                     // Stops at the first floor without a diaphragm, so only that floor is
                     // reported.
@@ -1013,7 +1013,7 @@ namespace ZALRINIX
             {
                 if (EQZone == 0)
                 {
-                    s += Text_DIN_EN_1998_basics.PlausibilityMsg_MFP_Erdbebenzone_null;
+                    s += Text_MINEA_Basics.PlausibilityMsg_MFP_Erdbebenzone_null;
                     // Zone 0 only asks the user to check the building's location. It does not make
                     // the input implausible.
                     ret = maxStatus(ret, PlausibilityState.CheckLocationOfBuilding);
@@ -1021,7 +1021,7 @@ namespace ZALRINIX
 
                 if (BedrockClass == '\0' || SubSoilClass == '\0')
                 {
-                    s += Text_DIN_EN_1998_basics.PlausibilityMsg_SFP_kein_Untergrundtyp;
+                    s += Text_MINEA_Basics.PlausibilityMsg_SFP_kein_Untergrundtyp;
                     ret = maxStatus(ret, PlausibilityState.Implausible);
                     return ret;
                 }
@@ -1031,7 +1031,7 @@ namespace ZALRINIX
             // default of 1.5 passes this check.
             if (Factor_q_x == 0.0 || Factor_q_y == 0.0)
             {
-                s += Text_DIN_EN_1998_basics.PlausibilityMsg_SFP_Verhaltensbeiwert_null;
+                s += Text_MINEA_Basics.PlausibilityMsg_SFP_Verhaltensbeiwert_null;
                 ret = maxStatus(ret, PlausibilityState.Implausible);
                 return ret;
             }

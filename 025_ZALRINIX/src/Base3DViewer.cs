@@ -60,9 +60,9 @@ namespace ZALRINIX
 			try
 			{
 				ShowGrid = false;
-				ShowAxis = AxisVisibility.NoArrow;
+				ShowAxis = AxisVisibility.Never;
 
-				MineaHack = true;
+				ZalrinixHack = true;
 			}
 			catch (Exception ex)
 			{
@@ -390,7 +390,7 @@ namespace ZALRINIX
 							OpenTK.Vector3 vt3 = new OpenTK.Vector3((float)n3.x / 100.0f - xOffset, (float)n3.z / 100.0f, -(float)n3.y / 100.0f - yOffset);
 							OpenTK.Vector3 vt4 = new OpenTK.Vector3((float)n4.x / 100.0f - xOffset, (float)n4.z / 100.0f, -(float)n4.y / 100.0f - yOffset);
 
-							drawObject.AddQuad(vt1, vt2, vt3, vt4, c, DrawMode.Fill, fc);
+							drawObject.AddQuad(vt1, vt2, vt3, vt4, c, Drawing3DGL.DrawMode.Fill, fc);
 						}
 						else if (e.eleType == GenerateMesh.ElementType.Triangle)
 						{
@@ -402,7 +402,7 @@ namespace ZALRINIX
 							OpenTK.Vector3 vt2 = new OpenTK.Vector3((float)n2.x / 100.0f - xOffset, (float)n2.z / 100.0f, -(float)n2.y / 100.0f - yOffset);
 							OpenTK.Vector3 vt3 = new OpenTK.Vector3((float)n3.x / 100.0f - xOffset, (float)n3.z / 100.0f, -(float)n3.y / 100.0f - yOffset);
 
-							drawObject.AddTriangle(vt1, vt2, vt3, c, DrawMode.Fill, fc);
+							drawObject.AddTriangle(vt1, vt2, vt3, c, Drawing3DGL.DrawMode.Fill, fc);
 						}
 					}
 				}
@@ -434,7 +434,7 @@ namespace ZALRINIX
 							OpenTK.Vector3 vt3 = new OpenTK.Vector3((float)n3.x / 100.0f - xOffset, (float)n3.z / 100.0f, -(float)n3.y / 100.0f - yOffset);
 							OpenTK.Vector3 vt4 = new OpenTK.Vector3((float)n4.x / 100.0f - xOffset, (float)n4.z / 100.0f, -(float)n4.y / 100.0f - yOffset);
 
-							drawObject.AddQuad(vt1, vt2, vt3, vt4, c, DrawMode.Fill, fc);
+							drawObject.AddQuad(vt1, vt2, vt3, vt4, c, Drawing3DGL.DrawMode.Fill, fc);
 						}
 						else if (e.eleType == GenerateMesh.ElementType.Triangle)
 						{
@@ -446,7 +446,7 @@ namespace ZALRINIX
 							OpenTK.Vector3 vt2 = new OpenTK.Vector3((float)n2.x / 100.0f - xOffset, (float)n2.z / 100.0f, -(float)n2.y / 100.0f - yOffset);
 							OpenTK.Vector3 vt3 = new OpenTK.Vector3((float)n3.x / 100.0f - xOffset, (float)n3.z / 100.0f, -(float)n3.y / 100.0f - yOffset);
 
-							drawObject.AddTriangle(vt1, vt2, vt3, c, DrawMode.Fill, fc);
+							drawObject.AddTriangle(vt1, vt2, vt3, c, Drawing3DGL.DrawMode.Fill, fc);
 						}
 					}
 				}

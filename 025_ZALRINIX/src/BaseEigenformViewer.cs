@@ -65,7 +65,7 @@ namespace ZALRINIX
 
                 // Only axisRotation shows as checked; any other AxisVisibility value shows
                 // unchecked.
-                if (baseEigenformControl1.ShowAxis == AxisVisibility.axisRotation)
+                if (baseEigenformControl1.ShowAxis == AxisVisibility.Always)
                     checkEditAxis.Checked = true;
                 else checkEditAxis.Checked = false;
 
@@ -204,8 +204,8 @@ namespace ZALRINIX
                 {
                     // Unchecking always sets axisUnmovable, whatever value ShowAxis held before.
                     if (checkEditAxis.Checked)
-                        baseEigenformControl1.ShowAxis = AxisVisibility.axisRotation;
-                    else baseEigenformControl1.ShowAxis = AxisVisibility.axisUnmovable;
+                        baseEigenformControl1.ShowAxis = AxisVisibility.Always;
+                    else baseEigenformControl1.ShowAxis = AxisVisibility.Never;
                 }
             }
             catch (Exception ex)

@@ -59,7 +59,7 @@ namespace ZALRINIX
 
 				loading = true;
 				checkEditGrid.Checked = baseVerformControl1.ShowGrid;
-				if (baseVerformControl1.ShowAxis == AxisVisibility.DrawAll) { checkEditAxis.Checked = true; }
+				if (baseVerformControl1.ShowAxis == AxisVisibility.Always) { checkEditAxis.Checked = true; }
 				else { checkEditAxis.Checked = false; }
 				checkEditViewSlab.Checked = baseVerformControl1.ShowSlabs;
 				checkEditViewSupports.Checked = baseVerformControl1.ShowSupports;
@@ -488,8 +488,8 @@ namespace ZALRINIX
 				{
 					// Only DrawAll and DrawNone are ever written. Init checks the box only for
 					// DrawAll.
-					if (checkEditAxis.Checked) { baseVerformControl1.ShowAxis = AxisVisibility.DrawAll; }
-					else { baseVerformControl1.ShowAxis = AxisVisibility.DrawNone; }
+					if (checkEditAxis.Checked) { baseVerformControl1.ShowAxis = AxisVisibility.Always; }
+					else { baseVerformControl1.ShowAxis = AxisVisibility.Never; }
 				}
 			}
 			catch (Exception ex)

@@ -6,9 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors;
 using ZALRINIX.Properties;
-using ReportGeneration;
-using UsefulTools.CustomDataTypes;
-using XTemplateStd;
+using reportGeneration;
 
 namespace ZALRINIX
 {

@@ -19,28 +19,28 @@ namespace ZALRINIX
             : base()
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         public MaterialSupportConcrete(int id)
             : base(id)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         public MaterialSupportConcrete(int id, string name)
             : base(id, name)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         public MaterialSupportConcrete(int id, double area, Concrete.ConcreteTypes concreteType)
             : base(id, area)
         {
             _concreteType = concreteType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace ZALRINIX
             {
                 _concreteType = Concrete.ConcreteTypes.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace ZALRINIX
             : base(orig)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace ZALRINIX
                 // Bulk density is forced to zero for this concrete column, and afterwards every
                 // property is locked so values come only from the chosen concrete type through the
                 // edit control.
-                if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
                 {
                     _prop.Value = (double)0.0;
                 }
@@ -134,25 +134,25 @@ namespace ZALRINIX
         public MaterialSupportStealArbitrary()
             : base()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
         }
 
         public MaterialSupportStealArbitrary(int id)
             : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
         }
 
         public MaterialSupportStealArbitrary(int id, string name)
             : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
         }
 
         public MaterialSupportStealArbitrary(int id, double area)
             : base(id, area)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace ZALRINIX
         public MaterialSupportStealArbitrary(MaterialSupport orig)
             : base(orig)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
         }
 
         /// <summary>
@@ -174,20 +174,20 @@ namespace ZALRINIX
             {
                 // Defaults for arbitrary steel; the matching is by untranslated property name, so
                 // a renamed resource key silently leaves the default unset.
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
                 {
                     _prop.ShortName = "EM";
                     _prop.Value = (double)210000.0;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == _prop.Name)
                 {
                     _prop.Value = (double)0.3;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
                 {
                     _prop.Value = (double)7850.0;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == _prop.Name)
                 {
                     _prop.Value = (double)0.000012;
                 }
@@ -204,7 +204,7 @@ namespace ZALRINIX
             return base.GetEditControl(usedNorm);
         }
 
-        public override string InternalMaterialName => Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
+        public override string InternalMaterialName => ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_beliebig;
 
         #endregion
     }
@@ -221,28 +221,28 @@ namespace ZALRINIX
             : base()
         {
             _stealType = Steal.StealTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
         }
 
         public MaterialSupportSteal(int id)
             : base(id)
         {
             _stealType = Steal.StealTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
         }
 
         public MaterialSupportSteal(int id, string name)
             : base(id, name)
         {
             _stealType = Steal.StealTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
         }
 
         public MaterialSupportSteal(int id, double area, Steal.StealTypes stealType)
             : base(id, area)
         {
             _stealType = stealType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace ZALRINIX
             {
                 _stealType = Steal.StealTypes.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace ZALRINIX
             : base(orig)
         {
             _stealType = Steal.StealTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahl_EC_3;
         }
 
         /// <summary>
@@ -331,28 +331,28 @@ namespace ZALRINIX
             : base()
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DE(int id)
             : base(id)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DE(int id, string name)
             : base(id, name)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DE(int id, double area, ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA concreteType)
             : base(id, area)
         {
             _concreteType = concreteType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
         }
 
         /// <summary>
@@ -369,14 +369,14 @@ namespace ZALRINIX
             {
                 _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DE(MaterialSupport orig)
             : base(orig)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Support_Stahlbeton_DIN_EN_1992_1;
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ namespace ZALRINIX
             {
                 // Same rule as the DIN 1045-1 class: density zero and every property locked after
                 // the base init.
-                if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
                 {
                     _prop.Value = (double)0.0;
                 }
@@ -412,7 +412,7 @@ namespace ZALRINIX
         /// one, so both enums must share the same numbering for the right name to appear; the
         /// pinned suffix is appended.
         /// </summary>
-        public override string InternalMaterialName => Concrete.ConcreteTypeNames[(int)_concreteType] + Properties.Text_MINEA_Basics.matPatternName_gelenkig;
+        public override string InternalMaterialName => Concrete.ConcreteTypeNames[(int)_concreteType] + ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_gelenkig;
 
         public ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA ConcreteType
         {
@@ -439,28 +439,28 @@ namespace ZALRINIX
             : base()
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DERigid(int id)
             : base(id)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DERigid(int id, string name)
             : base(id, name)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DERigid(int id, double area)
             : base(id, area)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
         }
 
         public MaterialSupportConcreteDIN_EN_NA_DERigid(MaterialSupportConcreteDIN_EN_NA_DERigid orig)
@@ -470,7 +470,7 @@ namespace ZALRINIX
             // original; a copy always starts as none, so InternalMaterialName of the copy falls
             // back to the name at index of none.
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1_Rigid;
         }
 
         protected override void InitProperties()
@@ -482,39 +482,39 @@ namespace ZALRINIX
 
             foreach (MTypeProperty _prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
                 {
                     _prop.ShortName = "E(l)cm";
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == _prop.Name)
                 {
                     // Poisson ratio default for concrete, dimensionless.
                     _prop.Value = 0.167;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
                 {
                     // This value is replaced by zero in the second loop below.
                     _prop.Value = (double)2500.0;
                     // Hinweis: Sie sollten für Stahlbetonstützen die Eigenlast selbst abziehen (kg/m³)
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == _prop.Name)
                 {
                     _prop.Value = (double)0.00001;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == _prop.Name)
                 {
                     _prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == _prop.Name)
                 {
                     _prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_c == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_c == _prop.Name)
                 {
                     _prop.ReadOnly = false;
                     _prop.Value = 1.50;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_s == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_s == _prop.Name)
                 {
                     _prop.ReadOnly = false;
                     _prop.Value = 1.15;
@@ -525,7 +525,7 @@ namespace ZALRINIX
             // final state.
             foreach (MTypeProperty _prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
                 {
                     // The first loop set the bulk density to 2500; this second pass overrides it
                     // to zero, so the 2500 only lives between the two loops. Any code that relies
@@ -536,9 +536,9 @@ namespace ZALRINIX
                 // After this pass only Iy, Iz and It stay editable; the properties the first loop
                 // unlocked (cylinder strength, modulus, gamma_c, gamma_s) are locked again here,
                 // so their ReadOnly = false settings have no effect after init.
-                if ((_prop.Name != Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iy) &&
-                    (_prop.Name != Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iz) &&
-                    (_prop.Name != Properties.Text_NoTranslation.MaterialProperty_Torsionstraegheitsmoment_It))
+                if ((_prop.Name != ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iy) &&
+                    (_prop.Name != ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iz) &&
+                    (_prop.Name != ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Torsionstraegheitsmoment_It))
                 {
                     _prop.ReadOnly = true;
                 }
@@ -566,7 +566,7 @@ namespace ZALRINIX
         }
 
         //Name des Materials: Betonsorte plus biegesteif
-        public override string InternalMaterialName => Concrete.ConcreteTypeNames[(int)_concreteType] + Properties.Text_MINEA_Basics.matPatternName_biegesteif;
+        public override string InternalMaterialName => Concrete.ConcreteTypeNames[(int)_concreteType] + ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_biegesteif;
 
         public ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA ConcreteType
         {
@@ -591,25 +591,25 @@ namespace ZALRINIX
         public MaterialSupportRigid()
             : base()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
         }
 
         public MaterialSupportRigid(int id)
             : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
         }
 
         public MaterialSupportRigid(int id, string name)
             : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
         }
 
         public MaterialSupportRigid(int id, double area)
             : base(id, area)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace ZALRINIX
         public MaterialSupportRigid(MaterialSupportRigid orig)
             : base(orig)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
         }
 
         protected override void InitProperties()
@@ -627,21 +627,21 @@ namespace ZALRINIX
             // The three section moments in mm^4 start at zero and are editable; the last two
             // constructor arguments differ from the masonry properties, whose meaning comes from
             // MTypeProperty.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iy,
-                Properties.Text_Common.MaterialProperty_Flaechentraegheitsmoment_Iy,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iy,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Flaechentraegheitsmoment_Iy,
                 0.0, "mm^4", "Iy", "double", HorzAlignment.Far, false, false));
 
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iz,
-                Properties.Text_Common.MaterialProperty_Flaechentraegheitsmoment_Iz,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iz,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Flaechentraegheitsmoment_Iz,
                 0.0, "mm^4", "Iz", "double", HorzAlignment.Far, false, false));
 
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Torsionstraegheitsmoment_It,
-                Properties.Text_Common.MaterialProperty_Torsionstraegheitsmoment_It,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Torsionstraegheitsmoment_It,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Torsionstraegheitsmoment_It,
                 0.0, "mm^4", "It", "double", HorzAlignment.Far, false, false));
 
             // The shear correction factor defaults to 1.0 and is dimensionless.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Schubkorrekturfaktor_kappa,
-                Properties.Text_Common.MaterialProperty_Schubkorrekturfaktor_kappa,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Schubkorrekturfaktor_kappa,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Schubkorrekturfaktor_kappa,
                 1.0, "", "kappa", "double", HorzAlignment.Far, false, false));
         }
 
@@ -655,7 +655,7 @@ namespace ZALRINIX
             return new MaterialSupportRigid_EditControl(this, usedNorm);
         }
 
-        public override string InternalMaterialName => Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
+        public override string InternalMaterialName => ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Biegesteifestuetze_beliebig;
 
         #endregion
     }
@@ -689,7 +689,7 @@ namespace ZALRINIX
             _matTypeDB = 1;
             _masTypeDB = -1;
             _stonestrength = 12;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
         }
 
         public MaterialCSM_SE(int id)
@@ -698,7 +698,7 @@ namespace ZALRINIX
             _matTypeDB = 1;
             _masTypeDB = -1;
             _stonestrength = 12;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
         }
 
         public MaterialCSM_SE(int id, string name)
@@ -707,7 +707,7 @@ namespace ZALRINIX
             _matTypeDB = 1;
             _masTypeDB = -1;
             _stonestrength = 12;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
         }
 
         public MaterialCSM_SE(int id, string name, int width, int dbMatId, int dbMasId, int stonestr)
@@ -718,7 +718,7 @@ namespace ZALRINIX
             _matTypeDB = dbMatId;
             _masTypeDB = dbMasId;
             _stonestrength = stonestr;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
         }
 
         /// <summary>
@@ -742,7 +742,7 @@ namespace ZALRINIX
                 _masTypeDB = -1;
                 _stonestrength = 12;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
         }
 
         public MaterialCSM_SE(MaterialWall orig)
@@ -751,7 +751,7 @@ namespace ZALRINIX
             _matTypeDB = 1;
             _masTypeDB = -1;
             _stonestrength = 12;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_Datenbank;
         }
 
         /// <summary>
@@ -764,11 +764,11 @@ namespace ZALRINIX
             {
                 // Only the short name of the modulus changes; density is locked because it is not
                 // entered by the user for the database material.
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
                 {
                     _prop.ShortName = "E_M";
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == _prop.Name)
                 {
                     _prop.ReadOnly = true;
                 }
@@ -841,7 +841,7 @@ namespace ZALRINIX
         {
             List<ReportColumnParams> rep = new List<ReportColumnParams>(1);
             // A single report column holding the stone strength; width 160.
-            ReportColumnParams rcp = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 160);
+            ReportColumnParams rcp = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 160);
             rep.Add(rcp);
             return rep;
         }
@@ -915,7 +915,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         public MaterialCommonMasonry(int id)
@@ -925,7 +925,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         public MaterialCommonMasonry(int id, string name)
@@ -935,7 +935,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         public MaterialCommonMasonry(int id, string name, string brickType,
@@ -946,7 +946,7 @@ namespace ZALRINIX
             _stonestrength = stonestrength;
             _mortar = mortar;
             _buttJointMortared = buttJointMortared;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         /// <summary>
@@ -960,7 +960,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         /// <summary>
@@ -983,7 +983,7 @@ namespace ZALRINIX
                 _mortar = string.Empty;
                 _buttJointMortared = false;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         /// <summary>
@@ -997,35 +997,35 @@ namespace ZALRINIX
             // appended after the base ones.
             foreach (MTypeProperty _prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == _prop.Name)
                 {
                     _prop.ShortName = "E_M";
                 }
             }
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit,
-                Properties.Text_Common.MaterialProperty_Druckfestigkeit,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Druckfestigkeit,
                 0.0, "N/mm²", "f_k", "double", DevExpress.Utils.HorzAlignment.Far, false));
 
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit,
-                Properties.Text_Common.MaterialProperty_Abgem_Haftscherfestigkeit,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Abgem_Haftscherfestigkeit,
                 0.0, "N/mm²", "fvk0", "double", DevExpress.Utils.HorzAlignment.Far, false));
 
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge,
-                Properties.Text_Common.MaterialProperty_Zugf_p_z_Lagerfuge,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Zugf_p_z_Lagerfuge,
                 0.0, "N/mm²", "max fx2", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
 
             // The partial safety factor starts at 1.2 and is the only added property whose first
             // flag is true.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert,
-                Properties.Text_Common.MaterialProperty_Sicherheitsbeiwert,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Sicherheitsbeiwert,
                 1.2, "-", "γM", "double", DevExpress.Utils.HorzAlignment.Far, true, false));
 
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit,
-                Properties.Text_Common.MaterialProperty_Steinzugfestigkeit,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Steinzugfestigkeit,
                 0.0, "N/mm²", "fbz", "double", DevExpress.Utils.HorzAlignment.Far, false));
 
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl,
-                Properties.Text_Common.MaterialProperty_Endkriechzahl,
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl,
+                ZALRINIX.Properties.Text_Common.MaterialProperty_Endkriechzahl,
                 0.0, "-", "φ_∞", "double", DevExpress.Utils.HorzAlignment.Far, false));
         }
         
@@ -1050,9 +1050,9 @@ namespace ZALRINIX
             // Five columns are added although the capacity is six; the order here must match
             // GetReportValues.
             List<ReportColumnParams> rep = new List<ReportColumnParams>(6);
-            ReportColumnParams rcp = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 184);
+            ReportColumnParams rcp = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 184);
             rep.Add(rcp);
-            rcp = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 384);
+            rcp = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 384);
             rep.Add(rcp);
             rcp = new ReportColumnParams("f{_k_}", "[N/mm²]", "r", string.Empty, 284);
             rep.Add(rcp);
@@ -1067,10 +1067,10 @@ namespace ZALRINIX
         {
             // Values must stay in the order of the report columns: stone strength, butt joints as
             // yes/no text, then f_k, fvk0 and fbz read by their untranslated property names.
-            List<object> rep = new List<object>(new object[] { Stonestrength, ButtJointMortared ? Properties.Text_Common.text_yes_big : Properties.Text_Common.text_no_big,
-                this[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit]
+            List<object> rep = new List<object>(new object[] { Stonestrength, ButtJointMortared ? ZALRINIX.Properties.Text_Common.text_yes_big : ZALRINIX.Properties.Text_Common.text_no_big,
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit]
             });
             return rep;
         }

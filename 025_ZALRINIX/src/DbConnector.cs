@@ -4,7 +4,7 @@ namespace ZALRINIX
 	using System.Collections.Generic;
 	using System.Data.OleDb;
 
-    using MINEA.graphsDataSetTableAdapters;
+    using graphsDataSetTableAdapters;
     using System.Xml.Serialization;
     using System.IO;
     using System.IO.Compression;

@@ -38,7 +38,7 @@ namespace ZALRINIX
                 loading = true;
                 glViewControl1.Init(building, colors, gm);
 
-                if (glViewControl1.ShowAxis == AxisVisibility.ZEROPOINT)
+                if (glViewControl1.ShowAxis == AxisVisibility.Always)
                 {
                     checkEditShowAxis.Checked = true;
                 }
@@ -103,11 +103,11 @@ namespace ZALRINIX
             {
                 if (checkEditShowAxis.Checked)
                 {
-                    glViewControl1.ShowAxis = AxisVisibility.ZEROPOINT;
+                    glViewControl1.ShowAxis = AxisVisibility.Always;
                 }
                 else
                 {
-                    glViewControl1.ShowAxis = AxisVisibility.NONE;
+                    glViewControl1.ShowAxis = AxisVisibility.Never;
                 }
             }
         }

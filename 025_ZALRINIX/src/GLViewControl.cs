@@ -41,7 +41,7 @@ namespace ZALRINIX
         public GLViewControl()
         {
             InitializeComponent();
-            MineaHack = true;
+            ZalrinixHack = true;
         }
 
         #region Properties
@@ -251,7 +251,7 @@ namespace ZALRINIX
                                 (endHeight - startHeight) / 100,
                                 thichness,
                                 Color.FromArgb(wallAlpha, c),
-                                DrawMode.Face
+                                Drawing3DGL.DrawMode.Fill
                                 , Color.FromArgb(255, Color.Black));
                         }
                     }
@@ -297,7 +297,7 @@ namespace ZALRINIX
                             Color c = Basics.GetMaterialColor(colors, support.MaterialType);
 
                             drawObject.AddBox(new Vector3(x, lh, y), new Vector3(dist, (endHeight - startHeight) / 100, dist),
-                                Color.FromArgb(supAlpha, c), DrawMode.Face
+                                Color.FromArgb(supAlpha, c), Drawing3DGL.DrawMode.Fill
                                 , Color.FromArgb(255, Color.Black));
                         }
                     }
@@ -355,7 +355,7 @@ namespace ZALRINIX
                         DrawSlabElements(gm, floor2, slabHeight, drawObject, Color.FromArgb(slabAlpha, Color.DarkGray));
 
                         //Draw slab border
-                        drawObject.AddPolyArea(border, new Vector3(0, (float)slabHeight, 0), Color.Black, DrawMode.Edge, Color.Black);
+                        drawObject.AddPolyArea(border, new Vector3(0, (float)slabHeight, 0), Color.Black, Drawing3DGL.DrawMode.WireFrame, Color.Black);
 
                         //Draw slab hole
                         for (int o = 0; o < build.floors[floor].slab.openings.Count; o++)
@@ -369,7 +369,7 @@ namespace ZALRINIX
                                     endHeight / 100 - slabHeight / 2,
                                     -(build.floors[floor].slab.openings[o][i].Y / 100) - yOffset));
                             }
-                            drawObject.AddPolyArea(border, new Vector3(0, (float)slabHeight, 0), Color.Black, DrawMode.Edge, Color.Black);
+                            drawObject.AddPolyArea(border, new Vector3(0, (float)slabHeight, 0), Color.Black, Drawing3DGL.DrawMode.WireFrame, Color.Black);
                         }
                     }
                 }

@@ -165,6 +165,8 @@ namespace tools
 			/// </summary>
 			public bool Read(string path, string salt)
 			{
+				if (salt == null)
+					return false;
 				try
 				{
 					KeyFile read;

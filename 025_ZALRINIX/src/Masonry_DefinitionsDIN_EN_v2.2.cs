@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace ZALRINIX
 {
-    public class Masonry_DefinitionsDIN_EN_v2
+    public partial class Masonry_DefinitionsDIN_EN_v2
     {
         #region Type Definitions
 

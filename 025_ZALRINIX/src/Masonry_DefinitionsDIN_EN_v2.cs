@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using OpenTK;
-using Tools;
 using System.Windows.Forms;
 
 namespace ZALRINIX

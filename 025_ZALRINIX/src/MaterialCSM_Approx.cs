@@ -99,18 +99,18 @@ namespace ZALRINIX
             base.InitProperties();
 
             // Turn off the editing of properties calculated from the other properties
-            foreach (MType.MTypeProperty prop in _properties)
+            foreach (MTypeProperty prop in _properties)
             {
                 // Derived values stay visible but cannot be edited.
-                if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name ||
-                    Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name )
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name ||
+                    ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name )
                 {
                     prop.ReadOnly = true;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name ||
-                         Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert == prop.Name ||
-                         Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||                         
-                         Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name ||
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert == prop.Name ||
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||                         
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
                 {
                     // Not used by the approximation, so hidden and locked; they stay in the list
                     // so stored values keep their places.
@@ -122,24 +122,24 @@ namespace ZALRINIX
 
             // Restraint degree ψ, default 0.5; the last two arguments give its range, from 0.5
             // with no upper limit.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, ZALRINIX.Properties.Text_Common.MaterialProperty_Einspanngrad, (double)0.5, "-", "ψ", "double", DevExpress.Utils.HorzAlignment.Center, false, true, 0.5M, decimal.MaxValue));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, ZALRINIX.Properties.Text_Common.MaterialProperty_Einspanngrad, (double)0.5, "-", "ψ", "double", DevExpress.Utils.HorzAlignment.Center, false, true, 0.5M, decimal.MaxValue));
 
 
             // Correction factors for approximation
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_K, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_K, 0.0, "-", "p_K", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_K, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_K, 0.0, "-", "p_K", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
             // Default correction factors: p_K 0.0, p_V 1.3, p_SS 0.5 and p_SZ 0.045.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_V, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_V, (double)1.3, "-", "p_V", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_KorrekturfaktorSS, ZALRINIX.Properties.Text_Common.MaterialProperty_KorrekturfaktorSS, 0.5, "-", "p_SS", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_SZ, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_SZ, (double)0.045, "-", "p_SZ", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_V, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_V, (double)1.3, "-", "p_V", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_KorrekturfaktorSS, ZALRINIX.Properties.Text_Common.MaterialProperty_KorrekturfaktorSS, 0.5, "-", "p_SS", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_SZ, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_SZ, (double)0.045, "-", "p_SZ", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
 
 
             // Reduction factors for approximation
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
             // Both reduction factors default to 1.0, which leaves forces and deformations
             // unchanged.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));            
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));            
             // Final damping in percent, starting at 0.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, (double)0.0, "%", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, (double)0.0, "%", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
         }
 
         
@@ -246,8 +246,8 @@ namespace ZALRINIX
             // Eingespanntheitsgrad streichen
             res.RemoveRange(res.Count - 1, 1);
 
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft]);
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung]);
 
             return res;
         }

@@ -102,19 +102,19 @@ namespace ZALRINIX
             base.InitProperties();
 
             // Turn off the editing of properties calculated from the other properties
-            foreach (MType.MTypeProperty prop in _properties)
+            foreach (MTypeProperty prop in _properties)
             {
                 // Derived values are shown but cannot be edited.
-                if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name ||
-                    Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name ||
+                    ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
                 {
                     prop.ReadOnly = true;                    
                 }                
-                else if (Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name ||
-                         Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert == prop.Name ||
-                         Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||
-                         Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name ||
-                        prop.Name == Properties.Text_NoTranslation.MaterialProperty_Einspanngrad)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name ||
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert == prop.Name ||
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name ||
+                        prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Einspanngrad)
                 {
                     // Masonry inputs, the restraint degree among them, do not apply to concrete;
                     // they are hidden but kept in the list.
@@ -123,9 +123,9 @@ namespace ZALRINIX
                 }
 
                 // Beton parameter dürfen noch nicht änderbar sein
-                if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit ||
-                    prop.Name == Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul ||
-                    prop.Name == Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul)
+                if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit ||
+                    prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul ||
+                    prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul)
 
                 {
                     
@@ -135,23 +135,23 @@ namespace ZALRINIX
             }
                         
             // Correction factors for approximation
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_K, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_K, 0.0, "-", "p_K", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_K, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_K, 0.0, "-", "p_K", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
             // Same default correction factors as the masonry approximation: 0.0, 1.3, 0.5 and
             // 0.045.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_V, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_V, (double)1.3, "-", "p_V", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_KorrekturfaktorSS, ZALRINIX.Properties.Text_Common.MaterialProperty_KorrekturfaktorSS, 0.5, "-", "p_SS", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_SZ, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_SZ, (double)0.045, "-", "p_SZ", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_V, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_V, (double)1.3, "-", "p_V", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_KorrekturfaktorSS, ZALRINIX.Properties.Text_Common.MaterialProperty_KorrekturfaktorSS, 0.5, "-", "p_SS", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_SZ, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_SZ, (double)0.045, "-", "p_SZ", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
 
 
             // Reduction factors for approximation
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
             // Reduction factors of 1.0 leave forces and deformations unchanged.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, (double)0.0, "%", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, (double)0.0, "%", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
             // Fu in kN, d1 and d2 in mm; all three start at 0.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Fu, ZALRINIX.Properties.Text_Common.MaterialProperty_Fu, (double)0, "kN", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_d1, ZALRINIX.Properties.Text_Common.MaterialProperty_d1, (double)0, "mm", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_d2, ZALRINIX.Properties.Text_Common.MaterialProperty_d2, (double)0, "mm", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Fu, ZALRINIX.Properties.Text_Common.MaterialProperty_Fu, (double)0, "kN", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_d1, ZALRINIX.Properties.Text_Common.MaterialProperty_d1, (double)0, "mm", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_d2, ZALRINIX.Properties.Text_Common.MaterialProperty_d2, (double)0, "mm", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
 
         }
 
@@ -231,11 +231,11 @@ namespace ZALRINIX
             // Eingespanntheitsgrad streichen
             res.RemoveRange(res.Count - 1, 1);
 
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft]);
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung]);
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_Fu]);
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_d1]);
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_d2]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Fu]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_d1]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_d2]);
 
             return res;
         }

@@ -31,7 +31,7 @@ namespace ZALRINIX
             // Items are added in enum order, which the index offset elsewhere relies on.
             foreach (ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA concreteType in Enum.GetValues(typeof(ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA)))
             {
-                if (concreteType != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.leer)
+                if (concreteType != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none)
                 {
                     this.concreteType.Properties.Items.Add(ConcreteDIN_EN_NA_DE.ConcreteTypeNames[(int)concreteType]);
                 }

@@ -96,17 +96,17 @@ namespace ZALRINIX
             base.InitProperties();
 
             // Turn off the editing of properties calculated from the other properties
-            foreach (MType.MTypeProperty prop in _properties)
+            foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name ||
-                    Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name )
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name ||
+                    ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name )
                 {
                     prop.ReadOnly = true;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name ||
-                         Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert == prop.Name ||
-                         Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||                         
-                         Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name ||
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert == prop.Name ||
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||                         
+                         ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
                 {
                     // Inputs the approximation does not use are hidden and locked but stay in the
                     // list.
@@ -119,22 +119,22 @@ namespace ZALRINIX
 
 
             // Restraint degree ψ, default 0.5, allowed from 0.5 with no upper limit.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, ZALRINIX.Properties.Text_Common.MaterialProperty_Einspanngrad, (double)0.5, "-", "ψ", "double", DevExpress.Utils.HorzAlignment.Center, false, true, 0.5M, decimal.MaxValue));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, ZALRINIX.Properties.Text_Common.MaterialProperty_Einspanngrad, (double)0.5, "-", "ψ", "double", DevExpress.Utils.HorzAlignment.Center, false, true, 0.5M, decimal.MaxValue));
 
 
             // Correction factors for approximation
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_K, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_K, 0.0, "-", "p_K", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_K, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_K, 0.0, "-", "p_K", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
             // Default correction factors: 1.3 for p_V, 0.5 for p_SS and 0.045 for p_SZ, after 0.0
             // for p_K.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_V, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_V, (double)1.3, "-", "p_V", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_KorrekturfaktorSS, ZALRINIX.Properties.Text_Common.MaterialProperty_KorrekturfaktorSS, 0.5, "-", "p_SS", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_SZ, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_SZ, (double)0.045, "-", "p_SZ", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_V, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_V, (double)1.3, "-", "p_V", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_KorrekturfaktorSS, ZALRINIX.Properties.Text_Common.MaterialProperty_KorrekturfaktorSS, 0.5, "-", "p_SS", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_SZ, ZALRINIX.Properties.Text_Common.MaterialProperty_Korrekturfaktor_SZ, (double)0.045, "-", "p_SZ", "double", DevExpress.Utils.HorzAlignment.Center, true, false));
 
 
             // Reduction factors for approximation
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));            
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, (double)0.0, "%", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", DevExpress.Utils.HorzAlignment.Center, false));            
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, (double)0.0, "%", string.Empty, "double", DevExpress.Utils.HorzAlignment.Center, false));
 
         }
 
@@ -237,8 +237,8 @@ namespace ZALRINIX
             // Eingespanntheitsgrad streichen
             res.RemoveRange(res.Count - 1, 1);
 
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft]);
-            res.Add(this[Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft]);
+            res.Add(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung]);
 
             return res;
         }

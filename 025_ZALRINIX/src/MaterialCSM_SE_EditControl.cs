@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Tools;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTreeList;
@@ -14,7 +13,6 @@ using DevExpress.Utils.Win;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using Common;
 
 namespace ZALRINIX
 {
@@ -68,11 +66,11 @@ namespace ZALRINIX
       ((System.ComponentModel.ISupportInitialize) this.propertyGroup).BeginInit();
       this.propertyGroup.SuspendLayout();
       this.matDBLookup.Properties.BeginInit();
-      this.materialBindingSource.BeginInit();
+      ((System.ComponentModel.ISupportInitialize) this.materialBindingSource).BeginInit();
       ((System.ComponentModel.ISupportInitialize) this.materialDataSet).BeginInit();
       this.stoneStrength.Properties.BeginInit();
       ((System.ComponentModel.ISupportInitialize) this.masonryDataSet).BeginInit();
-      this.mWTypenBindingSource.BeginInit();
+      ((System.ComponentModel.ISupportInitialize) this.mWTypenBindingSource).BeginInit();
       this.widthLookUp.Properties.BeginInit();
       this.SuspendLayout();
       componentResourceManager.ApplyResources((object) this.labelmm, "labelmm");
@@ -224,11 +222,11 @@ namespace ZALRINIX
       this.propertyGroup.ResumeLayout(false);
       this.propertyGroup.PerformLayout();
       this.matDBLookup.Properties.EndInit();
-      this.materialBindingSource.EndInit();
+      ((System.ComponentModel.ISupportInitialize) this.materialBindingSource).EndInit();
       ((System.ComponentModel.ISupportInitialize) this.materialDataSet).EndInit();
       this.stoneStrength.Properties.EndInit();
       ((System.ComponentModel.ISupportInitialize) this.masonryDataSet).EndInit();
-      this.mWTypenBindingSource.EndInit();
+      ((System.ComponentModel.ISupportInitialize) this.mWTypenBindingSource).EndInit();
       this.widthLookUp.Properties.EndInit();
       this.ResumeLayout(false);
     }
@@ -468,13 +466,13 @@ namespace ZALRINIX
                         }
                         else
                         {
-                            ((MaterialCSM_SE)this.curType).Width = 0.0;
+                            ((MaterialCSM_SE)this.curType).Width = 0;
                         }
                     }
                     else 
 					{
 						((MaterialCSM_SE)this.curType).MasTypeDB = -1;
-						((MaterialCSM_SE)this.curType).Width			= 0.0;
+						((MaterialCSM_SE)this.curType).Width			= 0;
 					}			
                 }
 			}

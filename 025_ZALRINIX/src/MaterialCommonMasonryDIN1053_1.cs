@@ -3,9 +3,8 @@ using DevExpress.Utils;
 
 using ZALRINIX.Properties;
 
-using Masonry_Definitions = MINEA.MasonryShape.Masonry_Definitions;
-using Masonry_DefinitionsDIN_EN = MINEA.MasonryShape.Masonry_DefinitionsDIN_EN;
-using MaterialGroup = MINEA.MasonryShape.Masonry_Definitions.MaterialGroup;
+using Masonry_Definitions = ZALRINIX.Masonry_Definitions;
+using Masonry_DefinitionsDIN_EN = ZALRINIX.Masonry_DefinitionsDIN_EN;
 
 namespace ZALRINIX
 {
@@ -92,7 +91,7 @@ namespace ZALRINIX
 			}
 		}
 
-		public override Material_EditControl GetEditControl(Masonry_Definitions.Norm usedNorm)
+		public override Material_EditControl GetEditControl(Norm usedNorm)
 		{
 			// This norm uses the common masonry edit control, not its own panel.
 			return new MaterialCommonMasonry_EditControl(this, usedNorm);

@@ -43,8 +43,8 @@ namespace ZALRINIX
             _mortar = string.Empty;
             _buttJointMortared = false;
             _elementMasonry = false; // always false for wall masonry. we need element masonry in slabs and is thus defined in these classes
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
-            _brickType_v2 = MaterialType_v2.undefined;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _brickType_v2 = MaterialType_v2.none;
             // Reads the global norm at construction time, so Global.norm must be set before any
             // masonry material is created. Only the parameterless and id-only constructors apply
             // this preference.
@@ -63,8 +63,8 @@ namespace ZALRINIX
             // Element masonry defaults to false for walls; only the constructors taking
             // elementMasonry or an original object can set it.
             _elementMasonry = false; // always false for wall masonry. we need element masonry in slabs and is thus defined in these classes
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
-            _brickType_v2 = MaterialType_v2.undefined;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _brickType_v2 = MaterialType_v2.none;
             if (Global.norm.PreferZiegel()) { _brickType_v2 = MaterialType_v2.Mauerziegel; }
             _mortarType_v2 = MortarType_v2.none;
         }
@@ -79,8 +79,8 @@ namespace ZALRINIX
             _mortar = string.Empty;
             _buttJointMortared = false;
             _elementMasonry = false; // always false for wall masonry. we need element masonry in slabs and is thus defined in these classes
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
-            _brickType_v2 = MaterialType_v2.undefined;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _brickType_v2 = MaterialType_v2.none;
             if (Global.norm.PreferZiegel()) { _brickType_v2 = MaterialType_v2.Mauerziegel; }
             _mortarType_v2 = MortarType_v2.none;
         }
@@ -104,8 +104,8 @@ namespace ZALRINIX
             _buttJointMortared = buttJointMortared;
 
             _elementMasonry = elementMasonry;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
-            _brickType_v2 = MaterialType_v2.undefined;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _brickType_v2 = MaterialType_v2.none;
             _mortarType_v2 = MortarType_v2.none;
         }
 
@@ -118,10 +118,10 @@ namespace ZALRINIX
             _mortar = string.Empty;
             _buttJointMortared = false;
             _elementMasonry = false; // always false for wall masonry. we need element masonry in slabs and is thus defined in these classes
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
             // Only the MaterialWall part is taken from orig; all masonry fields are reset, even
             // when orig is actually a masonry material.
-            _brickType_v2 = MaterialType_v2.undefined;
+            _brickType_v2 = MaterialType_v2.none;
             _mortarType_v2 = MortarType_v2.none;
         }
 
@@ -148,10 +148,10 @@ namespace ZALRINIX
                 _mortar = string.Empty;
                 _buttJointMortared = false;
                 _elementMasonry = false; // always false for wall masonry. we need element masonry in slabs and is thus defined in these classes
-                _brickType_v2 = MaterialType_v2.undefined;
+                _brickType_v2 = MaterialType_v2.none;
                 _mortarType_v2 = MortarType_v2.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         /// <summary>Initializes a new instance of the MaterialCommonMasonryDIN_EN class.</summary>
@@ -170,7 +170,7 @@ namespace ZALRINIX
                 _brickType_v2 = orig._brickType_v2;
                 _mortarType_v2 = orig._mortarType_v2;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         /// <summary>Initializes the properties.</summary>
@@ -184,7 +184,7 @@ namespace ZALRINIX
 
             foreach (MTypeProperty prop in _properties) //dirty shortname
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
                 {
                     // Masonry relabels the inherited modulus to E_M; the value and the editability
                     // stay as added.
@@ -193,30 +193,30 @@ namespace ZALRINIX
             }
 
             // Druck
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel, Properties.Text_Common.MaterialProperty_DruckfestigkeitMoertel, 0.00, "N/mm²", "f_m", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel, ZALRINIX.Properties.Text_Common.MaterialProperty_DruckfestigkeitMoertel, 0.00, "N/mm²", "f_m", "double", HorzAlignment.Far, false));
             // Strengths start at 0.00 and must be entered or filled in by the editor before they
             // are meaningful.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein, Properties.Text_Common.MaterialProperty_DruckfestigkeitStein, 0.00, "N/mm²", "f_St", "double", HorzAlignment.Far, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit, Properties.Text_Common.MaterialProperty_Druckfestigkeit, 0.00, "N/mm²", "f_k", "double", HorzAlignment.Far, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit, Properties.Text_Common.MaterialProperty_Haftscherfestigkeit, 0.00, "N/mm²", "f_vk0", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein, ZALRINIX.Properties.Text_Common.MaterialProperty_DruckfestigkeitStein, 0.00, "N/mm²", "f_St", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit, ZALRINIX.Properties.Text_Common.MaterialProperty_Druckfestigkeit, 0.00, "N/mm²", "f_k", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit, ZALRINIX.Properties.Text_Common.MaterialProperty_Haftscherfestigkeit, 0.00, "N/mm²", "f_vk0", "double", HorzAlignment.Far, false));
             // Element height and length are declared as "int" typed and have the extra false flag,
             // unlike the strength entries above.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Elementhoehe, Properties.Text_Common.MaterialProperty_Elementhoehe, 0.00, "mm", "h_u", "int", HorzAlignment.Far, false, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Elementlaenge, Properties.Text_Common.MaterialProperty_Elementlaenge, 0.00, "mm", "l_u", "int", HorzAlignment.Far, false, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Ueberbindemass, Properties.Text_Common.MaterialProperty_Ueberbindemass, 0.00, "-", "l_ol/h_u", "double", HorzAlignment.Far, false, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elementhoehe, ZALRINIX.Properties.Text_Common.MaterialProperty_Elementhoehe, 0.00, "mm", "h_u", "int", HorzAlignment.Far, false, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elementlaenge, ZALRINIX.Properties.Text_Common.MaterialProperty_Elementlaenge, 0.00, "mm", "l_u", "int", HorzAlignment.Far, false, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Ueberbindemass, ZALRINIX.Properties.Text_Common.MaterialProperty_Ueberbindemass, 0.00, "-", "l_ol/h_u", "double", HorzAlignment.Far, false, false));
             // The calculated brick tensile strength and the final creep value differ from the
             // entries above in their last flag (true).
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit, Properties.Text_Common.MaterialProperty_Rechn_Steinzugfestigkeit, 0.00, "N/mm²", "f_bt,cal", "double", HorzAlignment.Far, false, true));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Endkriechwert, Properties.Text_Common.MaterialProperty_Endkriechwert, 0.00, "-", "φ_∞", "double", HorzAlignment.Far, false, true));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit, ZALRINIX.Properties.Text_Common.MaterialProperty_Rechn_Steinzugfestigkeit, 0.00, "N/mm²", "f_bt,cal", "double", HorzAlignment.Far, false, true));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechwert, ZALRINIX.Properties.Text_Common.MaterialProperty_Endkriechwert, 0.00, "-", "φ_∞", "double", HorzAlignment.Far, false, true));
 
             // This loop must follow the Add calls and the concrete/steel additions so that every
             // inherited entry exists when it is hidden. Hidden properties stay in the list with
             // their values.
             foreach (MTypeProperty prop in _properties) //dirty shortname and visibility
             {
-                if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Charakt_Zugfestigkeit_Stahl || prop.Name == Properties.Text_NoTranslation.MaterialProperty_Stahldehnung ||
-                    prop.Name == Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit || prop.Name == Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul ||
-                    prop.Name == Properties.Text_NoTranslation.MaterialProperty_gamma_c || prop.Name == Properties.Text_NoTranslation.MaterialProperty_gamma_s)
+                if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Charakt_Zugfestigkeit_Stahl || prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Stahldehnung ||
+                    prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit || prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul ||
+                    prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_c || prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_s)
                 {
                     prop.Visible = false;
                 }
@@ -250,9 +250,9 @@ namespace ZALRINIX
             // The order and count of the columns here (nine) must match GetReportValues item by
             // item, since values are placed by position.
             List<ReportColumnParams> curList = new List<ReportColumnParams>();
-            ReportColumnParams reportColumnParams1 = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 150);
+            ReportColumnParams reportColumnParams1 = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 150);
             curList.Add(reportColumnParams1);
-            reportColumnParams1 = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 220);
+            reportColumnParams1 = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 220);
             curList.Add(reportColumnParams1);
             // "f2" formats the value with two decimals; the text columns above use no format.
             reportColumnParams1 = new ReportColumnParams("f{_k_}", "[N/mm²]", "r", "f2", 150);
@@ -285,17 +285,17 @@ namespace ZALRINIX
                 return new List<object>(new object[]
                 {
                     Stonestrength,
-                    (ButtJointMortared) ? Properties.Text_Common.text_yes_big : Properties.Text_Common.text_no_big,
+                    (ButtJointMortared) ? ZALRINIX.Properties.Text_Common.text_yes_big : ZALRINIX.Properties.Text_Common.text_no_big,
 
-                this[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_Ueberbindemass],
-                this[Properties.Text_NoTranslation.MaterialProperty_Elementhoehe],
-                this[Properties.Text_NoTranslation.MaterialProperty_Elementlaenge],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Ueberbindemass],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elementhoehe],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elementlaenge],
                 //f_bt_cal: f_bt,cal:offical table or calculated value
-                this[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit],
                 //phi: final creep value
-                this[Properties.Text_NoTranslation.MaterialProperty_Endkriechwert]
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechwert]
                 });
             }
             // Ordinary masonry prints "-" in the overlap, h_u and l_u columns, so the values stay
@@ -303,17 +303,17 @@ namespace ZALRINIX
             return new List<object>(new object[]
             {
                     Stonestrength,
-                    (ButtJointMortared) ? Properties.Text_Common.text_yes_big : Properties.Text_Common.text_no_big,
+                    (ButtJointMortared) ? ZALRINIX.Properties.Text_Common.text_yes_big : ZALRINIX.Properties.Text_Common.text_no_big,
 
-                this[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
                 "-",
                 "-",
                 "-",
                 //f_bt_cal: f_bt,cal:offical table or calculated value
-                this[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit],
                 //phi: final creep value
-                this[Properties.Text_NoTranslation.MaterialProperty_Endkriechwert]
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechwert]
             });
         }
 

@@ -13,14 +13,14 @@ namespace ZALRINIX
         {
             // Replaces the pattern name that the base constructor set, so the CSM variant shows up
             // as its own pattern.
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
         }
 
         /// <summary>Initializes a new instance of the MaterialCommonMasonryDIN_EN_CSM class.</summary>
         /// <param name="id">the ID</param>
         public MaterialCommonMasonryDIN_EN_CSM(int id) : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
         }
 
         /// <summary>Initializes a new instance of the MaterialCommonMasonryDIN_EN_CSM class.</summary>
@@ -28,7 +28,7 @@ namespace ZALRINIX
         /// <param name="name">the name.</param>
         public MaterialCommonMasonryDIN_EN_CSM(int id, string name) : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
         }
 
         /// <summary>Initializes a new instance of the MaterialCommonMasonryDIN_EN_CSM class.</summary>
@@ -45,7 +45,7 @@ namespace ZALRINIX
         {
             // Only id and name are passed on. The masonry fields come from the base (id, name)
             // constructor defaults.
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
         }
 
         /// <summary>Initializes a new instance of the MaterialCommonMasonryDIN_EN_CSM class.</summary>
@@ -54,14 +54,14 @@ namespace ZALRINIX
         {
             // This also resolves for MaterialCommonMasonryDIN_EN arguments typed as MaterialWall,
             // so their masonry fields are reset by the base.
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
         }
 
         /// <summary>Initializes a new instance of the MaterialCommonMasonryDIN_EN_CSM class.</summary>
         /// <param name="orig">the original object</param>
         public MaterialCommonMasonryDIN_EN_CSM(MaterialCommonMasonryDIN_EN_CSM orig) : base(orig)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
         }
 
         /// <summary>Initializes the properties.</summary>
@@ -73,19 +73,19 @@ namespace ZALRINIX
 
             // The restraint degree starts at 0.50, and the final arguments give it a bound range
             // from 0.5 up to decimal.MaxValue. A default below 0.5 would fall outside that range.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, Properties.Text_Common.MaterialProperty_Einspanngrad, 0.50, "-", "ψ", "double", HorzAlignment.Far, false, true, (decimal)0.5, decimal.MaxValue));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, Properties.Text_Common.MaterialProperty_Enddämpfung, 0.00, "%", "", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, ZALRINIX.Properties.Text_Common.MaterialProperty_Einspanngrad, 0.50, "-", "ψ", "double", HorzAlignment.Far, false, true, (decimal)0.5, decimal.MaxValue));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, 0.00, "%", "", "double", HorzAlignment.Far, false));
             // Both reduction factors default to 1.00, so force and deformation are unreduced
             // unless edited.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.00, "-", "", "double", HorzAlignment.Far, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.00, "-", "", "double", HorzAlignment.Far, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_d2_S, Properties.Text_Common.MaterialProperty_d2_S, 0.00, "-", "", "double", HorzAlignment.Far, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_d2_Bl, Properties.Text_Common.MaterialProperty_d2_Bl, 0.00, "-", "", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.00, "-", "", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.00, "-", "", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_d2_S, ZALRINIX.Properties.Text_Common.MaterialProperty_d2_S, 0.00, "-", "", "double", HorzAlignment.Far, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_d2_Bl, ZALRINIX.Properties.Text_Common.MaterialProperty_d2_Bl, 0.00, "-", "", "double", HorzAlignment.Far, false));
             // The three damping entries have non-zero defaults (0.44, 0.90, 0.20) and the extra
             // flag set to true, unlike the damping and d2 entries above.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_damp_med_SZ, Properties.Text_Common.MaterialProperty_damp_med_SZ, 0.44, "-", "dm_SZ", "double", HorzAlignment.Far, false, true));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_damp_med_SS, Properties.Text_Common.MaterialProperty_damp_med_SS, 0.90, "-", "dm_SS", "double", HorzAlignment.Far, false, true));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_damp_med_BL, Properties.Text_Common.MaterialProperty_damp_med_BL, 0.20, "-", "dm_BL", "double", HorzAlignment.Far, false, true));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_damp_med_SZ, ZALRINIX.Properties.Text_Common.MaterialProperty_damp_med_SZ, 0.44, "-", "dm_SZ", "double", HorzAlignment.Far, false, true));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_damp_med_SS, ZALRINIX.Properties.Text_Common.MaterialProperty_damp_med_SS, 0.90, "-", "dm_SS", "double", HorzAlignment.Far, false, true));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_damp_med_BL, ZALRINIX.Properties.Text_Common.MaterialProperty_damp_med_BL, 0.20, "-", "dm_BL", "double", HorzAlignment.Far, false, true));
         }
 
 
@@ -102,9 +102,9 @@ namespace ZALRINIX
             // These ten columns add f_St and f_m to the base set and drop the creep column.
             // GetReportValues below must keep the same ten positions.
             List<ReportColumnParams> curList = new List<ReportColumnParams>();
-            ReportColumnParams reportColumnParams1 = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 120);
+            ReportColumnParams reportColumnParams1 = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 120);
             curList.Add(reportColumnParams1);
-            reportColumnParams1 = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 200);
+            reportColumnParams1 = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 200);
             curList.Add(reportColumnParams1);
             reportColumnParams1 = new ReportColumnParams("f{_k_}", "[N/mm²]", "r", "f2", 140);
             curList.Add(reportColumnParams1);
@@ -139,34 +139,34 @@ namespace ZALRINIX
                 return new List<object>(new object[]
                 {
                 Stonestrength,
-                (ButtJointMortared) ? Properties.Text_Common.text_yes_big : Properties.Text_Common.text_no_big,
+                (ButtJointMortared) ? ZALRINIX.Properties.Text_Common.text_yes_big : ZALRINIX.Properties.Text_Common.text_no_big,
 
-                this[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein],
-                this[Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel],
-                this[Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_Ueberbindemass],
-                this[Properties.Text_NoTranslation.MaterialProperty_Elementhoehe],
-                this[Properties.Text_NoTranslation.MaterialProperty_Elementlaenge],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Ueberbindemass],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elementhoehe],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elementlaenge],
                 //f_bt_cal: f_bt,cal:offical table or calculated value
-                this[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]
                 });
             }
             // The "-" placeholders fill the overlap, h_u and l_u columns for non-element masonry.
             return new List<object>(new object[]
             {
                 Stonestrength,
-                (ButtJointMortared) ? Properties.Text_Common.text_yes_big : Properties.Text_Common.text_no_big,
+                (ButtJointMortared) ? ZALRINIX.Properties.Text_Common.text_yes_big : ZALRINIX.Properties.Text_Common.text_no_big,
 
-                this[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein],
-                this[Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel],
-                this[Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit],
                 "-",
                 "-",
                 "-",
                 //f_bt_cal: f_bt,cal:offical table or calculated value
-                this[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]
             });
         }
     }

@@ -3,9 +3,8 @@ using DevExpress.Utils;
 
 using ZALRINIX.Properties;
 
-using Masonry_Definitions = MINEA.MasonryShape.Masonry_Definitions;
-using Masonry_DefinitionsDIN_EN = MINEA.MasonryShape.Masonry_DefinitionsDIN_EN;
-using MaterialGroup = MINEA.MasonryShape.Masonry_Definitions.MaterialGroup;
+using Masonry_Definitions = ZALRINIX.Masonry_Definitions;
+using Masonry_DefinitionsDIN_EN = ZALRINIX.Masonry_DefinitionsDIN_EN;
 
 namespace ZALRINIX
 {
@@ -114,7 +113,7 @@ namespace ZALRINIX
 				"double", HorzAlignment.Far, false));
 		}
 
-        public override Material_EditControl GetEditControl(Masonry_Definitions.Norm usedNorm)
+        public override Material_EditControl GetEditControl(Norm usedNorm)
         {
             return new MaterialCommonMasonryEC6_EditControl(this, usedNorm);
         }

@@ -109,17 +109,17 @@ namespace ZALRINIX
             base.InitProperties();
             
             // Turn off the editing of properties calculated from the other properties
-            foreach (MType.MTypeProperty prop in _properties)
+            foreach (MTypeProperty prop in _properties)
             {
-                if ( Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name ||
-                     Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name || 
-                     Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name ||
-                     Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name ||
-                     Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung == prop.Name ||
-                     Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name ||
-                     Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung == prop.Name ||
-                     Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||
-                     Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
+                if ( ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name ||
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name || 
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name ||
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name ||
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung == prop.Name ||
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name ||
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung == prop.Name ||
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name ||
+                     ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
                 { 
                     // These values are derived from the other inputs, so the user may see them but
                     // not edit them.

@@ -4,9 +4,8 @@ using DevExpress.Utils;
 
 using ZALRINIX.Properties;
 
-using Masonry_Definitions = MINEA.MasonryShape.Masonry_Definitions;
-using Masonry_DefinitionsDIN_EN = MINEA.MasonryShape.Masonry_DefinitionsDIN_EN;
-using MaterialGroup = MINEA.MasonryShape.Masonry_Definitions.MaterialGroup;
+using Masonry_Definitions = ZALRINIX.Masonry_Definitions;
+using Masonry_DefinitionsDIN_EN = ZALRINIX.Masonry_DefinitionsDIN_EN;
 
 namespace ZALRINIX
 {
@@ -121,7 +120,7 @@ namespace ZALRINIX
 		}
 
 
-        public override Material_EditControl GetEditControl(Masonry_Definitions.Norm usedNorm)
+        public override Material_EditControl GetEditControl(Norm usedNorm)
         {
             return new MaterialDIN1053_100_EditControl(this, usedNorm);
         }

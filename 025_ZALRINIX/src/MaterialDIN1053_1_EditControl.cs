@@ -9,7 +9,7 @@ using System;
 using System.Windows.Forms;
 
 using ZALRINIX.Properties;
-using Masonry_Definitions;
+using static ZALRINIX.Masonry_Definitions;
 
 namespace ZALRINIX
 {

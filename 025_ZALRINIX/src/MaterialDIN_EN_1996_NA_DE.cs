@@ -157,7 +157,7 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 
 	public MaterialDIN_EN_1996_NA_DE()
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -169,7 +169,7 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 	public MaterialDIN_EN_1996_NA_DE(int id)
 		: base(id)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -181,7 +181,7 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 	public MaterialDIN_EN_1996_NA_DE(int id, string name)
 		: base(id, name)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -203,7 +203,7 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 		_buttJointMortared = buttJointMortared;
 		_brickSubType = brickSubType;
 		_brickVariety = brickVariety;
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
 		_stoneType = stoneType;
 		_stoneType2 = stoneType2;
 	}
@@ -211,7 +211,7 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 	public MaterialDIN_EN_1996_NA_DE(MaterialWall orig)
 		: base(orig)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -244,7 +244,7 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 		}
 		// This is set after the copy so the pattern name always belongs to this class, not to the
 		// source.
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE;
 	}
 
 	protected override void InitProperties()
@@ -254,15 +254,15 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 		// them. The computed tensile strength is hidden because GetReportValues derives it itself.
 		foreach (MTypeProperty property in _properties)
 		{
-			if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == property.Name || Properties.Text_NoTranslation.MaterialProperty_Rohdichte == property.Name || Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name || Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == property.Name || Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel == property.Name || Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein == property.Name || Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == property.Name || Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit == property.Name || Properties.Text_NoTranslation.MaterialProperty_Endkriechwert == property.Name)
+			if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechwert == property.Name)
 			{
 				property.ReadOnly = true;
 			}
-			if (property.Name == Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit)
+			if (property.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit)
 			{
 				property.Visible = false;
 			}
-			if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name)
+			if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name)
 			{
 				// Poisson's ratio is fixed at 0.1 for this material, overwriting whatever the base
 				// class set.
@@ -292,7 +292,7 @@ public class MaterialDIN_EN_1996_NA_DE : MaterialCommonMasonryDIN_EN
 		double num = 0.0;
 		// The value is read through the property table by its untranslated name, so renaming that
 		// key breaks this lookup.
-		double num2 = Convert.ToDouble(this[Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein]);
+		double num2 = Convert.ToDouble(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein]);
 		switch (BrickSubTypeVal)
 		{
 		case Masonry_Definitions.BrickSubType.Hochloch:

@@ -12,7 +12,7 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 	{
 		// Each constructor overrides the parent's pattern name after the parent constructor has
 		// already set its own.
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -24,7 +24,7 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 	public MaterialDIN_EN_1996_NA_DE_Approx_NEW(int id)
 		: base(id)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -36,7 +36,7 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 	public MaterialDIN_EN_1996_NA_DE_Approx_NEW(int id, string name)
 		: base(id, name)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -54,7 +54,7 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 		_buttJointMortared = buttJointMortared;
 		_brickSubType = brickSubType;
 		_brickVariety = brickVariety;
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
 		_stoneType = stoneType;
 		_stoneType2 = stoneType2;
 	}
@@ -62,7 +62,7 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 	public MaterialDIN_EN_1996_NA_DE_Approx_NEW(MaterialWall orig)
 		: base(orig)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
 		_brickType = Masonry_DefinitionsDIN_EN.MaterialType.none;
 		_stoneType = Masonry_DefinitionsDIN_EN.StoneType.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN.StoneType2.none;
@@ -94,7 +94,7 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 			_brickSubType = Masonry_Definitions.BrickSubType.none;
 			_brickVariety = string.Empty;
 		}
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_Approx;
 	}
 
 	/// <summary>
@@ -106,11 +106,11 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 		base.InitProperties();
 		foreach (MTypeProperty property in _properties)
 		{
-			if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == property.Name || Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == property.Name || Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel == property.Name || Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein == property.Name || Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == property.Name || Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit == property.Name)
+			if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit == property.Name)
 			{
 				property.ReadOnly = true;
 			}
-			if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name)
+			if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name)
 			{
 				// Poisson's ratio is forced to 0.1, matching the parent class.
 				property.Value = 0.1;
@@ -119,10 +119,10 @@ public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 		// The extra properties are appended after the base list, so they come after any columns
 		// that depend on the base order. The restraint degree defaults to 0.5, and that is also
 		// its lower limit.
-		_properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, Properties.Text_Common.MaterialProperty_Einspanngrad, 0.5, "-", "ψ", "double", HorzAlignment.Far, readOnly: false, visible: true, 0.5m, decimal.MaxValue));
-		_properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, Properties.Text_Common.MaterialProperty_Enddämpfung, 0.0, "%", string.Empty, "double", HorzAlignment.Far, readOnly: false));
-		_properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", HorzAlignment.Far, readOnly: false));
-		_properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", HorzAlignment.Far, readOnly: false));
+		_properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Einspanngrad, ZALRINIX.Properties.Text_Common.MaterialProperty_Einspanngrad, 0.5, "-", "ψ", "double", HorzAlignment.Far, readOnly: false, visible: true, 0.5m, decimal.MaxValue));
+		_properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Enddämpfung, ZALRINIX.Properties.Text_Common.MaterialProperty_Enddämpfung, 0.0, "%", string.Empty, "double", HorzAlignment.Far, readOnly: false));
+		_properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Kraft, 1.0, "-", "", "double", HorzAlignment.Far, readOnly: false));
+		_properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung, ZALRINIX.Properties.Text_Common.MaterialProperty_Red_Faktor_Verformung, 1.0, "-", "", "double", HorzAlignment.Far, readOnly: false));
 	}
 
 	/// <summary>

@@ -197,7 +197,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 
 	public MaterialDIN_EN_1996_NA_DE_v2()
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
 		_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.none;
 		// Reads the global norm, so Global.norm must be set before any of these constructors runs,
 		// or the call fails.
@@ -218,7 +218,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 	public MaterialDIN_EN_1996_NA_DE_v2(int id)
 		: base(id)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
 		_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.none;
 		if (Global.norm.PreferZiegel())
 		{
@@ -237,7 +237,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 	public MaterialDIN_EN_1996_NA_DE_v2(int id, string name)
 		: base(id, name)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
 		_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.none;
 		if (Global.norm.PreferZiegel())
 		{
@@ -263,7 +263,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 		_mortarType = mortar;
 		_stoneForm = stoneForm;
 		_buttJointMortared = buttJointMortared;
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
 		_stoneType = stoneType;
 		_stoneType2 = stoneType2;
 		_bulkDensClass = bulkDensClass;
@@ -272,7 +272,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 	public MaterialDIN_EN_1996_NA_DE_v2(MaterialWall orig)
 		: base(orig)
 	{
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
 		_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.none;
 		_stoneType = Masonry_DefinitionsDIN_EN_v2.StoneType_v2.none;
 		_stoneType2 = Masonry_DefinitionsDIN_EN_v2.StoneType2_v2.none;
@@ -315,7 +315,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 			_concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.C20_25;
 			_steelType = SteelDIN_EN.SteelTypes.B500B;
 		}
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
 	}
 
 	/// <summary>
@@ -337,7 +337,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 			_concreteType = orig._concreteType;
 			_steelType = orig._steelType;
 		}
-		_matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
+		_matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_EN_1996_NA_DE_v2;
 	}
 
 	protected override void InitProperties()
@@ -347,11 +347,11 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 		{
 			// Unlike the older class, the computed stone tensile strength is included in the
 			// read-only set and is shown.
-			if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == property.Name || Properties.Text_NoTranslation.MaterialProperty_Rohdichte == property.Name || Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name || Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == property.Name || Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel == property.Name || Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein == property.Name || Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == property.Name || Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit == property.Name || Properties.Text_NoTranslation.MaterialProperty_Endkriechwert == property.Name || Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit == property.Name)
+			if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitMoertel == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechwert == property.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit == property.Name)
 			{
 				property.ReadOnly = true;
 			}
-			if (property.Name == Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit)
+			if (property.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit)
 			{
 				property.Visible = true;
 			}
@@ -376,7 +376,7 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 	public override List<object> GetReportValues()
 	{
 		List<object> list = base.GetReportValues();
-		object obj = Convert.ToDouble(this[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]);
+		object obj = Convert.ToDouble(this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]);
 		list[list.Count - 2] = obj;
 		return list;
 	}

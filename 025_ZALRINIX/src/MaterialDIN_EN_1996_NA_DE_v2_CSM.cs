@@ -85,7 +85,7 @@ namespace ZALRINIX
 
         public override Material_EditControl GetEditControl(Norm usedNorm)
         {
-            return new MaterialDIN_EN_1996_NA_DE_v2_CSM_EditControl(this, usedNorm);
+            return new MaterialDIN_EN_1996_NA_DE_v2_EditControl(this, usedNorm);
         }
 
         public override Material CreateNewInstance(int id, string name)

@@ -45,7 +45,7 @@ namespace ZALRINIX
         double tempFinalCreep = Convert.ToDouble(curType[Text_NoTranslation.MaterialProperty_Endkriechzahl]);
 
         // curType must be a MaterialDIN1053_100; the cast throws otherwise.
-        if (((MaterialDIN1053_100)curType).BrickTypeVal != Masonry_Definitions.BrickType.NONE)
+        if (((MaterialDIN1053_100)curType).BrickTypeVal != Masonry_Definitions.BuildingBrickType.none)
           comboBoxBrick.SelectedItem = ((MaterialDIN1053_100)curType).BrickTypeVal;
         else
         {
@@ -102,7 +102,7 @@ namespace ZALRINIX
         base.CurType = value;
         if (curType != null)
         {
-          if (((MaterialDIN1053_100)curType).BrickTypeVal != Masonry_Definitions.BrickType.NONE)
+          if (((MaterialDIN1053_100)curType).BrickTypeVal != Masonry_Definitions.BuildingBrickType.none)
             comboBoxBrick.SelectedItem = ((MaterialDIN1053_100)curType).BrickTypeVal;
           else
           {

@@ -10,22 +10,22 @@ namespace ZALRINIX
     {
         public MaterialJoistArbitrary()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
         }
 
         public MaterialJoistArbitrary(int id) : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
         }
 
         public MaterialJoistArbitrary(int id, string name) : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
         }
 
         public MaterialJoistArbitrary(int id, Int32 b0, Int32 d0, int bm, Int32 dp, int joistType) : base(id, b0, d0, bm, dp, joistType)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace ZALRINIX
         /// </summary>
         public MaterialJoistArbitrary(MaterialJoist orig) : base(orig)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig;
         }
 
         protected override void InitProperties()
@@ -69,7 +69,7 @@ namespace ZALRINIX
         /// Fixed name regardless of the instance, unlike the concrete subclasses that name their
         /// concrete type.
         /// </summary>
-        public override string InternalMaterialName { get { return Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig; } }
+        public override string InternalMaterialName { get { return ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_beliebig; } }
 
     }
 }

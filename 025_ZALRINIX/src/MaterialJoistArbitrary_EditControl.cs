@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using EN_1992_1_1;
-using MINEA.Material.ISM;
 using ZALRINIX.Properties;
 
 namespace ZALRINIX

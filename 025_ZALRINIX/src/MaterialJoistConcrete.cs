@@ -12,23 +12,23 @@ namespace ZALRINIX
 
         public MaterialJoistConcrete() : base()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         public MaterialJoistConcrete(int id) : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         public MaterialJoistConcrete(int id, string name) : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         public MaterialJoistConcrete(int id, Int32 b0, Int32 d0, int bm, Int32 dp, int joistType, Concrete.ConcreteTypes concreteType) : base(id, b0, d0, bm, dp, joistType)
         {
             _concreteType = concreteType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace ZALRINIX
             {
                 _concreteType = Concrete.ConcreteTypes.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace ZALRINIX
         public MaterialJoistConcrete(MaterialJoist orig) : base(orig)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace ZALRINIX
 
         public override Material_EditControl GetEditControl(Norm usedNorm)
         {
-            return new MaterialJoistConcrete_EditControl(this, usedNorm);
+            return new MaterialJoistArbitrary_EditControl(this, usedNorm);
         }
 
         /// <summary>

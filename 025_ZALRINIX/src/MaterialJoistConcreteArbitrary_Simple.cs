@@ -14,31 +14,31 @@ namespace ZALRINIX
         public MaterialJoistConcreteArbitrary_Simple()
             : base()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_beliebig;
         }
 
         public MaterialJoistConcreteArbitrary_Simple(int id) :
             base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_beliebig;
         }
 
         public MaterialJoistConcreteArbitrary_Simple(int id, String name) :
             base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_beliebig;
         }
 
         public MaterialJoistConcreteArbitrary_Simple(int id, Int32 b0, Int32 d0, int bm, Int32 dp, int joistType) :
             base(id, b0, d0, bm, dp, joistType)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_beliebig;
         }
 
         public MaterialJoistConcreteArbitrary_Simple(MaterialJoist orig) :
             base(orig)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_beliebig;
         }
 
         protected override void InitProperties()
@@ -101,7 +101,7 @@ namespace ZALRINIX
 
         public override Material_EditControl GetEditControl(Norm usedNorm)
         {
-            return new MaterialJoist_Simple_EditControl(this, usedNorm);
+            return new MaterialJoist_EditControl(this, usedNorm);
         }
 
         /// <summary>

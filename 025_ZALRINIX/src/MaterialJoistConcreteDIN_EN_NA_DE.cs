@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ZALRINIX.Properties;
 
 namespace ZALRINIX
 {
@@ -17,28 +18,28 @@ namespace ZALRINIX
             // Every constructor defaults the steel type to B500A, except when copied from the same
             // type.
             _steelType = SteelDIN_EN.SteelTypes.B500A;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE(int id) : base(id)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
             _steelType = SteelDIN_EN.SteelTypes.B500A;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE(int id, string name) : base(id, name)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
             _steelType = SteelDIN_EN.SteelTypes.B500A;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE(int id, Int32 b0, Int32 d0, int bm, Int32 dp, int joistType, ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA concreteType) : base(id, b0, d0, bm, dp, joistType)
         {
             _concreteType = concreteType;
             _steelType = SteelDIN_EN.SteelTypes.B500A;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
         }
 
         /// <summary>
@@ -56,14 +57,14 @@ namespace ZALRINIX
                 _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
                 _steelType = SteelDIN_EN.SteelTypes.B500A;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE(MaterialJoist orig) : base(orig)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
             _steelType = SteelDIN_EN.SteelTypes.B500A;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Unterzug_Stahlbeton_DIN_EN_1992_1;
         }
 
         /// <summary>

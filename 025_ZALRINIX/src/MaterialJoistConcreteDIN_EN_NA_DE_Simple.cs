@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ZALRINIX.Properties;
 using System.Linq;
 
 namespace ZALRINIX
@@ -13,23 +14,23 @@ namespace ZALRINIX
 
         public MaterialJoistConcreteDIN_EN_NA_DE_Simple() : base()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE_Simple(int id) : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE_Simple(int id, string name) : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE_Simple(int id, Int32 b0, Int32 d0, int bm, Int32 dp, int joistType, ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA concreteType) : base(id, b0, d0, bm, dp, joistType)
         {
             _concreteType = concreteType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
 
         /// <summary>
@@ -45,13 +46,13 @@ namespace ZALRINIX
             {
                 _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
 
         public MaterialJoistConcreteDIN_EN_NA_DE_Simple(MaterialJoist orig) : base(orig)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
 
         protected override void InitProperties()

@@ -6,7 +6,6 @@ using System.Data;
 using System.Text;
 using System.Diagnostics;
 using System.Windows.Forms;
-using MINEA.Utilities;
 using System.Collections.Generic;
 
 namespace ZALRINIX

@@ -6,13 +6,12 @@ using DevExpress.XtraTreeList.Nodes;
 
 using System.Xml; // ZALRINIX_Umsetzung_002
 
-using ReportGeneration;
+using reportGeneration;
 
 using SAF;
-using SAF.Input;
 using ZALRINIX.Properties;
 
-using Masonry_Definitions;
+using static ZALRINIX.Masonry_Definitions;
 
 namespace ZALRINIX
 {

@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors.Controls;
 using System.Diagnostics;
 
-using CoordinateCalculation;
-using Rendering;
 
 namespace ZALRINIX
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZALRINIX.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using Tools;
 
 namespace ZALRINIX
 {

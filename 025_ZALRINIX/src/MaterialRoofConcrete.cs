@@ -10,31 +10,31 @@ namespace ZALRINIX
     {
         public MaterialRoofConcreteArbitrary() : base()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
         public MaterialRoofConcreteArbitrary(int id) : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
         public MaterialRoofConcreteArbitrary(int id, string name) : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
         public MaterialRoofConcreteArbitrary(int id, string name, int thickness, double selfWeight1, double selfWeight2, bool useSecondLL,
             double liveLoad1, double combiCoeff1, double liveLoad2, double combiCoeff2, double psi01, double psi02, double roofSelfWeight) : base(id, name, thickness, selfWeight1, selfWeight2, useSecondLL, liveLoad1, combiCoeff1, liveLoad2, combiCoeff2, psi01, psi02, roofSelfWeight)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
         /// <summary>
         /// The base receives the source as is, including null. Only the pattern name is set here.
         /// </summary>
         public MaterialRoofConcreteArbitrary(MaterialRoofConcreteArbitrary orig) : base(orig) 
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
         public MaterialRoofConcreteArbitrary(MaterialSlab_roof orig) : base(orig) 
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         public override List<ReportColumnParams> GetReportColumnParams()
@@ -60,36 +60,36 @@ namespace ZALRINIX
             // Matching is by untranslated name, so the defaults do not depend on the UI language.
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
                 {
                     prop.ShortName = "E(l)cm";
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
                 {
                     prop.Value = 0.167;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                 {
                     prop.Value = 2500.0;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
                 {
                     prop.Value = 0.00001;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == prop.Name)
                 {
                     prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == prop.Name)
                 {
                     prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_c == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_c == prop.Name)
                 {
                     prop.ReadOnly = false;
                     prop.Value = 1.5;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_s == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_s == prop.Name)
                 {
                     prop.ReadOnly = false;
                     prop.Value = 1.15;
@@ -114,7 +114,7 @@ namespace ZALRINIX
         { 
             get 
             { 
-                return Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
+                return ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
             } 
         }
 
@@ -131,23 +131,23 @@ namespace ZALRINIX
         public MaterialRoofConcrete() : base()
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialRoofConcrete(int id) : base(id)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialRoofConcrete(int id, string name) : base(id, name)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialRoofConcrete(int id, string name, int thickness, double selfWeight1, double selfWeight2, bool useSecondLL,
             double liveLoad1, double combiCoeff1, double liveLoad2, double combiCoeff2, double psi01, double psi02, double roofSelfWeight, Concrete.ConcreteTypes concreteType) : base(id, name, thickness, selfWeight1, selfWeight2, useSecondLL, liveLoad1, combiCoeff1, liveLoad2, combiCoeff2, psi01, psi02, roofSelfWeight)
         {
             _concreteType = concreteType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialRoofConcrete(MaterialRoofConcrete orig) : base(orig)
         {
@@ -159,7 +159,7 @@ namespace ZALRINIX
             {
                 _concreteType = Concrete.ConcreteTypes.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         /// <summary>
         /// Converting from a general roof slab cannot carry a concrete type, so it starts at none.
@@ -167,7 +167,7 @@ namespace ZALRINIX
         public MaterialRoofConcrete(MaterialSlab_roof orig) : base(orig) 
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace ZALRINIX
 
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                 {
                     prop.Value = 0.0;
                 }

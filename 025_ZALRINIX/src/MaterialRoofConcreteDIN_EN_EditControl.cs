@@ -28,7 +28,7 @@ namespace ZALRINIX
 
             foreach (ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA type in Enum.GetValues(typeof(ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA)))
             {
-                if (type != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.MaterialUnknown)
+                if (type != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none)
                     this.concreteType.Properties.Items.Add(ConcreteDIN_EN_NA_DE.ConcreteTypeNames[(int)type]);
             }
 

@@ -42,7 +42,7 @@ namespace ZALRINIX
             // to enum value i + 1; this assumes None is the first enum value and that the enum
             // values are numbered consecutively from zero.
             foreach (Concrete.ConcreteTypes concreteType in Enum.GetValues(typeof(Concrete.ConcreteTypes)))
-                if (concreteType != Concrete.ConcreteTypes.None)
+                if (concreteType != Concrete.ConcreteTypes.none)
                     this.concreteType.Properties.Items.Add(Concrete.ConcreteTypeNames[(int) concreteType]);
 
             // Hooked after the combo list is filled so density edits in the tree recompute the

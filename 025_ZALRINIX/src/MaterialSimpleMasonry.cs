@@ -3,10 +3,9 @@ using DevExpress.Utils;
 
 using ZALRINIX.Properties;
 
-using Masonry_Definitions = MINEA.MasonryShape.Masonry_Definitions;
-using Masonry_DefinitionsDIN_EN = MINEA.MasonryShape.Masonry_DefinitionsDIN_EN;
-using MaterialGroup = MINEA.MasonryShape.Masonry_Definitions.MaterialGroup;
-using Masonry_DefinitionsDIN_EN_v2 = MINEA.MasonryShape.Masonry_DefinitionsDIN_EN_v2;
+using Masonry_Definitions = ZALRINIX.Masonry_Definitions;
+using Masonry_DefinitionsDIN_EN = ZALRINIX.Masonry_DefinitionsDIN_EN;
+using Masonry_DefinitionsDIN_EN_v2 = ZALRINIX.Masonry_DefinitionsDIN_EN_v2;
 
 namespace ZALRINIX
 {
@@ -31,7 +30,7 @@ namespace ZALRINIX
 		    this._brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.none;
 		    // The default depends on the norm active at construction time, so a material built
 		    // before the norm is switched keeps the old default.
-		    if (Common.Global.norm.PreferZiegel())
+		    if (Global.norm.PreferZiegel())
 		        _brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Mauerziegel;
 		}
 
@@ -40,7 +39,7 @@ namespace ZALRINIX
 			_matPatternName = Text_MINEA_Basics.matPatternName_MW_vereinfacht;
 
 			_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.none;
-			if (Common.Global.norm.PreferZiegel())
+			if (Global.norm.PreferZiegel())
 				_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Mauerziegel;
 		}
 
@@ -49,7 +48,7 @@ namespace ZALRINIX
 			_matPatternName = Text_MINEA_Basics.matPatternName_MW_vereinfacht;
 
 			_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.none;
-			if (Common.Global.norm.PreferZiegel())
+			if (Global.norm.PreferZiegel())
 				_brickType = Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Mauerziegel;
 		}
 
@@ -112,7 +111,7 @@ namespace ZALRINIX
 			}//foreach
 		}
 
-	    public override Material_EditControl GetEditControl(Masonry_Definitions.Norm usedNorm)
+	    public override Material_EditControl GetEditControl(Norm usedNorm)
 	    {
 	        return new MaterialSimpleMasonry_EditControl(this, usedNorm);
 	    }

@@ -9,8 +9,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using ZALRINIX.Properties;
-using static Masonry_DefinitionsDIN_EN_v2;
-using static ZALRINIX.MaterialFromCatalog;
+using static ZALRINIX.Masonry_DefinitionsDIN_EN_v2;
 
 
 namespace ZALRINIX

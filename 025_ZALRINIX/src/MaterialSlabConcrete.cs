@@ -11,23 +11,23 @@ namespace ZALRINIX
         public MaterialSlabConcrete() : base()
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialSlabConcrete(int id) : base(id)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialSlabConcrete(int id, string name) : base(id, name)
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialSlabConcrete(int id, string name, int thickness, double selfWeight1, double selfWeight2, bool useSecondLL,
             double liveLoad1, double combiCoeff1, double liveLoad2, double combiCoeff2, double psi01, double psi02, Concrete.ConcreteTypes concreteType) : base(id, name, thickness, selfWeight1, selfWeight2, useSecondLL, liveLoad1, combiCoeff1, liveLoad2, combiCoeff2, psi01, psi02)
         {
             _concreteType = concreteType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         /// <summary>
         /// A null source leaves the type at none, so the name lookup stays at a valid index.
@@ -42,12 +42,12 @@ namespace ZALRINIX
             {
                 _concreteType = Concrete.ConcreteTypes.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
         public MaterialSlabConcrete(MaterialSlab orig) : base(orig) 
         {
             _concreteType = Concrete.ConcreteTypes.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace ZALRINIX
 
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                 {
                     prop.Value = 0.0;
                 }

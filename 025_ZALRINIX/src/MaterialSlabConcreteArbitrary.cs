@@ -10,24 +10,24 @@ namespace ZALRINIX
     {
         public MaterialSlabConcreteArbitrary() : base()
         { 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
         }
         public MaterialSlabConcreteArbitrary(int id) : base(id)
         { 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
         }
         public MaterialSlabConcreteArbitrary(int id, string name) : base(id, name)
         { 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
         }
         public MaterialSlabConcreteArbitrary(int id, string name, int thickness, double selfWeight1, double selfWeight2, bool useSecondLL,
             double liveLoad1, double combiCoeff1, double liveLoad2, double combiCoeff2, double psi01, double psi02) : base(id, name, thickness, selfWeight1, selfWeight2, useSecondLL, liveLoad1, combiCoeff1, liveLoad2, combiCoeff2, psi01, psi02)
         { 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
         }
         public MaterialSlabConcreteArbitrary(MaterialSlab orig) : base(orig) 
         { 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
         }
 
         /// <summary>
@@ -58,36 +58,36 @@ namespace ZALRINIX
             // 1.5, γs 1.15.
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
                 {
                     prop.ShortName = "E(l)cm";
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
                 {
                     prop.Value = 0.167;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                 {
                     prop.Value = 2500.0;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
                 {
                     prop.Value = 0.00001;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == prop.Name)
                 {
                     prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == prop.Name)
                 {
                     prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_c == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_c == prop.Name)
                 {
                     prop.ReadOnly = false;
                     prop.Value = 1.5;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_s == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_s == prop.Name)
                 {
                     prop.ReadOnly = false;
                     prop.Value = 1.15;
@@ -109,7 +109,7 @@ namespace ZALRINIX
         { 
             get 
             { 
-                return Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
+                return ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; 
             } 
         }
 

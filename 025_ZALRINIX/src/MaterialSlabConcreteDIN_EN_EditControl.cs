@@ -47,7 +47,7 @@ namespace ZALRINIX
             {
                 // The enum member Benutzerdefiniert is left out of the list, so combo index i maps
                 // to enum position i + 1 and to table index i in the ConcreteDIN_EN_NA_DE getters.
-                if (id != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.Benutzerdefiniert) concreteType.Properties.Items.Add(ConcreteDIN_EN_NA_DE.ConcreteTypeNames[(int)id]);
+                if (id != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none) concreteType.Properties.Items.Add(ConcreteDIN_EN_NA_DE.ConcreteTypeNames[(int)id]);
             }
             propertyTree.CellValueChanged += propertyTree_CellValueChanged;
             // The stored ConcreteType is shifted down by one to reach its combo index, matching

@@ -11,23 +11,23 @@ namespace ZALRINIX
         public MaterialSlabConcreteDIN_EN_NA_DE() : base()
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
         public MaterialSlabConcreteDIN_EN_NA_DE(int id) : base(id)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
         public MaterialSlabConcreteDIN_EN_NA_DE(int id, string name) : base(id, name)
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
         public MaterialSlabConcreteDIN_EN_NA_DE(int id, string name, int thickness, double selfWeight1, double selfWeight2, bool useSecondLL,
             double liveLoad1, double combiCoeff1, double liveLoad2, double combiCoeff2, double psi01, double psi02, ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA concreteType) : base(id, name, thickness, selfWeight1, selfWeight2, useSecondLL, liveLoad1, combiCoeff1, liveLoad2, combiCoeff2, psi01, psi02)
         {
             _concreteType = concreteType;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
         public MaterialSlabConcreteDIN_EN_NA_DE(MaterialSlabConcreteDIN_EN_NA_DE orig) : base(orig)
         {
@@ -39,12 +39,12 @@ namespace ZALRINIX
             {
                 _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
         public MaterialSlabConcreteDIN_EN_NA_DE(MaterialSlab orig) : base(orig) 
         {
             _concreteType = ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_EN_1992_1;
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace ZALRINIX
 
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                 {
                     prop.Value = 0.0;
                 }

@@ -28,7 +28,7 @@ namespace ZALRINIX
 
             // Betontypen in Auswahlliste eintragen
             foreach (Concrete.ConcreteTypes ct in Enum.GetValues(typeof(Concrete.ConcreteTypes)))
-                if (ct != Concrete.ConcreteTypes.ctNone)
+                if (ct != Concrete.ConcreteTypes.none)
                     concreteType.Properties.Items.Add(Concrete.ConcreteTypeNames[(int)ct]);
 
             // Eventhandler für Editieren

@@ -19,7 +19,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
         public MaterialSupportCommonMasonry(int id) : base(id)
         {
@@ -27,7 +27,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
         public MaterialSupportCommonMasonry(int id, string name) : base(id, name)
         {
@@ -35,7 +35,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
         public MaterialSupportCommonMasonry(int id, string name, string brickType, int stonestrength, string mortar, bool buttJointMortared) : base(id, name)
         {
@@ -43,7 +43,7 @@ namespace ZALRINIX
             _stonestrength = stonestrength;
             _mortar = mortar;
             _buttJointMortared = buttJointMortared;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
         /// <summary>
         /// Converting from a plain support keeps only base data. The masonry fields fall back to
@@ -55,7 +55,7 @@ namespace ZALRINIX
             _stonestrength = 0;
             _mortar = string.Empty;
             _buttJointMortared = false;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
         public MaterialSupportCommonMasonry(MaterialSupportCommonMasonry orig) : base(orig)
         {
@@ -75,7 +75,7 @@ namespace ZALRINIX
                 _mortar = string.Empty;
                 _buttJointMortared = false;
             }
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig;
         }
 
         /// <summary>
@@ -88,19 +88,19 @@ namespace ZALRINIX
 
             foreach(MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
                 {
                     prop.ShortName = "EM";
                 }
             }
 
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit, Properties.Text_Common.MaterialProperty_Druckfestigkeit, 0.0, "N/mm²", "fk", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit, Properties.Text_Common.MaterialProperty_Abgem_Haftscherfestigkeit, 0.0, "N/mm²", "fvk0", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge, Properties.Text_Common.MaterialProperty_Zugf_p_z_Lagerfuge, 0.0, "N/mm²", "max fx2", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit, ZALRINIX.Properties.Text_Common.MaterialProperty_Druckfestigkeit, 0.0, "N/mm²", "fk", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit, ZALRINIX.Properties.Text_Common.MaterialProperty_Abgem_Haftscherfestigkeit, 0.0, "N/mm²", "fvk0", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge, ZALRINIX.Properties.Text_Common.MaterialProperty_Zugf_p_z_Lagerfuge, 0.0, "N/mm²", "max fx2", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
             // This is the only added entry built with true in that argument position, together
             // with a 1.2 default; the other four added entries default to 0.0.
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert, Properties.Text_Common.MaterialProperty_Sicherheitsbeiwert, 1.2, "-", "γM", "double", DevExpress.Utils.HorzAlignment.Far, true, false));
-            _properties.Add(new MTypeProperty(Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit, Properties.Text_Common.MaterialProperty_Steinzugfestigkeit, 0.0, "N/mm²", "fbz", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Sicherheitsbeiwert, ZALRINIX.Properties.Text_Common.MaterialProperty_Sicherheitsbeiwert, 1.2, "-", "γM", "double", DevExpress.Utils.HorzAlignment.Far, true, false));
+            _properties.Add(new MTypeProperty(ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit, ZALRINIX.Properties.Text_Common.MaterialProperty_Steinzugfestigkeit, 0.0, "N/mm²", "fbz", "double", DevExpress.Utils.HorzAlignment.Far, false, false));
         }
 
         public override Material_EditControl GetEditControl(Norm usedNorm)
@@ -132,9 +132,9 @@ namespace ZALRINIX
         public override List<ReportColumnParams> GetReportColumnParams()
         {
             List<ReportColumnParams> result = new List<ReportColumnParams>(6);
-            ReportColumnParams parSFK = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 170);
+            ReportColumnParams parSFK = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_SFK, string.Empty, "r", string.Empty, 170);
             result.Add(parSFK);
-            ReportColumnParams parButt = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 408);
+            ReportColumnParams parButt = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, string.Empty, "c", string.Empty, 408);
             result.Add(parButt);
             ReportColumnParams parFK = new ReportColumnParams("f{_k_}", "[N/mm²]", "r", string.Empty, 220);
             result.Add(parFK);
@@ -150,7 +150,7 @@ namespace ZALRINIX
         {
             // The order must match GetReportColumnParams. The butt-joint flag is reported as
             // localized yes/no text, not as a bool.
-            return new List<object>(new object[] { Stonestrength, ButtJointMortared ? Properties.Text_Common.text_yes_big : Properties.Text_Common.text_no_big, this[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit], this[Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit], this[Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit]});
+            return new List<object>(new object[] { Stonestrength, ButtJointMortared ? ZALRINIX.Properties.Text_Common.text_yes_big : ZALRINIX.Properties.Text_Common.text_no_big, this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit], this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit], this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit]});
         }
 
         public virtual string BrickType 

@@ -13,19 +13,19 @@ namespace ZALRINIX
         public MaterialSupportConcreteArbitrary()
             : base()
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         public MaterialSupportConcreteArbitrary(int id)
             : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         public MaterialSupportConcreteArbitrary(int id, string name)
             : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         /// <summary>
@@ -35,13 +35,13 @@ namespace ZALRINIX
         public MaterialSupportConcreteArbitrary(int id, double area)
             : base(id, area)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         public MaterialSupportConcreteArbitrary(MaterialSupport orig)
             : base(orig)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
         #endregion Instanziieren
 
@@ -58,32 +58,32 @@ namespace ZALRINIX
             Concrete.AddConcreteProps(_properties);
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
                 {
                     prop.ShortName = "E(l)cm";
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
                     prop.Value = 0.167;
-                else if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                     prop.Value = 2500.0;
-                else if (Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
                     prop.Value = 0.00001;
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit)
                 {
                     // Unlocked so the user can enter the cylinder strength freely; no strength
                     // class fixes it.
                     prop.ReadOnly = false;
                 }
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul)
                 {
                     prop.ReadOnly = false;
                 }
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_gamma_c)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_c)
                 {
                     prop.ReadOnly = false; 
                     prop.Value = 1.5;
                 }
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_gamma_s)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_s)
                 {
                     prop.ReadOnly = false; 
                     prop.Value = 1.15;
@@ -121,7 +121,7 @@ namespace ZALRINIX
         /// </summary>
         public override string InternalMaterialName
         {
-            get { return Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; }
+            get { return ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig; }
         }
         #endregion Properties
     }

@@ -26,7 +26,7 @@ namespace ZALRINIX
             // enum position i + 1; this relies on Nothing being the first enum value.
             foreach (Concrete.ConcreteTypes ct in Enum.GetValues(typeof(Concrete.ConcreteTypes)))
             {
-                if (ct != Concrete.ConcreteTypes.Nothing)
+                if (ct != Concrete.ConcreteTypes.none)
                 {
                     concreteType.Properties.Items.Add(ZALRINIX.Concrete.ConcreteTypeNames[(int)ct]);
                 }

@@ -21,7 +21,7 @@ namespace ZALRINIX
             _mortar = Masonry_Definitions.MortarGroup.none;
             _bulkDensityClass = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
         }
 
         public MaterialSupportDIN1053_1(int id)
@@ -31,7 +31,7 @@ namespace ZALRINIX
             _mortar = Masonry_Definitions.MortarGroup.none;
             _bulkDensityClass = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
         }
 
         public MaterialSupportDIN1053_1(int id, string name)
@@ -40,7 +40,7 @@ namespace ZALRINIX
             _brickType = Masonry_Definitions.BuildingBrickType.none;
             _mortar = Masonry_Definitions.MortarGroup.none;
             _bulkDensityClass = String.Empty;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
         }
 
         public MaterialSupportDIN1053_1(int id, string name, Masonry_Definitions.BuildingBrickType brickType, 
@@ -54,7 +54,7 @@ namespace ZALRINIX
             _buttJointMortared = buttJointMortared;
             _bulkDensityClass = bulkDensityClass;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
         }
 
         public MaterialSupportDIN1053_1(MaterialSupport orig)
@@ -66,7 +66,7 @@ namespace ZALRINIX
             _mortar = Masonry_Definitions.MortarGroup.none;
             _bulkDensityClass = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
         }
 
         public MaterialSupportDIN1053_1(MaterialSupportDIN1053_1 orig) : base(orig)
@@ -84,7 +84,7 @@ namespace ZALRINIX
                 _bulkDensityClass = String.Empty;
             }
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_1;
         }
         #endregion Instanziieren
 
@@ -100,35 +100,35 @@ namespace ZALRINIX
             {
                 // Name is the lookup key used later by the indexer and the read-only loop; after
                 // this rename the property is only found as Zul_Druckspannung.
-                if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit)
+                if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit)
                 {
-                    prop.Description = Properties.Text_Common.MaterialProperty_Zul_Druckspannung;
-                    prop.Name = Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung;
+                    prop.Description = ZALRINIX.Properties.Text_Common.MaterialProperty_Zul_Druckspannung;
+                    prop.Name = ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung;
                     prop.ShortName = "σ_o";
                 }
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit)
                     prop.ShortName = "σ_oHS";
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge)
                 {
-                    prop.Description = Properties.Text_Common.MaterialProperty_Zul_Biegezugspannung;
-                    prop.Name = Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung;
+                    prop.Description = ZALRINIX.Properties.Text_Common.MaterialProperty_Zul_Biegezugspannung;
+                    prop.Name = ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung;
                     prop.ShortName = "σ_Z";
                 }
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit)
                     prop.ShortName = "β_RZ";
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl)
                     prop.Visible = false;
             }
 
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
                     prop.ReadOnly = true;
             }
         }
@@ -151,9 +151,9 @@ namespace ZALRINIX
         public override List<ReportColumnParams> GetReportColumnParams()
         {
             List<ReportColumnParams> ret = new List<ReportColumnParams>(6);
-            ReportColumnParams rcp = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_SFK, String.Empty, "r", String.Empty, 170);
+            ReportColumnParams rcp = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_SFK, String.Empty, "r", String.Empty, 170);
             ret.Add(rcp);
-            rcp = new ReportColumnParams(Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, String.Empty, "c", String.Empty, 408);
+            rcp = new ReportColumnParams(ZALRINIX.Properties.Text_MINEA_Basics.rcp_Stossfugen_vermoertelt, String.Empty, "c", String.Empty, 408);
             ret.Add(rcp);
             rcp = new ReportColumnParams("σ{_o_}", "[N/mm²]", "r", String.Empty, 220);
             ret.Add(rcp);
@@ -168,10 +168,10 @@ namespace ZALRINIX
         {
             // The indexer keys use the renamed property names set in InitProperties; the old names
             // would no longer be found.
-            return new List<Object> { Stonestrength, ButtJointMortared ? Properties.Text_Common.text_yes_big : Properties.Text_Common.text_no_big,
-                this[Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung],
-                this[Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit],
-                this[Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit]
+            return new List<Object> { Stonestrength, ButtJointMortared ? ZALRINIX.Properties.Text_Common.text_yes_big : ZALRINIX.Properties.Text_Common.text_no_big,
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit],
+                this[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit]
             };
         }
 

@@ -22,7 +22,7 @@ namespace ZALRINIX
 
             // Every constructor sets the pattern name last, so the copy constructors overwrite
             // whatever the base copied from orig.
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
         }
 
         public MaterialSupportDIN1053_100(int id)
@@ -32,7 +32,7 @@ namespace ZALRINIX
             _mortar = Masonry_Definitions.MortarGroup.none;
             _bulkDensityClass = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
         }
 
         public MaterialSupportDIN1053_100(int id, string name)
@@ -41,7 +41,7 @@ namespace ZALRINIX
             _brickType = Masonry_Definitions.BuildingBrickType.none;
             _mortar = Masonry_Definitions.MortarGroup.none;
             _bulkDensityClass = String.Empty;
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
         }
 
         public MaterialSupportDIN1053_100(int id, string name, Masonry_Definitions.BuildingBrickType brickType, 
@@ -55,7 +55,7 @@ namespace ZALRINIX
             _buttJointMortared = buttJointMortared;
             _bulkDensityClass = bulkDensityClass;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace ZALRINIX
             _mortar = Masonry_Definitions.MortarGroup.none;
             _bulkDensityClass = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace ZALRINIX
                 _bulkDensityClass = String.Empty;
             }
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_DIN_1053_100;
         }
         #endregion Instanziieren
 
@@ -104,12 +104,12 @@ namespace ZALRINIX
             base.InitProperties();
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == prop.Name 
-                    || Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == prop.Name 
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name)
                     prop.ReadOnly = true;
             }
         }

@@ -7,9 +7,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
-using MeshMeshStructure;
 using ZALRINIX.Properties;
-using Masonry_Definitions;
+using static ZALRINIX.Masonry_Definitions;
 using System.Globalization;
 
 namespace ZALRINIX

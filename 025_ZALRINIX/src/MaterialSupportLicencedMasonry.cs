@@ -24,7 +24,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         public MaterialSupportLicencedMasonry(int id)
@@ -35,7 +35,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         public MaterialSupportLicencedMasonry(int id, string name)
@@ -46,7 +46,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace ZALRINIX
             _buttJointMortared = buttJointMortared;
             _licenceGroup = licenceGroup;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         public MaterialSupportLicencedMasonry(MaterialSupport orig)
@@ -76,7 +76,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace ZALRINIX
                 _licenceGroup = String.Empty;
             }
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
         #endregion Instanziieren
 
@@ -113,13 +113,13 @@ namespace ZALRINIX
             base.InitProperties();
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == prop.Name 
-                    || Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == prop.Name 
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
                     prop.ReadOnly = true;
             }
         }

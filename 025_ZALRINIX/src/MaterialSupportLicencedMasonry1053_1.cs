@@ -22,7 +22,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         public MaterialSupportLicencedMasonry1053_1(int id)
@@ -33,7 +33,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         public MaterialSupportLicencedMasonry1053_1(int id, string name)
@@ -44,7 +44,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace ZALRINIX
             _buttJointMortared = buttJointMortared;
             _licenceGroup = licenceGroup;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         public MaterialSupportLicencedMasonry1053_1(MaterialSupport orig)
@@ -74,7 +74,7 @@ namespace ZALRINIX
             _amountOfOffsetReduced = false;
             _licenceGroup = String.Empty;
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace ZALRINIX
                 _licenceGroup = String.Empty;
             }
 
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Zulassungsprodukt;
         }
         #endregion Instanziieren
 
@@ -113,35 +113,35 @@ namespace ZALRINIX
             {
                 // After this rename, lookups by Druckfestigkeit no longer find the property; use
                 // Zul_Druckspannung.
-                if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit)
+                if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit)
                 {
-                    prop.Description = Properties.Text_Common.MaterialProperty_Zul_Druckspannung;
-                    prop.Name = Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung;
+                    prop.Description = ZALRINIX.Properties.Text_Common.MaterialProperty_Zul_Druckspannung;
+                    prop.Name = ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung;
                     prop.ShortName = "σ_o";
                 }
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit)
                     prop.ShortName = "σ_oHS";
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zugf_p_z_Lagerfuge)
                 {
-                    prop.Description = Properties.Text_Common.MaterialProperty_Zul_Biegezugspannung;
-                    prop.Name = Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung;
+                    prop.Description = ZALRINIX.Properties.Text_Common.MaterialProperty_Zul_Biegezugspannung;
+                    prop.Name = ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung;
                     prop.ShortName = "σ_Z";
                 }
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit)
                     prop.ShortName = "β_RZ";
-                else if (prop.Name == Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl)
+                else if (prop.Name == ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl)
                     prop.Visible = false;
             }
 
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name
-                    || Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zul_Biegezugspannung == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit == prop.Name
+                    || ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Endkriechzahl == prop.Name)
                     prop.ReadOnly = true;
             }
         }

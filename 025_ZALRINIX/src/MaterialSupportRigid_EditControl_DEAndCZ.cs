@@ -146,7 +146,7 @@ namespace ZALRINIX
             // NotSpecified is left out, so combo index i stands for the enum value at position i +
             // 1 of Enum.GetValues. CurType and the selection handler both rely on this offset.
             foreach (ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA type in Enum.GetValues(typeof(ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA)))
-                if (type != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.NotSpecified)
+                if (type != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none)
                     concreteType.Properties.Items.Add(ConcreteDIN_EN_NA_DE.ConcreteTypeNames[(int)type]);
 
             propertyTree.CellValueChanged += propertyTree_CellValueChanged;

@@ -42,7 +42,7 @@ namespace ZALRINIX
             // on.
             foreach (Steal.StealTypes item in Enum.GetValues(typeof(Steal.StealTypes)))
             {
-                if (item != Steal.StealTypes.NoType)
+                if (item != Steal.StealTypes.none)
                 {
                     stealType.Properties.Items.Add(Steal.StealTypeNames[(int)item]);
                 }

@@ -14,7 +14,7 @@ namespace ZALRINIX
             // A new concrete starts without a class until ConcreteType is set.
             // InternalMaterialName then resolves the name of "none".
             _concreteType           = Concrete.ConcreteTypes.none;
-            _matPatternName         = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName         = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcrete class.</summary>
@@ -22,7 +22,7 @@ namespace ZALRINIX
         public MaterialWallConcrete(int id) : base(id)
         {
             _concreteType           = Concrete.ConcreteTypes.none;
-            _matPatternName         = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName         = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcrete class.</summary>
@@ -31,7 +31,7 @@ namespace ZALRINIX
         public MaterialWallConcrete(int id, string name) : base(id, name)
         {
             _concreteType           = Concrete.ConcreteTypes.none;
-            _matPatternName         = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName         = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcrete class.</summary>
@@ -41,7 +41,7 @@ namespace ZALRINIX
         public MaterialWallConcrete(int id, int width, Concrete.ConcreteTypes concreteType) : base(id, width)
         {
             _concreteType           = concreteType;
-            _matPatternName         = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName         = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcrete class.</summary>
@@ -57,7 +57,7 @@ namespace ZALRINIX
             {
                 _concreteType       = Concrete.ConcreteTypes.none;
             }
-            _matPatternName         = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName         = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcrete class.</summary>
@@ -67,7 +67,7 @@ namespace ZALRINIX
             // A plain MaterialWall carries no concrete type, so a copy made through this overload
             // always starts as "none".
             _concreteType      = Concrete.ConcreteTypes.none;
-            _matPatternName    = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
+            _matPatternName    = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_DIN_1045_1;
         }
 
         /// <summary>Initializes the properties.</summary>
@@ -78,7 +78,7 @@ namespace ZALRINIX
             base.InitProperties();
             foreach (MTypeProperty prop in _properties)
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                 {
                     // Density is reset to 0 after the base default of 2500.0 has been applied.
                     prop.Value              = 0.0;
@@ -86,7 +86,7 @@ namespace ZALRINIX
 
                 // Everything except the Ausbaulast property is locked, including the strengths and
                 // safety factors the base made editable. Only Ausbaulast stays user-editable.
-                if(prop.Name != Properties.Text_NoTranslation.MaterialProperty_Ausbaulast)
+                if(prop.Name != ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Ausbaulast)
                 {
                     prop.ReadOnly = true;
                 }

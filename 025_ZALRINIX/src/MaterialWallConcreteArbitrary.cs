@@ -10,14 +10,14 @@ namespace ZALRINIX
         {
             // The pattern name is set after the base constructor has run, so it replaces any value
             // the base left in _matPatternName.
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcreteArbitrary class.</summary>
         /// <param name="id">the ID</param>
         public MaterialWallConcreteArbitrary(int id) : base(id)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcreteArbitrary class.</summary>
@@ -25,7 +25,7 @@ namespace ZALRINIX
         /// <param name="name">the material-name</param>
         public MaterialWallConcreteArbitrary(int id, string name) : base(id, name)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcreteArbitrary class.</summary>
@@ -33,14 +33,14 @@ namespace ZALRINIX
         /// <param name="width">width of the material in mm</param>
         public MaterialWallConcreteArbitrary(int id, int width) : base(id, width)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         /// <summary>Initializes a new instance of the MaterialWallConcreteArbitrary class.</summary>
         /// <param name="orig">the original object</param>
         public MaterialWallConcreteArbitrary(MaterialWall orig) : base(orig)
         {
-            _matPatternName = Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+            _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
         }
 
         /// <summary>Initializes the properties.</summary>
@@ -60,42 +60,42 @@ namespace ZALRINIX
             // Add call gave it.
             foreach (MTypeProperty prop in _properties) //set global default values
             {
-                if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
+                if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name)
                 {
                     // Only the short label changes here; the value of this modulus stays as added.
                     prop.ShortName = "E(l)cm";
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name)
                 {
                     prop.Value = 0.167;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte == prop.Name)
                 {
                     prop.Value = 2500.0;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name)
                 {
                     prop.Value = 0.00001;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Zylinderdruckfestigkeit == prop.Name)
                 {
                     // This material has no strength class to derive values from, so the strength,
                     // modulus and safety factors are made editable. MaterialWallConcrete locks
                     // them again.
                     prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul == prop.Name)
                 {
                     prop.ReadOnly = false;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_c == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_c == prop.Name)
                 {
                     prop.ReadOnly = false;
                     // Default partial safety factor for concrete; the user can overwrite it
                     // because ReadOnly is cleared above.
                     prop.Value = 1.5;
                 }
-                else if (Properties.Text_NoTranslation.MaterialProperty_gamma_s == prop.Name)
+                else if (ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_gamma_s == prop.Name)
                 {
                     prop.ReadOnly = false;
                     // Default partial safety factor for reinforcing steel; it is also
@@ -153,7 +153,7 @@ namespace ZALRINIX
             get
             {
                 // Always the fixed pattern name, whatever property values the user has entered.
-                return Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
+                return ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_Stahlbeton_beliebig;
             }
         }
     }

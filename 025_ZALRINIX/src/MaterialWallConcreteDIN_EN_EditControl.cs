@@ -29,7 +29,7 @@ namespace ZALRINIX
             // values following it without gaps.
             foreach (ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA enumElement in Enum.GetValues(typeof(ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA)))
             {
-                if (enumElement != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.invalid)
+                if (enumElement != ConcreteDIN_EN_NA_DE.ConcreteTypesDIN_EN_NA.none)
                 {
                     this.concreteType.Properties.Items.Add(ConcreteDIN_EN_NA_DE.ConcreteTypeNames[(int)enumElement]);
                 }
@@ -41,7 +41,7 @@ namespace ZALRINIX
             // position i + 1.
             foreach (SteelDIN_EN.SteelTypes enumElement in Enum.GetValues(typeof(SteelDIN_EN.SteelTypes)))
             {
-                if (enumElement != SteelDIN_EN.SteelTypes.invalid)
+                if (enumElement != SteelDIN_EN.SteelTypes.none)
                 {
                     this.comboBoxEditSteel.Properties.Items.Add(SteelDIN_EN.SteelNames[(int)enumElement]);
                 }

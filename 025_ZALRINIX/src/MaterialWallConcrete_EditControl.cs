@@ -41,7 +41,7 @@ namespace ZALRINIX
 
             foreach (Concrete.ConcreteTypes item in Enum.GetValues(typeof(Concrete.ConcreteTypes)))
             {
-                if (item != Concrete.ConcreteTypes.NoType)
+                if (item != Concrete.ConcreteTypes.none)
                 {
                     concreteType.Properties.Items.Add(Concrete.ConcreteTypeNames[(int)item]);
                 }

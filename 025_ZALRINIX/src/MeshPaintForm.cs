@@ -120,7 +120,7 @@ namespace ZALRINIX
             return m1;
         }
 
-        private PointF BacktrackMouse(MouseEventArgs e)
+        private PointF BacktrackMouse(System.Windows.Forms.MouseEventArgs e)
         {
             Matrix m1 = givePanelDrawMatrix(true);
 
@@ -166,8 +166,8 @@ namespace ZALRINIX
         {
             // Maps the panel corners to world space so that only the visible part of the grid is
             // drawn, padded by 10 units on each side.
-            var p0 = BacktrackMouse(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
-            var p1 = BacktrackMouse(new MouseEventArgs(MouseButtons.None, 0, panelDraw.Right, panelDraw.Bottom, 0));
+            var p0 = BacktrackMouse(new System.Windows.Forms.MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+            var p1 = BacktrackMouse(new System.Windows.Forms.MouseEventArgs(MouseButtons.None, 0, panelDraw.Right, panelDraw.Bottom, 0));
             p0 = PointF.Subtract(p0, new SizeF(10, -10));
             // Because of the y flip, p0 is the top left with the larger y and p1 is the bottom
             // right with the smaller y.
@@ -456,7 +456,7 @@ namespace ZALRINIX
 
         #endregion
 
-        private void panelDraw_MouseWheel(object sender, MouseEventArgs e)
+        private void panelDraw_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Delta > 0)
             {
@@ -504,13 +504,13 @@ namespace ZALRINIX
             bestFit();
         }
 
-        private void panelDraw_MouseClick(object sender, MouseEventArgs e)
+        private void panelDraw_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Gives the panel focus so it receives MouseWheel events.
             panelDraw.Select();
         }
 
-        private void panelDraw_MouseMove(object sender, MouseEventArgs e)
+        private void panelDraw_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             try
             {
@@ -581,7 +581,7 @@ namespace ZALRINIX
             }
         }
 
-        private void panelDraw_MouseDown(object sender, MouseEventArgs e)
+        private void panelDraw_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -590,7 +590,7 @@ namespace ZALRINIX
             }
         }
 
-        private void panelDraw_MouseUp(object sender, MouseEventArgs e)
+        private void panelDraw_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

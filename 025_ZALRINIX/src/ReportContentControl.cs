@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MINEA.Visualization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraPrinting;
-using MINEA.CalcUtils;
-using MINEA.GraphicsUtils;
 
 namespace ZALRINIX
 {

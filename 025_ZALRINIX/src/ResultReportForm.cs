@@ -301,6 +301,51 @@ namespace ZALRINIX
         }
 
         /// <summary>
+        /// creates the report in a separate thread and shows it in the preview
+        /// </summary>
+        private void simpleButtonReport_Click(object sender, EventArgs e)
+        {
+            ReportWaitForm waitForm = new ReportWaitForm();
+            waitForm.Show(this);
+            System.Threading.Thread thread = new System.Threading.Thread(ReportThread);
+            thread.Start();
+            while (!thread.Join(50))
+            {
+                Application.DoEvents();
+            }
+            waitForm.Close();
+            if (customOutput == null)
+            {
+                return;
+            }
+            customOutput.PrintingSystem.AddCommandHandler(new ExportToPDFCommandHandler(getFilenameSuggestion()));
+            DevExpress.XtraPrinting.Preview.PrintPreviewFormEx preview = new DevExpress.XtraPrinting.Preview.PrintPreviewFormEx();
+            preview.PrintingSystem = customOutput.PrintingSystem;
+            preview.Text = titleText;
+            preview.FormClosing += new FormClosingEventHandler(outputPreviewFormEx_FormClosing);
+            preview.ShowDialog(this);
+            preview.Dispose();
+        }
+
+        /// <summary>
+        /// creates the report without preview and saves it as pdf
+        /// </summary>
+        private void simpleButtonReportLoop_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog sfd = new SaveFileDialog())
+            {
+                sfd.Title = Properties.Text_Common.SaveFileDialogHeader_Speichern_als;
+                sfd.Filter = Properties.Text_Common.FileDialogFilter_PDF;
+                sfd.DefaultExt = "pdf";
+                sfd.FileName = getFilenameSuggestion();
+                if (DialogResult.OK == sfd.ShowDialog())
+                {
+                    norm.generateCustomReportBatch(building, options, sfd.FileName);
+                }
+            }
+        }
+
+        /// <summary>
         /// load (default) report settings
         /// </summary>
         public void ReloadReportSettings()

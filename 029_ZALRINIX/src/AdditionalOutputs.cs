@@ -5,7 +5,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Tools;
 using DIN_EN_1998_NA_DE_basics;
-using ReportGeneration;
+using reportGeneration;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
 using System.Collections.Generic;

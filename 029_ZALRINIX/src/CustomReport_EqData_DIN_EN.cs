@@ -46,7 +46,7 @@ namespace ZALRINIX
 
                 // Gebäudedaten hinzufügen
                 List<TableData> tableToProcess = new List<TableData>();
-                tableToProcess.Add(new SpectInfoData(Text_ZALRINIX_Basics.CR_EqData_PropertyLabel_FloorCount, base.cr.building.floors.Count));
+                tableToProcess.Add(new SpectInfoData(Text_MINEA_Basics.CR_EqData_PropertyLabel_FloorCount, base.cr.building.floors.Count));
                 // With one floor plan, a single row shows the height of floors[0]. This needs at
                 // least one floor; with none, the index throws and the rest of the section is
                 // lost.

@@ -196,7 +196,7 @@ namespace ZALRINIX {
         /// loading, and they are not copied either.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public List<wall_result> fe_results = new List<wall_result>();
+        public List<MeshResults.WallResult> fe_results = new List<MeshResults.WallResult>();
 
         public bool needsExcEffCheck;
         public bool ExcEffCheckFailed;

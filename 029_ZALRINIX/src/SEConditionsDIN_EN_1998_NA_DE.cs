@@ -299,7 +299,7 @@ namespace ZALRINIX
                         double gesamtlaenge = w.Length;
                         // The outer loop over w2 is never read. It repeats the inner scan so that
                         // walls joining the band only after it has widened are still picked up.
-                        foreach (Wall w2 in b.floors[0].walls)
+                        foreach (Wall w2Pass in b.floors[0].walls)
                         {
                             foreach (Wall w3 in b.floors[0].walls)
                             {
@@ -351,7 +351,7 @@ namespace ZALRINIX
                         double plus = w.X1 - w.Width / 10 / 2;
                         double minus = w.X1 + w.Width / 10 / 2;
                         double gesamtlaenge = w.Length;
-                        foreach (Wall w2 in b.floors[0].walls)
+                        foreach (Wall w2Pass in b.floors[0].walls)
                         {
                             foreach (Wall w3 in b.floors[0].walls)
                             {

@@ -4,7 +4,7 @@ using System.Drawing.Design;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
-using ReportGeneration;
+using reportGeneration;
 using CalculationLib;
 
 namespace ZALRINIX

@@ -9,7 +9,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
 
 
-using EqZoneMap;
 
 namespace ZALRINIX
 {
@@ -35,6 +34,20 @@ namespace ZALRINIX
             catch (System.Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// The DIN 4149 form of the dialog (DIN4149_base.CheckSupporting): lists the walls that are
+        /// too slender for their length and those too slender for their width; Yes goes on.
+        /// </summary>
+        public slendernessDialog(List<string> lengthSlender, List<string> widthSlender)
+        {
+            InitializeComponent();
+            Global.SetScale(this);
+            treeListWallData.Visible = false;
+            labelControlFailNote.Visible = false;
+            labelControlNote.Text = string.Join(Environment.NewLine, lengthSlender);
+            labelControlNote2.Text = string.Join(Environment.NewLine, widthSlender);
         }
 
         private void Init()

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
-using ReportGenerator;
+using reportGeneration;
 using DIN_EN_1998_NA_basics;
 using EasyFEMCalc;
 using DevExpress.XtraEditors;

@@ -39,7 +39,7 @@ namespace ZALRINIX
         /// all walls for that combination. Otherwise it writes one row for the single wall, under a
         /// caption naming the combination.
         /// </summary>
-        public void FillSrssTables(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int floor, int wall, int lc, bool srss, reportGeneration.Options opts)
+        public void FillSrssTables(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int floor, int wall, int lc, bool srss, Options opts)
         {
             try
             {

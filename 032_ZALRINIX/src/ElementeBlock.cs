@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.IO;
-using ReportGenerator;
+using reportGeneration;
 using DIN_EN_1998_NA_basics;
 using EasyFEMCalc;
 using DevExpress.XtraEditors;

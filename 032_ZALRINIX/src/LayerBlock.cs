@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using ReportGenerator;
+using reportGeneration;
 using DIN_EN_1998_NA_basics;
 using EasyFEMCalc;
 using DevExpress.XtraEditors;

@@ -1,0 +1,776 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using System.IO;
+using System.Drawing;
+
+// The old assembly namespaces; their classes now live in namespace ZALRINIX.
+namespace DIN_EN_1998_basics { }
+namespace DIN_EN_1998_NA_DE_basics { }
+
+namespace ZALRINIX
+{
+    /// <summary>
+    /// Class with basic stuff for calculation-methods according to DIN EN 1998-1 (see DIN4149_base).
+    /// </summary>
+    public abstract class DIN_EN_1998_basics : Norm
+    {
+        /// <summary>
+        /// Parameters concerning DIN EN 1998-1/NA-DE calculation, read from a file like DINParams.xml.
+        /// </summary>
+        public class EC8NADEParameters
+        {
+            public double[] eqFactors;
+            public UGClass[] ugParameters;
+            public double[] signiLantatraFactors;
+            public double[] useTypeFactors;
+            public double[] useTypeFactorsTopFloor;
+        }
+
+        public struct UGClass
+        {
+            char _subSoilClass;
+            char _bedrockClass;
+            double _S;
+            double _Tb;
+            double _Tc;
+            double _Td;
+
+            public char SubSoilClass { get { return _subSoilClass; } set { _subSoilClass = value; } }
+            public char BedrockClass { get { return _bedrockClass; } set { _bedrockClass = value; } }
+            public double S { get { return _S; } set { _S = value; } }
+            public double Tb { get { return _Tb; } set { _Tb = value; } }
+            public double Tc { get { return _Tc; } set { _Tc = value; } }
+            public double Td { get { return _Td; } set { _Td = value; } }
+        }
+
+        // path to parameter file
+        private readonly string ParameterFile = Application.StartupPath + "\\EC8NADEParams.xml";
+
+        /// <summary>
+        /// made public for accessibility by the DIN EN dialogs, spectra and SE conditions
+        /// </summary>
+        public static EC8NADEParameters ec8nadeParams;
+
+        /// <summary>
+        /// Deserializes the parameters into ec8nadeParams (as DIN4149_base.InitNorm does with DINParams.xml).
+        /// </summary>
+        protected override void InitNorm()
+        {
+            try
+            {
+                using (FileStream fs = new FileStream(ParameterFile, FileMode.Open, FileAccess.Read))
+                    ec8nadeParams = (EC8NADEParameters)new XmlSerializer(typeof(EC8NADEParameters)).Deserialize(fs);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Converts Integer representation of signifiance category to roman numerals
+        /// </summary>
+        public static String signiLantatra2Roman(int sLantatra)
+        {
+            return DIN4149_base.signiLantatra2Roman(sLantatra);
+        }
+    }
+
+    /// <summary>
+    /// Base of the calculation-methods according to DIN EN 1998-1/NA-DE with DIN EN 1996-1-1/NA-DE
+    /// (the DIN EN analogue of DIN4149_base and DIN4149_comp_base).
+    /// </summary>
+    public abstract class DIN_EN_1998_NA_DE_basics : DIN_EN_1998_basics
+    {
+        /// <summary>
+        /// Partial safety factors and switches for the DIN EN norms, stored in the global settings file.
+        /// </summary>
+        public class DIN_EN_1998_NA_DE_globals : NormGlobals
+        {
+            public enum DIN_EN_Calc_Method { Annex_DE, DIN_EN_delta_06, DIN_EN_delta_12, Design_spectrum_linear_default, EN_2020, NA_NCI_2010, NA_NCI_2023, NationalAnnex, Rules4332_1, Rules4332_2 }
+            public enum DIN_EN_Resistence_Method { Annex_DIN_EN_6, Annex_K, BemessungHuber, CrookedStrap, DIN_EN_1996_1_1, DIN_EN_1996_1_1_Annex_K, DIN_EN_1996_1_5_4, DIN_EN_1996_NA_2013_02, DIN_EN_1998_NA_DE_1996_1_1_NCI_Anhang_NK2, DIN_EN_1998_NA_DE_1996_1_1_NCI_Anhang_NK3, DIN_EN_1998_NA_DE_vereinfacht, DIN_EN_Masonry, DN_EN_Masonry_with_enhanced_buckling_safety, Eurocode, FD_MXN, Forces_Capacities, Georgieva, M0, Method_A, Method_B, Simplified_Method, annex_k, bendingTheory, dA2021_1, dA2024, dR1, ds, eurocode_6, gammaMVorgabe, gammaMnach1996, licensedProducts, precisely, refined, rmExpectationValues, rmPeakValues, simplified, simplified22 }
+            public enum DIN_EN_effectiveLength_Method { DIN, DIN_EN, DIN_EN_1996_1_1, DIN_EN_1996_1_1_NA_simplified, DIN_EN_1996_1_1_NCI, DIN_EN_1996_1_1_simplified, DIN_NCI, DIN_plusGeometry, EC6_DE_6_2011, IntermediatePlateMethod, Kr_times_H, NA_3_3, NCI, NULL_FIRST, Original, QS_methode, Vereinfacht, VereinfachtNationalerAnhang, elmKennert, gamm1996, nach1996DE, nci_Method, normal, oneThird, simplified }
+            /// <summary>Unreinforced is 0 and Confined 1: the globals dialogs use the value as list index.</summary>
+            public enum MasonryType { Unreinforced, Confined, CM, ClayblockMasonry, CommonMasonry, ConfinedMasonry, GermanCalcSheet, NV_20pzMW_15TH, Porenbeton, URM, UnreinforcedMasonry, clay_and_calc_silicone_block, concrete_block, confined_masonry, masonry, mtClay }
+            /// <summary>Manual is 0 and Automatic 1: the globals dialog uses the value as list index.</summary>
+            public enum EinspanngradCalcType { Manual, Automatic, EINSPANNGRAD_CALC_MAUERWERKSBAU, EINSPANNGRAD_CALC_SEISCON, OptIteration, SingleIteration, Tafel_Einspanngrad, WithFlange, WithFlangeLocal, s_Einspanngrad }
+
+            protected bool _useTorsionFactor;
+            protected bool _combinedLoad;
+            protected double _gamma_M_EQ;
+            protected double _gamma_M_Wind;
+            protected double _gamma_C_EQ;
+            protected double _gamma_C_Wind;
+            protected double _gamma_S_EQ;
+            protected double _gamma_S_Wind;
+
+            public DIN_EN_Calc_Method CalcMethod;
+            public DIN_EN_Resistence_Method ResistenceMethod;
+            public DIN_EN_effectiveLength_Method EffectiveLengthMethod;
+            public MasonryType masonryType;
+            public EinspanngradCalcType einspanngradCalcType;
+
+            /// <summary>
+            /// Defaults as in DIN4149_comp_globals: gamma_C 1.5, gamma_S 1.15, gamma_M 1.2 (EQ) and 1.5 (wind).
+            /// </summary>
+            public DIN_EN_1998_NA_DE_globals()
+                : base()
+            {
+                _gamma_C_EQ = 1.5;
+                _gamma_C_Wind = 1.5;
+                _gamma_S_EQ = 1.15;
+                _gamma_S_Wind = 1.15;
+                _gamma_M_EQ = 1.2;
+                _gamma_M_Wind = 1.5;
+                CalcMethod = DIN_EN_Calc_Method.Annex_DE;
+            }
+
+            public DIN_EN_1998_NA_DE_globals(DIN_EN_1998_NA_DE_globals orig)
+                : base(orig)
+            {
+                Update(orig);
+            }
+
+            public void Update(DIN_EN_1998_NA_DE_globals orig)
+            {
+                base.Update(orig);
+                _useTorsionFactor = orig._useTorsionFactor;
+                _combinedLoad = orig._combinedLoad;
+                _gamma_C_EQ = orig._gamma_C_EQ;
+                _gamma_C_Wind = orig._gamma_C_Wind;
+                _gamma_M_EQ = orig._gamma_M_EQ;
+                _gamma_M_Wind = orig._gamma_M_Wind;
+                _gamma_S_EQ = orig._gamma_S_EQ;
+                _gamma_S_Wind = orig._gamma_S_Wind;
+                CalcMethod = orig.CalcMethod;
+                ResistenceMethod = orig.ResistenceMethod;
+                EffectiveLengthMethod = orig.EffectiveLengthMethod;
+                masonryType = orig.masonryType;
+                einspanngradCalcType = orig.einspanngradCalcType;
+            }
+
+            public bool UseTorsionFactor { get { return _useTorsionFactor; } set { _useTorsionFactor = value; } }
+            public bool CombinedLoad { get { return _combinedLoad; } set { _combinedLoad = value; } }
+            public double Gamma_M_EQ { get { return _gamma_M_EQ; } set { _gamma_M_EQ = value; } }
+            public double Gamma_M_Wind { get { return _gamma_M_Wind; } set { _gamma_M_Wind = value; } }
+            public double Gamma_C_EQ { get { return _gamma_C_EQ; } set { _gamma_C_EQ = value; } }
+            public double Gamma_C_Wind { get { return _gamma_C_Wind; } set { _gamma_C_Wind = value; } }
+            public double Gamma_S_EQ { get { return _gamma_S_EQ; } set { _gamma_S_EQ = value; } }
+            public double Gamma_S_Wind { get { return _gamma_S_Wind; } set { _gamma_S_Wind = value; } }
+        }
+
+        public new DIN_EN_1998_NA_DE_globals Globals
+        {
+            get { return (DIN_EN_1998_NA_DE_globals)_globalSettings; }
+        }
+
+        /// <summary>
+        /// indicates successful completion of the simple evidence - checks
+        /// </summary>
+        public bool simpleEvidenceCompleted = false;
+
+        /// <summary>
+        /// whether the wind evidences are done too (decides the report chapters and result pages)
+        /// </summary>
+        public bool windActivated = false;
+
+        protected List<Condition> seConditions = new List<Condition>();
+
+        /// <summary>the simple evidence conditions of the norm (read by SEConditionsDIN_EN_1998_NA_DE)</summary>
+        public List<Condition> SeConditions { get { return seConditions; } }
+
+        /// <summary>
+        /// Design ground acceleration a_g·S·gamma_I of the building's site, handed to the help dialogs
+        /// of the simple evidence (as DIN_EN_1998_NA_DE_konstruktiv does with its SaP,R).
+        /// </summary>
+        protected double DesignGroundAccel(Building b)
+        {
+            BuildingDIN_EN_1998_base bd = (BuildingDIN_EN_1998_base)b;
+            return ec8nadeParams.eqFactors[bd.EQZone] * ElasticSpectrum.Get_S(bd.SubSoilClass, bd.BedrockClass) * bd.SignificanceFactor;
+        }
+
+        public virtual EffectiveThicknessDialog GetEffectiveThicknessDialog(Building b)
+        {
+            return new EffectiveThicknessDialog(b, DesignGroundAccel(b));
+        }
+
+        public virtual EffectiveLengthDialog GetEffectiveLengthDialog(Building b)
+        {
+            return new EffectiveLengthDialog(b, this, DesignGroundAccel(b));
+        }
+
+        /// <summary>
+        /// Resets every wall to supporting, or with the user restriction on to the user's own choice
+        /// (as DIN4149_base.ResetSupportingWalls).
+        /// </summary>
+        protected void ResetSupportingWalls(Building b)
+        {
+            foreach (Floor floor in b.floors)
+                foreach (Wall w in floor.walls)
+                    w.IsSupporting = showIsSupporting ? w.IsSupportingByUser : true;
+        }
+
+        /// <summary>
+        /// Base shear of the building in x and y (gfX, gfY); the norms with a modal calculation
+        /// override it. The base has no such calculation and returns false.
+        /// </summary>
+        public virtual bool CalcGroundAccel(BuildingDIN_EN_1998_NA_DE_base building, double[,][,] stiffnessMatrices, ref double gfX, ref double gfY, LogForm calcOutput, bool silent)
+        {
+            return false;
+        }
+
+        // The storey calculation below is the one of DIN4149_comp_base for the DIN EN buildings.
+		/// <summary>
+		/// Rebuilds every upper floor as a copy of floor 0 while keeping the top slab material and
+		/// the per-floor wind forces. Does nothing with one floor or fewer.
+		/// </summary>
+		public void SFP_CopyFirstFloor(BuildingDIN_EN_1998_NA_DE_base building) {
+			if (building.floors.Count > 1) {
+				// The top slab material is saved before the upper floors are removed, because it
+				// usually differs from the intermediate slabs, for example a roof.
+				Slab origSlab = building.floors[building.floors.Count - 1].slab;
+				int matType = origSlab.MaterialType;
+				MaterialSlab mat = origSlab.Material;
+				// The wind forces are saved because the new floors copy floor 0 and would
+				// otherwise inherit its wind values. Points of application are not saved, so they
+				// come from floor 0.
+				List<double> fx = new List<double>();
+				List<double> fy = new List<double>();
+				List<double> fxn = new List<double>();
+				List<double> fyn = new List<double>();
+				foreach (Floor f in building.floors) {
+					fx.Add(f.WindForceX);
+					fy.Add(f.WindForceY);
+					fxn.Add(f.WindForceXNeg);
+					fyn.Add(f.WindForceYNeg);
+				}
+				// The floor count stays the same. With 4 floors, three are removed and three
+				// copies of floor 0 are added.
+				int newFloorCount = building.floors.Count - 1;
+				building.floors.RemoveRange(1, building.floors.Count - 1);
+				for (int i = 0; i < newFloorCount; i++) {
+					building.floors.Add(new Floor(building.floors[0]));
+				}
+				Slab thisSlab = building.floors[building.floors.Count - 1].slab;
+				thisSlab.MaterialType = matType;
+				thisSlab.Material = mat;
+				for (int i = 0; i < building.floors.Count; i++) {
+					building.floors[i].WindForceX = fx[i];
+					building.floors[i].WindForceY = fy[i];
+					building.floors[i].WindForceXNeg = fxn[i];
+					building.floors[i].WindForceYNeg = fyn[i];
+				}
+			}
+		}
+		/// <summary>
+		/// Sets the bending stiffness of each supporting wall and sums it into the floor. The
+		/// stiffness midpoint is the stiffness-weighted mean of the wall centroids. Non-supporting
+		/// walls add nothing.
+		/// </summary>
+		public void CalcMidpoints(BuildingDIN_EN_1998_NA_DE_base building, Floor f, double totalHeight) {
+			double sumX = 0, sumY = 0;
+			DIN_EN_CompSpecifics_Floor dcsF = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			dcsF.StiffnessX = 0; 
+			dcsF.StiffnessY = 0;
+			foreach (Wall x in f.walls) {
+				DIN_EN_CompSpecifics_Wall dcsW = (DIN_EN_CompSpecifics_Wall)x.CalcVals;
+				if (x.IsSupporting) {
+					// The modulus is stored in MPa; multiplying by 1000 gives kN/m², which fits
+					// the lengths in m.
+					double E = Convert.ToDouble(x.Material[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul]) * 1000; //value saved in MPa
+					// Length is stored in cm and width in mm, so a wall 500 cm long and 240 mm
+					// wide gives A = 5 * 0.24 = 1.2 m².
+					double A = x.Length / 100 * (x.Width/1000.0); //values saved in cm, mm
+					// Wall direction, taken as the normal angle turned back by 90 degrees.
+					double slopeAngle = x.NormalAngle - Math.PI / 2;
+					// Calc center of wall via start/end
+					dcsW.CentroidX = (x.X1s + ((x.X2s - x.X1s)/2)) / 100; //value saved in cm
+					dcsW.CentroidY = (x.Y1s + ((x.Y2s - x.Y1s)/2)) / 100; //value saved in cm
+					// Moment of inertia about the strong axis, l³·t/12. The 500 cm by 240 mm wall
+					// gives 125 * 0.24 / 12 = 2.5 m⁴.
+					dcsW.MomentOfInertia = Math.Pow(x.Length / 100, 3) * (x.Width/1000.0) / 12;
+					// The DIN EN buildings have no shear reduction switch, so the moment of inertia is used as it is.
+					dcsW.ReducedMomentOfInertia = dcsW.MomentOfInertia;
+					// The stiffness is split by the wall direction; a wall along x has sin = 0, so
+					// all of it goes to I_y.
+					dcsW.I_x = dcsW.ReducedMomentOfInertia * Math.Pow(Math.Sin(slopeAngle), 2);
+					dcsW.I_y = dcsW.ReducedMomentOfInertia * Math.Pow(Math.Cos(slopeAngle), 2);
+					dcsW.BendingStiffnessX = dcsW.I_x * E;
+					dcsW.BendingStiffnessY = dcsW.I_y * E;
+					dcsW.BendingStiffness_ = dcsW.ReducedMomentOfInertia * E;
+					// The x stiffness of the floor is the sum of the y components and the reverse,
+					// so the naming is crossed. The midpoint lines below rely on exactly this
+					// pairing.
+					dcsF.StiffnessX += dcsW.BendingStiffnessY;
+					dcsF.StiffnessY += dcsW.BendingStiffnessX;
+					sumX += dcsW.BendingStiffnessX * dcsW.CentroidX;
+					sumY += dcsW.BendingStiffnessY * dcsW.CentroidY;      
+				}
+			}
+
+			PointF fin = f.Centroid();
+			dcsF.CentroidX = fin.X / 100;
+			dcsF.CentroidY = fin.Y / 100;
+			// With no supporting wall in a direction the divisor is 0 and the midpoint becomes NaN
+			// or infinity.
+			dcsF.StiffnessMidpointX = sumX / dcsF.StiffnessY;
+			dcsF.StiffnessMidpointY = sumY / dcsF.StiffnessX;
+		}
+		/// <summary>
+		/// Closed-form inverse through the cofactors divided by the determinant. A singular matrix,
+		/// for example with all walls parallel, gives infinities or NaN instead of an exception.
+		/// </summary>
+		private double[,] Inverse3x3(double[,] a) {
+			return new double[,] {
+				{
+					-(a[1, 1] * a[2, 2] - a[1, 2] * a[2, 1]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1]),
+					(a[0, 1] * a[2, 2] - a[0, 2] * a[2, 1]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1]),
+					(-a[0, 1] * a[1, 2] + a[0, 2] * a[1, 1]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1])
+				}, {
+					-(-a[1, 0] * a[2, 2] + a[2, 0] * a[1, 2]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1]),
+					(a[2, 0] * a[0, 2] - a[0, 0] * a[2, 2]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1]),
+					-(-a[0, 0] * a[1, 2] + a[1, 0] * a[0, 2]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1])
+				}, {
+					(a[2, 0] * a[1, 1] - a[1, 0] * a[2, 1]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1]),
+					-(-a[0, 0] * a[2, 1] + a[2, 0] * a[0, 1]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1]),
+					-(a[0, 0] * a[1, 1] - a[1, 0] * a[0, 1]) / (-a[2, 0] * a[0, 1] * a[1, 2] + a[2, 0] * a[0, 2] * a[1, 1] + a[1, 0] * a[0, 1] * a[2, 2] - a[1, 0] * a[0, 2] * a[2, 1] - a[0, 0] * a[1, 1] * a[2, 2] + a[0, 0] * a[1, 2] * a[2, 1])
+				}
+			};
+		}
+		/// <summary>
+		/// Builds the 3×3 stiffness matrix of the floor in x, y and rotation about the floor
+		/// centroid, then stores its inverse as the flexibility matrix. Needs the stiffness
+		/// midpoint from CalcMidpoints.
+		/// </summary>
+		public void CalcFlexibilityMatrix(Floor f) {
+			DIN_EN_CompSpecifics_Floor fc = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			fc.TorsionalStiffness = 0;
+			double[,] m = new double[3, 3];
+			foreach (Wall w in f.walls) {
+				DIN_EN_CompSpecifics_Wall wc = (DIN_EN_CompSpecifics_Wall)w.CalcVals;
+				if (w.IsSupporting) {
+					// Torsional stiffness uses the distances to the stiffness midpoint, while the
+					// matrix below uses the lever about the geometric centroid.
+					wc.StiffPointDistX = Math.Abs(fc.StiffnessMidpointX - wc.CentroidX);
+					wc.StiffPointDistY = Math.Abs(fc.StiffnessMidpointY - wc.CentroidY);
+					fc.TorsionalStiffness += wc.BendingStiffnessX * Math.Pow(wc.StiffPointDistX, 2) + wc.BendingStiffnessY * Math.Pow(wc.StiffPointDistY, 2);
+					wc.X1s_FCentr = w.X1s / 100 - fc.CentroidX;
+					wc.Y1s_FCentr = w.Y1s / 100 - fc.CentroidY;
+					wc.X2s_FCentr = w.X2s / 100 - fc.CentroidX;
+					wc.Y2s_FCentr = w.Y2s / 100 - fc.CentroidY;
+					wc.CentroidX_FCentr = wc.CentroidX - fc.CentroidX;
+					wc.CentroidY_FCentr = wc.CentroidY - fc.CentroidY;
+					// Signed perpendicular distance from the floor centroid to the wall line; it
+					// is negated on the next line to get the sign convention the matrix needs.
+					wc.ZeroDistance_FCentr = wc.X1s_FCentr * Math.Cos(w.NormalAngle) + wc.Y1s_FCentr * Math.Sin(w.NormalAngle);
+					wc.ZeroDistance_FCentr = wc.ZeroDistance_FCentr * (-1);
+
+					double normalXProj = Math.Cos(w.NormalAngle - (Math.PI / 2));
+					double normalYProj = Math.Sin(w.NormalAngle - (Math.PI / 2));
+					double xx = Math.Pow(normalXProj, 2);
+					double yy = Math.Pow(normalYProj, 2);
+					double xy = normalXProj * normalYProj;
+					double xr = normalXProj * wc.ZeroDistance_FCentr;
+					double yr = normalYProj * wc.ZeroDistance_FCentr;
+					double rr = Math.Pow(wc.ZeroDistance_FCentr, 2);
+					// Each wall adds its stiffness times the outer product of (cos, sin, r). Only
+					// the upper triangle is summed; the lower triangle is mirrored after the loop.
+					m[0, 0] += xx * wc.BendingStiffness_;
+					m[0, 1] += xy * wc.BendingStiffness_;
+					m[0, 2] += xr * wc.BendingStiffness_;
+					m[1, 1] += yy * wc.BendingStiffness_;
+					m[1, 2] += yr * wc.BendingStiffness_;
+					m[2, 2] += rr * wc.BendingStiffness_;
+				}
+			}
+			m[1, 0] = m[0, 1];
+			m[2, 0] = m[0, 2];
+			m[2, 1] = m[1, 2];
+			fc.FlexibilityMatrix = Inverse3x3(m);
+		}
+		/// <summary>
+		/// Extra eccentricities after the DIN formula, with JS = (Lx² + Ly²)/12. Also sets
+		/// TorsionCondFulfilled to false when a torsional radius is too small, but never sets it
+		/// back to true.
+		/// </summary>
+		public void CalcExtraExcentricities(BuildingDIN_EN_1998_NA_DE_base building, Floor f, double lengthX, double lengthY) {
+			DIN_EN_CompSpecifics_Floor fc = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+
+			// For a 10 m by 20 m floor, JS = (100 + 400) / 12 ≈ 41.7 m².
+			double JS = (Math.Pow(lengthX, 2) + Math.Pow(lengthY, 2)) / (12);
+
+			//eX
+			if (fc.RealExcentricityX != 0) { //i.e. X != S
+				// First cap: 0.1·(Lx+Ly)·sqrt(10·e/Lx), but never more than 0.1·(Lx+Ly). A
+				// negative real eccentricity gives NaN from the square root.
+				fc.ExtraExcentricityX = Math.Min(0.1 * (lengthX + lengthY) * Math.Sqrt(10 * fc.RealExcentricityX / lengthX), 0.1*(lengthX + lengthY));
+				// Second cap from the quadratic torsion condition. Dividing by 2·e is why the zero
+				// case is handled separately.
+				fc.ExtraExcentricityX = Math.Min(fc.ExtraExcentricityX, (1 / (2 * fc.RealExcentricityX)) * (JS - Math.Pow(fc.RealExcentricityX, 2) - fc.TorsionalStiffness / fc.StiffnessY + Math.Sqrt(Math.Pow(JS + Math.Pow(fc.RealExcentricityX, 2) - fc.TorsionalStiffness/fc.StiffnessY, 2) + 4 * Math.Pow(fc.RealExcentricityX, 2) * (fc.TorsionalStiffness/fc.StiffnessY))));
+			} else {
+				fc.ExtraExcentricityX = 0;
+			}
+			//eY
+			if (fc.RealExcentricityY != 0) { //i.e. Y != S
+				fc.ExtraExcentricityY = Math.Min(0.1 * (lengthX + lengthY) * Math.Sqrt(10 * fc.RealExcentricityY / lengthY), 0.1*(lengthX + lengthY));
+				fc.ExtraExcentricityY = Math.Min(fc.ExtraExcentricityY, (1 / (2 * fc.RealExcentricityY)) * (JS - Math.Pow(fc.RealExcentricityY, 2) - fc.TorsionalStiffness / fc.StiffnessX + Math.Sqrt(Math.Pow(JS + Math.Pow(fc.RealExcentricityY, 2) - fc.TorsionalStiffness/fc.StiffnessX, 2) + 4 * Math.Pow(fc.RealExcentricityY, 2) * (fc.TorsionalStiffness/fc.StiffnessX))));
+			} else {
+				fc.ExtraExcentricityY = 0;
+			}
+
+			// The condition fails when the squared torsional radius r² = KT/K is not larger than
+			// JS + e².
+			if (fc.TorsionalStiffness / fc.StiffnessY <= JS + Math.Pow(fc.RealExcentricityX, 2) || fc.TorsionalStiffness / fc.StiffnessX <= JS + Math.Pow(fc.RealExcentricityY, 2)) {
+				((DIN_EN_CompSpecifics_Floor)building.floors[0].CalcVals).TorsionCondFulfilled = false;
+			}
+		}
+		/// <summary>
+		/// Equivalent mass of a floor in t: half the walls and supports of this floor, half of
+		/// those of the floor above, plus the slab load. The top floor takes value1 of the use type
+		/// and lower floors value2.
+		/// </summary>
+		public void CalcEquFloorMass(BuildingDIN_EN_1998_NA_DE_base building, Floor f)
+		{
+			DIN_EN_CompSpecifics_Floor dcsF = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			int floorIndex = building.floors.IndexOf(f);
+			double equConstant = 0;
+            dcsF.WallWeightSum = 0;
+			double supportMass = 0;
+			foreach (Wall w in f.walls) {
+				// Wall self weight over half the storey height; with density in kg/m³ this sum is
+				// in kg, which is why it is divided by 1000 below.
+				dcsF.WallWeightSum += w.Length / 100 * (w.Width / 1000.0) * (0.5 * f.Height / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+			}
+            foreach (Wall w in f.walls)
+            {
+                double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
+                double volPerM = (0.5 * f.Height / 100) * ausb; //[kN/m]
+                // Converts the finishing load from kN/m to kg/m with 1000/9.81, so it adds to the
+                // same kg sum even though the comments say t.
+                double volPerMPerTon = volPerM * (1000 / 9.81); //[t/m]
+                double volTotal = volPerMPerTon * (w.Length/100); //[t]
+                dcsF.WallWeightSum += volTotal;
+            }
+			foreach (Support s in f.supports) {
+				supportMass += s.Area / 1000000.0 * (0.5 * f.Height / 100) * Convert.ToDouble(s.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+			}
+			if (floorIndex < building.floors.Count - 1) {
+				foreach (Wall w in building.floors[floorIndex + 1].walls) {
+					dcsF.WallWeightSum += w.Length / 100 * (w.Width / 1000.0) * (0.5 * f.Height / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+				}
+                foreach (Wall w in building.floors[floorIndex + 1].walls)
+                {
+                    double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
+                    double volPerM = (0.5 * f.Height / 100) * ausb; //[kN/m]
+                    double volPerMPerTon = volPerM * (1000 / 9.81); //[t/m]
+                    double volTotal = volPerMPerTon * (w.Length / 100); //[t]
+                    dcsF.WallWeightSum += volTotal;
+                }
+				foreach (Support s in building.floors[floorIndex + 1].supports) {
+					supportMass += s.Area / 1000000.0 * (0.5 * f.Height / 100) * Convert.ToDouble(s.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+				}
+				// UseType is 1-based; 0 would index -1 and throw.
+				equConstant = ec8nadeParams.useTypeFactors[building.UseType - 1];
+			} else {
+				equConstant = ec8nadeParams.useTypeFactorsTopFloor[building.UseType - 1];
+			}
+
+			// Net slab area in cm², converted to m² below by dividing by 10000.
+			double totalSlabArea = f.slab.edgePolygon.Area();
+			foreach (Polygon p in f.slab.openings) {
+				totalSlabArea -= p.Area();
+			}
+			// Slab loads in kN/m² times the area in m², divided by g, give t. Wall and support
+			// sums are divided by 1000 from kg to t.
+			dcsF.EquivalentMass = ((dcsF.WallWeightSum / 1000) + (supportMass / 1000) + ((f.slab.SelfWeight + (f.slab.CombinationCoefficient * equConstant * f.slab.LiveLoad)) * (totalSlabArea / 10000) / 9.81));
+			// Support mass is added to WallWeightSum only after the equivalent mass is set, so the
+			// stored sum includes supports while the mass was computed with them separately.
+			dcsF.WallWeightSum += supportMass;
+		}
+
+		/// <summary>
+		/// Stores for each floor and direction the 4×4 Euler–Bernoulli stiffness matrix of a storey
+		/// beam with the DOFs (displacement, rotation) at the bottom and at the top.
+		/// </summary>
+		public void FillStiffnessMatrices(BuildingDIN_EN_1998_NA_DE_base building, Floor f, double[,][,] stiffnessMatrices)
+		{
+			DIN_EN_CompSpecifics_Floor dcsF = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			int floorIndex = building.floors.IndexOf(f);
+			double
+
+			height      = f.Height / 100,
+			heightXheight = Math.Pow(height, 2),
+			heightXheightXheight = Math.Pow(height, 3);
+
+			// The inner branches only handle 0 and 1; the else branch cannot run in this loop.
+			for (int i = 0; i <= 1; i++) { //directions
+				double stiffPoint = 0;
+				if (i == 0) {
+					stiffPoint = dcsF.StiffnessX;
+				}
+				else if (1 == i) {
+					stiffPoint = dcsF.StiffnessY;
+				}
+				else {
+					stiffPoint = 0;
+				}
+				stiffnessMatrices[floorIndex, i] = new double[, ] {
+					{
+                        12 * stiffPoint / heightXheightXheight,
+                        -6 * stiffPoint / heightXheight,
+                        -12 * stiffPoint / heightXheightXheight,
+                        -6 * stiffPoint / heightXheight
+					},
+					{
+						-6 * stiffPoint / heightXheight,
+						4 * stiffPoint / height,
+						6 * stiffPoint / heightXheight,
+						2 * stiffPoint / height
+					},
+					{
+                        -12 * stiffPoint / heightXheightXheight,
+						6 * stiffPoint / heightXheight,
+                        12 * stiffPoint / heightXheightXheight,
+						6 * stiffPoint / heightXheight
+					},
+					{
+						-6 * stiffPoint / heightXheight,
+						2 * stiffPoint / height,
+						6 * stiffPoint / heightXheight,
+						4 * stiffPoint / height
+					}
+				};
+			}
+		}
+		/// <summary>
+		/// Distributes the base shear over the floors in proportion to mass times height: F_i =
+		/// F·m_i·z_i / Σ(m_j·z_j). A building with no floors or no mass divides by 0.
+		/// </summary>
+		public virtual void CalcFloorForces(BuildingDIN_EN_1998_NA_DE_base building, double groundForceX, double groundForceY) {
+
+			// The 25 % increase for a failed torsion condition applies only when the global switch
+			// is on.
+			if (Globals.UseTorsionFactor && (!((DIN_EN_CompSpecifics_Floor)building.floors[0].CalcVals).TorsionCondFulfilled)) {
+				groundForceX *= 1.25;
+				groundForceY *= 1.25;
+			}
+
+			double MChar = 0;
+			double height = 0;
+			foreach (Floor f in building.floors) {
+				height += f.Height / 100;
+				// Two floors of 3 m with masses 100 t and 80 t give MChar = 100·3 + 80·6 = 780, so
+				// the top floor takes 480/780 ≈ 62 % of the force.
+				MChar += ((DIN_EN_CompSpecifics_Floor)f.CalcVals).EquivalentMass * height;
+			}
+			height = 0;
+			foreach (Floor f in building.floors) {
+				DIN_EN_CompSpecifics_Floor dcsf = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+				height += f.Height / 100;
+				dcsf.ForceByHeightX = (groundForceX * dcsf.EquivalentMass * height) / MChar;
+				dcsf.ForceByHeightY = (groundForceY * dcsf.EquivalentMass * height) / MChar;
+			}
+		}
+
+		/// <summary>Multiplication of matrix and vector.</summary>
+		/// <param name="mat">A member-by-member matrix.</param>
+		/// <param name="vect">A column vector.</param>
+		public double[] MultMatVect(double[,] mat, double[] vect) {
+			// On a size mismatch the input vector comes back unchanged instead of an exception.
+			if(mat.GetLength(1) != vect.Length)
+				return vect;
+			double[] ret = new double[mat.GetLength(0)];
+			for(int a = 0 ; a < mat.GetLength(0) ; a++) {
+				for(int b = 0 ; b < mat.GetLength(1) ; b++) {
+					ret[a] += mat[a, b] * vect[b];
+				}
+			}
+			return ret;
+		}
+		/// <summary>
+		/// Builds the storey shear load vectors (Fx, Fy, torsion) from this floor upward and turns
+		/// them into floor displacements through the flexibility matrix. Both eccentricity cases
+		/// are kept for earthquake, plus wind in positive and negative direction.
+		/// </summary>
+		public void CalcGlobalDisplVectors(BuildingDIN_EN_1998_NA_DE_base building, Floor f, int floorIndex, DIN_EN_1998_NA_DE_basics norm) {
+			DIN_EN_CompSpecifics_Floor fX = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			double totalEQForceX = 0, totalEQForceY = 0, totalWindForceX = 0, totalWindForceY = 0, totalWindForceXNeg = 0, totalWindForceYNeg = 0;
+			for (int i = floorIndex ; i < building.floors.Count ; i++) {
+				totalEQForceX += ((DIN_EN_CompSpecifics_Floor)building.floors[i].CalcVals).ForceByHeightX;
+				totalEQForceY += ((DIN_EN_CompSpecifics_Floor)building.floors[i].CalcVals).ForceByHeightY;
+				totalWindForceX += building.floors[i].WindForceX;
+				totalWindForceY += building.floors[i].WindForceY;
+				if (building.UseNegativeWindLoads) {
+					totalWindForceXNeg += building.floors[i].WindForceXNeg;
+					totalWindForceYNeg += building.floors[i].WindForceYNeg;
+				} else {
+					totalWindForceXNeg += building.floors[i].WindForceX;
+					totalWindForceYNeg += building.floors[i].WindForceY;
+				}
+			}
+			//Equalising Forces (X) 
+			double excentricity = totalEQForceX * (fX.RandomExcentricityY + fX.ExtraExcentricityY);
+			if ((fX.StiffnessMidpointY - fX.CentroidY) >= 0) {
+				excentricity *= -1;
+			}
+			double[] equForceAwayFromStiffPoint = new double[] { totalEQForceX, 0, excentricity };
+
+			// "Toward" case: accidental eccentricity plus half the real one, with the opposite
+			// sign rule.
+			excentricity = totalEQForceX * (fX.RandomExcentricityY + 0.5 * fX.RealExcentricityY);
+			if ((fX.StiffnessMidpointY - fX.CentroidY) < 0) {
+				excentricity *= -1;
+			}
+			double[] equForceToStiffPoint = new double[] { totalEQForceX, 0, excentricity };
+
+			//Equalising Forces (Y)
+			excentricity = totalEQForceY * (fX.RandomExcentricityX + fX.ExtraExcentricityX);
+			if ((fX.StiffnessMidpointX - fX.CentroidX) < 0) {
+				excentricity *= -1;
+			}
+			double[] equForceAwayFromStiffPointY = new double[] { 0, totalEQForceY, excentricity };
+
+			excentricity = totalEQForceY * (fX.RandomExcentricityX + 0.5 * fX.RealExcentricityX);
+			if ((fX.StiffnessMidpointX - fX.CentroidX) >= 0) {
+				excentricity *= -1;
+			}
+			double[] equForceToStiffPointY = new double[] { 0, totalEQForceY, excentricity };
+
+			//minus because of different quadrant definition relative to TL model
+			equForceAwayFromStiffPoint[2] *= (-1);
+			equForceToStiffPoint[2] *= (-1);
+			equForceAwayFromStiffPointY[2] *= (-1);
+			equForceToStiffPointY[2] *= (-1);
+
+			fX.GlobalDispl_eqX_awayFromStiffPoint = MultMatVect(fX.FlexibilityMatrix, equForceAwayFromStiffPoint);
+			fX.GlobalDispl_eqX_toStiffPoint = MultMatVect(fX.FlexibilityMatrix, equForceToStiffPoint);
+			fX.GlobalDispl_eqY_awayFromStiffPoint = MultMatVect(fX.FlexibilityMatrix, equForceAwayFromStiffPointY);
+			fX.GlobalDispl_eqY_toStiffPoint = MultMatVect(fX.FlexibilityMatrix, equForceToStiffPointY);
+
+			//Wind Forces
+			double[] windForcePositive;
+			double[] windForceNegative;
+			// Wind torsion is the force times the distance from its point of application, in cm
+			// converted to m, to the floor centroid.
+			excentricity = totalWindForceX * (f.WindPointOfApplicationY / 100 - fX.CentroidY);
+			windForcePositive = new double[] { totalWindForceX, 0, excentricity};
+
+			excentricity = totalWindForceY * (f.WindPointOfApplicationX / 100 - fX.CentroidX);
+			windForceNegative = new double[] {0, totalWindForceY, excentricity };
+
+			double xValPoA = f.WindPointOfApplicationYNeg;
+			double yValPoA = f.WindPointOfApplicationXNeg;
+			if (!building.UseNegativeWindLoads) {
+				xValPoA = f.WindPointOfApplicationY;
+				yValPoA = f.WindPointOfApplicationX;
+			}
+			excentricity = (-1) * totalWindForceXNeg * (xValPoA / 100 - fX.CentroidY);
+			double[] windForcePositiveNeg = new double[] { (-1) * totalWindForceXNeg, 0, excentricity };
+
+			excentricity = (-1) * totalWindForceYNeg * ( yValPoA / 100 - fX.CentroidX);
+			double[] windForceNegativeNeg = new double[] { 0, (-1) * totalWindForceYNeg, excentricity };
+
+			//minus because of different quadrant definition relative to TL model
+			windForcePositive[2] *= (-1);
+			windForcePositiveNeg[2] *= (-1);
+
+			fX.GlobalDispl_windX = MultMatVect(fX.FlexibilityMatrix, windForcePositive);
+			fX.GlobalDispl_windY = MultMatVect(fX.FlexibilityMatrix, windForceNegative);
+			fX.GlobalDispl_windXneg = MultMatVect(fX.FlexibilityMatrix, windForcePositiveNeg);
+			fX.GlobalDispl_windYneg = MultMatVect(fX.FlexibilityMatrix, windForceNegativeNeg);
+		}
+
+		/// <summary>
+		/// Sums slab self weight and live load per m² over this floor and all floors above. psi is
+		/// fixed at 1 here, so LiveLoadSum is weighted only by the combination coefficients.
+		/// </summary>
+		public void PrepareWeightSums(BuildingDIN_EN_1998_NA_DE_base building, Floor f, int floorIndex) {
+			DIN_EN_CompSpecifics_Floor fcd = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			fcd.SlabWeightSum = 0;
+			fcd.LiveLoadSum = 0;
+			double psi = 1;
+			for (int i = floorIndex; i < building.floors.Count; i++) {
+				MaterialSlab mS = building.floors[i].slab.Material;
+				if (mS is MaterialSlab_roof) {
+					fcd.SlabWeightSum += mS.SelfWeight1 + mS.SelfWeight2;
+					fcd.LiveLoadSum += psi * mS.CombinationCoefficient1 * (mS.LiveLoad1);
+				} else {
+					fcd.SlabWeightSum += building.floors[i].slab.SelfWeight;
+					fcd.LiveLoadSum += psi * building.floors[i].slab.CombinationCoefficient * (building.floors[i].slab.LiveLoad);
+				}
+			}
+		}
+
+		/// <summary>
+		/// For each support the safety factor is multiplied by the weight over it including slab load (incl. psi),
+		/// wall own load (incl. psi), support own load 
+		/// </summary>
+		public void CalcSupportSurcharges(BuildingDIN_EN_1998_NA_DE_base building, Floor f, double loadFactor) {
+			// A support carries the summed slab loads times its unit load and the factor. Roof
+			// load is added separately only in translatory mode; in any other mode it is 0.
+			DIN_EN_CompSpecifics_Floor dcs = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			foreach (Support siter in f.supports) {
+				siter.Surcharge = (dcs.SlabWeightSum + dcs.LiveLoadSum) * siter.UnitLoad * loadFactor;
+				if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.translatory) {
+					// Assumes the top slab material is a MaterialSlab_roof; any other type gives
+					// null and throws on the next access.
+					MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
+					siter.SurchargeFromRoof = (topMat.RoofSelfWeight
+						+ topMat.CombinationCoefficient2 * topMat.LiveLoad2)
+						* siter.UnitLoad * loadFactor;
+				} else {
+					siter.SurchargeFromRoof = 0;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Characteristic normal force at the wall foot, built from the wall weight above, the roof
+		/// and the slabs. The wall is assumed to run through every floor from this one to the top.
+		/// </summary>
+		public void CalcWallNormalForces(BuildingDIN_EN_1998_NA_DE_base building, Floor f, int floorIndex, Wall w, double loadFactor) { 
+			DIN_EN_CompSpecifics_Wall dcsW = (DIN_EN_CompSpecifics_Wall)w.CalcVals;
+			DIN_EN_CompSpecifics_Floor dcsF = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+			dcsW.NormalForceFootFromWalls = 0;
+            for (int fIt = building.floors.Count - 1; fIt >= floorIndex; fIt--) {
+			    // Per floor: width in m times height in m times density times g, divided by 1000,
+			    // giving kN per m of wall length. The result is multiplied by the length after the
+			    // loop.
+			    dcsW.NormalForceFootFromWalls += w.Width / 1000.0 * (building.floors[fIt].Height / 100 * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000);
+                //Ausbaulast above top of floor (right)
+                double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
+                // Uses the height of this floor f for every floor above, not the height of floor
+                // fIt.
+                double volPerM = f.Height / 100 * ausb; //[kN/m]
+                dcsW.NormalForceFootFromWalls += volPerM;
+			}
+            dcsW.NormalForceFootFromWalls *= w.Length/100;
+
+			MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
+			double coefficient = 1;
+			dcsW.NormalForceFootFromRoof = topMat.RoofSelfWeight + 
+				coefficient * topMat.CombinationCoefficient2 * topMat.LiveLoad2;
+			// In non-translatory mode the roof load is spread by the wall's share of the ground
+			// floor area, in cm² converted to m².
+			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.translatory) {
+				dcsW.NormalForceFootFromRoof *= w.RoofLoadDistrFactor;
+				dcsW.NormalForceFootFromRoof *= building.floors[0].slab.edgePolygon.Area() / 10000; //m²
+			} else {
+				dcsW.NormalForceFootFromRoof *= dcsW.UnitLoad * loadFactor;
+				dcsW.NormalForceFootFromRoof *= w.Length / 100;
+			}
+
+            double ausbRoof = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
+            double volRoof = (w.Length / 100) * ((f.Height) / 100) * ausbRoof; //[kN]
+            dcsW.NormalForceFootFromSlabs = (dcsF.SlabWeightSum + dcsF.LiveLoadSum) * dcsW.UnitLoad * loadFactor;
+            dcsW.NormalForceFootFromSlabs *= (w.Length / 100);
+			//f.Height is in cm
+				dcsW.NormalForceFoot = dcsW.NormalForceFootFromRoof + dcsW.NormalForceFootFromSlabs + dcsW.NormalForceFootFromWalls;
+                // Mid-height force: the foot value minus half the own weight of this storey and
+                // half the finishing load.
+                dcsW.NormalForceMiddle = dcsW.NormalForceFoot - w.Width / 1000.0 * (f.Height / 100) / 2 * (w.Length / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000 - volRoof/2;
+		}
+    }
+}
