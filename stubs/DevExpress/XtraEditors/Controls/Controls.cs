@@ -118,6 +118,7 @@ namespace DevExpress.XtraEditors.Controls
         {
             FieldName = fieldName; Caption = caption; Width = width; FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; SortOrder = sortOrder; AllowSort = allowSort;
         }
+        public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public string FieldName { get; set; } = "";
         public string Caption { get; set; } = "";
         public int Width { get; set; } = 20;

@@ -88,14 +88,13 @@ namespace DevExpress.XtraReports.UI
             IEnumerable<Band> bands = r.Bands.OfType<ReportHeaderBand>().Cast<Band>()
                 .Concat(r.Bands.OfType<GroupHeaderBand>().OrderByDescending(b => b.Level))
                 .Concat(r.Bands.OfType<DetailBand>())
-                .Concat(r.Bands.OfType<DetailReportBand>().OrderBy(b => b.Level))
                 .Concat(r.Bands.OfType<GroupFooterBand>().OrderBy(b => b.Level))
                 .Concat(r.Bands.OfType<ReportFooterBand>());
             foreach (Band band in bands)
             {
                 if (!band.Visible) continue;
                 if (band.PageBreak == PageBreak.BeforeBand) v = BreakAt(v);
-                v = band is DetailReportBand drb ? FlowBody(drb, x, v) : Arrange(band.Controls, x, v, band.HeightF, null);
+                v = Arrange(band.Controls, x, v, band.HeightF, null);
                 if (band.PageBreak == PageBreak.AfterBand || band.PageBreak == PageBreak.AfterBandExceptLastEntry) v = BreakAt(v);
             }
             return v;
@@ -130,8 +129,6 @@ namespace DevExpress.XtraReports.UI
             {
                 case XRPageBreak _:
                     return BreakAt(v);
-                case XRSubreport s:
-                    return s.ReportSource == null ? v + s.HeightF : FlowBody(s.ReportSource, x, v);
                 case XRTable t when t.Rows.Count > 0:
                     foreach (XRTableRow row in t.Rows)
                     {

@@ -170,12 +170,6 @@ namespace DevExpress.XtraReports.UI
         public ImageSizeMode Sizing { get; set; }
     }
 
-    /// <summary>Shows another report's body at its place (its report header, detail and footer bands).</summary>
-    public class XRSubreport : XRControl
-    {
-        public XtraReport ReportSource { get; set; }
-    }
-
     /// <summary>Rich text; the stand-in prints the RTF's plain text.</summary>
     public class XRRichText : XRLabel
     {

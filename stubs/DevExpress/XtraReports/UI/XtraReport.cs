@@ -42,12 +42,6 @@ namespace DevExpress.XtraReports.UI
         public BandCollection Bands { get; }
     }
 
-    /// <summary>A nested report printed after its parent's detail band.</summary>
-    public class DetailReportBand : XtraReportBase
-    {
-        public int Level { get; set; }
-    }
-
     public class XRWatermark : DevExpress.XtraPrinting.Drawing.Watermark { }
 
     public class XtraReport : XtraReportBase
