@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using Newtonsoft.Json;
 
 namespace WindSnowDBJson
@@ -30,13 +29,13 @@ namespace WindSnowDBJson
     }
 
     /// <summary>
-    /// The wind and snow load zones of the towns, read from files\WindSnowDB.json (a JSON array of
+    /// The wind and snow load zones of the towns, read from files\WindSnowDB.json in the program folder (a JSON array of
     /// EntryGemeinden). Queries match parts of the name or postal code, ignoring case; an empty
     /// state matches every state.
     /// </summary>
     public class WindDb
     {
-        private static readonly string DataFile = Application.StartupPath + "\\files\\WindSnowDB.json";
+        private static readonly string DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "WindSnowDB.json");
         private static List<EntryGemeinden> entries;
 
         private static List<EntryGemeinden> Entries

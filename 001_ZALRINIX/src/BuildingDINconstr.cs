@@ -176,7 +176,7 @@ namespace ZALRINIX
         /// </summary>
         public override PlausibilityState SingleFPMode_isPlausible(ref string s)
             {
-            PlausibilityState ret = PlausibilityState.isOk;
+            PlausibilityState ret = PlausibilityState.CheckPassed;
             s = "";
 
             // EQ-Zone
@@ -191,7 +191,7 @@ namespace ZALRINIX
         public override PlausibilityState MultiFPMode_isPlausible(ref string s)
             {
             s = Text_DIN4149_konstruktiv.PlausibilityMsg_MFP_nicht_moeglich;
-            return PlausibilityState.isImpossible;
+            return PlausibilityState.SevereFlaw;
             }
         }
     #endregion
@@ -828,7 +828,7 @@ namespace ZALRINIX
                     string errDesc = "";
                     // The masonry range check runs only when every used material came from the
                     // database. Otherwise it is skipped.
-                    if (allDbMaterials && (!MasonryDBTest(building, ref errDesc)))
+                    if (allDbMaterials && (!MasonryDBTest(building, out errDesc)))
                         {
                         if (XtraMessageBox.Show(errDesc, Text_DIN4149_common.CalcErrorMsgHeader_Datenbankabgleich, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                             {

@@ -522,5 +522,11 @@ namespace ZALRINIX
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Key parts of the maker's protected wind/snow table (029 WindZoneDialog_2020 passes them to
+		/// WindDb.Init). The sample table in files\ is plain JSON and needs none, so they stay unset.
+		/// </summary>
+		public static string st, st2;
 	}
 }

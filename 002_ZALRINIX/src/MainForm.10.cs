@@ -440,14 +440,16 @@ namespace ZALRINIX
 			using (SimpleMaterialsDialog sd = new SimpleMaterialsDialog(norm, list, stdList, baseType, box.SelectedIndex))
 			{
 				Save_undo();
-				if (DialogResult.OK != sd.ShowDialog(this))
+				bindMatLists(false);
+				bool ok = DialogResult.OK == sd.ShowDialog(this);
+				bindMatLists(true);
+				if (!ok)
 				{
 					RemoveLastUndo();
 					return false;
 				}
 				WriteStdMatLists();
 				bindMaterials();
-				rebindMatLists();
 				box.SelectedIndex = sd.SelectedMaterialIndex;
 				panelDraw.Invalidate();
 				needSave = true;

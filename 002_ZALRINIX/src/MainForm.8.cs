@@ -110,6 +110,7 @@ namespace ZALRINIX
 			building = norm.GiveInitBuilding();
 			building.SingleFloorPlan = singleFloorPlanCheck.Checked;
 			dataFile = null;
+			bindMatLists(false);
 			copyMatLists(Basics.matListsStd, Basics.matLists);
 			Basics.extendedBuildingData.reportSettings.Clear();
 			showBuilding();
@@ -127,7 +128,7 @@ namespace ZALRINIX
 			foreach (Floor f in building.floors)
 				backLayer.Add(null);
 			fillBuildingTree();
-			rebindMatLists();
+			bindMatLists(true);
 			Update_data();
 			showFloor();
 			ResetUndo();
@@ -252,6 +253,7 @@ namespace ZALRINIX
 						msg = Text_MINEA_Main.MF_ErrMsg_Gebaeudedatei_laden;
 						return;
 					}
+					bindMatLists(false);
 					copyMatLists(Basics.matListsStd, Basics.matLists);
 					if (inFile.Position < inFile.Length)
 						ReadBuildingMatLists(inFile);
@@ -451,27 +453,32 @@ namespace ZALRINIX
 		}
 
 		/// <summary>
-		/// Binds the material list boxes anew, so they show the current contents of the lists.
+		/// Binds the material list boxes to the lists, or (bind false) detaches them before the
+		/// lists are refilled.
 		/// </summary>
-		private void rebindMatLists()
+		private void bindMatLists(bool bind)
 		{
-			rebind(listBoxMaterial, Basics.matLists.materials);
-			rebind(listBoxPartitionMaterial, Basics.matLists.materials);
-			rebind(listBoxJoistMaterial, Basics.matLists.materialsJoist);
-			rebind(listBoxSupMaterial, Basics.matLists.materialsSupport);
-			rebind(listBoxSlabMaterial, Basics.matLists.materialsSlab);
-			rebind(listBoxRoofMaterial, Basics.matLists.materialsRoof);
+			bindList(listBoxMaterial, bind ? Basics.matLists.materials : null);
+			bindList(listBoxPartitionMaterial, bind ? Basics.matLists.materials : null);
+			bindList(listBoxJoistMaterial, bind ? Basics.matLists.materialsJoist : null);
+			bindList(listBoxSupMaterial, bind ? Basics.matLists.materialsSupport : null);
+			bindList(listBoxSlabMaterial, bind ? Basics.matLists.materialsSlab : null);
+			bindList(listBoxRoofMaterial, bind ? Basics.matLists.materialsRoof : null);
 		}
 
-		private void rebind(ListBoxControl box, List<Material> list)
+		private void bindList(ListBoxControl box, List<Material> list)
 		{
 			bool iu = internalUpdate;
 			internalUpdate = true;
-			box.DataSource = null;
+			if (list == null)
+				box.SelectedIndex = -1;
 			box.DataSource = list;
-			box.DisplayMember = "Name";
-			box.ValueMember = "Id";
-			box.SelectedIndex = -1;
+			if (list != null)
+			{
+				box.DisplayMember = "Name";
+				box.ValueMember = "Id";
+				box.SelectedIndex = -1;
+			}
 			internalUpdate = iu;
 		}
 
@@ -631,6 +638,7 @@ namespace ZALRINIX
 		{
 			try
 			{
+				bindMatLists(false);
 				Building b = SAFImport.FromSAF(filename, norm);
 				if (b == null)
 					return;

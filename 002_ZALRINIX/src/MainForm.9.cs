@@ -267,7 +267,7 @@ namespace ZALRINIX
 
 		private void menuViewItemZoomBarVisible_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			toolbarMain.Visible = !menuViewItemZoomBarVisible.Checked;
+			toolbarMain.Visible = menuViewItemZoomBarVisible.Checked;
 		}
 
 		private void menuViewItem3D__ItemClick(object sender, ItemClickEventArgs e)

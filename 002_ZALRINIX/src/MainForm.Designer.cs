@@ -450,7 +450,6 @@ namespace ZALRINIX
             this.barManager.MainMenu = this.mainMenu;
             this.barManager.MaxItemId = 56;
             this.barManager.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {this.repositoryItemTextEdit1, this.repositoryItemTextEdit2, this.repositoryItemTextEdit3, this.reposItemSpinEditDXF_Radius});
-            this.barManager.Name = "barManager";
             // 
             // barDockControlTop
             // 
@@ -821,6 +820,7 @@ namespace ZALRINIX
             this.menuViewItemZoomBarVisible.Caption = "Zoom bar";
             this.menuViewItemZoomBarVisible.Id = 17;
             this.menuViewItemZoomBarVisible.Name = "menuViewItemZoomBarVisible";
+            this.menuViewItemZoomBarVisible.Checked = true;
             this.menuViewItemZoomBarVisible.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.menuViewItemZoomBarVisible_CheckedChanged);
             // 
             // menuHelpItemHelp
@@ -2191,7 +2191,7 @@ namespace ZALRINIX
             this.checkIsSupporting.Text = "Is supporting";
             this.checkIsSupporting.Name = "checkIsSupporting";
             this.checkIsSupporting.CheckStateChanged += new System.EventHandler(this.checkIsSupporting_CheckStateChanged);
-            this.checkIsSupporting.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.checkIsSupporting_EditValueChanging);
+            this.checkIsSupporting.Properties.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.checkIsSupporting_EditValueChanging);
             // 
             // toolStripMenuItemAdditionalData
             // 
@@ -3094,7 +3094,7 @@ namespace ZALRINIX
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1260, 900);
+            this.ClientSize = new System.Drawing.Size(1100, 820);
             this.Controls.Add(this.splitContainerControlVert);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
@@ -3104,7 +3104,6 @@ namespace ZALRINIX
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MINEA";
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);

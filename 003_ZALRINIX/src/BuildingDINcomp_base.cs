@@ -93,25 +93,25 @@ namespace ZALRINIX
         /// </summary>
         public override Building.PlausibilityState SingleFPMode_isPlausible(ref string s)
         {
-            Building.PlausibilityState planStatus = Building.PlausibilityState.plausible;
+            Building.PlausibilityState planStatus = Building.PlausibilityState.CheckPassed;
             s = "";
 
             //prüfe alles bis Ergeschoss:
             planStatus = maxStatus(planStatus, base.SingleFPMode_isPlausible(ref s));
             // Once the base checks are worse than error, the checks below are skipped.
-            if (0 < planStatus.CompareTo(Building.PlausibilityState.error)) return planStatus;
+            if (0 < planStatus.CompareTo(Building.PlausibilityState.MinorFlaw)) return planStatus;
 
             /// Verkehrslasten -> klassisch wird es von betretbarer Decke radikal anders versorgt, als von nichtbetretbarer / technischer
-            if (Building.UsageType.TraditionalDIN18032 == _usageType)
+            if (0 == _useType)
             {
                 //nur Mindesttragfähigkeit UND Schwingungsnachweis für den obersten Deckenabschnitt bei betretbarer Decke (Pkt. 9.2.2., 9.2.3.):
                 s += Text_MINEA_Basics.PlausibilityMsg_SFP_Art_der_Verkehrslasten;
-                planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                 return planStatus;
             }
 
             /// Dachlasten?
-            if (Building.RoofLoadDistributionMode.manuallyDistributed == _roofLoadDistrMode)
+            if (Building.RoofLoadDistributionMode.freely == _roofLoadDistrMode)
             {
                 //prüfen, ob Faktoren allesamt zusammen den Wert 1 ergeben:
                 double sum = 0;
@@ -123,14 +123,14 @@ namespace ZALRINIX
                 if (1.0 != System.Math.Round(sum,4))
                 {
                     s += Text_DIN_comp_basics.PlausibilityMsg_SFP_Verteilung_Dachlasten;
-                    planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                    planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                     return planStatus;
                 }
             }
 
             // This line and the return after it give the same result; the status is returned in
             // both cases.
-            if(0 < planStatus.CompareTo(Building.PlausibilityState.error)) return planStatus;
+            if(0 < planStatus.CompareTo(Building.PlausibilityState.MinorFlaw)) return planStatus;
             return planStatus;
         }//ENDE isPlausible
 
@@ -139,24 +139,24 @@ namespace ZALRINIX
         /// </summary>
         public override Building.PlausibilityState MultiFPMode_isPlausible(ref string s)
         {
-            Building.PlausibilityState planStatus = Building.PlausibilityState.plausible;
+            Building.PlausibilityState planStatus = Building.PlausibilityState.CheckPassed;
             s = "";
 
             //prüfe alles bis Ergeschoss:
             planStatus = maxStatus(planStatus, base.MultiFPMode_isPlausible(ref s));
-            if (0 < planStatus.CompareTo(Building.PlausibilityState.error)) return planStatus;
+            if (0 < planStatus.CompareTo(Building.PlausibilityState.MinorFlaw)) return planStatus;
 
             /// Verkehrslasten -> klassisch wird es von betretbarer Decke radikal anders versorgt, als von nichtbetretbarer / technischer
-            if (Building.UsageType.TraditionalDIN18032 == _usageType)
+            if (0 == _useType)
             {
                 //nur Mindesttragfähigkeit UND Schwingungsnachweis für den obersten Deckenabschnitt bei betretbarer Decke (Pkt. 9.2.2., 9.2.3.):
                 s += Text_MINEA_Basics.PlausibilityMsg_MFP_Art_der_Verkehrslasten;
-                planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                 return planStatus;
             }
 
             /// Dachlasten?
-            if (Building.RoofLoadDistributionMode.manuallyDistributed == _roofLoadDistrMode)
+            if (Building.RoofLoadDistributionMode.freely == _roofLoadDistrMode)
             {
                 //prüfen, ob Faktoren allesamt zusammen den Wert 1 ergeben:
                 double sum = 0;
@@ -166,7 +166,7 @@ namespace ZALRINIX
                 if (1.0 != System.Math.Round(sum, 4))
                 {
                     s += Text_DIN_comp_basics.PlausibilityMsg_MFP_Verteilung_Dachlasten;
-                    planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                    planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                     return planStatus;
                 }
             }
@@ -180,7 +180,7 @@ namespace ZALRINIX
         /// </summary>
         protected Building.PlausibilityState checkSlabAndRoofMaterials(ref string s)
         {
-            Building.PlausibilityState planStatus = Building.PlausibilityState.plausible;
+            Building.PlausibilityState planStatus = Building.PlausibilityState.CheckPassed;
 
             bool rhoIsZero = false;
             foreach (Material mat in Basics.matLists.materialsSlab)
@@ -197,7 +197,7 @@ namespace ZALRINIX
                     if (Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Querkontraktionszahl]) <= 0 || Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Querkontraktionszahl]) > 0.5)
                     {
                         s += string.Format(Text_DIN_comp_basics.PlausibilityMsg_Querkontraktionszahl, mat.Name);
-                        planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                        planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                         return planStatus;
                     }
                     //Fehler, wenn ein Materialeigenschaft undefiniert ist (außer Rohdichte) d.h. = 0
@@ -213,7 +213,7 @@ namespace ZALRINIX
                     if (rhoIsZero)
                     {
                         s += string.Format(Text_DIN_comp_basics.PlausibilityMsg_Slab_Mateigenschaften_unvollstaendig, mat.Name);
-                        planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                        planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                         return planStatus;
                     }
                     // Zero density is reported as an error but does not return, so the thickness
@@ -221,7 +221,7 @@ namespace ZALRINIX
                     if (0 == Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Rohdichte]))
                     {
                         s += string.Format(Text_DIN_comp_basics.PlausibilityMsg_Slab_Rohdichte_0, mat.Name);
-                        planStatus = maxStatus(planStatus, Building.PlausibilityState.error);
+                        planStatus = maxStatus(planStatus, Building.PlausibilityState.MinorFlaw);
                     }
 
                     // This cast expects every entry in materialsSlab to be a MaterialSlab; any
@@ -229,7 +229,7 @@ namespace ZALRINIX
                     if ((mat as MaterialSlab).Thickness == 0)
                     {
                         s += string.Format(Text_DIN_comp_basics.PlausibilityMsg_Slab_Deckendicke_0, mat.Name);
-                        planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                        planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                         return planStatus;
                     }
                 }
@@ -250,20 +250,20 @@ namespace ZALRINIX
             if (rhoIsZero)
             {
                 s += string.Format(Text_DIN_comp_basics.PlausibilityMsg_Roof_Mateigenschaften_unvollstaendig, floors[floors.Count - 1].slab.Material.Name);
-                planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                 return planStatus;
             }
 
             if (0 == Convert.ToDouble(floors[floors.Count - 1].slab.Material[Text_NoTranslation.MaterialProperty_Rohdichte]))
             {
                 s += string.Format(Text_DIN_comp_basics.PlausibilityMsg_Roof_Rohdichte_0, floors[floors.Count - 1].slab.Material.Name);
-                planStatus = maxStatus(planStatus, Building.PlausibilityState.error);
+                planStatus = maxStatus(planStatus, Building.PlausibilityState.MinorFlaw);
             }
 
             if (floors[floors.Count - 1].slab.Material.Thickness == 0)
             {
                 s += string.Format(Text_DIN_comp_basics.PlausibilityMsg_Roof_Deckendicke_0, floors[floors.Count - 1].slab.Material.Name);
-                planStatus = maxStatus(planStatus, Building.PlausibilityState.warning);
+                planStatus = maxStatus(planStatus, Building.PlausibilityState.SevereFlaw);
                 return planStatus;
             }
             return planStatus;
@@ -299,9 +299,9 @@ namespace ZALRINIX
             {
                 newText += Text_DIN_comp_basics.PlausibilityMsg_InfoFESuffix_Wandwinkel;
                 s += newText;
-                return Building.PlausibilityState.error;
+                return Building.PlausibilityState.MinorFlaw;
             }
-            return Building.PlausibilityState.plausible;
+            return Building.PlausibilityState.CheckPassed;
         }
         /// <summary>
         /// Same angle bands as checkWallAngles, applied to joists; the closing suffix text is
@@ -330,9 +330,9 @@ namespace ZALRINIX
             {
                 newText += Text_DIN_comp_basics.PlausibilityMsg_InfoFESuffix_Wandwinkel;
                 s += newText;
-                return Building.PlausibilityState.error;
+                return Building.PlausibilityState.MinorFlaw;
             }
-            return Building.PlausibilityState.plausible;
+            return Building.PlausibilityState.CheckPassed;
         }
         #region Nested Classes
         /// <summary>

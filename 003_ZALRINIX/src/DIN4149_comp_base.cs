@@ -67,24 +67,24 @@ namespace ZALRINIX {
 				Properties.Text_DIN4149_common.BuildingTreeEntry_Art_der_Verkehrslasten, 
 				DevExpress.Utils.HorzAlignment.Center, 
 				true, 
-				TreeListEntry.entryType.choose));
+				TreeListEntry.entryType.building));
 				buildingTreeElems.Add(new TreeListEntry(
 					Properties.Text_DIN4149_common.BuildingTreeEntry_viskose_Daempfung, 
 					DevExpress.Utils.HorzAlignment.Center, 
 					false, 
-					TreeListEntry.entryType.DinViscDamping));
+					TreeListEntry.entryType.earthquake));
 				buildingTreeElems.Add(new TreeListEntry(
 					Properties.Text_DIN4149_comp_common.BuildingTreeEntry_Windlasten, 
 					DevExpress.Utils.HorzAlignment.Far, 
 					false, 
-					TreeListEntry.entryType.Wind));
+					TreeListEntry.entryType.wind));
 				// The behaviour factor entry reuses the DinViscDamping entry type, so it opens the
 				// same earthquake dialog as the damping entry.
 				buildingTreeElems.Add(new TreeListEntry(
 					Properties.Text_DIN4149_comp_common.BuildingTreeEntry_Verhaltensbeiwerte, 
 					DevExpress.Utils.HorzAlignment.Center, 
 					false, 
-					TreeListEntry.entryType.DinViscDamping));
+					TreeListEntry.entryType.earthquake));
 				_globalsEnabled = true;
 				// The global settings file name is fixed under the user path and is loaded with
 				// DIN4149_comp_globals as its type, so its contents have to match that class.
@@ -1231,7 +1231,7 @@ namespace ZALRINIX {
 			DINCompSpecifics_Floor dcs = (DINCompSpecifics_Floor)f.CalcVals;
 			foreach (Support siter in f.supports) {
 				siter.Surcharge = (dcs.SlabWeightSum + dcs.LiveLoadSum) * siter.UnitLoad * loadFactor;
-				if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.translatory) {
+				if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad) {
 					// Assumes the top slab material is a MaterialSlab_roof; any other type gives
 					// null and throws on the next access.
 					MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
@@ -1272,7 +1272,7 @@ namespace ZALRINIX {
 				coefficient * topMat.CombinationCoefficient2 * topMat.LiveLoad2;
 			// In non-translatory mode the roof load is spread by the wall's share of the ground
 			// floor area, in cm² converted to m².
-			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.translatory) {
+			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad) {
 				dcsW.NormalForceFootFromRoof *= w.RoofLoadDistrFactor;
 				dcsW.NormalForceFootFromRoof *= building.floors[0].slab.edgePolygon.Area() / 10000; //m²
 			} else {
@@ -1894,7 +1894,7 @@ namespace ZALRINIX {
 			MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
 			// The name psi holds the roof self weight, not a combination factor.
 			double psi = topMat.RoofSelfWeight;
-			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.translatory) {
+			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad) {
 				psi *= w.RoofLoadDistrFactor;
 				psi *= building.floors[0].slab.edgePolygon.Area() / 10000; //m²
 			} else {
@@ -1932,7 +1932,7 @@ namespace ZALRINIX {
 				loadB.psi0 = mS.psi_0_2;
 				double liveLoad1 = mS.LiveLoad1;
 				double liveLoad2 = mS.LiveLoad2;
-				if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.translatory) {
+				if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad) {
 					liveLoad1 *= w.RoofLoadDistrFactor;
 					liveLoad1 *= building.floors[0].slab.edgePolygon.Area() / 10000; //m²
 					liveLoad2 *= w.RoofLoadDistrFactor;

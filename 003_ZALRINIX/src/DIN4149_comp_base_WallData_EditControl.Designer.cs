@@ -95,7 +95,7 @@ namespace ZALRINIX
             // simpleButtonInfoExc
             // 
             simpleButtonInfoExc.Cursor = System.Windows.Forms.Cursors.Help;
-            simpleButtonInfoExc.Image = ZALRINIX.Properties.ImageResource.information_icon_alrolio_klein;
+            simpleButtonInfoExc.Image = ZALRINIX.Properties.ImageResource.information_icon_stuart_klein;
             simpleButtonInfoExc.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
             resources.ApplyResources(simpleButtonInfoExc, "simpleButtonInfoExc");
             simpleButtonInfoExc.Name = "simpleButtonInfoExc";

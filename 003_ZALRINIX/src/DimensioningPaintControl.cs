@@ -633,7 +633,7 @@ namespace ZALRINIX
             foreach (DIN4149_1053_EvidenceBase.SlabElementDimensioningResult eder in fdr.slabResults)
             {
                 // Cutter elements are filled but get no outline.
-                if (gm.elementList[eder.sder.eleNumber].eleType != GenerateMesh.ElementType.cutter)
+                if (gm.elementList[eder.sder.eleNumber].eleType != GenerateMesh.ElementType.None)
                 {
                     g.DrawLines(penDotted, gm.elementList[eder.sder.eleNumber].points(gm.nodeList).ToArray());
                 }

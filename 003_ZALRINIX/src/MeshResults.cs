@@ -577,8 +577,8 @@ namespace ZALRINIX
 						int index = data.IndexOf(skraft);
 						// Only shell and BEAM3 elements get a result appended. Each block adds one
 						// load case to these elements, so load case k corresponds to block k.
-						if((gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL4NL) ||
-							(gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL3NL))
+						if((gm.elementList[index].eleType == GenerateMesh.ElementType.Quad) ||
+							(gm.elementList[index].eleType == GenerateMesh.ElementType.Triangle))
 						{
 							GenerateMesh.bubrec_result brRes = new GenerateMesh.bubrec_result();
 							// Row 0 of dsk5 holds the shell forces n11, n22, n12 followed by the
@@ -592,7 +592,7 @@ namespace ZALRINIX
 
 							gm.elementList[index].dynamicLoadCases.Add(brRes);
 						}
-						else if(gm.elementList[index].eleType == GenerateMesh.ElementType.BEAM3)
+						else if(gm.elementList[index].eleType == GenerateMesh.ElementType.Line)
 						{
 							GenerateMesh.bubrec_result brRes = new GenerateMesh.bubrec_result();
 							// For beams, n22_s carries dsk2, which the support sums read later.
@@ -641,8 +641,8 @@ namespace ZALRINIX
 					foreach(ElementSpannung espann in data)
 					{
 						int index = data.IndexOf(espann);
-						if((gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL4NL) ||
-							(gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL3NL))
+						if((gm.elementList[index].eleType == GenerateMesh.ElementType.Quad) ||
+							(gm.elementList[index].eleType == GenerateMesh.ElementType.Triangle))
 						{
 							// In ds5, rows 1 to 4 hold the corner nodes k1 to k4 and row 0 the
 							// centre. Columns 7, 8 and 9 are s11, s22 and s12.
@@ -746,8 +746,8 @@ namespace ZALRINIX
 					foreach(Schnittkraft skraft in data)
 					{
 						int index = data.IndexOf(skraft);
-						if((gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL4NL) ||
-							(gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL3NL))
+						if((gm.elementList[index].eleType == GenerateMesh.ElementType.Quad) ||
+							(gm.elementList[index].eleType == GenerateMesh.ElementType.Triangle))
 						{
 							GenerateMesh.bubrec_result brRes = new GenerateMesh.bubrec_result();
 							brRes.n22_s = skraft.dsk5[0][1];
@@ -759,7 +759,7 @@ namespace ZALRINIX
 
 							gm.elementList[index].linearLoadCases.Add(brRes);
 						}
-						else if(gm.elementList[index].eleType == GenerateMesh.ElementType.BEAM3)
+						else if(gm.elementList[index].eleType == GenerateMesh.ElementType.Line)
 						{
 							GenerateMesh.bubrec_result brRes = new GenerateMesh.bubrec_result();
 							brRes.n22_s = skraft.dsk2;
@@ -804,8 +804,8 @@ namespace ZALRINIX
 					foreach(ElementSpannung espann in data)
 					{
 						int index = data.IndexOf(espann);
-						if((gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL4NL) ||
-							(gm.elementList[index].eleType == GenerateMesh.ElementType.CSHL3NL))
+						if((gm.elementList[index].eleType == GenerateMesh.ElementType.Quad) ||
+							(gm.elementList[index].eleType == GenerateMesh.ElementType.Triangle))
 						{
 							gm.elementList[index].linearLoadCases[lc_nr].s11_k1 = espann.ds5[1][7];
 							gm.elementList[index].linearLoadCases[lc_nr].s22_k1 = espann.ds5[1][8];
@@ -995,7 +995,7 @@ namespace ZALRINIX
 							wr.floor = loop_floor;
 							wr.wall = loop_wall;
 
-							GetEleInfo(GenerateMesh.PartOf.WALLS, loop_floor, loop_wall, -1, ref startEle, ref endEle);
+							GetEleInfo(GenerateMesh.PartOf.Wall, loop_floor, loop_wall, -1, ref startEle, ref endEle);
 							for(int loop_ele = startEle; loop_ele <= endEle; loop_ele++)
 								wr.elementList.Add(loop_ele);
 
@@ -1010,7 +1010,7 @@ namespace ZALRINIX
 							swr.floor = loop_floor;
 							swr.wall = loop_wall;
 
-							GetEleInfo(GenerateMesh.PartOf.SIMPLE_WALLS, loop_floor, loop_wall, -1, ref startEle, ref endEle);
+							GetEleInfo(GenerateMesh.PartOf.SimpleWall, loop_floor, loop_wall, -1, ref startEle, ref endEle);
 							for(int loop_ele = startEle; loop_ele <= endEle; loop_ele++)
 								swr.elementList.Add(loop_ele);
 
@@ -1024,7 +1024,7 @@ namespace ZALRINIX
 						sr.floor = loop_floor;
 						sr.support = loop_support;
 
-						GetEleInfo(GenerateMesh.PartOf.SUPPORT, loop_floor, -1, loop_support, ref startEle, ref endEle);
+						GetEleInfo(GenerateMesh.PartOf.Support, loop_floor, -1, loop_support, ref startEle, ref endEle);
 						for(int loop_ele = startEle; loop_ele <= endEle; loop_ele++)
 							sr.elementList.Add(loop_ele);
 
@@ -1059,7 +1059,7 @@ namespace ZALRINIX
 							wr.floor = loop_floor;
 							wr.wall = loop_wall;
 
-							GetEleInfo(GenerateMesh.PartOf.WALLS, loop_floor, loop_wall, -1, ref startEle, ref endEle);
+							GetEleInfo(GenerateMesh.PartOf.Wall, loop_floor, loop_wall, -1, ref startEle, ref endEle);
 							for(int loop_ele = startEle; loop_ele <= endEle; loop_ele++)
 								wr.elementList.Add(loop_ele);
 
@@ -1074,7 +1074,7 @@ namespace ZALRINIX
 							swr.floor = loop_floor;
 							swr.wall = loop_wall;
 
-							GetEleInfo(GenerateMesh.PartOf.SIMPLE_WALLS, loop_floor, loop_wall, -1, ref startEle, ref endEle);
+							GetEleInfo(GenerateMesh.PartOf.SimpleWall, loop_floor, loop_wall, -1, ref startEle, ref endEle);
 							for(int loop_ele = startEle; loop_ele <= endEle; loop_ele++)
 								swr.elementList.Add(loop_ele);
 
@@ -1088,7 +1088,7 @@ namespace ZALRINIX
 						sr.floor = loop_floor;
 						sr.support = loop_support;
 
-						GetEleInfo(GenerateMesh.PartOf.SUPPORT, loop_floor, -1, loop_support, ref startEle, ref endEle);
+						GetEleInfo(GenerateMesh.PartOf.Support, loop_floor, -1, loop_support, ref startEle, ref endEle);
 						for(int loop_ele = startEle; loop_ele <= endEle; loop_ele++)
 							sr.elementList.Add(loop_ele);
 
@@ -1121,7 +1121,7 @@ namespace ZALRINIX
 					lnodes_nr++;
 				if(gm.nodeList[ele.newNode3].z == height)
 					lnodes_nr++;
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						lnodes_nr++;
@@ -1144,7 +1144,7 @@ namespace ZALRINIX
 					lnodes_nr++;
 				if(gm.nodeList[ele.newNode3].z == height)
 					lnodes_nr++;
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						lnodes_nr++;
@@ -1161,7 +1161,7 @@ namespace ZALRINIX
 			// middle height by -5 from the half-storey height.
 			double max_height = gm.nodeList[ele.newNode1].z;
 			double min_height = gm.nodeList[ele.newNode1].z;
-			if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+			if(ele.eleType == GenerateMesh.ElementType.Quad)
 			{
 				if(gm.nodeList[ele.newNode1].z > max_height)
 					max_height = gm.nodeList[ele.newNode1].z;
@@ -1181,7 +1181,7 @@ namespace ZALRINIX
 				if(gm.nodeList[ele.newNode4].z < min_height)
 					min_height = gm.nodeList[ele.newNode4].z;
 			}
-			else if(ele.eleType == GenerateMesh.ElementType.CSHL3NL)
+			else if(ele.eleType == GenerateMesh.ElementType.Triangle)
 			{
 				if(gm.nodeList[ele.newNode1].z > max_height)
 					max_height = gm.nodeList[ele.newNode1].z;
@@ -1215,7 +1215,7 @@ namespace ZALRINIX
 			double low_value = gm.nodeList[gm.elementList[rei.elementNr].newNode1].y;
 			rei.node2 = 1;
 
-			if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.CSHL4NL)
+			if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.Quad)
 			{
 				if(gm.nodeList[gm.elementList[rei.elementNr].newNode1].y > high_value)
 				{
@@ -1259,7 +1259,7 @@ namespace ZALRINIX
 					rei.node1 = 4;
 				}
 			}
-			else if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.CSHL3NL)
+			else if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.Triangle)
 			{
 				if(gm.nodeList[gm.elementList[rei.elementNr].newNode1].y > high_value)
 				{
@@ -1307,7 +1307,7 @@ namespace ZALRINIX
 			double low_value = gm.nodeList[gm.elementList[rei.elementNr].newNode1].x;
 			rei.node2 = 1;
 
-			if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.CSHL4NL)
+			if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.Quad)
 			{
 				if(gm.nodeList[gm.elementList[rei.elementNr].newNode1].x > high_value)
 				{
@@ -1351,7 +1351,7 @@ namespace ZALRINIX
 					rei.node1 = 4;
 				}
 			}
-			else if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.CSHL3NL)
+			else if(gm.elementList[rei.elementNr].eleType == GenerateMesh.ElementType.Triangle)
 			{
 				if(gm.nodeList[gm.elementList[rei.elementNr].newNode1].x > high_value)
 				{
@@ -1477,7 +1477,7 @@ namespace ZALRINIX
 				{
 					npn.Add(ele.newNode3);
 				}
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 					{
@@ -1537,7 +1537,7 @@ namespace ZALRINIX
 				{
 					npn.Add(ele.newNode3);
 				}
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 					{
@@ -1637,7 +1637,7 @@ namespace ZALRINIX
 					rn1.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn1.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn1.Add(ele.newNode4);
@@ -1657,7 +1657,7 @@ namespace ZALRINIX
 					rn1.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn1.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn1.Add(ele.newNode4);
@@ -1682,7 +1682,7 @@ namespace ZALRINIX
 					rn2.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn2.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn2.Add(ele.newNode4);
@@ -1702,7 +1702,7 @@ namespace ZALRINIX
 					rn2.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn2.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn2.Add(ele.newNode4);
@@ -1763,7 +1763,7 @@ namespace ZALRINIX
 						rn1.Add(ele.newNode2);
 					if(gm.nodeList[ele.newNode3].z == height)
 						rn1.Add(ele.newNode3);
-					if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+					if(ele.eleType == GenerateMesh.ElementType.Quad)
 					{
 						if(gm.nodeList[ele.newNode4].z == height)
 							rn1.Add(ele.newNode4);
@@ -1783,7 +1783,7 @@ namespace ZALRINIX
 						rn1.Add(ele.newNode2);
 					if(gm.nodeList[ele.newNode3].z == height)
 						rn1.Add(ele.newNode3);
-					if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+					if(ele.eleType == GenerateMesh.ElementType.Quad)
 					{
 						if(gm.nodeList[ele.newNode4].z == height)
 							rn1.Add(ele.newNode4);
@@ -1827,7 +1827,7 @@ namespace ZALRINIX
 					rn1.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn1.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn1.Add(ele.newNode4);
@@ -1847,7 +1847,7 @@ namespace ZALRINIX
 					rn1.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn1.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn1.Add(ele.newNode4);
@@ -1872,7 +1872,7 @@ namespace ZALRINIX
 					rn2.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn2.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn2.Add(ele.newNode4);
@@ -1892,7 +1892,7 @@ namespace ZALRINIX
 					rn2.Add(ele.newNode2);
 				if(gm.nodeList[ele.newNode3].z == height)
 					rn2.Add(ele.newNode3);
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[ele.newNode4].z == height)
 						rn2.Add(ele.newNode4);
@@ -1963,14 +1963,14 @@ namespace ZALRINIX
 				Vector3D v3a = new Vector3D();
 				double l3a = 0;
 				// Triangles have no fourth node. v3a and l3a stay zero and are not used.
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					Vector3D n4 = new Vector3D(gm.nodeList[ele.newNode4].x, gm.nodeList[ele.newNode4].y, height);
 					v3a = new Vector3D(n4, middlePoint);
 					l3a = !new Vector3D(n4, startPoint);
 				}
 
-				if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(ele.eleType == GenerateMesh.ElementType.Quad)
 				{
 					// For quads, the two node pairs are each averaged and the averages are added.
 					// Triangles below average all three nodes.
@@ -1984,7 +1984,7 @@ namespace ZALRINIX
 					capRes.sp_momentum_new = capRes.sp_momentum_new / 100;
 					capRes.sp_momentum_new = capRes.sp_momentum_new * ele.length / 100 / 2;
 				}
-				else if(ele.eleType == GenerateMesh.ElementType.CSHL3NL)
+				else if(ele.eleType == GenerateMesh.ElementType.Triangle)
 				{
 					capRes.sp_momentum_new = ((cfm.profileList[ele.newProfNr].area * capRes.s22_k1 * (!v) * System.Math.Sign(l - len)) +
 						(cfm.profileList[ele.newProfNr].area * capRes.s22_k2 * (!v1a) * System.Math.Sign(l1a - len)) +
@@ -2676,7 +2676,7 @@ namespace ZALRINIX
 
 				foreach(GenerateMesh.elementCountInfo eci in gm.elementCountInfoList)
 				{
-					if((eci.partOf == GenerateMesh.PartOf.ROOF) || (eci.partOf == GenerateMesh.PartOf.SLAB))
+					if((eci.partOf == GenerateMesh.PartOf.Roof) || (eci.partOf == GenerateMesh.PartOf.Slab))
 					{
 						FloorDimResults res = new FloorDimResults();
 						res.floor = eci.floor;
@@ -2703,7 +2703,7 @@ namespace ZALRINIX
 
 				foreach(GenerateMesh.elementCountInfo eci in gm.elementCountInfoList)
 				{
-					if(eci.partOf == GenerateMesh.PartOf.WALLS)
+					if(eci.partOf == GenerateMesh.PartOf.Wall)
 					{
 						WallDimResults wdr = new WallDimResults();
 						wdr.floor = eci.floor;
@@ -2743,7 +2743,7 @@ namespace ZALRINIX
 
 				foreach(GenerateMesh.elementCountInfo eci in gm.elementCountInfoList)
 				{
-					if((eci.partOf == GenerateMesh.PartOf.ROOF) || (eci.partOf == GenerateMesh.PartOf.SLAB))
+					if((eci.partOf == GenerateMesh.PartOf.Roof) || (eci.partOf == GenerateMesh.PartOf.Slab))
 					{
 						FloorDimResults res = new FloorDimResults();
 						res.floor = eci.floor;
@@ -2770,7 +2770,7 @@ namespace ZALRINIX
 
 				foreach(GenerateMesh.elementCountInfo eci in gm.elementCountInfoList)
 				{
-					if(eci.partOf == GenerateMesh.PartOf.WALLS)
+					if(eci.partOf == GenerateMesh.PartOf.Wall)
 					{
 						WallDimResults wdr = new WallDimResults();
 						wdr.floor = eci.floor;
@@ -2849,7 +2849,7 @@ namespace ZALRINIX
 				int startEle = -1;
 				int endEle = -1;
 
-				GetEleInfo(GenerateMesh.PartOf.SUPPORT, floor, -1, support, ref startEle, ref endEle);
+				GetEleInfo(GenerateMesh.PartOf.Support, floor, -1, support, ref startEle, ref endEle);
 
 				GenerateMesh.bubrec_result br = null;
 				GetSchnittkraftData(ref br, schnittkraftList, startEle);
@@ -2873,7 +2873,7 @@ namespace ZALRINIX
 				int startEle = -1;
 				int endEle = -1;
 
-				GetEleInfo(GenerateMesh.PartOf.SIMPLE_WALLS, floor, wall, -1, ref startEle, ref endEle);
+				GetEleInfo(GenerateMesh.PartOf.SimpleWall, floor, wall, -1, ref startEle, ref endEle);
 
 				GenerateMesh.bubrec_result br = null;
 				GetSchnittkraftData(ref br, schnittkraftList, startEle);
@@ -2920,9 +2920,9 @@ namespace ZALRINIX
 				int endEle = -1;
 
 				if(floor < (gm.pm.preparedBuilding.floors.Count - 1))
-					GetEleInfo(GenerateMesh.PartOf.SLAB, floor, -1, -1, ref startEle, ref endEle);
+					GetEleInfo(GenerateMesh.PartOf.Slab, floor, -1, -1, ref startEle, ref endEle);
 				else
-					GetEleInfo(GenerateMesh.PartOf.ROOF, floor, -1, -1, ref startEle, ref endEle);
+					GetEleInfo(GenerateMesh.PartOf.Roof, floor, -1, -1, ref startEle, ref endEle);
 
 				fdr.floor = floor;
 				fdr.slabResults.Clear();
@@ -2961,7 +2961,7 @@ namespace ZALRINIX
 				int startEle = -1;
 				int endEle = -1;
 
-				GetEleInfo(GenerateMesh.PartOf.WALLS, floor, wall, -1, ref startEle, ref endEle);
+				GetEleInfo(GenerateMesh.PartOf.Wall, floor, wall, -1, ref startEle, ref endEle);
 
 				wdr.floor = floor;
 				wdr.wall = wall;
@@ -3005,7 +3005,7 @@ namespace ZALRINIX
 			int startEle = -1;
 			int endEle = -1;
 
-			GetEleInfo(GenerateMesh.PartOf.WALLS, wr.floor, wr.wall, -1, ref startEle, ref endEle);
+			GetEleInfo(GenerateMesh.PartOf.Wall, wr.floor, wr.wall, -1, ref startEle, ref endEle);
 
 			for(int ele = startEle; ele <= endEle; ele++)
 			{
@@ -3140,7 +3140,7 @@ namespace ZALRINIX
 			int startEle = -1;
 			int endEle = -1;
 
-			GetEleInfo(GenerateMesh.PartOf.WALLS, wr.floor, wr.wall, -1, ref startEle, ref endEle);
+			GetEleInfo(GenerateMesh.PartOf.Wall, wr.floor, wr.wall, -1, ref startEle, ref endEle);
 
 			for(int ele = startEle; ele <= endEle; ele++)
 			{
@@ -3362,7 +3362,7 @@ namespace ZALRINIX
 					rn1.Add(element.newNode2);
 				if(gm.nodeList[element.newNode3].z == height)
 					rn1.Add(element.newNode3);
-				if(element.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(element.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[element.newNode4].z == height)
 						rn1.Add(element.newNode4);
@@ -3382,7 +3382,7 @@ namespace ZALRINIX
 					rn1.Add(element.newNode2);
 				if(gm.nodeList[element.newNode3].z == height)
 					rn1.Add(element.newNode3);
-				if(element.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(element.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[element.newNode4].z == height)
 						rn1.Add(element.newNode4);
@@ -3407,7 +3407,7 @@ namespace ZALRINIX
 					rn2.Add(element.newNode2);
 				if(gm.nodeList[element.newNode3].z == height)
 					rn2.Add(element.newNode3);
-				if(element.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(element.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[element.newNode4].z == height)
 						rn2.Add(element.newNode4);
@@ -3427,7 +3427,7 @@ namespace ZALRINIX
 					rn2.Add(element.newNode2);
 				if(gm.nodeList[element.newNode3].z == height)
 					rn2.Add(element.newNode3);
-				if(element.eleType == GenerateMesh.ElementType.CSHL4NL)
+				if(element.eleType == GenerateMesh.ElementType.Quad)
 				{
 					if(gm.nodeList[element.newNode4].z == height)
 						rn2.Add(element.newNode4);
@@ -3486,14 +3486,14 @@ namespace ZALRINIX
 
 			Vector3D v3a = new Vector3D();
 			double l3a = 0;
-			if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+			if(ele.eleType == GenerateMesh.ElementType.Quad)
 			{
 				Vector3D n4 = new Vector3D(gm.nodeList[ele.newNode4].x, gm.nodeList[ele.newNode4].y, height);
 				v3a = new Vector3D(n4, middlePoint);
 				l3a = !new Vector3D(n4, startPoint);
 			}
 
-			if(ele.eleType == GenerateMesh.ElementType.CSHL4NL)
+			if(ele.eleType == GenerateMesh.ElementType.Quad)
 			{
 				res.sp_momentum_new = ((cfm.profileList[ele.newProfNr].area * res.s22_k1 * (!v) * System.Math.Sign(l - len)) +
 					(cfm.profileList[ele.newProfNr].area * res.s22_k4 * (!v3a) * System.Math.Sign(l3a - len))) / 2;
@@ -3503,7 +3503,7 @@ namespace ZALRINIX
 				res.sp_momentum_new = res.sp_momentum_new / 100;
 				res.sp_momentum_new = res.sp_momentum_new * ele.length / 100 / 2;
 			}
-			else if(ele.eleType == GenerateMesh.ElementType.CSHL3NL)
+			else if(ele.eleType == GenerateMesh.ElementType.Triangle)
 			{
 				res.sp_momentum_new = ((cfm.profileList[ele.newProfNr].area * res.s22_k1 * (!v) * System.Math.Sign(l - len)) +
 					(cfm.profileList[ele.newProfNr].area * res.s22_k2 * (!v1a) * System.Math.Sign(l1a - len)) +

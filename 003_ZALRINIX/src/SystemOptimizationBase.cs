@@ -46,6 +46,36 @@ namespace ZALRINIX
         protected virtual string iniFile { get { return GetType().Name + ".xml"; } }
         protected string iniFilename { get { return Basics.UserPath + "\\" + iniFile; } }
         public virtual void ShowHelp() { }
+
+        protected double distance(PointF p1, PointF p2)
+        {
+            return Math.Sqrt((p2.X - p1.X) * (p2.X - p1.X) + (p2.Y - p1.Y) * (p2.Y - p1.Y));
+        }
+
+        /// <summary>
+        /// Distance of p from the line through p1 and p2. foot is the foot of the perpendicular,
+        /// t its place on the line (0 at p1, 1 at p2) and inside whether it lies between them.
+        /// </summary>
+        protected double distance(PointF p1, PointF p2, PointF p, ref bool inside, ref PointF foot, ref double t)
+        {
+            double dx = p2.X - p1.X, dy = p2.Y - p1.Y, len2 = dx * dx + dy * dy;
+            t = len2 == 0 ? 0 : ((p.X - p1.X) * dx + (p.Y - p1.Y) * dy) / len2;
+            foot = new PointF((float)(p1.X + t * dx), (float)(p1.Y + t * dy));
+            inside = t >= 0 && t <= 1;
+            return distance(p, foot);
+        }
+
+        /// <summary>A wall lying along the X axis (both ends share Y).</summary>
+        protected bool isHorizontal(Wall w) { return w.Y1 == w.Y2; }
+
+        /// <summary>A wall lying along the Y axis (both ends share X).</summary>
+        protected bool isVertical(Wall w) { return w.X1 == w.X2; }
+
+        /// <summary>A wall whose ends share neither X nor Y.</summary>
+        protected bool isBevelWall(Wall w) { return !isHorizontal(w) && !isVertical(w); }
+
+        /// <summary>A polygon edge whose ends share neither X nor Y.</summary>
+        protected bool isBevelPoly(PointF p1, PointF p2) { return p1.X != p2.X && p1.Y != p2.Y; }
     }
 
     /// <summary>

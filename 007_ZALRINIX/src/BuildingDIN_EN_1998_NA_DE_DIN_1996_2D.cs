@@ -263,7 +263,7 @@ namespace ZALRINIX
         /// </summary>
         public override Building.PlausibilityState SingleFPMode_isPlausible(ref string s, bool isSE)
         {
-            Building.PlausibilityState state = Building.PlausibilityState.OK;
+            Building.PlausibilityState state = Building.PlausibilityState.CheckPassed;
             s = "";
 
             state = Building.maxStatus(state, base.SingleFPMode_isPlausible(ref s, isSE));
@@ -277,7 +277,7 @@ namespace ZALRINIX
         public override Building.PlausibilityState MultiFPMode_isPlausible(ref string s)
         {
             s = Text_DIN_EN_1998_DIN_EN_1996_2D.PlausibilityMsg_MFP_nicht_moeglich;
-            return Building.PlausibilityState.not_possible;
+            return Building.PlausibilityState.SevereFlaw;
         }
 
         /// <summary>
@@ -286,20 +286,20 @@ namespace ZALRINIX
         /// </summary>
         public override Building.PlausibilityState CheckEqZone(ref string s)
         {
-            Building.PlausibilityState stateEQ = Building.PlausibilityState.OK;
+            Building.PlausibilityState stateEQ = Building.PlausibilityState.CheckPassed;
             // A custom spectrum replaces the plateau acceleration and ground class, so both are
             // checked only without one.
             if (CustomSpectrum == null)
             {
                 // A zero plateau acceleration only warns, since the calculation can still run.
-                if (Sapr == 0d) { s += (Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_Sapr_null); stateEQ = Building.maxStatus(stateEQ, Building.PlausibilityState.warning); }
+                if (Sapr == 0d) { s += (Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_Sapr_null); stateEQ = Building.maxStatus(stateEQ, Building.PlausibilityState.MinorFlaw); }
                 // A negative ground class index means none was chosen; it returns at once because
                 // later use would index the ground table.
-                if (UgIndex < 0) { s += Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_kein_Untergrundtyp; stateEQ = Building.maxStatus(stateEQ, Building.PlausibilityState.not_possible); return stateEQ; }
+                if (UgIndex < 0) { s += Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_kein_Untergrundtyp; stateEQ = Building.maxStatus(stateEQ, Building.PlausibilityState.SevereFlaw); return stateEQ; }
             }
             // The behaviour factors are checked even with a custom spectrum, and a zero in either
             // direction blocks the calculation.
-            if (Factor_q_x == 0d || Factor_q_y == 0d) { s += Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_Verhaltensbeiwert_null; stateEQ = Building.maxStatus(stateEQ, Building.PlausibilityState.not_possible); return stateEQ; }
+            if (Factor_q_x == 0d || Factor_q_y == 0d) { s += Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_Verhaltensbeiwert_null; stateEQ = Building.maxStatus(stateEQ, Building.PlausibilityState.SevereFlaw); return stateEQ; }
 
             return stateEQ;
         }

@@ -34,10 +34,10 @@ namespace ZALRINIX
          get
          {
             string text = "";
-            for (int i = 0; i < w.NormVals.BracingWalls.Count; i++)
+            for (int i = 0; i < ((BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData)w.NormVals).BracingWalls.Count; i++)
             {
-               text += "w" + w.NormVals.BracingWalls[i];
-               if (i < w.NormVals.BracingWalls.Count - 1)
+               text += "w" + ((BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData)w.NormVals).BracingWalls[i];
+               if (i < ((BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData)w.NormVals).BracingWalls.Count - 1)
                   text += ", ";
             }
             if (text == "")
@@ -45,16 +45,16 @@ namespace ZALRINIX
             return text;
          }
       }
-      public int Gehalten { get { return w.CalcVals.origBracingCount; } }
-      public int RechGehalten { get { return w.CalcVals.bracingCount; } }
-      public double Lw { get { return w.CalcVals.bLength; } }
-      public double Hef { get { return w.CalcVals.h_k; } }
+      public int Gehalten { get { return ((DIN_EN_CompSpecifics_Wall)w.CalcVals).origBracingCount; } }
+      public int RechGehalten { get { return ((DIN_EN_CompSpecifics_Wall)w.CalcVals).bracingCount; } }
+      public double Lw { get { return ((DIN_EN_CompSpecifics_Wall)w.CalcVals).bLength; } }
+      public double Hef { get { return ((DIN_EN_CompSpecifics_Wall)w.CalcVals).h_k; } }
       public int Tef { get { return w.Width; } }
       /// <summary>
       /// Slenderness is h_k times 1000 over the wall width, e.g. h_k 2.75 and width 175 give about
       /// 15.7; a width of 0 gives infinity.
       /// </summary>
-      public double LambdaVorh { get { return w.CalcVals.h_k * 1000 / w.Width; } }
+      public double LambdaVorh { get { return ((DIN_EN_CompSpecifics_Wall)w.CalcVals).h_k * 1000 / w.Width; } }
       /// <summary>
       /// The limit depends on the earthquake zone: 27, 18 or 15 for zones 1 to 3, and 0 for any
       /// other zone. b must be a BuildingDIN_EN_1998_NA_DE_base or the cast throws.
@@ -85,7 +85,7 @@ namespace ZALRINIX
          {
             // Cell 4 is expected to hold Lw; a star marks a wall whose length calculation failed.
             // The cell index must follow any change to the column order.
-            if (w.CalcVals.bLengthFailed)
+            if (((DIN_EN_CompSpecifics_Wall)w.CalcVals).bLengthFailed)
             {
                var cell = row.Cells[4];
                cell.Text += "*";
@@ -125,11 +125,11 @@ namespace ZALRINIX
                double forceX = 0;
                for (int i = 0; i < b.floors.Count; ++i)
                {
-                  forceX += b.floors[i].CalcVals.ForceByHeightX;
+                  forceX += ((DIN_EN_CompSpecifics_Floor)b.floors[i].CalcVals).ForceByHeightX;
                }
                return forceX;
             }
-            return b.floors[floor].CalcVals.ForceByHeightX;
+            return ((DIN_EN_CompSpecifics_Floor)b.floors[floor].CalcVals).ForceByHeightX;
          }
       }
       public double ForceY
@@ -141,11 +141,11 @@ namespace ZALRINIX
                double forceY = 0;
                for (int i = 0; i < b.floors.Count; ++i)
                {
-                  forceY += b.floors[i].CalcVals.ForceByHeightY;
+                  forceY += ((DIN_EN_CompSpecifics_Floor)b.floors[i].CalcVals).ForceByHeightY;
                }
                return forceY;
             }
-            return b.floors[floor].CalcVals.ForceByHeightY;
+            return ((DIN_EN_CompSpecifics_Floor)b.floors[floor].CalcVals).ForceByHeightY;
          }
       }
       public Bitmap FloorImage
@@ -153,8 +153,8 @@ namespace ZALRINIX
          get
          {
             if (floor < 0)
-               return Properties.Resources.Bottom_reverse;
-            return Properties.Resources.Floor;
+               return Properties.ImageResource.Bottom_reverse;
+            return Properties.ImageResource.Floor;
          }
       }
       public override void CustomRowHandler(TableData data, XRTableRow row, int rowIndex, int maxRows)
@@ -201,7 +201,7 @@ namespace ZALRINIX
             double mass = 0;
             foreach (var floor in building.floors)
             {
-               mass += floor.CalcVals.EquivalentMass;
+               mass += ((DIN_EN_CompSpecifics_Floor)floor.CalcVals).EquivalentMass;
             }
             return mass;
          }
@@ -219,13 +219,13 @@ namespace ZALRINIX
             {
                foreach (var floor in building.floors)
                {
-                  fb += floor.CalcVals.ForceByHeightX;
+                  fb += ((DIN_EN_CompSpecifics_Floor)floor.CalcVals).ForceByHeightX;
                }
             }else
             { 
                foreach (var floor in building.floors)
                {
-                  fb += floor.CalcVals.ForceByHeightY;
+                  fb += ((DIN_EN_CompSpecifics_Floor)floor.CalcVals).ForceByHeightY;
                }
             }
             return fb;
@@ -245,11 +245,11 @@ namespace ZALRINIX
    /// <summary>
    /// Any dir other than "x" reads the y values.
    /// </summary>
-   public class ExcentricitiesData : TableData
+   public class ExcentricitiesData_007 : TableData
    {
       DIN_EN_CompSpecifics_Floor fVals;
       string dir = "";
-      public ExcentricitiesData(DIN_EN_CompSpecifics_Floor fVals, string dir)
+      public ExcentricitiesData_007(DIN_EN_CompSpecifics_Floor fVals, string dir)
       {
          this.fVals = fVals;
          this.dir = dir;
@@ -322,11 +322,11 @@ namespace ZALRINIX
             }
         } }
    }
-   public class MassPointData : TableData
+   public class MassPointData_007 : TableData
    {
       DIN_EN_CompSpecifics_Floor fVals;
       string dir = "";
-      public MassPointData(DIN_EN_CompSpecifics_Floor fVals, string dir)
+      public MassPointData_007(DIN_EN_CompSpecifics_Floor fVals, string dir)
       {
          this.fVals = fVals;
          this.dir = dir;
@@ -362,12 +362,12 @@ namespace ZALRINIX
       }
    }
 
-   public class WallStiffnessData : TableData
+   public class WallStiffnessData_007 : TableData
    {
       DIN_EN_CompSpecifics_Wall wVals;
       Wall w;
       int[] wallColors;
-      public WallStiffnessData(DIN_EN_CompSpecifics_Wall wVals, Wall w, int[] colors)
+      public WallStiffnessData_007(DIN_EN_CompSpecifics_Wall wVals, Wall w, int[] colors)
       {
          this.wVals = wVals;
          this.w = w;

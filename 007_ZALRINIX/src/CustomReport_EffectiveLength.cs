@@ -6,11 +6,11 @@ using reportGeneration;
 
 namespace ZALRINIX
 {
-    public class CustomReport_EffectiveLength : ReportDinA4
+    public class CustomReport_EffectiveLength_007 : ReportDinA4
     {
         private IContainer components;
 
-        public CustomReport_EffectiveLength()
+        public CustomReport_EffectiveLength_007()
         {
             InitializeComponent();
         }

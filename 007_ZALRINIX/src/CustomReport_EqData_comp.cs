@@ -26,7 +26,7 @@ namespace ZALRINIX
         /// Builds the seismic data section: site and spectrum table, optional address table, and
         /// either the custom spectrum or the two design spectra.
         /// </summary>
-        public override void FillEqDataNew()
+        public override void FillEqDataNew(bool useBothQ = false, bool isCsmReport = false)
         {
             try
             {

@@ -1,14 +1,15 @@
 using System;
+using ZALRINIX.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace ZALRINIX
 {
-    public class CustomReport_Evidence_EQ : reportGeneration.ReportDinA4
+    public class CustomReport_Evidence_EQ_007 : reportGeneration.ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_Evidence_EQ() : base()
+        public CustomReport_Evidence_EQ_007() : base()
         {
             InitializeComponent();
         }
@@ -1008,7 +1009,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ_007));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -1016,7 +1017,7 @@ namespace ZALRINIX
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;
             // 
-            // CustomReport_Evidence_EQ
+            // CustomReport_Evidence_EQ_007
             // 
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,

@@ -1,4 +1,5 @@
 using System;
+using ZALRINIX.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;

@@ -43,8 +43,8 @@ namespace ZALRINIX
                 // the table itself
                 List<TableData> data = new List<TableData>();
                 // One row per axis, x first, then y.
-                data.Add(new MassPointData(calcvals, "x"));
-                data.Add(new MassPointData(calcvals, "y"));
+                data.Add(new MassPointData_007(calcvals, "x"));
+                data.Add(new MassPointData_007(calcvals, "y"));
 
                 TableReport table = new TableReport();
                 table.SetData(data, "tableStyleGrayWhiteBorderUnitRow", TableDefinition.massPointDefinition);

@@ -29,7 +29,7 @@ namespace ZALRINIX
       /// </summary>
       /// <param name="building">Gebäudemodell</param>
       /// <param name="ec8Params">DIN Parameter</param>
-      public void FillStoreyMasses(BuildingDIN_EN_1998_NA_DE_DIN_1996_2D building, EC8NADEParameters ec8Params)
+      public void FillStoreyMasses(BuildingDIN_EN_1998_NA_DE_DIN_1996_2D building, DIN_EN_1998_basics.EC8NADEParameters ec8Params)
       {
          // Any exception ends the section without a message, so a failure can leave only the
          // caption and bookmark in the report.
@@ -77,14 +77,14 @@ namespace ZALRINIX
                   tableData.Add(new StoreyMassesData(i + 1, area / 10000, (f.slab.SelfWeight),
                                                        f.slab.Material.LiveLoad1, f.slab.Material.CombinationCoefficient1,
                                                        f.slab.Material.LiveLoad2, f.slab.Material.CombinationCoefficient2,
-                                                       f.CalcVals.WallWeightSum / 1000.0, usageCoeff, f.CalcVals.EquivalentMass));
+                                                       ((DIN_EN_CompSpecifics_Floor)f.CalcVals).WallWeightSum / 1000.0, usageCoeff, ((DIN_EN_CompSpecifics_Floor)f.CalcVals).EquivalentMass));
                }
                else
                {
                   tableData.Add(new StoreyMassesData(i + 1, area / 10000, (f.slab.SelfWeight),
                                                        f.slab.Material.LiveLoad1, f.slab.Material.CombinationCoefficient1,
                                                        0.0, 0.0,
-                                                       f.CalcVals.WallWeightSum / 1000.0, usageCoeff, f.CalcVals.EquivalentMass));
+                                                       ((DIN_EN_CompSpecifics_Floor)f.CalcVals).WallWeightSum / 1000.0, usageCoeff, ((DIN_EN_CompSpecifics_Floor)f.CalcVals).EquivalentMass));
                }
 
 

@@ -66,7 +66,7 @@ namespace ZALRINIX
                // empty table.
                if (w.IsSupporting)
                {
-                  dataSource.Add(new StressResultantsEQ(w.CalcVals, w, opts.wallColors));
+                  dataSource.Add(new StressResultantsEQ((DIN_EN_CompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
                }
             }
 
@@ -83,15 +83,15 @@ namespace ZALRINIX
             table.CreateTable();
             AddSubreport(table);
             // The note names the rule used for torsion; any other calculation method adds no note.
-            if (norm.Globals.CalcMethod == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Calc_Method.NationalAnnex)
+            if (((DIN_EN_1998_NA_DE_basics)norm).Globals.CalcMethod == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Calc_Method.NationalAnnex)
             {
                AddText("Horizontalkraftermittlung unter Berücksichtigung der Torsionswirkungen nach DIN EN 1998-1/NA NCI NA.D.4(2)");
             }
-            else if (norm.Globals.CalcMethod == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Calc_Method.Rules4332_1)
+            else if (((DIN_EN_1998_NA_DE_basics)norm).Globals.CalcMethod == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Calc_Method.Rules4332_1)
             {
                AddText("Horizontalkraftermittlung unter Berücksichtigung der Torsionswirkungen nach DIN EN 1998-1 4.3.3.2.4(1)");
             }
-            else if (norm.Globals.CalcMethod == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Calc_Method.Rules4332_2)
+            else if (((DIN_EN_1998_NA_DE_basics)norm).Globals.CalcMethod == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Calc_Method.Rules4332_2)
             {
                AddText("Horizontalkraftermittlung unter Berücksichtigung der Torsionswirkungen nach DIN EN 1998-1 4.3.3.2.4(2)");
             }

@@ -1,4 +1,5 @@
 using System;
+using ZALRINIX.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DIN_EN_1998_NA_DE_basics;
@@ -61,7 +62,7 @@ namespace ZALRINIX
                // Only supporting walls get a row.
                if (w.IsSupporting)
                {
-                  dataSource.Add(new StressResultantsWind(w.CalcVals, w, opts.wallColors));
+                  dataSource.Add(new StressResultantsWind((DIN_EN_CompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
                }
             }
 

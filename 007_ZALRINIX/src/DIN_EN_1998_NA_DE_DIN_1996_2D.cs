@@ -1,4 +1,5 @@
 using System;
+using ZALRINIX.Properties;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -29,12 +30,12 @@ namespace ZALRINIX
             // These six entries define the tree rows this class answers in GiveBuildingVal. The
             // SapR, Untergrundtyp and Verhaltensbeiwerte rows also match, in order, the three
             // values GiveEQFormVals returns.
-            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.nobox));
-            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.leftbox));
-            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.leftbox));
-            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Verhaltensbeiwerte, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.leftbox));
-            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Windlasten, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.doubleboxed));
-            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Regelmaessigkeit, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.nobox));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.building));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Verhaltensbeiwerte, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Windlasten, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.wind));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Regelmaessigkeit, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.building));
 
             // Global settings must be enabled and the file path set before loadGlobalSettings,
             // which reads from that path.
@@ -45,9 +46,9 @@ namespace ZALRINIX
             // These three settings are overwritten after loading, so this class always uses
             // force/capacity resistance, the EC6 effective length method and unreinforced masonry,
             // whatever the file holds. doCalc sets them again before each run.
-            _globalSettings.ResistenceMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.Forces_Capacities;
-            _globalSettings.EffectiveLengthMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_effectiveLength_Method.EC6_DE_6_2011;
-            _globalSettings.masonryType = DIN_EN_1998_NA_DE_globals.MasonryType.URM;
+            Globals.ResistenceMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.Forces_Capacities;
+            Globals.EffectiveLengthMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_effectiveLength_Method.EC6_DE_6_2011;
+            Globals.masonryType = DIN_EN_1998_NA_DE_globals.MasonryType.URM;
         }
 
         public DIN_EN_1998_NA_DE_DIN_1996_2D()
@@ -126,7 +127,7 @@ namespace ZALRINIX
             // than the placeholder value.
             if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten)
             {
-                if (bdena.UseType != BuildingDIN_EN_1998_base.UsageType.undefined)
+                if (bdena.UseType != 0)
                     return bdena.UseType;
 
                 return null;
@@ -546,9 +547,9 @@ namespace ZALRINIX
             {
                 // The settings are forced again here because the globals dialog or a reload may
                 // have changed them since InitNorm.
-                _globalSettings.ResistenceMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.Forces_Capacities;
-                _globalSettings.EffectiveLengthMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_effectiveLength_Method.EC6_DE_6_2011;
-                _globalSettings.masonryType = DIN_EN_1998_NA_DE_globals.MasonryType.URM;
+                Globals.ResistenceMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.Forces_Capacities;
+                Globals.EffectiveLengthMethod = DIN_EN_1998_NA_DE_globals.DIN_EN_effectiveLength_Method.EC6_DE_6_2011;
+                Globals.masonryType = DIN_EN_1998_NA_DE_globals.MasonryType.URM;
 
                 base.ResetSupportingWalls(buildingDIN_MELVOLIN);
 
@@ -598,7 +599,7 @@ namespace ZALRINIX
                     {
 						foreach (Wall wall in f.walls)
 						{
-							Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.Walls, wall.MaterialType);
+							Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 						}
                     }
                 }
@@ -1784,7 +1785,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForcesWind crFloorForcesWind = new CustomReport_FloorForcesWind();
+                CustomReport_FloorForcesWind_007 crFloorForcesWind = new CustomReport_FloorForcesWind_007();
                 crFloorForcesWind.SetBookmarkParent(parent);
                 crFloorForcesWind.FillFloorForcesWind((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building);
 
@@ -1987,7 +1988,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForces cr_floorForces = new CustomReport_FloorForces();
+                CustomReport_FloorForces_007 cr_floorForces = new CustomReport_FloorForces_007();
                 cr_floorForces.SetBookmarkParent(parent);
                 cr_floorForces.FillFloorForces((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building, this.Globals);
 
@@ -2111,7 +2112,7 @@ namespace ZALRINIX
                 DevExpress.XtraReports.UI.XRControl root = null;
                 DevExpress.XtraReports.UI.XRControl chapter = null;
                 int pos = -1;
-                CustomReport_ForceDistr cr_forceDistr = null;
+                CustomReport_ForceDistr_007 cr_forceDistr = null;
 
                 pos = opt.Length;
                 switch (pos)
@@ -2122,7 +2123,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             pos = cr.building.floors.IndexOf(f);
-                            cr_forceDistr = new CustomReport_ForceDistr();
+                            cr_forceDistr = new CustomReport_ForceDistr_007();
                             // Non-short-circuit "&". The page header is created only for the first
                             // floor when this call is the chapter root.
                             if (pos == 0 & isHeader)
@@ -2154,7 +2155,7 @@ namespace ZALRINIX
                         int stind = -1;
                         try { stind = Convert.ToInt32(opt[2].Replace("Floor", "")); }
                         catch (Exception ex1) { }
-                        cr_forceDistr = new CustomReport_ForceDistr();
+                        cr_forceDistr = new CustomReport_ForceDistr_007();
                         chapter = cr_forceDistr.AddChapterHeader(ReportCaption.Schnittgroessen + " " + ReportCaption.Lastfall_vertikal + String.Format(CommonText.Stockwerk_Anhang, stind + 1));
                         cr_forceDistr.SetLastBookmark(root);
                         cr_forceDistr.FillForceDistribution((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building, cr.building.floors[stind], -1, cr.options);
@@ -2241,7 +2242,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadAreas cr_lasteinzugsflaechen = new CustomReport_LoadAreas(cr);
+                CustomReport_LoadAreas_007 cr_lasteinzugsflaechen = new CustomReport_LoadAreas_007(cr);
                 cr_lasteinzugsflaechen.FillSurchargePage((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building, cr.norm.Globals.ElemSize);
 
                 cr.AddSubreport(cr_lasteinzugsflaechen, rgs.pageBreak);
@@ -2365,7 +2366,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_EffectiveLength cr_effectiveLength = new CustomReport_EffectiveLength();
+                CustomReport_EffectiveLength_007 cr_effectiveLength = new CustomReport_EffectiveLength_007();
                 cr_effectiveLength.SetBookmarkParent(parent);
                 cr_effectiveLength.FillEffectiveLengthTable(cr.building, cr.options, cr.norm.Globals as DIN_EN_1998_NA_DE_globals);
 
@@ -2418,7 +2419,7 @@ namespace ZALRINIX
                 DevExpress.XtraReports.UI.XRControl header = null;
                 DevExpress.XtraReports.UI.XRControl chapter = null;
                 int pos = -1;
-                CustomReport_Evidence_EQ cr_Ev_eq = null;
+                CustomReport_Evidence_EQ_007 cr_Ev_eq = null;
 
                 pos = opt.Length;
                 switch (pos)
@@ -2429,7 +2430,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             pos = cr.building.floors.IndexOf(f);
-                            cr_Ev_eq = new CustomReport_Evidence_EQ();
+                            cr_Ev_eq = new CustomReport_Evidence_EQ_007();
                             if (pos == 0 & isHeader)
                             {
                                 header = cr_Ev_eq.AddPageHeader(ReportCaption.Nachweise);
@@ -2466,7 +2467,7 @@ namespace ZALRINIX
                         catch (Exception ex1)
                         { }
 
-                        cr_Ev_eq = new CustomReport_Evidence_EQ();
+                        cr_Ev_eq = new CustomReport_Evidence_EQ_007();
                         chapter = cr_Ev_eq.AddChapterHeader(ReportCaption.Kombination_EQ + String.Format(CommonText.Stockwerk_Anhang, stInd + 1));
                         cr_Ev_eq.SetLastBookmark(header);
 
@@ -2603,7 +2604,7 @@ namespace ZALRINIX
                         // Unless roof load is spread uniformly per storey, the roof loads use each
                         // wall's own roof distribution factor times the gross slab area in m²,
                         // with openings not subtracted.
-                        if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.uniformStooryLoad)
+                        if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad)
                         {
                             g_o *= wall.RoofLoadDistrFactor;
                             g_o *= building.floors[0].slab.edgePolygon.Area() / 10000.0;

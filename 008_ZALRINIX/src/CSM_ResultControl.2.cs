@@ -8,7 +8,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraCharts;
 using System.Drawing;
 using DevExpress.Utils;
-using EqZoneMap;
 
 
 namespace ZALRINIX

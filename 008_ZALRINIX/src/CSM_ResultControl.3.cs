@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Basics;
 using Basics.FachwerkLib;
 using VectorMath;
-using CSM;
+using static ZALRINIX.CSM;
 using Point = System.Drawing.Point;
 using Image = System.Drawing.Image;
 using Brushes = System.Drawing.Brushes;

@@ -2,10 +2,6 @@ namespace ZALRINIX
 {
     partial class CSM_ResultControl
     {
-        /// <summary>
-        /// Erforderliche Designervariable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         #region Vom Komponenten-Designer generierter Code
 
@@ -1653,104 +1649,5 @@ namespace ZALRINIX
         }
 
         #endregion
-
-        private DevExpress.XtraTab.XtraTabControl xtraTabControlResults;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageResult;
-        private DevExpress.XtraEditors.LabelControl labelControlPpInfo;
-        private DevExpress.XtraTreeList.TreeList treeListResult;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnRefPoint;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnAngle;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPerfPointX;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPerfPointY;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnRefPointX;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnRefPointY;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnMove;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageSummary;
-        private DevExpress.XtraTreeList.TreeList treeListSummary;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSummaryName;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSummaryAngle;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSummaryRefX;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSummaryRefY;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSummaryDeg;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSummarySuccess;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageDirection;
-        private DevExpress.XtraEditors.PictureEdit pictureEditDirection;
-        private DevExpress.XtraEditors.LabelControl labelControlEqAngle3;
-        private DevExpress.XtraEditors.LabelControl labelControlDirectionMini3;
-        private DevExpress.XtraEditors.PictureEdit pictureEditDirectionMini3;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditRefPoint3;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditEqAngle3;
-        private DevExpress.XtraEditors.LabelControl labelControlRefPoint3;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageLoadArea;
-        private DevExpress.XtraEditors.PanelControl panelGraphs;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPagePushoverCurve;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditRefPoint;
-        private DevExpress.XtraEditors.LabelControl labelControlRefPoint;
-        private DevExpress.XtraEditors.LabelControl labelControlDirectionMini;
-        private DevExpress.XtraEditors.PictureEdit pictureEditDirectionMini;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditEqAngle;
-        private DevExpress.XtraEditors.LabelControl labelControlEqAngle;
-        private DevExpress.XtraEditors.PanelControl panelCurves;
-        private DevExpress.XtraEditors.ListBoxControl listWalls;
-        private DevExpress.XtraEditors.CheckEdit checkWallCurves;
-        private DevExpress.XtraEditors.CheckEdit checkBuildingCurve;
-        private DevExpress.XtraCharts.ChartControl chartCtrlCurves;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripSaveImage;
-        private System.Windows.Forms.ToolStripMenuItem alsBildSpeichernToolStripMenuItem;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageRotMove;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditRefPoint2;
-        private DevExpress.XtraEditors.LabelControl labelControlRefPoint2;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditEqAngle2;
-        private DevExpress.XtraEditors.LabelControl labelControlEqAngle2;
-        private DevExpress.XtraEditors.LabelControl labelControlDirectionMini2;
-        private DevExpress.XtraEditors.PictureEdit pictureEditDirectionMini2;
-        private DevExpress.XtraCharts.ChartControl chartControlMove;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageEigenform;
-        private DevExpress.XtraEditors.LabelControl labelControlDirectionMini5;
-        private DevExpress.XtraEditors.PictureEdit pictureEditDirectionMini5;
-        private DevExpress.XtraCharts.ChartControl chartControlEigenform;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditRefPoint5;
-        private DevExpress.XtraEditors.LabelControl labelControlRefPoint5;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditEqAngle5;
-        private DevExpress.XtraEditors.LabelControl labelControlEqAngle5;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageSaSd;
-        private DevExpress.XtraEditors.CheckEdit checkEditDamping;
-        private DevExpress.XtraEditors.CheckEdit checkEditDampSpectrum;
-        private DevExpress.XtraEditors.CheckEdit checkEditElasticSpectrum;
-        private DevExpress.XtraEditors.LabelControl labelControlDirectionMini4;
-        private DevExpress.XtraEditors.PictureEdit pictureEditDirectionMini4;
-        private DevExpress.XtraEditors.CheckEdit checkEditFreq;
-        private DevExpress.XtraEditors.CheckEdit checkEditM1eff;
-        private DevExpress.XtraEditors.CheckEdit checkEditGamma1;
-        private DevExpress.XtraEditors.CheckEdit checkEditSa;
-        private DevExpress.XtraCharts.ChartControl chartControlSaSd;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditRefPoint4;
-        private DevExpress.XtraEditors.LabelControl labelControlRefPoint4;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditEqAngle4;
-        private DevExpress.XtraEditors.LabelControl labelControlEqAngle4;
-        private DevExpress.XtraEditors.CheckEdit checkWallDamp;
-        private DevExpress.XtraEditors.CheckEdit checkEditBuildingDamping;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPerfPoint_x_n2;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPerfPoint_y_n2;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnd_eg_n2;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageResult_n2;
-        private DevExpress.XtraEditors.CheckEdit checkEditinelasticSpec_n2;
-        private DevExpress.XtraEditors.CheckEdit checkEditspec_n2;
-        private DevExpress.XtraEditors.CheckEdit checkEditm1_n2;
-        private DevExpress.XtraEditors.CheckEdit checkEditgamma_n2;
-        private DevExpress.XtraEditors.CheckEdit checkEditsa_n2;
-        private DevExpress.XtraEditors.LabelControl labelControlDirectionMini6;
-        private DevExpress.XtraEditors.PictureEdit pictureEditDirectionMini6;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditRefPoint6;
-        private DevExpress.XtraEditors.LabelControl labelControlRefPoint6;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditEqAngle6;
-        private DevExpress.XtraEditors.LabelControl labelControlEqAngle6;
-        private DevExpress.XtraCharts.ChartControl chartControlN2;
-        private DevExpress.XtraEditors.CheckEdit checkEditBilinear;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageDebugBalance;
-        private DevExpress.XtraEditors.MemoEdit memoEditDebugBalance;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPageDebugWall;
-        private DevExpress.XtraEditors.MemoEdit memoEditDebugWall;
-        private DevExpress.Utils.Behaviors.BehaviorManager behaviorManager1;
     }
 }

@@ -5,7 +5,7 @@ using DevExpress.XtraPrinting;
 
 using System.Collections.Generic;
 using System.ComponentModel;
-using DIN1998_DIN1996_CSM;
+using static ZALRINIX.DIN1998_DIN1996_CSM;
  
 namespace ZALRINIX
 {

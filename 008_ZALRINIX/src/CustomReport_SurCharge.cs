@@ -136,7 +136,7 @@ namespace ZALRINIX
                 // cover the outline.
                 m1.Translate(-15, -15);
                 gfx.Transform = m1;
-                CSMBasics.Basics.drawCoords(gfx);
+                Basics.drawCoords(gfx);
                 gfx.Restore(graphicsOldState);
                 // gesamt skalieren
                 graphicsOldState = gfx.Save();

@@ -882,7 +882,7 @@ namespace ZALRINIX
 						}
 						else if (((BuildingDIN_EN_1998_base)building).SpectrumType == SpectType.DIN_4149)
 						{
-							spectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, ((BuildingDIN_EN_1998_base)building).ViscousDamping4149 * 100.0, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isPrincipAxis: true);
+							spectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, ((BuildingDIN_EN_1998_base)building).ViscousDamping4149 * 100.0, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isCsm: true);
 						}
 						if (spectrum != null)
 						{
@@ -923,7 +923,7 @@ namespace ZALRINIX
 										}
 										else if (((BuildingDIN_EN_1998_base)building).SpectrumType == SpectType.DIN_4149)
 										{
-											dampedSpectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, damp, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isPrincipAxis: true);
+											dampedSpectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, damp, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isCsm: true);
 										}
 										List<SeriesPoint> transDamped = TransformSaSd(dampedSpectrum);
 										double sa = interpolate(transDamped, sd, useLeft: false, useRight: true);
@@ -2167,7 +2167,7 @@ namespace ZALRINIX
 									}
 									else if (((BuildingDIN_EN_1998_base)building).SpectrumType == SpectType.DIN_4149)
 									{
-										dampedSpectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, damp, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor * sigFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isPrincipAxis: true);
+										dampedSpectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, damp, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor * sigFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isCsm: true);
 									}
 								}
 								else
@@ -2245,7 +2245,7 @@ namespace ZALRINIX
 							}
 							else if (((BuildingDIN_EN_1998_base)building).SpectrumType == SpectType.DIN_4149)
 							{
-								spectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, ((BuildingDIN_EN_1998_base)building).ViscousDamping4149 * 100.0, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor * sigFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isPrincipAxis: true);
+								spectrum = NormSpectDIN_4149.getElasticSpect(((BuildingDIN_EN_1998_base)building).EQZone, ((BuildingDIN_EN_1998_base)building).SubSoilClass4149, ((BuildingDIN_EN_1998_base)building).BedrockClass4149, ((BuildingDIN_EN_1998_base)building).ViscousDamping4149 * 100.0, ((BuildingDIN_EN_1998_base)building).SignificanceCategory, ((BuildingDIN_EN_1998_base)building).SignificanceFactor * sigFactor, ((BuildingDIN_EN_1998_base)building).Spectrum_expandedPlateau4149, isCsm: true);
 							}
 						}
 						else
@@ -2467,10 +2467,10 @@ namespace ZALRINIX
 				buildingTreeElems.RemoveAt(buildingTreeElems.Count - 1);
 				buildingTreeElems.RemoveAt(buildingTreeElems.Count - 1);
 				buildingTreeElems.RemoveAt(buildingTreeElems.Count - 1);
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, HorzAlignment.Center, editable: true, TreeListEntry.entryType.List));
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, HorzAlignment.Center, editable: false, TreeListEntry.entryType.Path));
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, HorzAlignment.Center, editable: false, TreeListEntry.entryType.Path));
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_viskoseDaempfung, HorzAlignment.Center, editable: false, TreeListEntry.entryType.Path));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, HorzAlignment.Center, showedit: true, TreeListEntry.entryType.List));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.Path));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.Path));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_viskoseDaempfung, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.Path));
 				_globalsEnabled = true;
 				globalSettingsFile = Basics.UserPath + "\\DIN1998_DIN1996_CSM.ini.xml";
 				loadGlobalSettings(typeof(DIN_1998_DIN_1996_CSM_globals));
@@ -2661,7 +2661,7 @@ namespace ZALRINIX
 				return null;
 			}
 			BuildingDIN_EN_1998_NA_DE_base buildingDIN_EN_1998_NA_DE_base = (BuildingDIN_EN_1998_NA_DE_base)b;
-			return new EQZoneDialog_2020(buildingDIN_EN_1998_NA_DE_base.SpectrumType, buildingDIN_EN_1998_NA_DE_base.SignificanceCategory, buildingDIN_EN_1998_NA_DE_base.SignificanceFactor, (float)buildingDIN_EN_1998_NA_DE_base.ViscousDamping, buildingDIN_EN_1998_NA_DE_base.BedrockClass, buildingDIN_EN_1998_NA_DE_base.SubSoilClass, buildingDIN_EN_1998_NA_DE_base.LongVal, buildingDIN_EN_1998_NA_DE_base.LatVal, buildingDIN_EN_1998_NA_DE_base.Town, buildingDIN_EN_1998_NA_DE_base.Street, buildingDIN_EN_1998_NA_DE_base.Sapr, buildingDIN_EN_1998_NA_DE_base.Factor_q_x, buildingDIN_EN_1998_NA_DE_base.Factor_q_y, insertSignificanceFactor: true, showSignificanceFactor: true, showBedrockClass: true, buildingDIN_EN_1998_NA_DE_base.Spectrum_expandedPlateau, CanCustomSpectrum, buildingDIN_EN_1998_NA_DE_base.CustomSpectrum, buildingDIN_EN_1998_NA_DE_base.EQZone, (float)buildingDIN_EN_1998_NA_DE_base.ViscousDamping4149, buildingDIN_EN_1998_NA_DE_base.BedrockClass4149, buildingDIN_EN_1998_NA_DE_base.SubSoilClass4149, buildingDIN_EN_1998_NA_DE_base.Factor_q_x4149, buildingDIN_EN_1998_NA_DE_base.Factor_q_y4149, buildingDIN_EN_1998_NA_DE_base.Spectrum_expandedPlateau4149, buildingDIN_EN_1998_NA_DE_base.Tc_Custom, false, true, true);
+			return new EQZoneDialog_2020(buildingDIN_EN_1998_NA_DE_base.SpectrumType, buildingDIN_EN_1998_NA_DE_base.SignificanceCategory, buildingDIN_EN_1998_NA_DE_base.SignificanceFactor, (float)buildingDIN_EN_1998_NA_DE_base.ViscousDamping, buildingDIN_EN_1998_NA_DE_base.BedrockClass, buildingDIN_EN_1998_NA_DE_base.SubSoilClass, buildingDIN_EN_1998_NA_DE_base.LongVal, buildingDIN_EN_1998_NA_DE_base.LatVal, buildingDIN_EN_1998_NA_DE_base.Town, buildingDIN_EN_1998_NA_DE_base.Street, buildingDIN_EN_1998_NA_DE_base.Sapr, buildingDIN_EN_1998_NA_DE_base.Factor_q_x, buildingDIN_EN_1998_NA_DE_base.Factor_q_y, true, true, true, buildingDIN_EN_1998_NA_DE_base.Spectrum_expandedPlateau, CanCustomSpectrum, buildingDIN_EN_1998_NA_DE_base.CustomSpectrum, buildingDIN_EN_1998_NA_DE_base.EQZone, (float)buildingDIN_EN_1998_NA_DE_base.ViscousDamping4149, buildingDIN_EN_1998_NA_DE_base.BedrockClass4149, buildingDIN_EN_1998_NA_DE_base.SubSoilClass4149, buildingDIN_EN_1998_NA_DE_base.Factor_q_x4149, buildingDIN_EN_1998_NA_DE_base.Factor_q_y4149, buildingDIN_EN_1998_NA_DE_base.Spectrum_expandedPlateau4149, buildingDIN_EN_1998_NA_DE_base.Tc_Custom, false, true, true);
 		}
 
 		public override object[] GiveEQFormVals(Form dlg)
@@ -2897,7 +2897,7 @@ namespace ZALRINIX
 		{
 			try
 			{
-				CustomReport_StoreyMasses customReport_StoreyMasses = new CustomReport_StoreyMasses();
+				CustomReport_StoreyMasses_008 customReport_StoreyMasses = new CustomReport_StoreyMasses_008();
 				customReport_StoreyMasses.SetBookmarkParent(bookmarkParent);
 				customReport_StoreyMasses.FillStoreyMasses((BuildingDIN1998_DIN1996_CSM)cr.building, ec8nadeParams);
 				cr.AddSubreport(customReport_StoreyMasses);
@@ -2911,9 +2911,9 @@ namespace ZALRINIX
 		{
 			try
 			{
-				CustomReport_MassPoint customReport_MassPoint = new CustomReport_MassPoint();
+				CustomReport_MassPoint_008 customReport_MassPoint = new CustomReport_MassPoint_008();
 				customReport_MassPoint.SetBookmarkParent(bookmarkParent);
-				customReport_MassPoint.FillMassPointBlock(cr.building.floors[0], enable: true);
+				customReport_MassPoint.FillMassPointBlock(cr.building.floors[0], ausmitte: true);
 				cr.AddSubreport(customReport_MassPoint);
 			}
 			catch (Exception)
@@ -2941,7 +2941,7 @@ namespace ZALRINIX
 		{
 			try
 			{
-				CustomReport_ModalAnalysis customReport_ModalAnalysis = new CustomReport_ModalAnalysis();
+				CustomReport_ModalAnalysis_008 customReport_ModalAnalysis = new CustomReport_ModalAnalysis_008();
 				customReport_ModalAnalysis.SetBookmarkParent(bookmarkParent);
 				customReport_ModalAnalysis.FillData(cr.building, csm);
 				cr.AddSubreport(customReport_ModalAnalysis, PageBreak.BeforeBand);
@@ -3033,7 +3033,7 @@ namespace ZALRINIX
 					{
 						if (cr.norm.genSubDict.ContainsKey(setting.id))
 						{
-							Action<CustomReport, ReportGenerationSetting> action = cr.norm.genSubDict[setting.id];
+							GenerateSubreport action = cr.norm.genSubDict[setting.id];
 							action(cr, setting);
 						}
 					}
@@ -3091,7 +3091,7 @@ namespace ZALRINIX
 			try
 			{
 				CustomReport_BuildingCapacity customReport_BuildingCapacity = new CustomReport_BuildingCapacity();
-				customReport_BuildingCapacity.FillGraphs(cr.building, csm, diagonals: true);
+				customReport_BuildingCapacity.FillGraphs(cr.building, csm, showApproxCurve: true);
 				customReport_BuildingCapacity.SetBookmark(rgs.shortDescription);
 				cr.AddSubreport(customReport_BuildingCapacity, rgs.pageBreak);
 			}

@@ -1,8 +1,8 @@
 using ZALRINIX.Properties;
 using System;
 using System.Windows.Forms;
-using DIN1998_DIN1996_CSM;
-using static DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals;
+using static ZALRINIX.DIN1998_DIN1996_CSM;
+using static ZALRINIX.DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals;
 
 namespace ZALRINIX
 {

@@ -77,7 +77,7 @@ namespace ZALRINIX
         {
             try
             {
-                Global.deformationCapacity = (DeformationCapacity)comboBoxEditDeformationCapacity.SelectedIndex;
+                Global.deformationCapacity = (DeformationCapacity_016)comboBoxEditDeformationCapacity.SelectedIndex;
             }
             catch (Exception)
             {

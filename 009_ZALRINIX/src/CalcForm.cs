@@ -679,7 +679,7 @@ namespace ZALRINIX
         {
             try
             {
-                ExportForm ef = new ExportForm(b, _norm);
+                ExportForm_009 ef = new ExportForm_009(b, _norm);
                 ef.ShowDialog();
             }
             catch( Exception exc)

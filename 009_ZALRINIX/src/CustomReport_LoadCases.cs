@@ -10,7 +10,7 @@ namespace ZALRINIX
 	/// Report section listing load case combinations for earthquake, for permanent wind
 	/// combinations, and for rare combinations.
 	/// </summary>
-	public class CustomReport_LoadCases : ReportDinA4
+	public class CustomReport_LoadCases_009 : ReportDinA4
 	{
 
 		private CustomReport cr;
@@ -20,12 +20,12 @@ namespace ZALRINIX
 		#region【Konstruktoren】
 		//----------------------------------------------------------------------
 
-		public CustomReport_LoadCases()
+		public CustomReport_LoadCases_009()
 		{
 			InitializeComponent();
 		}
 
-		public CustomReport_LoadCases(CustomReport cr)
+		public CustomReport_LoadCases_009(CustomReport cr)
 		{
 			InitializeComponent();
 			this.cr = cr;
@@ -156,7 +156,7 @@ namespace ZALRINIX
 
 		private void InitializeComponent()
 		{
-			var resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_LoadCases));
+			var resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_LoadCases_009));
 			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
 			// 
 			// Detail

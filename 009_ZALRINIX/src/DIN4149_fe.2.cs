@@ -285,7 +285,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases CRLoadCases = new CustomReport_LoadCases(cr as CustomReport);
+                CustomReport_LoadCases_009 CRLoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
                 // The general combination tables create the "Lastfallkombinationen" header. The
                 // wind and characteristic tables follow under the same bookmark with no page
                 // break.
@@ -295,12 +295,12 @@ namespace ZALRINIX
                 CRLoadCases.FillLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CRLoadCases, rgs.pageBreak);
 
-                CRLoadCases = new CustomReport_LoadCases(cr as CustomReport);
+                CRLoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
                 CRLoadCases.SetBookmarkParent(parent);
                 CRLoadCases.FillWindLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CRLoadCases, PageBreak.None);
 
-                CRLoadCases = new CustomReport_LoadCases(cr as CustomReport);
+                CRLoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
                 CRLoadCases.SetBookmarkParent(parent);
                 CRLoadCases.FillCharLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CRLoadCases, PageBreak.None);
@@ -314,7 +314,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases CR_LoadCases = new CustomReport_LoadCases(cr as CustomReport);
+                CustomReport_LoadCases_009 CR_LoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
                 CR_LoadCases.FillLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CR_LoadCases, rgs.pageBreak);
             }
@@ -327,7 +327,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases CR_LoadCases = new CustomReport_LoadCases(cr as CustomReport);
+                CustomReport_LoadCases_009 CR_LoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
                 CR_LoadCases.FillWindLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CR_LoadCases, rgs.pageBreak);
             }
@@ -338,7 +338,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases CR_LoadCases = new CustomReport_LoadCases(cr as CustomReport);
+                CustomReport_LoadCases_009 CR_LoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
                 CR_LoadCases.FillCharLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CR_LoadCases, rgs.pageBreak);
             }
@@ -832,7 +832,7 @@ namespace ZALRINIX
                 XRControl chapterParent = null;
                 int stocki = -1;
                 
-                CustomReport_MinMax subpage1 = null;
+                CustomReport_MinMax_009 subpage1 = null;
                 BuildingDINfe building = cr.building as BuildingDINfe;
                 switch (locationParts.Length)
                 {
@@ -844,7 +844,7 @@ namespace ZALRINIX
                             // for the bookmarks to exist.
                             stocki = cr.building.floors.IndexOf(floori);
                             
-                            subpage1 = new CustomReport_MinMax();
+                            subpage1 = new CustomReport_MinMax_009();
                             if (stocki == 0)
                             {
                                 pageParent = subpage1.AddPageHeader(ReportCaption.Bemessungsschnittgroessen);
@@ -870,7 +870,7 @@ namespace ZALRINIX
                         {
                             stocki = cr.building.floors.IndexOf(floori);
                            
-                            subpage1 = new CustomReport_MinMax();
+                            subpage1 = new CustomReport_MinMax_009();
                             if (stocki == 0)
                             {
                                 chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_Wind);
@@ -896,7 +896,7 @@ namespace ZALRINIX
                                 {
                                     stocki = cr.building.floors.IndexOf(floori);
                                     
-                                    subpage1 = new CustomReport_MinMax();
+                                    subpage1 = new CustomReport_MinMax_009();
                                     if (stocki == 0)
                                     {
                                         // In this path pageParent is still null, so the chapter
@@ -922,7 +922,7 @@ namespace ZALRINIX
                                 {
                                     stocki = cr.building.floors.IndexOf(floori);
                                     
-                                    subpage1 = new CustomReport_MinMax();
+                                    subpage1 = new CustomReport_MinMax_009();
                                     if (stocki == 0)
                                     {
                                         chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_Wind);
@@ -953,7 +953,7 @@ namespace ZALRINIX
                         switch (locationParts[1])
                         {
                             case "EQ":
-                                subpage1 = new CustomReport_MinMax();
+                                subpage1 = new CustomReport_MinMax_009();
                                 // The floor is shown starting at 1 while it is stored starting at
                                 // 0. For example, "Floor2" prints as floor 3.
                                 chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_EQ + string.Format(CommonText.Stockwerk_Anhang, stocki + 1));
@@ -962,7 +962,7 @@ namespace ZALRINIX
                                 (cr as ReportDinA4).AddSubreport(subpage1, rgs.pageBreak);
                                 break;
                             case "Wind":
-                                subpage1 = new CustomReport_MinMax();
+                                subpage1 = new CustomReport_MinMax_009();
                                 chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_Wind + string.Format(CommonText.Stockwerk_Anhang, stocki + 1));
                                 subpage1.SetLastBookmark(pageParent);
                                 subpage1.CreateWindTable(building, stocki, -1, cr.options);

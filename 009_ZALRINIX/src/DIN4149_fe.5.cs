@@ -458,7 +458,7 @@ namespace ZALRINIX
                 // to the caller.
                 try
                 {
-                    ExportForm ef = new ExportForm((BuildingDINfe)b, this);
+                    ExportForm_009 ef = new ExportForm_009((BuildingDINfe)b, this);
                     ef.ShowDialog();
                 }
                 catch (Exception e)

@@ -14,7 +14,7 @@ namespace ZALRINIX
         /// <summary>
         /// Die abgeschrägten Wandenden sollen näher an Polygonpunkte verschoben werden.
         /// </summary>
-        public class OptimizationBevelWallEndpoints : SystemOptimizationBase
+        public partial class OptimizationBevelWallEndpoints : SystemOptimizationBase
         {
             /// <summary>
             /// Erzeugt eine neue Instanz der Optimierungsroutine

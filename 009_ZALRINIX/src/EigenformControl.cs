@@ -104,9 +104,9 @@ namespace ZALRINIX
             try
             {
                 foreach (var ele in gm.elementList)
-                    if (ele.partOf == GenerateMesh.PartOf.wall)
+                    if (ele.partOf == GenerateMesh.PartOf.Wall)
                     {
-                        if (ele.eleType == GenerateMesh.ElementType.four_Corner)
+                        if (ele.eleType == GenerateMesh.ElementType.Quad)
                         {
                             var vo1 = gm.nodeList[ele.newNode1];
                             var vo2 = gm.nodeList[ele.newNode2];
@@ -132,9 +132,9 @@ namespace ZALRINIX
                                 (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
                             var vVerform4 = new Vector3((float) verformList[ele.newNode4].Tx*scale,
                                 (float) verformList[ele.newNode4].Tz*scale, (float) verformList[ele.newNode4].Ty*scale);
-                            drawObject.AddQuad(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, v4 + vVerform4, c, DrawMode.FILL, fc);
+                            drawObject.AddQuad(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, v4 + vVerform4, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
-                        else if (ele.eleType == GenerateMesh.ElementType.three_Corner)
+                        else if (ele.eleType == GenerateMesh.ElementType.Triangle)
                         {
                             var vo1 = gm.nodeList[ele.newNode1];
                             var vo2 = gm.nodeList[ele.newNode2];
@@ -149,7 +149,7 @@ namespace ZALRINIX
                                 (float) verformList[ele.newNode2].Tz*scale, (float) verformList[ele.newNode2].Ty*scale);
                             var vVerform3 = new Vector3((float) verformList[ele.newNode3].Tx*scale,
                                 (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
-                            drawObject.AddTriangle(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, c, DrawMode.FILL, fc);
+                            drawObject.AddTriangle(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
             }
@@ -171,9 +171,9 @@ namespace ZALRINIX
             try
             {
                 foreach (var ele in gm.elementList)
-                    if (ele.partOf == GenerateMesh.PartOf.floor || ele.partOf == GenerateMesh.PartOf.ceiling)
+                    if (ele.partOf == GenerateMesh.PartOf.Slab || ele.partOf == GenerateMesh.PartOf.Slab)
                     {
-                        if (ele.eleType == GenerateMesh.ElementType.four_Corner)
+                        if (ele.eleType == GenerateMesh.ElementType.Quad)
                         {
                             var vo1 = gm.nodeList[ele.newNode1];
                             var vo2 = gm.nodeList[ele.newNode2];
@@ -192,9 +192,9 @@ namespace ZALRINIX
                                 (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
                             var vVerform4 = new Vector3((float) verformList[ele.newNode4].Tx*scale,
                                 (float) verformList[ele.newNode4].Tz*scale, (float) verformList[ele.newNode4].Ty*scale);
-                            drawObject.AddQuad(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, v4 + vVerform4, c, DrawMode.FILL, fc);
+                            drawObject.AddQuad(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, v4 + vVerform4, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
-                        else if (ele.eleType == GenerateMesh.ElementType.three_Corner)
+                        else if (ele.eleType == GenerateMesh.ElementType.Triangle)
                         {
                             var vo1 = gm.nodeList[ele.newNode1];
                             var vo2 = gm.nodeList[ele.newNode2];
@@ -209,7 +209,7 @@ namespace ZALRINIX
                                 (float) verformList[ele.newNode2].Tz*scale, (float) verformList[ele.newNode2].Ty*scale);
                             var vVerform3 = new Vector3((float) verformList[ele.newNode3].Tx*scale,
                                 (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
-                            drawObject.AddTriangle(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, c, DrawMode.FILL, fc);
+                            drawObject.AddTriangle(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
             }
@@ -230,8 +230,8 @@ namespace ZALRINIX
             try
             {
                 foreach (var ele in gm.elementList)
-                    if (ele.partOf == GenerateMesh.PartOf.support)
-                        if (ele.eleType == GenerateMesh.ElementType.two_Node)
+                    if (ele.partOf == GenerateMesh.PartOf.Support)
+                        if (ele.eleType == GenerateMesh.ElementType.Line)
                         {
                             var vo1 = gm.nodeList[ele.newNode1];
                             var vo2 = gm.nodeList[ele.newNode2];

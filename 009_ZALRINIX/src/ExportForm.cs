@@ -13,7 +13,7 @@ using ZALRINIX.Properties;
 
 namespace ZALRINIX
 {
-	public partial class ExportForm : DevExpress.XtraEditors.XtraForm
+	public partial class ExportForm_009 : DevExpress.XtraEditors.XtraForm
 	{
 		#region Interface
 
@@ -42,7 +42,7 @@ namespace ZALRINIX
 		/// Takes the path and prefix from the norm settings. Export is disabled without linear
 		/// forces, because the result data would be empty.
 		/// </summary>
-		public ExportForm(BuildingDINfe building, DIN4149_fe norm)
+		public ExportForm_009(BuildingDINfe building, DIN4149_fe norm)
 		{
 			//
 			// Erforderlich für die Windows Form-Designerunterstützung
@@ -89,7 +89,7 @@ namespace ZALRINIX
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm_009));
 			this.labelControlExportNote = new DevExpress.XtraEditors.LabelControl();
 			this.listBoxControlExportLog = new DevExpress.XtraEditors.ListBoxControl();
 			this.labelControlExportLog = new DevExpress.XtraEditors.LabelControl();
@@ -552,7 +552,7 @@ namespace ZALRINIX
 		Dictionary<int, int> supMats = new Dictionary<int, int>();
 		Dictionary<int, int> joistMats = new Dictionary<int, int>();
 
-		List<ExportForm.MatInfo> matList = new List<ExportForm.MatInfo>();
+		List<ExportForm_009.MatInfo> matList = new List<ExportForm_009.MatInfo>();
 
 		/// <summary>
 		/// 1000 / 9.80665. The density divisor used for the "Gamma [kN/m³]" column.
@@ -570,14 +570,14 @@ namespace ZALRINIX
 			try
 			{
 				Material m = null;
-				if (ele.partOf == GenerateMesh.PartOf.PART_SLAB)
+				if (ele.partOf == GenerateMesh.PartOf.Slab)
 				{
 
 					m = building.floors[ele.floorNr].slab.Material;
 					if (!slabMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm.MatInfo mi = new ExportForm.MatInfo();
+						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
 						mi.id = matId;
 						mi.matType = "Fläche";
 						mi.name = m.Name;
@@ -603,7 +603,7 @@ namespace ZALRINIX
 						return slabMats[m.Id];
 					}
 				}
-				else if (ele.partOf == GenerateMesh.PartOf.PART_ROOF)
+				else if (ele.partOf == GenerateMesh.PartOf.Roof)
 				{
 					// Roof elements also read the floor's slab material, but are cached in
 					// roofMats.
@@ -611,7 +611,7 @@ namespace ZALRINIX
 					if (!roofMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm.MatInfo mi = new ExportForm.MatInfo();
+						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
 						mi.id = matId;
 						mi.matType = "Fläche";
 						mi.name = m.Name;
@@ -636,13 +636,13 @@ namespace ZALRINIX
 						return roofMats[m.Id];
 					}
 				}
-				else if (ele.partOf == GenerateMesh.PartOf.PART_WALL)
+				else if (ele.partOf == GenerateMesh.PartOf.Wall)
 				{
 					m = building.floors[ele.floorNr].walls[ele.wallNr].Material;
 					if (!wallMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm.MatInfo mi = new ExportForm.MatInfo();
+						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
 						mi.id = matId;
 						mi.matType = "Fläche";
 						mi.name = m.Name;
@@ -664,13 +664,13 @@ namespace ZALRINIX
 						return wallMats[m.Id];
 					}
 				}
-				else if (ele.partOf == GenerateMesh.PartOf.PART_SUPPORT)
+				else if (ele.partOf == GenerateMesh.PartOf.Support)
 				{
 					m = building.floors[ele.floorNr].supports[ele.supportNr].Material;
 					if (!supMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm.MatInfo mi = new ExportForm.MatInfo();
+						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
 						mi.id = matId;
 						mi.matType = "Stab";
 						mi.name = m.Name;
@@ -719,7 +719,7 @@ namespace ZALRINIX
 						if (!joistMats.ContainsKey(m.Id))
 						{
 							matId++;
-							ExportForm.MatInfo mi = new ExportForm.MatInfo();
+							ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
 							mi.id = matId;
 							mi.matType = "Stab";
 							mi.name = m.Name;
@@ -1227,7 +1227,7 @@ namespace ZALRINIX
 
 				foreach (GenerateMesh.Element ele in building.gm.elementList)
 				{
-					if (ele.eleType == GenerateMesh.ElementType.PART_FE_ELE_TYPE_QUAD)
+					if (ele.eleType == GenerateMesh.ElementType.Quad)
 					{
 						row = worksheet.Table.Rows.Add();
 						tmp = ele.new_number + 1;
@@ -1248,7 +1248,7 @@ namespace ZALRINIX
 						tmp = GetMatId(ele);
 						row.Cells.Add(new WorksheetCell(tmp.ToString(), DataType.String));
 					}
-					else if (ele.eleType == GenerateMesh.ElementType.PART_FE_ELE_TYPE_TRI)
+					else if (ele.eleType == GenerateMesh.ElementType.Triangle)
 					{
 						row = worksheet.Table.Rows.Add();
 						tmp = ele.new_number + 1;
@@ -1274,7 +1274,7 @@ namespace ZALRINIX
 				worksheet = my_book.Worksheets.Add("Elemente (Stäbe)");
 				foreach (GenerateMesh.Element ele in building.gm.elementList)
 				{
-					if (ele.eleType == GenerateMesh.ElementType.PART_FE_ELE_TYPE_BAR)
+					if (ele.eleType == GenerateMesh.ElementType.Line)
 					{
 						row = worksheet.Table.Rows.Add();
 						tmp = ele.new_number + 1;
@@ -1510,18 +1510,18 @@ namespace ZALRINIX
 				foreach (GenerateMesh.elementCountInfo eci in building.gm.elementCountInfoList)
 				{
 					double tmpValue = 1.0; //KN
-					if (eci.partOf == GenerateMesh.PartOf.PART_SLAB ||
-						eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+					if (eci.partOf == GenerateMesh.PartOf.Slab ||
+						eci.partOf == GenerateMesh.PartOf.Roof)
 					{
 						row = worksheet.Table.Rows.Add();
-						if (eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+						if (eci.partOf == GenerateMesh.PartOf.Roof)
 						{
 							tmpValue = building.gm.build.floors[eci.floor].slab.Material.SelfWeight2;
 							// Roofs add their own roof self weight on top of the slab material's
 							// SelfWeight2.
 							tmpValue += ((MaterialSlab_roof)building.gm.build.floors[eci.floor].slab.Material).RoofSelfWeight;
 						}
-						else if (eci.partOf == GenerateMesh.PartOf.PART_SLAB)
+						else if (eci.partOf == GenerateMesh.PartOf.Slab)
 						{
 							// With a single floor plan, every slab takes floor 0's material.
 							if (building.gm.build.SingleFloorPlan)
@@ -1551,11 +1551,11 @@ namespace ZALRINIX
 				foreach (GenerateMesh.elementCountInfo eci in building.gm.elementCountInfoList)
 				{
 					double tmpValue = 1.0; //KN
-					if (eci.partOf == GenerateMesh.PartOf.PART_SLAB ||
-						eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+					if (eci.partOf == GenerateMesh.PartOf.Slab ||
+						eci.partOf == GenerateMesh.PartOf.Roof)
 					{
 						row = worksheet.Table.Rows.Add();
-						if (eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+						if (eci.partOf == GenerateMesh.PartOf.Roof)
 							tmpValue = building.gm.build.floors[eci.floor].slab.Material.LiveLoad1;
 						else if (building.gm.build.SingleFloorPlan)
 							tmpValue = building.gm.build.floors[0].slab.Material.LiveLoad1;
@@ -1590,10 +1590,10 @@ namespace ZALRINIX
 				foreach (GenerateMesh.elementCountInfo eci in building.gm.elementCountInfoList)
 				{
 					double tmpValue = 1.0; //KN
-					if (eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+					if (eci.partOf == GenerateMesh.PartOf.Roof)
 					{
 						row = worksheet.Table.Rows.Add();
-						if (eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+						if (eci.partOf == GenerateMesh.PartOf.Roof)
 							tmpValue = building.gm.build.floors[eci.floor].slab.Material.LiveLoad2;
 
 						row.Cells.Add(new WorksheetCell("FGZ", DataType.String));
@@ -1633,8 +1633,8 @@ namespace ZALRINIX
 					double tmpValue = 10.0; //KN
 					// Guards against a floor index beyond the per-floor wind arrays.
 					if (vx.Length == vy.Length && vx.Length != 0 && eci.floor < vx.Length)
-						if (eci.partOf == GenerateMesh.PartOf.PART_SLAB ||
-							eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+						if (eci.partOf == GenerateMesh.PartOf.Slab ||
+							eci.partOf == GenerateMesh.PartOf.Roof)
 						{
 							row = worksheet.Table.Rows.Add();
 							// Net slab area is the polygon minus all holes, divided by 10000 (cm²
@@ -1667,8 +1667,8 @@ namespace ZALRINIX
 				{
 					double tmpValue = 10.0; //KN
 					if (vx.Length == vy.Length && vx.Length != 0 && eci.floor < vy.Length)
-						if (eci.partOf == GenerateMesh.PartOf.PART_SLAB ||
-							eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+						if (eci.partOf == GenerateMesh.PartOf.Slab ||
+							eci.partOf == GenerateMesh.PartOf.Roof)
 						{
 							row = worksheet.Table.Rows.Add();
 							double s = building.gm.pm.preparedBuilding.floors[eci.floor].slab.poly.Area();
@@ -1699,8 +1699,8 @@ namespace ZALRINIX
 				{
 					double tmpValue = 10.0; //KN
 					if (vx.Length == vy.Length && vx.Length != 0 && eci.floor < vxn.Length)
-						if (eci.partOf == GenerateMesh.PartOf.PART_SLAB ||
-							eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+						if (eci.partOf == GenerateMesh.PartOf.Slab ||
+							eci.partOf == GenerateMesh.PartOf.Roof)
 						{
 							row = worksheet.Table.Rows.Add();
 							double s = building.gm.pm.preparedBuilding.floors[eci.floor].slab.poly.Area();
@@ -1735,8 +1735,8 @@ namespace ZALRINIX
 				{
 					double tmpValue = 10.0; //KN
 					if (vx.Length == vy.Length && vx.Length != 0 && eci.floor < vyn.Length)
-						if (eci.partOf == GenerateMesh.PartOf.PART_SLAB ||
-							eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+						if (eci.partOf == GenerateMesh.PartOf.Slab ||
+							eci.partOf == GenerateMesh.PartOf.Roof)
 						{
 							row = worksheet.Table.Rows.Add();
 							double s = building.gm.pm.preparedBuilding.floors[eci.floor].slab.poly.Area();
@@ -1778,11 +1778,11 @@ namespace ZALRINIX
 					{
 						double tmpValue = 1.0; //KN
 						if (eci.floor == i)
-							if (eci.partOf == GenerateMesh.PartOf.PART_SLAB ||
-								eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+							if (eci.partOf == GenerateMesh.PartOf.Slab ||
+								eci.partOf == GenerateMesh.PartOf.Roof)
 							{
 								row = worksheet.Table.Rows.Add();
-								if (eci.partOf == GenerateMesh.PartOf.PART_ROOF)
+								if (eci.partOf == GenerateMesh.PartOf.Roof)
 									tmpValue = building.gm.build.floors[eci.floor].slab.Material.LiveLoad1;
 								else if (building.gm.build.SingleFloorPlan)
 									tmpValue = building.gm.build.floors[0].slab.Material.LiveLoad1;
@@ -2594,8 +2594,8 @@ namespace ZALRINIX
 			{
 				if (Math.Abs(n.x - wallNode.x) < distLimit && Math.Abs(n.y - wallNode.y) < distLimit && Math.Abs(n.z - wallNode.z) < distLimit)
 				{
-					if (n.partOf == GenerateMesh.PartOf.PART_SLAB ||
-						n.partOf == GenerateMesh.PartOf.PART_ROOF)
+					if (n.partOf == GenerateMesh.PartOf.Slab ||
+						n.partOf == GenerateMesh.PartOf.Roof)
 					{
 						// Returns the 0-based number. Callers add 1 for export.
 						return n.newNumber; //+1 in außerer Funktion erhöhen...
@@ -2640,8 +2640,8 @@ namespace ZALRINIX
 			{
 				if (Math.Abs(n.x - wallNode.x) < distLimit && Math.Abs(n.y - wallNode.y) < distLimit && Math.Abs(n.z - wallNode.z) < distLimit)
 				{
-					if (n.partOf == GenerateMesh.PartOf.PART_SLAB ||
-						n.partOf == GenerateMesh.PartOf.PART_ROOF)
+					if (n.partOf == GenerateMesh.PartOf.Slab ||
+						n.partOf == GenerateMesh.PartOf.Roof)
 					{
 						return n.newNumber; //+1 in außerer Funktion erhöhen...
 					}
@@ -2728,7 +2728,7 @@ namespace ZALRINIX
 					// verbatim.
 					if ((wallNode.wallNr == wall) &&
 						(wallNode.floorNr == floor) &&
-							(wallNode.partOf == GenerateMesh.PartOf.PART_WALL) &&
+							(wallNode.partOf == GenerateMesh.PartOf.Wall) &&
 							(wallNode.z == gm.pm.preparedBuilding.floors[floor].abs_height ||
 							wallNode.z == gm.pm.preparedBuilding.floors[floor].abs_height - gm.pm.preparedBuilding.floors[floor].height))
 					{
@@ -2764,7 +2764,7 @@ namespace ZALRINIX
 			{
 				if (Math.Abs(n.x - wallNode.x) < distLimit && Math.Abs(n.y - wallNode.y) < distLimit && Math.Abs(n.z - wallNode.z) < distLimit)
 				{
-					if (n.partOf == GenerateMesh.PartOf.PART_WALL && n.wallNr != wall)
+					if (n.partOf == GenerateMesh.PartOf.Wall && n.wallNr != wall)
 					{
 						return n.newNumber; //+1 in außerer Funktion erhöhen...
 					}
@@ -2790,7 +2790,7 @@ namespace ZALRINIX
 			{
 				if ((wallNode.wallNr == wall) &&
 					(wallNode.floorNr == floor) &&
-					(wallNode.partOf == GenerateMesh.PartOf.PART_WALL) &&
+					(wallNode.partOf == GenerateMesh.PartOf.Wall) &&
 					wallNode.z < gm.pm.preparedBuilding.floors[floor].abs_height &&
 					wallNode.z > gm.pm.preparedBuilding.floors[floor].abs_height - gm.pm.preparedBuilding.floors[floor].height)
 				{

@@ -60,7 +60,7 @@ namespace ZALRINIX
 			{
 				MType em = null;
 
-				if (ele.partOf == GenerateMesh.PartOf.slab)
+				if (ele.partOf == GenerateMesh.PartOf.Slab)
 				{
 					em = building.floors[ele.floorNr].slab.Material;
 					if (!slabMats.ContainsKey(em.Id))
@@ -88,7 +88,7 @@ namespace ZALRINIX
 					else
 						return slabMats[em.Id];
 				}
-				else if (ele.partOf == GenerateMesh.PartOf.roof)
+				else if (ele.partOf == GenerateMesh.PartOf.Roof)
 				{
 					em = building.floors[ele.floorNr].slab.Material;
 					if (!roofMats.ContainsKey(em.Id))
@@ -114,7 +114,7 @@ namespace ZALRINIX
 					else
 						return roofMats[em.Id];
 				}
-				else if (ele.partOf == GenerateMesh.PartOf.wall)
+				else if (ele.partOf == GenerateMesh.PartOf.Wall)
 				{
 					em = building.floors[ele.floorNr].walls[ele.wallNr].Material;
 					if (!wallMats.ContainsKey(em.Id))
@@ -138,7 +138,7 @@ namespace ZALRINIX
 					else
 						return wallMats[em.Id];
 				}
-				else if (ele.partOf == GenerateMesh.PartOf.support)
+				else if (ele.partOf == GenerateMesh.PartOf.Support)
 				{
 					em = building.floors[ele.floorNr].supports[ele.supportNr].Material;
 					if (!supMats.ContainsKey(em.Id))
@@ -371,8 +371,8 @@ namespace ZALRINIX
 				el.newNode3 = 2;
 				el.newNode4 = 3;
 				el.floorNr = 0;
-				el.eleType = GenerateMesh.ElementType.Triangle4;
-				el.partOf = GenerateMesh.PartOf.roof;
+				el.eleType = GenerateMesh.ElementType.Triangle;
+				el.partOf = GenerateMesh.PartOf.Roof;
 				_infoCadBuilding.gm.elementList.Add(el);
 
 				el = new GenerateMesh.Element();
@@ -382,8 +382,8 @@ namespace ZALRINIX
 				el.newNode3 = 6;
 				el.newNode4 = 7;
 				el.floorNr = 0;
-				el.eleType = GenerateMesh.ElementType.Triangle4;
-				el.partOf = GenerateMesh.PartOf.roof;
+				el.eleType = GenerateMesh.ElementType.Triangle;
+				el.partOf = GenerateMesh.PartOf.Roof;
 				_infoCadBuilding.gm.elementList.Add(el);
 
 				// notwendig bei ElementeBlock:

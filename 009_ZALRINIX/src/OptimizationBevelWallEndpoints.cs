@@ -10,13 +10,6 @@ namespace ZALRINIX
         //Optimierung von Wandendpunkten
         public partial class OptimizationBevelWallEndpoints : SystemOptimizationBase
         {
-            /// <summary>
-            /// Holds the building as BuildingDINfe. It stays null until something assigns it.
-            /// </summary>
-            private BuildingDINfe buildingFe = null;
-
-            //Eigene Parameter
-            private Boolean wallLengthChange = false;
 
 
 

@@ -82,9 +82,9 @@ namespace ZALRINIX
                     // getColor needs the element's index, and IndexOf searches the list for it on
                     // each pass.
                     Color cc = getColor(gm.elementList.IndexOf(l));
-                    if (l.partOf == GenerateMesh.PartOf.WANAND)
+                    if (l.partOf == GenerateMesh.PartOf.Wall)
                     {
-                        if (l.eleType == GenerateMesh.ElementType.FOUR_NOTE_ELEMENT)
+                        if (l.eleType == GenerateMesh.ElementType.Quad)
                         {
                             GenerateMesh.Node n1 = gm.nodeList[l.newNode1];
                             GenerateMesh.Node n2 = gm.nodeList[l.newNode2];
@@ -115,9 +115,9 @@ namespace ZALRINIX
                             Vector3 vs4 = new Vector3((float)verformList[l.newNode4].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode4].Tz * scaleListLocal,
                                                           (float)verformList[l.newNode4].Ty * scaleListLocal);
-                            drawObject.AddQuad(p1 + vs1, p2 + vs2, p3 + vs3, p4 + vs4, cc, DrawMode.QUADS_AMBIENT_COLOR, fc);
+                            drawObject.AddQuad(p1 + vs1, p2 + vs2, p3 + vs3, p4 + vs4, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
-                        else if (l.eleType == GenerateMesh.ElementType.THREE_NOTE_PLATE)
+                        else if (l.eleType == GenerateMesh.ElementType.Triangle)
                         {
                             GenerateMesh.Node n1 = gm.nodeList[l.newNode1];
                             GenerateMesh.Node n2 = gm.nodeList[l.newNode2];
@@ -135,7 +135,7 @@ namespace ZALRINIX
                             Vector3 vs3 = new Vector3((float)verformList[l.newNode3].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode3].Tz * scaleListLocal,
                                                           (float)verformList[l.newNode3].Ty * scaleListLocal);
-                            drawObject.AddTriangle(p1 + vs1, p2 + vs2, p3 + vs3, cc, DrawMode.QUADS_AMBIENT_COLOR, fc);
+                            drawObject.AddTriangle(p1 + vs1, p2 + vs2, p3 + vs3, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
                 }
@@ -156,9 +156,9 @@ namespace ZALRINIX
                 foreach (GenerateMesh.Element l in gm.elementList)
                 {
                     Color cc = getColor(gm.elementList.IndexOf(l));
-                    if (l.partOf == GenerateMesh.PartOf.AUFLAND || l.partOf == GenerateMesh.PartOf.DECKE)
+                    if (l.partOf == GenerateMesh.PartOf.Roof || l.partOf == GenerateMesh.PartOf.Slab)
                     {
-                        if (l.eleType == GenerateMesh.ElementType.FOUR_NOTE_ELEMENT)
+                        if (l.eleType == GenerateMesh.ElementType.Quad)
                         {
                             GenerateMesh.Node n1 = gm.nodeList[l.newNode1];
                             GenerateMesh.Node n2 = gm.nodeList[l.newNode2];
@@ -182,9 +182,9 @@ namespace ZALRINIX
                             Vector3 vs4 = new Vector3((float)verformList[l.newNode4].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode4].Tz * scaleListLocal,
                                                           (float)verformList[l.newNode4].Ty * scaleListLocal);
-                            drawObject.AddQuad(p1 + vs1, p2 + vs2, p3 + vs3, p4 + vs4, cc, DrawMode.QUADS_AMBIENT_COLOR, fc);
+                            drawObject.AddQuad(p1 + vs1, p2 + vs2, p3 + vs3, p4 + vs4, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
-                        else if (l.eleType == GenerateMesh.ElementType.THREE_NOTE_PLATE)
+                        else if (l.eleType == GenerateMesh.ElementType.Triangle)
                         {
                             GenerateMesh.Node n1 = gm.nodeList[l.newNode1];
                             GenerateMesh.Node n2 = gm.nodeList[l.newNode2];
@@ -202,7 +202,7 @@ namespace ZALRINIX
                             Vector3 vs3 = new Vector3((float)verformList[l.newNode3].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode3].Tz * scaleListLocal,
                                                           (float)verformList[l.newNode3].Ty * scaleListLocal);
-                            drawObject.AddTriangle(p1 + vs1, p2 + vs2, p3 + vs3, cc, DrawMode.QUADS_AMBIENT_COLOR, fc);
+                            drawObject.AddTriangle(p1 + vs1, p2 + vs2, p3 + vs3, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
                 }
@@ -223,7 +223,7 @@ namespace ZALRINIX
                 foreach (GenerateMesh.Element l in gm.elementList)
                 {
                     Color cc = getColor(gm.elementList.IndexOf(l));
-                    if (l.partOf == GenerateMesh.PartOf.FUESSE && l.eleType == GenerateMesh.ElementType.TWO_NODE_ELEMENT)
+                    if (l.partOf == GenerateMesh.PartOf.Support && l.eleType == GenerateMesh.ElementType.Line)
                     {
                         GenerateMesh.Node n1 = gm.nodeList[l.newNode1];
                         GenerateMesh.Node n2 = gm.nodeList[l.newNode2];
@@ -275,7 +275,7 @@ namespace ZALRINIX
                 double sumX = 0.0;
                 double sumY = 0.0;
                 double sumZ = 0.0;
-                if (gm.elementList[ele].eleType == GenerateMesh.ElementType.TWO_NODE_ELEMENT)
+                if (gm.elementList[ele].eleType == GenerateMesh.ElementType.Line)
                 {
                     if (!rotation)
                     {
@@ -303,7 +303,7 @@ namespace ZALRINIX
                     Y = sumY / 2.0;
                     Z = sumZ / 2.0;
                 }
-                else if (gm.elementList[ele].eleType == GenerateMesh.ElementType.THREE_NOTE_PLATE)
+                else if (gm.elementList[ele].eleType == GenerateMesh.ElementType.Triangle)
                 {
                     if (!rotation)
                     {
@@ -338,7 +338,7 @@ namespace ZALRINIX
                     Y = sumY / 3.0;
                     Z = sumZ / 3.0;
                 }
-                else if (gm.elementList[ele].eleType == GenerateMesh.ElementType.FOUR_NOTE_ELEMENT)
+                else if (gm.elementList[ele].eleType == GenerateMesh.ElementType.Quad)
                 {
                     if (!rotation)
                     {

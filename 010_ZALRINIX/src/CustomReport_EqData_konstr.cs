@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
-using EqZoneMap;
 using ZALRINIX.Properties;
 using RG = reportGeneration;
-using ZenmeRia = EqZoneMap.ZenmeRia;
 
 namespace ZALRINIX
 {

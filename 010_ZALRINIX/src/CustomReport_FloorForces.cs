@@ -4,7 +4,7 @@ using System.Windows;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using reportGeneration;
-using Norm;
+using static ZALRINIX.Norm;
 using ZALRINIX.Properties;
 
 

@@ -7,10 +7,8 @@ using ZALRINIX.Properties;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
 using reportGeneration;
-using Templates;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using EqZoneMap;
 
 namespace ZALRINIX
 {
@@ -35,7 +33,7 @@ namespace ZALRINIX
 
         //Specific settings for this norm class
         //Initialize the instance of the global settings of norm. Load previously saved settings from user settings file/profile.
-        globalSettingsFile = UserPath + "\\DIN1998_NA_DE_2020_konstr.ini.xml"; //UserPath is a static property of Basics
+        globalSettingsFile = Basics.UserPath + "\\DIN1998_NA_DE_2020_konstr.ini.xml"; //UserPath is a static property of Basics
         loadGlobalSettings(typeof(DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals)); //IMPORTANT: Always remember to enter your globals class as parameter for correct deserialization, settings may be lost otherwise!
 
         //DIN_EN1998_NA_DE
@@ -823,7 +821,7 @@ namespace ZALRINIX
     {
       try
       {
-        CustomReport_WallStiffness wallStiffness = new CustomReport_WallStiffness();
+        CustomReport_WallStiffness_010 wallStiffness = new CustomReport_WallStiffness_010();
         wallStiffness.SetBookmarkParent(parent);
         wallStiffness.FillWallStiffness(cr.building.floors[0], cr.options);
         if (parent == null)
@@ -2210,7 +2208,7 @@ namespace ZALRINIX
         // l* and the required mean wall length depend on roof versus floor slab and on the storey
         // count. For 6 or more storeys both stay 0, and the check further down fails them on the
         // storey count instead.
-        if (slabType == SlabType.Dach)
+        if (slabType == SlabType.High)
         {
           if (b.floors.Count == 1)
           {
@@ -2651,7 +2649,7 @@ namespace ZALRINIX
           item.advancedStatusObject = fail_type;
         }
 
-        if (slabType == SlabType.Decke)
+        if (slabType == SlabType.Low)
         {
           for (int i = 0; i < b.floors.Count; i++)
           {
@@ -2973,10 +2971,10 @@ namespace ZALRINIX
         for (int i = 0; i < bAC.floors.Count; i++)
         {
           Floor fac = bAC.floors[i];
-          double floorArea = bAC.floors[i].slab.edgePolygon.Area();
+          double floorArea_i = bAC.floors[i].slab.edgePolygon.Area();
           foreach (Polygon opening in bAC.floors[i].slab.openings)
           {
-            floorArea -= opening.Area();
+            floorArea_i -= opening.Area();
           }
 
           double currSecLiveLoad;
@@ -3073,7 +3071,7 @@ namespace ZALRINIX
 
         double l_star = 0.0d; // l*
 
-        if (slabType == SlabType.Dach)
+        if (slabType == SlabType.High)
         {
           if (b.floors.Count == 1)
           {
@@ -3212,17 +3210,17 @@ namespace ZALRINIX
 
               // The direction share of the bending stiffness comes from the wall normal. cos(angle
               // − π/2) is at most 1 for a wall that lies along x.
-              double mf_x = wall.BendingStiffness_ * Math.Cos(w.NormalAngle - (Math.PI / 2));
+              double mf_x_w = wall.BendingStiffness_ * Math.Cos(w.NormalAngle - (Math.PI / 2));
               // Reduced stiffness of the projected length: EI scales with (l_projected / l)³.
               // Example: a 4 m wall projected to 2 m gives EI / 8.
               double s_x = wall.BendingStiffness_ / Math.Pow(w.Length / 100d, 3) * Math.Pow(l_M_x, 3);
-              MFDx.Add(mf_x);
+              MFDx.Add(mf_x_w);
               Ss.Add(s_x);
 
-              MFXs.Add(mf_x);
+              MFXs.Add(mf_x_w);
               SXsS.Add(s_x);
 
-              EiewDaIx_av += mf_x;
+              EiewDaIx_av += mf_x_w;
               EI_ano_x += s_x;
 
               double x_S = A_x / floorArea;
@@ -3473,7 +3471,7 @@ namespace ZALRINIX
         // applies instead, with 0.65 for the last storey.
         if (bAC.floors.Count > 1)
         {
-          if (slabType == SlabType.Decke)
+          if (slabType == SlabType.Low)
           {
             // Two storeys: the second storey gets 40 % of D1, for slabs and roofs alike.
             if (bAC.floors.Count == 2)
@@ -4004,7 +4002,7 @@ namespace ZALRINIX
           Table table = null;
           if (porenbeton == false)
           {
-            if (slabType == SlabType.Decke)
+            if (slabType == SlabType.Low)
             {
               table = table_NA12_13_14;
             }
@@ -4015,7 +4013,7 @@ namespace ZALRINIX
           }
           else
           {
-            if (slabType == SlabType.Decke)
+            if (slabType == SlabType.Low)
             {
               table = table_NA21_22;
             }
@@ -4079,7 +4077,7 @@ namespace ZALRINIX
           //choose proper table
           Table table = null;
 
-          if (slabType == SlabType.Decke)
+          if (slabType == SlabType.Low)
           {
             table = table_NA12_13_14;
           }
@@ -4101,7 +4099,7 @@ namespace ZALRINIX
           //choose proper table
           Table table = null;
 
-          if (slabType == SlabType.Decke)
+          if (slabType == SlabType.Low)
           {
             table = table_NA12_13_14;
           }
@@ -4129,7 +4127,7 @@ namespace ZALRINIX
 
           if (porenbeton == false)
           {
-            if (slabType == SlabType.Decke)
+            if (slabType == SlabType.Low)
             {
               table = table_NA12_13_14;
             }
@@ -4140,7 +4138,7 @@ namespace ZALRINIX
           }
           else
           {
-            if (slabType == SlabType.Decke)
+            if (slabType == SlabType.Low)
             {
               table = table_NA21_22;
             }

@@ -1,7 +1,6 @@
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
-using DinEnBasics;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

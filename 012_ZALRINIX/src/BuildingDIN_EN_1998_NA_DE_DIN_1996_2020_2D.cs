@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DIN_EN_1998_NA_DE_basics;
+using static ZALRINIX.DIN_EN_1998_NA_DE_basics;
 using WindSnowDBJson;
 using ZALRINIX;
 using ZALRINIX.Properties;
@@ -1015,7 +1016,7 @@ namespace ZALRINIX
         public override Building.PlausibilityState SingleFPMode_isPlausible(ref string s, bool isSE)
         {
 
-            Building.PlausibilityState status = Building.PlausibilityState.Normal;
+            Building.PlausibilityState status = Building.PlausibilityState.CheckPassed;
             s = "";
             // Reports the worse of the base checks and the load checks. s is reset first, so only
             // messages from this call remain.
@@ -1028,12 +1029,12 @@ namespace ZALRINIX
         {
             // Multi-floor-plan mode is always rejected for this norm.
             s = Text_DIN_EN_1998_DIN_EN_1996_2D.PlausibilityMsg_MFP_nicht_moeglich;
-            return Building.PlausibilityState.Critical;
+            return Building.PlausibilityState.SevereFlaw;
         }
 
         public override Building.PlausibilityState CheckEqZone(ref string s)
         {
-            return Building.PlausibilityState.Normal;
+            return Building.PlausibilityState.CheckPassed;
         }
 
 
@@ -1052,10 +1053,10 @@ namespace ZALRINIX
             if (_s_temp != "")
             {
                 s = s + _s_temp;
-                return Building.PlausibilityState.Critical;
+                return Building.PlausibilityState.SevereFlaw;
 
             }
-            return Building.PlausibilityState.Normal;
+            return Building.PlausibilityState.CheckPassed;
 
         }
 
@@ -1066,7 +1067,7 @@ namespace ZALRINIX
         /// </summary>
         protected override Building.PlausibilityState checkAllMats(ref string s)
         {
-            Building.PlausibilityState status = Building.PlausibilityState.Normal;
+            Building.PlausibilityState status = Building.PlausibilityState.CheckPassed;
             s = "";
             status = Building.maxStatus(status, base.checkAllMats(ref s));
 
@@ -1100,7 +1101,7 @@ namespace ZALRINIX
                         {
 
                             s = s + CommonText.NotAllowedLicenseProduct;
-                            status = Building.maxStatus(status, Building.PlausibilityState.Critical);
+                            status = Building.maxStatus(status, Building.PlausibilityState.SevereFlaw);
                             return status;
                         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using BuildingDIN_EN_1998_NA_DE_base;
+using static ZALRINIX.BuildingDIN_EN_1998_NA_DE_base;
 
 namespace ZALRINIX
 {

@@ -10,6 +10,7 @@ using DevExpress.XtraTreeList.Columns;
 using ZALRINIX.Properties;
 using DevExpress.XtraEditors.Filtering;
 using DIN_EN_1998_NA_DE_basics;
+using static ZALRINIX.DIN_EN_1998_NA_DE_basics;
 
 
 namespace ZALRINIX

@@ -2,18 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraPrinting;
-using MINEA.Stabilitaetsberechnung;
 using reportGeneration;
 
 namespace ZALRINIX
 {
-    public class CustomReport_Evidence_EQ : ReportDinA4
+    public class CustomReport_Evidence_EQ_014 : ReportDinA4
     {
         IContainer components;
 
         #region C'tor and Dispose
         
-        public CustomReport_Evidence_EQ()
+        public CustomReport_Evidence_EQ_014()
         {
             InitializeComponent();
         }
@@ -474,7 +473,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ_014));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

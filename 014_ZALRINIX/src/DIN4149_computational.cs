@@ -358,7 +358,7 @@ namespace ZALRINIX
         /// </summary>
         public override void CreateEqDataPage(CustomReport cr, ReportGenerationSetting rgs)
         {
-            CustomReport_EqData_comp eqDataReport = new CustomReport_EqData_comp(cr);
+            CustomReport_EqData_comp_031 eqDataReport = new CustomReport_EqData_comp_031(cr);
 
             eqDataReport.FillEqDataNew(false, false);
 
@@ -611,7 +611,7 @@ namespace ZALRINIX
             try
             {
                 XRControl chapterHeader = null;
-                CustomReport_StoreyMasses page = new CustomReport_StoreyMasses();
+                CustomReport_StoreyMasses_031 page = new CustomReport_StoreyMasses_031();
 
                 if (isHeader)
                 {
@@ -636,7 +636,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_ModalAnalysis page = new CustomReport_ModalAnalysis();
+                CustomReport_ModalAnalysis_031 page = new CustomReport_ModalAnalysis_031();
                 page.SetBookmarkParent(parent);
 
                 page.FillModalAnalysis((BuildingDINcomp)cr.building, base.Globals);
@@ -655,7 +655,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForces page = new CustomReport_FloorForces();
+                CustomReport_FloorForces_031 page = new CustomReport_FloorForces_031();
                 page.SetBookmarkParent(parent);
 
                 page.FillFloorForces((BuildingDINcomp)cr.building, base.Globals);
@@ -674,7 +674,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_MassPoint page = new CustomReport_MassPoint();
+                CustomReport_MassPoint_031 page = new CustomReport_MassPoint_031();
                 page.SetBookmarkParent(parent);
 
                 // Mass point and wall stiffness report floor 0 only.
@@ -694,7 +694,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_WallStiffness page = new CustomReport_WallStiffness();
+                CustomReport_WallStiffness_031 page = new CustomReport_WallStiffness_031();
                 page.SetBookmarkParent(parent);
 
                 page.FillWallStiffness(cr.building.floors[0], cr.options);
@@ -856,7 +856,7 @@ namespace ZALRINIX
                 }
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
-                CustomReport_StressResultants_Wind page = null;
+                CustomReport_StressResultants_Wind_031 page = null;
 
                 switch (opt.Length)
                 {
@@ -865,7 +865,7 @@ namespace ZALRINIX
                         foreach (Floor floor in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
-                            page = new CustomReport_StressResultants_Wind();
+                            page = new CustomReport_StressResultants_Wind_031();
 
                             page.SetBookmarkParent(parent);
                             if (floorIndex == 0)
@@ -901,7 +901,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_StressResultants_Wind();
+                        page = new CustomReport_StressResultants_Wind_031();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Schnittgroessen + " " + Properties.ReportCaption.Lastfall_Wind + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
 
                         page.SetLastBookmark(parent);
@@ -942,7 +942,7 @@ namespace ZALRINIX
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
 
-                CustomReport_StressResultants_EQ page = null;
+                CustomReport_StressResultants_EQ_031 page = null;
 
                 switch (opt.Length)
                 {
@@ -952,7 +952,7 @@ namespace ZALRINIX
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
 
-                            page = new CustomReport_StressResultants_EQ();
+                            page = new CustomReport_StressResultants_EQ_031();
 
                             page.SetBookmarkParent(parent);
                             if (floorIndex == 0)
@@ -986,7 +986,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_StressResultants_EQ();
+                        page = new CustomReport_StressResultants_EQ_031();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Schnittgroessen + " " + Properties.ReportCaption.Lastfall_EQ + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
 
                         page.SetLastBookmark(parent);
@@ -1306,7 +1306,7 @@ namespace ZALRINIX
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
 
-                CustomReport_Evidence_EQ page = null;
+                CustomReport_Evidence_EQ_014 page = null;
 
                 switch (opt.Length)
                 {
@@ -1316,7 +1316,7 @@ namespace ZALRINIX
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
 
-                            page = new CustomReport_Evidence_EQ();
+                            page = new CustomReport_Evidence_EQ_014();
 
                             if (floorIndex == 0 && isHeader)
                             {
@@ -1356,7 +1356,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_Evidence_EQ();
+                        page = new CustomReport_Evidence_EQ_014();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Kombination_EQ + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
                         page.SetLastBookmark(chapterHeader);
 
@@ -1385,7 +1385,7 @@ namespace ZALRINIX
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
 
-                CustomReport_Evidence_Wind page = null;
+                CustomReport_Evidence_Wind_014 page = null;
 
                 switch (opt.Length)
                 {
@@ -1395,7 +1395,7 @@ namespace ZALRINIX
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
 
-                            page = new CustomReport_Evidence_Wind();
+                            page = new CustomReport_Evidence_Wind_014();
 
                             page.SetBookmarkParent(parent);
                             if (floorIndex == 0)
@@ -1430,7 +1430,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_Evidence_Wind();
+                        page = new CustomReport_Evidence_Wind_014();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Kombination_Wind + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
                         page.SetLastBookmark(parent);
 
@@ -1480,7 +1480,7 @@ namespace ZALRINIX
 
             // A 64-bit process ends here before any state is touched, so earlier results stay as
             // they were.
-            if (Environment.Is64BitProcess)
+            if (Environment.Is64BitProcess && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 if (!silent)
                 {
@@ -1520,7 +1520,7 @@ namespace ZALRINIX
                     {
                         foreach (Wall w in f.walls)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.Add, w.MaterialType, 0);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                         }
                     }
                 }
@@ -1687,7 +1687,7 @@ namespace ZALRINIX
                     double periodDir2 = 0;
                     // On failure the log form is re-enabled, not disposed, so the user can read
                     // the messages.
-                    if (!CalcGroundAccel(building, floorPeriodMatrix, out periodDir1, out periodDir2, outForm, silent))
+                    if (!CalcGroundAccel(building, floorPeriodMatrix, ref periodDir1, ref periodDir2, outForm, silent))
                     {
                         if (!outForm.IsDisposed && !outForm.Disposing)
                             outForm.Enable();
@@ -1755,7 +1755,7 @@ namespace ZALRINIX
                             if (w.IsSupporting)
                             {
                                 double totalQuerkraft = 0;
-                                CalcWallShearForces(building, f, floorIndex, w, out totalQuerkraft);
+                                CalcWallShearForces(building, f, floorIndex, w, ref totalQuerkraft);
 
                                 // The shear evidence applies only to common masonry. The wind
                                 // evidence runs for every supporting wall.
@@ -1878,7 +1878,7 @@ namespace ZALRINIX
                 text2 = sr.ReadToEnd();
             }
 
-            if (text1 == text2) return CompareResult.IDENTICAL;
+            if (text1 == text2) return CompareResult.Identical;
 
 
             int lineNum = 0;
@@ -1911,12 +1911,12 @@ namespace ZALRINIX
             // equal texts returned above.
             int percentage = nonEqualsLineCount * 100 / Math.Max(lineNum, lineNumNonEmpty);
 
-            if (percentage <= 20) return CompareResult.SIMILAR;
-            if (percentage <= 40) return CompareResult.SIMILAR_MAYBE;
-            if (percentage <= 60) return CompareResult.MAYBE;
-            if (percentage <= 80) return CompareResult.DIFFERENT_MAYBE;
+            if (percentage <= 20) return CompareResult.Different20;
+            if (percentage <= 40) return CompareResult.Different40;
+            if (percentage <= 60) return CompareResult.Different60;
+            if (percentage <= 80) return CompareResult.Different80;
 
-            return CompareResult.DIFFERENT;
+            return CompareResult.Different100;
         }
 
         #region File IO
@@ -2452,7 +2452,7 @@ namespace ZALRINIX
                     windDescr = windDescr.TrimStart(new char[] { '-', ' ' });
                 }
 
-                return new EvidenceResultControl(b, options, eqDescr, windDescr, ((Norm.NormGlobals)base.Globals).ElemSize, base.Globals.UseTorsionFactor);
+                return new EvidenceResultControl(this, b, options, eqDescr, windDescr, ((Norm.NormGlobals)base.Globals).ElemSize, base.Globals.UseTorsionFactor);
             }
 
             return base.giveResultControl(b, options, floor, wall, sup, isWall);

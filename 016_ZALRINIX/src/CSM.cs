@@ -7,8 +7,8 @@ using System.IO;
 using System.Globalization;
 
 using ZALRINIX.Properties;
-using MINEA.Masonry_DefinitionsDIN_EN_v2;
-using BuildingDIN_EN_1998_NA_DE_base;
+using static ZALRINIX.Masonry_DefinitionsDIN_EN_v2;
+using static ZALRINIX.BuildingDIN_EN_1998_NA_DE_base;
 
 namespace ZALRINIX
 {
@@ -1261,7 +1261,7 @@ namespace ZALRINIX
             // Berechnung der Grenz- Verformung der Wand
             try
             {
-                if (Global.deformationCapacity == DeformationCapacity.Paper)
+                if (Global.deformationCapacity == DeformationCapacity_016.Paper)
                 {
                     // Drift limit 0.4 % of height at low axial stress (|σ0| ≤ 0.15 of the design
                     // strength), otherwise 0.3 %. The flexural limit grows with slenderness and
@@ -1272,7 +1272,7 @@ namespace ZALRINIX
 
                     d2_Bl = 0.006 * Math.Pow(height, 2) / length * Math.Min(alpha, 1);
                 }
-                else if (Global.deformationCapacity == DeformationCapacity.Norm)
+                else if (Global.deformationCapacity == DeformationCapacity_016.Norm)
                 {
                     double d1_S = GetBaseDeformationCapacity(mat);
                     double maxDefKappa = 9e-3;
@@ -1296,7 +1296,7 @@ namespace ZALRINIX
                         d2_Bl = Math.Max(0.0, d2_Bl * (1 - sigm) / 0.7);
                     }
                 }
-                else if (Global.deformationCapacity == DeformationCapacity.Norm_Norsk)
+                else if (Global.deformationCapacity == DeformationCapacity_016.Norm_Norsk)
                 {
                     // deformation capacity by norm norsk
 
@@ -1678,7 +1678,7 @@ namespace ZALRINIX
                 // wVals.FailType keeps the original 2.
                 if (failTypeTemp == 2)
                     failTypeTemp = 3;
-                DbConnector.InterpolateApproxCurves(ref capCurve, ref dmpCurve, ref redCurve, Vmax, d1_absolut, d2_absolut, length / height, N, 0.002, damp, failTypeTemp, (int)dampMode, hystereticIndex, dampSZ, dampSS, dampBL);
+                DbConnector.InterpolateApproxCurves(out capCurve, out dmpCurve, out redCurve, Vmax, d1_absolut, d2_absolut, length / height, N, 0.002, damp, failTypeTemp, (int)dampMode, hystereticIndex, dampSZ, dampSS, dampBL);
 
                 // The interpolated capacity curve is replaced by the stepped curve, converted from
                 // m to cm. Damping and reduction curves come from the interpolation.
@@ -2394,6 +2394,94 @@ namespace ZALRINIX
                 return false;
             }
             catch (Exception ex)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Builds the capacity, damping and reduction curves of every supporting ground-storey wall
+        /// (CSM_SpecificWall) after CalcMassDist has set the surcharges. The extended masonry types
+        /// go through CalcExtendedMatWallCurves with their material values converted to kN and m;
+        /// the approximated concrete wall takes its bilinear values Fu, d1, d2 from the material.
+        /// Returns false for a wall material without a curve method or on any error.
+        /// </summary>
+        public bool GetCurves(Building building, DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.EinspanngradCalcType einspanngradCalcType, double charValueFactor, bool singleFloorPlan, double totalHeight, bool silent)
+        {
+            try
+            {
+                Floor f = building.floors[0];
+                double height = f.Height / 100.0;
+                foreach (Wall w in f.walls)
+                {
+                    if (!w.IsSupporting) { continue; }
+                    CSM_SpecificWall wVals = w.CalcVals as CSM_SpecificWall;
+                    MaterialWall mat = w.Material;
+                    double length = w.Length / 100.0;
+                    double thickness = w.Width / 1000.0;
+                    double damp = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Enddämpfung]);
+                    double redF = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Red_Faktor_Kraft]);
+                    double redV = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Red_Faktor_Verformung]);
+                    Curve capCurve = new Curve(), dmpCurve = new Curve(), redCurve = new Curve();
+                    wVals.L2h = length / height;
+
+                    if (mat is MaterialCSM_ConcreteApprox)
+                    {
+                        // Bilinear curve: Fu [kN] up to d1 [mm], held to d2 [mm].
+                        wVals.Vf = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Fu]) * redF;
+                        wVals.d1 = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_d1]) * redV;
+                        wVals.d2 = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_d2]) * redV;
+                        DbConnector.InterpolateApproxCurves(out capCurve, out dmpCurve, out redCurve, wVals.Vf, wVals.d1, wVals.d2, w.Length / f.Height, w.Surcharge / w.Width, 0.02, damp, 0, (int)dampModeReinforced, hystereticIndex);
+                        wVals.CapCurve = capCurve;
+                        wVals.DmpCurve = dmpCurve;
+                        wVals.RedCurve = redCurve;
+                        wVals.Vmax = wVals.Vf;
+                        wVals.N = w.Surcharge / w.Width;
+                    }
+                    else if (mat is MaterialCommonMasonryDIN_EN_CSM_ext || mat is MaterialLicencedMasonryDIN_EN_CSM || mat is MaterialDIN_EN_1996_NA_DE_v2_CSM)
+                    {
+                        // Strengths and moduli N/mm² -> kN/m², so that with lengths in m the forces are in kN.
+                        double f_k = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Druckfestigkeit]) * 1000;
+                        double fvk0 = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Haftscherfestigkeit]) * 1000;
+                        double f_st = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_DruckfestigkeitStein]) * 1000;
+                        double f_bt_cal = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]) * 1000;
+                        double E = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Elastizitätsmodul]) * 1000;
+                        double nu = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Querkontraktionszahl]);
+                        double rohdichte = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_Rohdichte]);
+                        double G_W = E / (2 * (1 + nu));
+                        // Axial stress from the surcharge [kN/m] over the thickness.
+                        double sigma_0 = w.Surcharge / thickness;
+
+                        // alpha: height of zero moment over wall height, the restraint factor psi
+                        // (1 cantilever, 0.5 full restraint); without a psi the wall is a cantilever.
+                        double psi = 0;
+                        CalcPsi(ref wVals, ref psi, w, building, E, einspanngradCalcType);
+                        double alpha = psi > 0 ? psi : 1.0;
+
+                        // Shear stress factor c of DIN EN 1996-1-1/NA: 1.0 for h/l <= 1, 1.5 for h/l >= 2.
+                        double c = Math.Min(1.5, Math.Max(1.0, 0.5 + 0.5 * height / length));
+
+                        // Drift limits in m: the material's own values, else from the deformation capacity model.
+                        double d2_S = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_d2_S]);
+                        double d2_Bl = Convert.ToDouble(mat[Text_NoTranslation.MaterialProperty_d2_Bl]);
+                        if (d2_S <= 0 || d2_Bl <= 0)
+                        {
+                            CalcDeformationCapacity(mat, ref d2_Bl, ref d2_S, sigma_0, f_k, charValueFactor, height, length, alpha);
+                        }
+
+                        bool buttJointMortared = (mat as MaterialCommonMasonryDIN_EN).ButtJointMortared;
+                        // Displacement step 0.1 mm, starting unloaded; kappa 1 (full section as shear area), p_v 1.
+                        CalcExtendedMatWallCurves(wVals, w, length, height, thickness, 1.0, length, alpha, E, G_W, 0.0001, 0, sigma_0, 0, rohdichte, redV, fvk0, f_st, f_bt_cal, d2_S, d2_Bl, redF, c, 1.0, f_k, damp, w.Surcharge / w.Width, ref capCurve, ref dmpCurve, ref redCurve, buttJointMortared);
+                        if (wVals.CapCurve.Points == null || wVals.CapCurve.Points.Count == 0) { return false; }
+                    }
+                    else
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+            catch (Exception)
             {
                 return false;
             }

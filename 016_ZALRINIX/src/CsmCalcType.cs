@@ -13,6 +13,10 @@ namespace ZALRINIX
         /// </summary>
         SoftStiffDirection,
         Single,
-        Rotate
+        Rotate,
+        // The names the callers use (calculation, globals dialog, report, globals default)
+        EigenformForceBalance = SoftStiffDirection, SoftStiff = SoftStiffDirection, FIRST_COMPONENT_WALL_SOFT = SoftStiffDirection, Calc2 = SoftStiffDirection,
+        FixedAngle = Single, ANGLE_CHANGING_OF_FIRST_DIRECTION = Single,
+        Rotation = Rotate, ANGLE_CHANGING_OF_FIRST_DIRECTION_TIMES_FIXED_STEPS = Rotate
     }
 }

@@ -12,6 +12,8 @@ namespace ZALRINIX
         /// </summary>
         NoStop,
         Stop80,
-        Stop50
+        Stop50,
+        // The names the report and the globals default use
+        None = NoStop, StopAt_100 = NoStop, VMAX_080 = Stop80, VMAX_050 = Stop50
     }
 }

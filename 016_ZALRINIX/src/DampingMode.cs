@@ -18,6 +18,14 @@ namespace ZALRINIX
         Zero = 3,
         Hysteretic = 4,
         Toma = 5,
-        Priestley = 6
+        Priestley = 6,
+        // The names the callers use for these modes (globals dialog, report, info form, globals default)
+        KalibrierungDB = DB, DIN1998 = DB, linear = DB, fromExperiment = DB,
+        AbminderungSigmaD = Reduction, REDUCTION = Reduction,
+        ZusaetzlicheDaempfungNull = Zero, PURE = Zero, Viscous = Zero,
+        Hysteretisch = Hysteretic, _10PERCENT_PLUS_HYSTERETIC = Hysteretic,
+        TomaeVaKu = Toma, TOMA = Toma,
+        Hysteretic5p = 7,
+        Toma5p = 8
     }
 }

@@ -9,6 +9,9 @@ namespace ZALRINIX
         /// WallFoot is the default value of an unassigned field of this type.
         /// </summary>
         WallFoot,
-        WallMiddle
+        WallMiddle,
+        // The names the callers use (calculation, report, globals default)
+        LowerEdge = WallFoot, HalfHeight = WallFoot,
+        FullHeight = WallMiddle, Max = WallMiddle
     }
 }

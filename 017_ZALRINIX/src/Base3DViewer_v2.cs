@@ -5,7 +5,6 @@ using OpenTK.Graphics;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using test;
 
 namespace ZALRINIX
 {
@@ -52,7 +51,7 @@ namespace ZALRINIX
             {
                 //initial set
                 ShowGrid = false;
-                ShowAxis = AxisVisibility.left;
+                ShowAxis = AxisVisibility.Always;
                 Transparency = true;
                 ZalrinixHack = true;
 
@@ -471,7 +470,7 @@ namespace ZALRINIX
                             Vector3 v4 = new Vector3((float)n4.x / 100 - xOffset, (float)n4.z / 100, -((float)n4.y / 100) - yOffset);
                             // The fill colour c carries the slab alpha, while the outline colour
                             // fc is always opaque (alpha 255).
-                            drawObject.AddQuad(v1, v2, v3, v4, c, DrawMode.Solid, fc);
+                            drawObject.AddQuad(v1, v2, v3, v4, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                         else if (ele.eleType == GenerateMesh_v2.ElementType.Triangle)
                         {
@@ -481,7 +480,7 @@ namespace ZALRINIX
                             Vector3 v1 = new Vector3((float)n1.x / 100 - xOffset, (float)n1.z / 100, -((float)n1.y / 100) - yOffset);
                             Vector3 v2 = new Vector3((float)n2.x / 100 - xOffset, (float)n2.z / 100, -((float)n2.y / 100) - yOffset);
                             Vector3 v3 = new Vector3((float)n3.x / 100 - xOffset, (float)n3.z / 100, -((float)n3.y / 100) - yOffset);
-                            drawObject.AddTriangle(v1, v2, v3, c, DrawMode.Solid, fc);
+                            drawObject.AddTriangle(v1, v2, v3, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
                 }
@@ -515,7 +514,7 @@ namespace ZALRINIX
                             Vector3 v2 = new Vector3((float)n2.x / 100 - xOffset, (float)n2.z / 100, (float)-n2.y / 100 - yOffset);
                             Vector3 v3 = new Vector3((float)n3.x / 100 - xOffset, (float)n3.z / 100, (float)-n3.y / 100 - yOffset);
                             Vector3 v4 = new Vector3((float)n4.x / 100 - xOffset, (float)n4.z / 100, (float)-n4.y / 100 - yOffset);
-                            drawObject.AddQuad(v1, v2, v3, v4, c, DrawMode.Solid, fc);
+                            drawObject.AddQuad(v1, v2, v3, v4, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                         else if (ele.eleType == GenerateMesh_v2.ElementType.Triangle)
                         {
@@ -525,7 +524,7 @@ namespace ZALRINIX
                             Vector3 v1 = new Vector3((float)n1.x / 100 - xOffset, (float)n1.z / 100, (float)-n1.y / 100 - yOffset);
                             Vector3 v2 = new Vector3((float)n2.x / 100 - xOffset, (float)n2.z / 100, (float)-n2.y / 100 - yOffset);
                             Vector3 v3 = new Vector3((float)n3.x / 100 - xOffset, (float)n3.z / 100, (float)-n3.y / 100 - yOffset);
-                            drawObject.AddTriangle(v1, v2, v3, c, DrawMode.Solid, fc);
+                            drawObject.AddTriangle(v1, v2, v3, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
                 }

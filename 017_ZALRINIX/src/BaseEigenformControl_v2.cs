@@ -3,7 +3,6 @@ using Drawing3DGL;
 using OpenTK;
 using System;
 using System.Windows.Forms;
-using test;
 
 namespace ZALRINIX
 {

@@ -73,7 +73,7 @@ namespace ZALRINIX
                 checkEditGrid.Checked = baseEigenformControl1.ShowGrid;
                 // The checkbox holds only two states. Local maps to checked, and every other
                 // AxisVisibility value maps to unchecked.
-                if (baseEigenformControl1.ShowAxis == AxisVisibility.Local) checkEditAxis.Checked = true;
+                if (baseEigenformControl1.ShowAxis == AxisVisibility.Always) checkEditAxis.Checked = true;
                 else checkEditAxis.Checked = false;
                 checkEditViewSlab.Checked = baseEigenformControl1.ShowSlabs;
                 checkEditViewSupports.Checked = baseEigenformControl1.ShowSupports;
@@ -204,8 +204,8 @@ namespace ZALRINIX
             {
                 if (!loading)
                 {
-                    if (checkEditAxis.Checked) baseEigenformControl1.ShowAxis = AxisVisibility.Local;
-                    else baseEigenformControl1.ShowAxis = AxisVisibility.None;
+                    if (checkEditAxis.Checked) baseEigenformControl1.ShowAxis = AxisVisibility.Always;
+                    else baseEigenformControl1.ShowAxis = AxisVisibility.Never;
                 }
             }
             catch (Exception ex)

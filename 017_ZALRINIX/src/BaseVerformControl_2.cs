@@ -36,7 +36,7 @@ namespace ZALRINIX
         /// in all. The constructor reallocates both arrays to that size.
         /// </summary>
         protected System.Drawing.Drawing2D.ColorBlend cb = new System.Drawing.Drawing2D.ColorBlend(endAngle);
-        protected Boolean rotation;
+        protected bool rotation;
 
         #endregion
 

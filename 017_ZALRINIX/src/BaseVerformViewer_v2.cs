@@ -116,7 +116,7 @@ namespace ZALRINIX
                 // those events from feeding back into the render control.
                 this.checkEditGrid.Checked = this.baseVerformControl1.ShowGrid;
 
-                if (this.baseVerformControl1.ShowAxis == AxisVisibility.Visible)
+                if (this.baseVerformControl1.ShowAxis == AxisVisibility.Always)
                 {
                     this.checkEditAxis.Checked = true;
                 }
@@ -578,11 +578,11 @@ namespace ZALRINIX
                 {
                     if (this.checkEditAxis.Checked)
                     {
-                        this.baseVerformControl1.ShowAxis = AxisVisibility.Visible;
+                        this.baseVerformControl1.ShowAxis = AxisVisibility.Always;
                     }
                     else
                     {
-                        this.baseVerformControl1.ShowAxis = AxisVisibility.Hidden;
+                        this.baseVerformControl1.ShowAxis = AxisVisibility.Never;
                     }
                 }
             }

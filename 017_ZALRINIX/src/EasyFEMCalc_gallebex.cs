@@ -507,9 +507,9 @@ namespace ZALRINIX
 
 				// Static mode uses a sparse Cholesky solve; any other mode runs Newmark-beta over
 				// 1.0 with steps of 0.01, which is 100 steps.
-				if (pm.calcMode == Ctr_ProjectMetadata.CalcModes.Static)
+				if (pm.calcMode == CalcMode.Linear)
 				{
-					easyFEM.SetSolver(EasyFEMSharp.SolverType.SparseCholesky, sopt, isopt);
+					easyFEM.SetSolver(EasyFEMSharp.SolverType.StaticLinear, sopt, isopt);
 				}
 				else
 				{
@@ -517,7 +517,7 @@ namespace ZALRINIX
 					sopt.Add("timestep");
 					isopt.Add("1.0");
 					isopt.Add("0.01");
-					easyFEM.SetSolver(EasyFEMSharp.SolverType.NewmarkBeta, sopt, isopt);
+					easyFEM.SetSolver(EasyFEMSharp.SolverType.DynamicLinear, sopt, isopt);
 				}
 
 				List<String> options = new List<String>();

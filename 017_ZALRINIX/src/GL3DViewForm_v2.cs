@@ -39,7 +39,7 @@ namespace ZALRINIX
                 loading = true;
                 glViewControl1.Init(building, colors, gm);
 
-                if (glViewControl1.ShowAxis == AxisVisibility.On)
+                if (glViewControl1.ShowAxis == AxisVisibility.Always)
                 {
                     checkEditShowAxis.Checked = true;
                 }
@@ -109,11 +109,11 @@ namespace ZALRINIX
             {
                 if (checkEditShowAxis.Checked)
                 {
-                    glViewControl1.ShowAxis = AxisVisibility.On;
+                    glViewControl1.ShowAxis = AxisVisibility.Always;
                 }
                 else
                 {
-                    glViewControl1.ShowAxis = AxisVisibility.Off;
+                    glViewControl1.ShowAxis = AxisVisibility.Never;
                 }
             }
         }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using OpenTK;
 using OpenTK.Graphics;
@@ -287,6 +287,37 @@ namespace ZALRINIX
             }
         }
 
+        private void DrawJoists(DrawObject drawObject)
+        {
+            try
+            {
+                if (this.build != null)
+                {
+                    float floorHeightStart = 0, floorHeightEnd = 0;
+                    for (int i = startFloor; i <= endFloor; i++)
+                    {
+                        FloorHeight(i, out floorHeightStart, out floorHeightEnd);
+                        int floor = i;
+                        if (build.SingleFloorPlan)
+                        {
+                            floor = 0;
+                        }
+                        for (int j = 0; j < this.build.floors[floor].joists.Count; j++)
+                        {
+                            Joist jo = build.floors[floor].joists[j];
+                            float width = jo.Width / 1000f;
+                            float z = floorHeightEnd / 100 - width;
+                            Color cl = Basics.GetJoistMaterialColor(colors, jo.MaterialType);
+                            drawObject.AddWall(new Vector3(((float)jo.X1s / 100) - xOffset, z, ((float)-jo.Y1s / 100) - yOffset), new Vector3(((float)jo.X2s / 100) - xOffset, z, ((float)-jo.Y2s / 100) - yOffset), width, width, Color.FromArgb(joistAlpha, cl), DrawMode.Fill, Color.FromArgb(255, Color.Black));
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
         private void DrawSlabs(DrawObject drawObject)
         {
             try
@@ -322,7 +353,7 @@ namespace ZALRINIX
                         // The mesh is selected by the storey index i, not the plan index, so under
                         // a single floor plan each storey needs its own meshed elements.
                         DrawSlabElements(this.gm, i, height, drawObject, Color.FromArgb((int)slabAlpha, Color.DarkGray));
-                        drawObject.AddPolyArea(points, new Vector3(0, height, 0), Color.Black, DrawMode.Wire, Color.Black);
+                        drawObject.AddPolyArea(points, new Vector3(0, height, 0), Color.Black, DrawMode.WireFrame, Color.Black);
 
                         //draw openings
                         for (int j = 0; j < build.floors[floor].slab.openings.Count; j++)
@@ -332,7 +363,7 @@ namespace ZALRINIX
                             {
                                 points.Add(new Vector3((build.floors[floor].slab.openings[j][k].X / 100) - xOffset, floorHeightEnd / 100 - height / 2.0f, (-build.floors[floor].slab.openings[j][k].Y / 100) - yOffset));
                             }
-                            drawObject.AddPolyArea(points, new Vector3(0, height, 0), Color.Black, DrawMode.Wire, Color.Black);
+                            drawObject.AddPolyArea(points, new Vector3(0, height, 0), Color.Black, DrawMode.WireFrame, Color.Black);
                         }
 
 

@@ -1,4 +1,5 @@
 using System;
+using static ZALRINIX.EqGeometriesBasics;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
@@ -2910,11 +2911,11 @@ namespace ZALRINIX
                         this.meshState = MeshState.Error;
                         return;
                     }
-                    this.Message(string.Format(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Vernetze_Decke, floor + 1));
+                    this.Message(string.Format(Properties.Text_MINEA_Basics.MeshGenInfoMsg_Vernetze_Decke, floor + 1));
                     if (!MeshFloor(floor))
                     {
                         fails++;
-                        Message(Properties.Text_ZALRINIX_Basics.MeshGenErrorMsg_Fehlgeschlagen);
+                        Message(Properties.Text_MINEA_Basics.MeshGenErrorMsg_Fehlgeschlagen);
                     }
                     else
                     {
@@ -2933,12 +2934,12 @@ namespace ZALRINIX
                         ec.startElement = oldElements;
                         ec.endElement = this.elementList.Count - 1;
                         this.elementCountInfoList.Add(ec);
-                        Message(string.Format(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Erfolgreich_nodes_elemente, nodeList.Count - oldNodes, elementList.Count - oldElements));
+                        Message(string.Format(Properties.Text_MINEA_Basics.MeshGenInfoMsg_Erfolgreich_nodes_elemente, nodeList.Count - oldNodes, elementList.Count - oldElements));
                         oldNodes = this.nodeList.Count;
                         oldElements = this.elementList.Count;
                     }
                 }
-                this.Message(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Vernetze_Waende);
+                this.Message(Properties.Text_MINEA_Basics.MeshGenInfoMsg_Vernetze_Waende);
                 //now create wall and joist mesh
                 for (int floor = 0; floor < _pm.preparedBuilding.floors.Count; floor++)
                 {
@@ -2960,8 +2961,8 @@ namespace ZALRINIX
                         if (!this.MeshWall(floor, wall))
                         {
                             fails++;
-                            this.Message(string.Format(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Vernetze_Wand, wall + 1, floor +1) );
-                            Message(Properties.Text_ZALRINIX_Basics.MeshGenErrorMsg_Fehlgeschlagen);
+                            this.Message(string.Format(Properties.Text_MINEA_Basics.MeshGenInfoMsg_Vernetze_Wand, wall + 1, floor +1) );
+                            Message(Properties.Text_MINEA_Basics.MeshGenErrorMsg_Fehlgeschlagen);
                         }
                         else
                         {
@@ -3038,19 +3039,19 @@ namespace ZALRINIX
 
                     this.FindWallCoupleNodes(floor, zwischenListe, nrEleBefore, nrEleAfter);
                 }
-                this.Message(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Fertig);
+                this.Message(Properties.Text_MINEA_Basics.MeshGenInfoMsg_Fertig);
                 TimeSpan t2 = DateTime.Now - t1;
                 // The state is Ok only when no slab, wall, joist or support failed.
                 if (fails == 0)
                 {
-                    this.Message(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Keine_Fehler);
-                    this.Message(string.Format(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_nodes_elemente, nodeList.Count, elementList.Count));
-                    this.Message(string.Format(Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Benoetigte_Zeit_sec, t2.TotalSeconds));
+                    this.Message(Properties.Text_MINEA_Basics.MeshGenInfoMsg_Keine_Fehler);
+                    this.Message(string.Format(Properties.Text_MINEA_Basics.MeshGenInfoMsg_nodes_elemente, nodeList.Count, elementList.Count));
+                    this.Message(string.Format(Properties.Text_MINEA_Basics.MeshGenInfoMsg_Benoetigte_Zeit_sec, t2.TotalSeconds));
                     this.meshState = MeshState.Ok;
                 }
                 else
                 {
-                    this.Message(string.Format(Properties.Text_ZALRINIX_Basics.MeshGenErrorMsg_Fehler_beim_Vernetzen, fails));
+                    this.Message(string.Format(Properties.Text_MINEA_Basics.MeshGenErrorMsg_Fehler_beim_Vernetzen, fails));
                     this.meshState = MeshState.Error;
                 }
             }

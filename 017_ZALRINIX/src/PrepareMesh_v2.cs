@@ -1,4 +1,5 @@
 using System;
+using static ZALRINIX.EqGeometriesBasics;
 
 namespace ZALRINIX
 {
@@ -1701,17 +1702,17 @@ namespace ZALRINIX
 			try
 			{
 				building.floors.Clear();
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Starte_Pruefung_Stuecklaengen);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Starte_Pruefung_Stuecklaengen);
 				if (!checkWallLength())
 					wallLengthCheck = CheckState.Warning;
 				else
 					wallLengthCheck = CheckState.Ok;
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Pruefung_beendet);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Pruefung_beendet);
 
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Starte_Einlesen_Gebaeudedaten);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Starte_Einlesen_Gebaeudedaten);
 				for (int i = 0; i < b.floors.Count; i++)
 					add_floor(i);
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Uebernahme_Stockwerksdaten_beendet);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Uebernahme_Stockwerksdaten_beendet);
 			}
 			catch (Exception)
 			{
@@ -1749,7 +1750,7 @@ namespace ZALRINIX
 					check_walls_joists(building.floors[i + 1], building.floors[i]);
 				}
 
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Schnittpunkte_pro_Stockwerk_bestimmen);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Schnittpunkte_pro_Stockwerk_bestimmen);
 
 				// Uses b.floors.Count as the bound; it must match the number of mesh floors loaded
 				// by LoadData.
@@ -1797,7 +1798,7 @@ namespace ZALRINIX
 				} 
                 // intra-floorchecks abgeschlossen
 
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Fertig);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Fertig);
 
 				// Turns storey heights into cumulative heights. Example: heights 3, 2.8, 2.8
 				// become 3, 5.8, 8.6. It must run only once per LoadData.
@@ -1806,7 +1807,7 @@ namespace ZALRINIX
 					building.floors[i].abs_height += building.floors[i - 1].abs_height;
 				}
 
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Schnittpunkte_zwischen_Stockwerken_bestimmen);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Schnittpunkte_zwischen_Stockwerken_bestimmen);
 
 				for (int i = 0; i < building.floors.Count - 1; i++)
 				{
@@ -1822,7 +1823,7 @@ namespace ZALRINIX
 					check_supports_walls(building.floors[i], building.floors[i + 1]);
 				}
 
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Fertig);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshGenInfoMsg_Fertig);
 
 				for (int i = 0; i < building.floors.Count - 1; i++)
 			    {
@@ -1854,7 +1855,7 @@ namespace ZALRINIX
 					check_joists_walls(f, f);
 				} // alles Mögliche in den Stöcken checken
 
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshPrepInfoMsg_Waende_unterteilen);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshPrepInfoMsg_Waende_unterteilen);
 				
 				// Wände dividieren
 				for (int i = 0; i < building.floors.Count; i++)
@@ -1908,7 +1909,7 @@ namespace ZALRINIX
 					check_joists_walls(f, f);
 				}
 
-				Message(ZALRINIX.Properties.Text_ZALRINIX_Basics.MeshGenInfoMsg_Fertig);
+				Message(ZALRINIX.Properties.Text_MINEA_Basics.MeshGenInfoMsg_Fertig);
 
 
 			}
@@ -2215,10 +2216,10 @@ namespace ZALRINIX
 			if (returnvalue)
 			{			
 				foreach (var p in p2)
-					returnvalue = returnvalue && (p1.whereIs(p) == Polygon.Point2PolyRelation.IsInBorderOfPoly || p1.whereIs(p) == Polygon.Point2PolyRelation.IsInPoly);
+					returnvalue = returnvalue && (p1.whereIs(p) == Polygon.Point2PolyRelation.onBorder || p1.whereIs(p) == Polygon.Point2PolyRelation.inside);
 				if (returnvalue)
 					foreach (var p in p1)
-						returnvalue = returnvalue && (Polygon.Point2PolyRelation.IsOutOfPoly == p2.whereIs(p) || p2.whereIs(p) == Polygon.Point2PolyRelation.IsInPoly);
+						returnvalue = returnvalue && (Polygon.Point2PolyRelation.outside == p2.whereIs(p) || p2.whereIs(p) == Polygon.Point2PolyRelation.inside);
 			}
 			return returnvalue;
 		}

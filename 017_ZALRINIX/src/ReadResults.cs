@@ -56,23 +56,23 @@ namespace ZALRINIX
             {
                 name = (lc+1).ToString();
                 if (lc == 0)
-                    name += FEMText.LinearLoadCaseNameSuffix_Eigengewicht;
+                    name += Text_DIN_EN_basics.LinearLoadCaseNameSuffix_Eigengewicht;
                 else if(lc == 1)
-                    name += FEMText.LinearLoadCaseNameSuffix_zus_st_Lasten;
+                    name += Text_DIN_EN_basics.LinearLoadCaseNameSuffix_zus_st_Lasten;
                 else if(lc == 2)
                     name += " --------------------";
                 else if(lc == 3)
-                    name += FEMText.LinearLoadCaseNameSuffix_Verkehrslasten_2;
+                    name += Text_DIN_EN_basics.LinearLoadCaseNameSuffix_Verkehrslasten_2;
                 else if(lc == 4)
-                    name += FEMText.LinearLoadCaseNameSuffix_Wind_X;
+                    name += Text_DIN_EN_basics.LinearLoadCaseNameSuffix_Wind_X;
                 else if(lc == 5)
-                    name += FEMText.LinearLoadCaseNameSuffix_Wind_Y;
+                    name += Text_DIN_EN_basics.LinearLoadCaseNameSuffix_Wind_Y;
                 else if (lc == 6)
-                    name += FEMText.LinearLoadCaseNameSuffix_Wind_X_neg;
+                    name += Text_DIN_EN_basics.LinearLoadCaseNameSuffix_Wind_X_neg;
                 else if (lc == 7)
-                    name += FEMText.LinearLoadCaseNameSuffix_Wind_Y_neg;
+                    name += Text_DIN_EN_basics.LinearLoadCaseNameSuffix_Wind_Y_neg;
                 else
-                    name += String.Format(FEMText.LinearLoadCaseNameSuffix_Verkehrslasten1_Stockwerk, (lc-7));
+                    name += String.Format(Text_DIN_EN_3D.rgs_LoadCaseNamePart_Verkehrslasten1_Stockwerk, (lc-7));
             }
             else
             {
@@ -88,7 +88,7 @@ namespace ZALRINIX
                     else if(lc == middle - 1)
                         name = (lc + 1).ToString() + " --------------------";
                     else
-                        name = (lc + 1).ToString() + FEMText.DynamicLoadCaseNameSuffix_Eigenf_X;
+                        name = (lc + 1).ToString() + Text_DIN_EN_basics.DynamicLoadCaseNameSuffix_Eigenf_X;
                 }
                 else
                 {
@@ -99,7 +99,7 @@ namespace ZALRINIX
                     else if(lc == (nrOfLc - 1))
                         name = ((lc + 1- middle)).ToString() + " -------------------";
                     else
-                        name = ((lc + 1 - middle)).ToString() + FEMText.DynamicLoadCaseNameSuffix_Eigenf_Y;
+                        name = ((lc + 1 - middle)).ToString() + Text_DIN_EN_basics.DynamicLoadCaseNameSuffix_Eigenf_Y;
                 }
             }
             return name;
@@ -872,7 +872,7 @@ namespace ZALRINIX
                 for (int i = 0; i < lc.wallIntegrateResults.Count; i++)
                 {
                     WallIntegrateResults_ wInt = lc.wallIntegrateResults[i];
-                    if (wInt.floor == floor && wInt.wall == wall && wInt.location == WallIntegrateObjectLocation.top)
+                    if (wInt.floor == floor && wInt.wall == wall && wInt.location == WallIntegrateObjectLocation.Top)
                     {
                         wIntConc = wInt;
                         break;
@@ -881,7 +881,7 @@ namespace ZALRINIX
                 for (int i = 0; i < lc.wallIntegrateResults.Count; i++)
                 {
                     WallIntegrateResults_ wInt = lc.wallIntegrateResults[i];
-                    if (wInt.floor == floor && wInt.wall == wall && wInt.location == WallIntegrateObjectLocation.bottom)
+                    if (wInt.floor == floor && wInt.wall == wall && wInt.location == WallIntegrateObjectLocation.Bottom)
                     {
                         wIntAnch = wInt;
                         break;

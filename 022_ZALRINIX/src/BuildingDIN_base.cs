@@ -559,7 +559,7 @@ namespace ZALRINIX
         /// </summary>
         public override PlausibilityState SingleFPMode_isPlausible(ref string s, bool isSE)
         {
-            PlausibilityState retVal = PlausibilityState.none;
+            PlausibilityState retVal = PlausibilityState.CheckPassed;
 
             s = "";
 
@@ -567,7 +567,7 @@ namespace ZALRINIX
 
             // If the base checks already found something worse than a warning, the DIN checks are
             // skipped.
-            if (retVal > PlausibilityState.warning)
+            if (retVal > PlausibilityState.MinorFlaw)
             {
                 return retVal;
             }
@@ -580,13 +580,13 @@ namespace ZALRINIX
                 if (EQZone == 0)
                 {
                     s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_Erdbebenzone_null;
-                    retVal = maxStatus(retVal, PlausibilityState.warning);
+                    retVal = maxStatus(retVal, PlausibilityState.MinorFlaw);
                 }
 
                 if (BedrockClass == 0 || SubSoilClass == 0)
                 {
                     s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_kein_Untergrundtyp;
-                    retVal = maxStatus(retVal, PlausibilityState.criticalError);
+                    retVal = maxStatus(retVal, PlausibilityState.CriticalFlaw);
                     return retVal;
                 }
             }
@@ -595,7 +595,7 @@ namespace ZALRINIX
             if (Factor_q_x == 0 || Factor_q_y == 0)
             {
                 s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_Verhaltensbeiwert_null;
-                retVal = maxStatus(retVal, PlausibilityState.criticalError);
+                retVal = maxStatus(retVal, PlausibilityState.CriticalFlaw);
                 return retVal;
             }
 
@@ -604,7 +604,7 @@ namespace ZALRINIX
             if (!floors[0].slab.IsBraced)
             {
                 s += Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_keine_Scheibenwirkung;
-                retVal = maxStatus(retVal, PlausibilityState.criticalError);
+                retVal = maxStatus(retVal, PlausibilityState.CriticalFlaw);
                 return retVal;
             }
 
@@ -618,7 +618,7 @@ namespace ZALRINIX
         /// </summary>
         public override PlausibilityState MultiFPMode_isPlausible(ref string s)
         {
-            PlausibilityState retVal = PlausibilityState.none;
+            PlausibilityState retVal = PlausibilityState.CheckPassed;
 
             s = string.Empty;
             retVal = maxStatus(retVal, base.MultiFPMode_isPlausible(ref s));
@@ -629,13 +629,13 @@ namespace ZALRINIX
                 if (EQZone == 0)
                 {
                     s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_Erdbebenzone_null;
-                    retVal = maxStatus(retVal, PlausibilityState.warning);
+                    retVal = maxStatus(retVal, PlausibilityState.MinorFlaw);
                 }
 
                 if (BedrockClass == 0 || SubSoilClass == 0)
                 {
                     s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_kein_Untergrundtyp;
-                    retVal = maxStatus(retVal, PlausibilityState.criticalError);
+                    retVal = maxStatus(retVal, PlausibilityState.CriticalFlaw);
                     return retVal;
                 }
             }
@@ -643,14 +643,14 @@ namespace ZALRINIX
             if (Factor_q_x == 0 || Factor_q_y == 0)
             {
                 s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_Verhaltensbeiwert_null;
-                retVal = maxStatus(retVal, PlausibilityState.criticalError);
+                retVal = maxStatus(retVal, PlausibilityState.CriticalFlaw);
                 return retVal;
             }
             
             if (UseType == 0)
             {
                 s += Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_Art_der_Verkehrslasten;
-                retVal = maxStatus(retVal, PlausibilityState.criticalError);
+                retVal = maxStatus(retVal, PlausibilityState.CriticalFlaw);
                 return retVal;
             }
 
@@ -664,7 +664,7 @@ namespace ZALRINIX
                 if (!floor.slab.IsBraced)
                 {
                     s += string.Format(Properties.Text_MINEA_Basics.PlausibilityMsg_MFP_keine_Scheibenwirkung, floorNr);
-                    retVal = maxStatus(retVal, PlausibilityState.criticalError);
+                    retVal = maxStatus(retVal, PlausibilityState.CriticalFlaw);
                     return retVal;
                 }
             }

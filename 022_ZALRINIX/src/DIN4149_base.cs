@@ -123,19 +123,19 @@ namespace ZALRINIX
 
                 // 1.a) Bedeutungskategorie
                 buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN4149_common.BuildingTreeEntry_Bedeutungskategorie, HorzAlignment.Center,
-                    true, TreeListEntry.entryType.TLEELEMENT));
+                    true, TreeListEntry.entryType.building));
 
                 // 1.b) Bedeutungsbeiwert
                 buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN4149_common.BuildingTreeEntry_Bedeutungsbeiwert, HorzAlignment.Center,
-                    true, TreeListEntry.entryType.TLEELEMENT));
+                    true, TreeListEntry.entryType.building));
 
                 // 2.a) Erdbebenzone
                 buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN4149_common.BuildingTreeEntry_Erdbebenzone, HorzAlignment.Center,
-                    false,  TreeListEntry.entryType.TLEINTEGER));
+                    false,  TreeListEntry.entryType.earthquake));
 
                 // 2.b) Untergrundtyp
                 buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN4149_common.BuildingTreeEntry_Untergrundtyp, HorzAlignment.Center,
-                    false, TreeListEntry.entryType.TLEINTEGER));
+                    false, TreeListEntry.entryType.earthquake));
                 #endregion
 
                 // initialize simple evidence conditions
@@ -996,18 +996,18 @@ namespace ZALRINIX
                                 }
                                 else
                                 {
-                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.ALL, w.MaterialType, 0);
+                                    Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                                 }
                             }
 
                         } // MaterialCSM_SE
                         else if (w.Material is MaterialCSM_Approx)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.ALL, w.MaterialType, 0);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                         }
                         else if (w.Material is MaterialCSM_ConcreteApprox)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.ALL, w.MaterialType, 0);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                         }
                         else
                         {
@@ -1419,7 +1419,7 @@ namespace ZALRINIX
         public void CreateSE_Page(CustomReport cr, ReportGenerationSetting rgs)
         {
             // create results page for simple evidence
-            CustomReport_DIN_SE xtraCRSE = new CustomReport_DIN_SE();
+            CustomReport_DIN_SE_029 xtraCRSE = new CustomReport_DIN_SE_029();
             xtraCRSE.FillSE_Report(seConditions);
 
             cr.AddSubreport(xtraCRSE, rgs.pageBreak);

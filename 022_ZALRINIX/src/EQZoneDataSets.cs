@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace ZALRINIX
 {
@@ -49,13 +48,13 @@ namespace ZALRINIX
 
     /// <summary>
     /// Table adapter of the earthquake-zone data sets. The rows come from files\EQZones.csv
-    /// (semicolon separated: Land;Kreis_Name;Gemeinde_Name;Gemarkung_Name;EZON;GUK, first line
+    /// in the program folder (semicolon separated: Land;Kreis_Name;Gemeinde_Name;Gemarkung_Name;EZON;GUK, first line
     /// the header); each Fill puts the distinct values of the adapter's column of the rows that
     /// match the given place into the table and returns their number.
     /// </summary>
     public class EQZoneTableAdapterBase : System.ComponentModel.Component
     {
-        private static readonly string DataFile = Application.StartupPath + "\\files\\EQZones.csv";
+        private static readonly string DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "EQZones.csv");
         private static readonly string[] Header = { "Land", "Kreis_Name", "Gemeinde_Name", "Gemarkung_Name", "EZON", "GUK" };
         private static List<string[]> rows;
         private readonly int _column;

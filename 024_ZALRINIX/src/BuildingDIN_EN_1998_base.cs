@@ -942,7 +942,7 @@ namespace ZALRINIX
         }
         public override PlausibilityState SingleFPMode_isPlausible(ref string s, bool isSE)
         {
-            PlausibilityState ret = PlausibilityState.Plausible;
+            PlausibilityState ret = PlausibilityState.CheckPassed;
             // s is cleared first, and each check then appends its message. The base check's text
             // comes first.
             s = string.Empty;
@@ -951,7 +951,7 @@ namespace ZALRINIX
             ret = maxStatus(ret, base.SingleFPMode_isPlausible(ref s, isSE));
             // A state ranked above Implausible is an error. The remaining checks are skipped so
             // the error message is not buried.
-            if (ret.CompareTo(PlausibilityState.Implausible) > 0)   //ein Check ist bereits FEHLER und es wird abgebrochen
+            if (ret.CompareTo(PlausibilityState.SevereFlaw) > 0)   //ein Check ist bereits FEHLER und es wird abgebrochen
                 return ret;
             
             ret = maxStatus(ret, CheckEqZone(ref s));
@@ -959,7 +959,7 @@ namespace ZALRINIX
             if(!floors[0].slab.IsBraced)
             {
                 s += Text_MINEA_Basics.PlausibilityMsg_SFP_keine_Scheibenwirkung;
-                ret = maxStatus(ret, PlausibilityState.Implausible);
+                ret = maxStatus(ret, PlausibilityState.SevereFlaw);
                 return ret;
             }
 
@@ -968,7 +968,7 @@ namespace ZALRINIX
 
         public override PlausibilityState MultiFPMode_isPlausible(ref string s)
         {
-            PlausibilityState ret = PlausibilityState.Plausible;
+            PlausibilityState ret = PlausibilityState.CheckPassed;
             s = string.Empty;
 
             // Unlike single mode, this does not stop after base errors. Every check's message is
@@ -981,7 +981,7 @@ namespace ZALRINIX
             if (UseType == 0)
             {
                 s += Text_DIN_EN_1998_common.PlausibilityMsg_MFP_Art_der_Verkehrslasten;
-                ret = maxStatus(ret, PlausibilityState.Implausible);
+                ret = maxStatus(ret, PlausibilityState.SevereFlaw);
                 return ret;
             }
 
@@ -993,7 +993,7 @@ namespace ZALRINIX
                 if (!f.slab.IsBraced)
                 {
                     s += string.Format(Text_MINEA_Basics.PlausibilityMsg_MFP_keine_Scheibenwirkung, floorIndex);
-                    ret = maxStatus(ret, PlausibilityState.Implausible);
+                    ret = maxStatus(ret, PlausibilityState.SevereFlaw);
                     // Stops at the first floor without a diaphragm, so only that floor is
                     // reported.
                     return ret;
@@ -1005,7 +1005,7 @@ namespace ZALRINIX
 
         public virtual PlausibilityState CheckEqZone(ref string s)
         {
-            PlausibilityState ret = PlausibilityState.Plausible;
+            PlausibilityState ret = PlausibilityState.CheckPassed;
 
             // Zone and soil class matter only for the standard spectra. A custom spectrum skips
             // both checks.
@@ -1016,13 +1016,13 @@ namespace ZALRINIX
                     s += Text_MINEA_Basics.PlausibilityMsg_MFP_Erdbebenzone_null;
                     // Zone 0 only asks the user to check the building's location. It does not make
                     // the input implausible.
-                    ret = maxStatus(ret, PlausibilityState.CheckLocationOfBuilding);
+                    ret = maxStatus(ret, PlausibilityState.MinorFlaw);
                 }
 
                 if (BedrockClass == '\0' || SubSoilClass == '\0')
                 {
                     s += Text_MINEA_Basics.PlausibilityMsg_SFP_kein_Untergrundtyp;
-                    ret = maxStatus(ret, PlausibilityState.Implausible);
+                    ret = maxStatus(ret, PlausibilityState.SevereFlaw);
                     return ret;
                 }
             }
@@ -1032,7 +1032,7 @@ namespace ZALRINIX
             if (Factor_q_x == 0.0 || Factor_q_y == 0.0)
             {
                 s += Text_MINEA_Basics.PlausibilityMsg_SFP_Verhaltensbeiwert_null;
-                ret = maxStatus(ret, PlausibilityState.Implausible);
+                ret = maxStatus(ret, PlausibilityState.SevereFlaw);
                 return ret;
             }
 

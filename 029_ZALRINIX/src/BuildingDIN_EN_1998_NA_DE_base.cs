@@ -590,7 +590,7 @@ namespace ZALRINIX
         /// </summary>
         public string Underground {
             get {
-                if (_subSoilClass == Global.Ground_Type.None || _bedrockClass == Global.Ground_Type.None) return string.Empty;
+                if (_subSoilClass == '\0' || _bedrockClass == '\0') return string.Empty;
                 return string.Format("{0}-{1}", _subSoilClass, _bedrockClass);
             }
         }
@@ -834,17 +834,17 @@ namespace ZALRINIX
         /// </summary>
         public override Building.PlausibilityState MultiFPMode_isPlausible(ref string s)
         {
-            Building.PlausibilityState ps = Building.PlausibilityState.none;
+            Building.PlausibilityState ps = Building.PlausibilityState.CheckPassed;
             s = "";
 
             ps = Building.maxStatus(ps, base.MultiFPMode_isPlausible(ref s));
-            if (ps.CompareTo(Building.PlausibilityState.information) > 0) return ps;
+            if (ps.CompareTo(Building.PlausibilityState.CheckPassed) > 0) return ps;
 
             // UseType 0 means no live-load type has been chosen, and that is an error.
             if (UseType == 0)
             {
                 s += Properties.Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_SFP_Art_der_Verkehrslasten;
-                ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                 return ps;
             }
 
@@ -855,25 +855,25 @@ namespace ZALRINIX
 
         public override Building.PlausibilityState SingleFPMode_isPlausible(ref string s)
         {
-            Building.PlausibilityState ps = Building.PlausibilityState.none;
+            Building.PlausibilityState ps = Building.PlausibilityState.CheckPassed;
             s = "";
 
             ps = Building.maxStatus(ps, base.SingleFPMode_isPlausible(ref s));
-            if (ps.CompareTo(Building.PlausibilityState.information) > 0) return ps;
+            if (ps.CompareTo(Building.PlausibilityState.CheckPassed) > 0) return ps;
 
             if (UseType == 0)
             {
                 s += Properties.Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_SFP_Art_der_Verkehrslasten;
-                ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                 return ps;
             }
 
             // Only the wall type of the first wall on the first floor decides whether the roof
             // load distribution is checked.
-            if (floors[0].walls[0].NormVals is Building.Regular_1996_WallData)
+            if (floors[0].walls[0].NormVals is DIN_EN_1998_NA_DE_DIN_1996_base_WallData)
             {
                 // Verteilung Dachlasten muss 1 ergeben
-                if (RoofLoadDistrMode == Building.RoofLoadDistributionMode.user_defined)
+                if (RoofLoadDistrMode == Building.RoofLoadDistributionMode.freely)
                 {
                     double wallSum = 0.0;
                     foreach (Wall w in floors[0].walls) wallSum += w.RoofLoadDistrFactor;
@@ -884,13 +884,13 @@ namespace ZALRINIX
                     if (Math.Round(wallSum, 4) != 1)
                     {
                         s += Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_SFP_Verteilung_Dachlasten;
-                        ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                        ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                         return ps;
                     }
                 }
             }
             // A plausible result is raised to information, never left at none.
-            ps = Building.maxStatus(ps, Building.PlausibilityState.information);
+            ps = Building.maxStatus(ps, Building.PlausibilityState.CheckPassed);
             return ps;
         }
 
@@ -903,7 +903,7 @@ namespace ZALRINIX
         /// </summary>
         protected virtual Building.PlausibilityState checkWallAngles(ref string s)
         {
-            Building.PlausibilityState retVal = Building.PlausibilityState.none;
+            Building.PlausibilityState retVal = Building.PlausibilityState.CheckPassed;
             int limit = floors.Count;
             // With a single floor plan only the first floor is checked, because the other floors
             // repeat it.
@@ -932,7 +932,7 @@ namespace ZALRINIX
             {
                 angleWalls += Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFESuffix_Wandwinkel;
                 s += angleWalls;
-                retVal = Building.PlausibilityState.warning;
+                retVal = Building.PlausibilityState.MinorFlaw;
             }
             return retVal;
 
@@ -943,7 +943,7 @@ namespace ZALRINIX
         /// </summary>
         protected virtual Building.PlausibilityState checkJoistAngles(ref string s)
         {
-            Building.PlausibilityState retVal = Building.PlausibilityState.none;
+            Building.PlausibilityState retVal = Building.PlausibilityState.CheckPassed;
             int limit = floors.Count;
             if (SingleFloorPlan) limit = 1;
 
@@ -969,7 +969,7 @@ namespace ZALRINIX
             {
                 angleWalls += Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFESuffix_Wandwinkel;
                 s += angleWalls;
-                retVal = Building.PlausibilityState.warning;
+                retVal = Building.PlausibilityState.MinorFlaw;
             }
             return retVal;
 
@@ -982,7 +982,7 @@ namespace ZALRINIX
         /// </summary>
         protected virtual Building.PlausibilityState checkSlabAndRoofMaterials(ref string s)
         {
-            Building.PlausibilityState ps = Building.PlausibilityState.none;
+            Building.PlausibilityState ps = Building.PlausibilityState.CheckPassed;
             // warning, falls Rohdichte 0 ist
             // bei Dichte 0 und kein anderer Eintrag 0 ist: nichts tun
             // error, falls Deckendicke 0
@@ -1008,7 +1008,7 @@ namespace ZALRINIX
                         || Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl]) > 0.5)
                     {
                         s += string.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_Querkontraktionszahl, mat.Name);
-                        ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                        ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                         return ps;
                     }
                     vollGefuellt = false;
@@ -1026,19 +1026,19 @@ namespace ZALRINIX
                     if (vollGefuellt)
                     {
                         s += string.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_Slab_Mateigenschaften_unvollstaendig, mat.Name);
-                        ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                        ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                         return ps;
                     }
 
                     if (0.0 == Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]))
                     {
                         s += string.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_Slab_Rohdichte_0, mat.Name);
-                        ps = Building.maxStatus(ps, Building.PlausibilityState.warning);
+                        ps = Building.maxStatus(ps, Building.PlausibilityState.MinorFlaw);
                     }
                     if ((mat as MaterialSlab).Thickness == 0)
                     {
                         s += string.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_Slab_Deckendicke_0, mat.Name);
-                        ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                        ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                         return ps;
                     }
                 }
@@ -1060,18 +1060,18 @@ namespace ZALRINIX
             if (vollGefuellt)
             {
                 s += string.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_Roof_Mateigenschaften_unvollstaendig, floors[floors.Count - 1].slab.Material.Name);
-                ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                 return ps;
             }
             if (0.0 == Convert.ToDouble(floors[floors.Count - 1].slab.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]))
             {
                 s += string.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_Roof_Rohdichte_0, floors[floors.Count - 1].slab.Material.Name);
-                ps = Building.maxStatus(ps, Building.PlausibilityState.warning);
+                ps = Building.maxStatus(ps, Building.PlausibilityState.MinorFlaw);
             }
             if (floors[floors.Count - 1].slab.Material.Thickness == 0)
             {
                 s += string.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_Roof_Deckendicke_0, floors[floors.Count - 1].slab.Material.Name);
-                ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                 return ps;
             }
             return ps;
@@ -1080,7 +1080,7 @@ namespace ZALRINIX
 
         protected virtual Building.PlausibilityState checkWindLoads(ref string s)
         {
-            return Building.PlausibilityState.none;
+            return Building.PlausibilityState.CheckPassed;
         }
 
 
@@ -1090,13 +1090,13 @@ namespace ZALRINIX
         /// </summary>
         protected virtual Building.PlausibilityState checkLoads(ref string s)
         {
-            Building.PlausibilityState ps = Building.PlausibilityState.none;
+            Building.PlausibilityState ps = Building.PlausibilityState.CheckPassed;
 
             DIN_EN_1998_NA_DE_basics dinNorm = Global.norm as DIN_EN_1998_NA_DE_basics;
             if (!dinNorm.EqActivated && !dinNorm.WindActivated)
             {
                 s += Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_NoLoad;
-                ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                 return ps;
             }
             if (dinNorm.EqActivated)
@@ -1106,13 +1106,13 @@ namespace ZALRINIX
                 if ((CustomSpectrum == null) && (UgIndex < 0))
                 {
                     s += Properties.Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_kein_Untergrundtyp;
-                    ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                    ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                     return ps;
                 }
                 if (Factor_q_x == 0.0 || Factor_q_y == 0.0)
                 {
                     s += Properties.Text_DIN_EN_1998_NA_DE_common.PlausibilityMsg_Verhaltensbeiwert_null;
-                    ps = Building.maxStatus(ps, Building.PlausibilityState.error);
+                    ps = Building.maxStatus(ps, Building.PlausibilityState.SevereFlaw);
                     return ps;
                 }
             }

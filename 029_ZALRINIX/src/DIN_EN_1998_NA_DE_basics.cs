@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
 using System.Drawing;
+using DevExpress.XtraEditors;
 
 // The old assembly namespaces; their classes now live in namespace ZALRINIX.
 namespace DIN_EN_1998_basics { }
@@ -46,7 +47,7 @@ namespace ZALRINIX
         }
 
         // path to parameter file
-        private readonly string ParameterFile = Application.StartupPath + "\\EC8NADEParams.xml";
+        private readonly string ParameterFile = Application.StartupPath + "\\files\\EC8NADEParams.xml";
 
         /// <summary>
         /// made public for accessibility by the DIN EN dialogs, spectra and SE conditions
@@ -99,6 +100,7 @@ namespace ZALRINIX
 
             protected bool _useTorsionFactor;
             protected bool _combinedLoad;
+            protected bool _skipStaticSupports;
             protected double _gamma_M_EQ;
             protected double _gamma_M_Wind;
             protected double _gamma_C_EQ;
@@ -138,6 +140,7 @@ namespace ZALRINIX
                 base.Update(orig);
                 _useTorsionFactor = orig._useTorsionFactor;
                 _combinedLoad = orig._combinedLoad;
+                _skipStaticSupports = orig._skipStaticSupports;
                 _gamma_C_EQ = orig._gamma_C_EQ;
                 _gamma_C_Wind = orig._gamma_C_Wind;
                 _gamma_M_EQ = orig._gamma_M_EQ;
@@ -153,6 +156,7 @@ namespace ZALRINIX
 
             public bool UseTorsionFactor { get { return _useTorsionFactor; } set { _useTorsionFactor = value; } }
             public bool CombinedLoad { get { return _combinedLoad; } set { _combinedLoad = value; } }
+            public bool SkipStaticSupports { get { return _skipStaticSupports; } set { _skipStaticSupports = value; } }
             public double Gamma_M_EQ { get { return _gamma_M_EQ; } set { _gamma_M_EQ = value; } }
             public double Gamma_M_Wind { get { return _gamma_M_Wind; } set { _gamma_M_Wind = value; } }
             public double Gamma_C_EQ { get { return _gamma_C_EQ; } set { _gamma_C_EQ = value; } }
@@ -164,6 +168,127 @@ namespace ZALRINIX
         public new DIN_EN_1998_NA_DE_globals Globals
         {
             get { return (DIN_EN_1998_NA_DE_globals)_globalSettings; }
+        }
+
+        /// <summary>
+        /// Reads the parameters (base class) and builds the building tree: significance category
+        /// and factor, earthquake zone, then behaviour factors, ground type and wind loads. The
+        /// norms replace the last three entries with their own; InitBuilding relies on the order.
+        /// </summary>
+        protected override void InitNorm()
+        {
+            base.InitNorm();
+            buildingTreeElems = new List<TreeListEntry>(6);
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungskategorie, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.building));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungsbeiwert, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.building));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Erdbebenzone, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Verhaltensbeiwerte, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+            buildingTreeElems.Add(new TreeListEntry(Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Windlasten, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.wind));
+
+            SEConditionsDIN_EN_1998_NA_DE.UsedNorm = this;
+        }
+
+        public override bool SingleFloorPlan
+        {
+            set
+            {
+                base.SingleFloorPlan = value;
+                // Keeps the condition checks in step with the norm's floor plan mode.
+                SEConditionsDIN_EN_1998_NA_DE.SingleFloorPlan = value;
+            }
+        }
+
+        public override Form GiveForm(string descr, Building b)
+        {
+            BuildingDIN_EN_1998_base bd = (BuildingDIN_EN_1998_base)b;
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungskategorie)
+                return new SigniLantatraDialog(bd.SignificanceCategory);
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungsbeiwert)
+                return new SigniFactorDialog(bd.SignificanceFactor);
+            return null;
+        }
+
+        public override object GiveFormVal(string descr, Form dlg)
+        {
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungskategorie)
+                return signiLantatra2Roman(((SigniLantatraDialog)dlg).SigniLantatra);
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungsbeiwert)
+                return ((SigniFactorDialog)dlg).SigniFactor;
+            return null;
+        }
+
+        /// <summary>
+        /// A category sets the factor from the parameter table; a factor entered directly resets the
+        /// category to 0 (as DIN4149_base.UpdateBuildingVal).
+        /// </summary>
+        public override void UpdateBuildingVal(string descr, Form dlg, Building b)
+        {
+            BuildingDIN_EN_1998_base bd = (BuildingDIN_EN_1998_base)b;
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungskategorie)
+            {
+                bd.SignificanceCategory = ((SigniLantatraDialog)dlg).SigniLantatra;
+                if (bd.SignificanceCategory > 0)
+                    bd.SignificanceFactor = ec8nadeParams.signiLantatraFactors[bd.SignificanceCategory - 1];
+            }
+            else if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungsbeiwert)
+            {
+                bd.SignificanceFactor = ((SigniFactorDialog)dlg).SigniFactor;
+                bd.SignificanceCategory = 0;
+            }
+        }
+
+        public override object GiveBuildingVal(string descr, Building b)
+        {
+            BuildingDIN_EN_1998_base bd = (BuildingDIN_EN_1998_base)b;
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungskategorie)
+                return signiLantatra2Roman(bd.SignificanceCategory);
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungsbeiwert)
+                return bd.SignificanceFactor;
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Erdbebenzone)
+            {
+                if (this.CanCustomSpectrum && bd.CustomSpectrum != null)
+                    return Properties.Text_DIN_EN_1998_common.BuildingTreeValue_freiesSpektrum;
+                return bd.EQZone;
+            }
+            return null;
+        }
+
+        public override bool doBatchCalc(Building b, Options opts)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public override void getTextResults(Building b, ref string results)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public override DoubleInputForm GiveLiveLoadDlg(bool roof, Building b, int curfloor)
+        {
+            throw new Exception("The method or operation is obsolete.");
+        }
+
+        public override DoubleInputForm GiveCombCoeffDlg(bool roof, Building b, int curfloor)
+        {
+            throw new Exception("The method or operation is obsolete.");
+        }
+
+        public override DoubleInputForm GiveLiveLoadDlg(double liveLoad)
+        {
+            return new LiveLoadDialog(liveLoad);
+        }
+
+        public override DoubleInputForm GiveCombCoeffDlg(double combCoeff)
+        {
+            return new CombCoeffDialog(combCoeff);
+        }
+
+        public override void ShowSupremeFloorInfo()
+        {
+            SupremeFloorInfoDialog sfi = new SupremeFloorInfoDialog();
+            sfi.ShowDialog();
+            sfi.Dispose();
         }
 
         /// <summary>
@@ -713,7 +838,7 @@ namespace ZALRINIX
 			DIN_EN_CompSpecifics_Floor dcs = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
 			foreach (Support siter in f.supports) {
 				siter.Surcharge = (dcs.SlabWeightSum + dcs.LiveLoadSum) * siter.UnitLoad * loadFactor;
-				if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.translatory) {
+				if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad) {
 					// Assumes the top slab material is a MaterialSlab_roof; any other type gives
 					// null and throws on the next access.
 					MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
@@ -754,7 +879,7 @@ namespace ZALRINIX
 				coefficient * topMat.CombinationCoefficient2 * topMat.LiveLoad2;
 			// In non-translatory mode the roof load is spread by the wall's share of the ground
 			// floor area, in cm² converted to m².
-			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.translatory) {
+			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad) {
 				dcsW.NormalForceFootFromRoof *= w.RoofLoadDistrFactor;
 				dcsW.NormalForceFootFromRoof *= building.floors[0].slab.edgePolygon.Area() / 10000; //m²
 			} else {
@@ -772,5 +897,730 @@ namespace ZALRINIX
                 // half the finishing load.
                 dcsW.NormalForceMiddle = dcsW.NormalForceFoot - w.Width / 1000.0 * (f.Height / 100) / 2 * (w.Length / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000 - volRoof/2;
 		}
-    }
+    
+        // The supporting-wall and slenderness checks below are the ones of DIN4149_base for the DIN EN buildings.
+        protected bool SingleFPMode_supportingWallCheck(BuildingDIN_EN_1998_NA_DE_base b, ref string s)
+        {
+            return this.SingleFPMode_supportingWallCheck(b, ref s, false);
+        }
+
+        /// <summary>
+        /// This method does the so-called check of wall's length for single floor buildings.
+        /// If a wall is too short the isSupporting property will be set to false.
+        /// Normally you should call the CheckSupporting Method instead.
+        /// </summary>
+        /// <param name="b">Quantity to check</param>
+        /// <param name="s">Reference to string that receives the warning messages</param>
+        /// <param name="isSE">Indicates whether the possibility of simple evidence should be considered.</param>
+        /// <returns>true, if no message string had to be created, else false</returns>
+        protected virtual bool SingleFPMode_supportingWallCheck(BuildingDIN_EN_1998_NA_DE_base b, ref string s, bool isSE)
+        {
+            bool result = true;
+
+            // The message text is always replaced, so the returned string holds intro and outro
+            // even when no wall is too short.
+            s = Properties.Text_DIN_EN_comp_common.SupportingWallCheck_SFP_Intro;
+
+            foreach (Wall w in b.floors[0].walls)
+            {
+                if ((w.Material is MaterialCommonMasonry) || (w.Material is MaterialCSM_SE))
+                {
+
+                    double minLength = w.Length; // components of minLength: Wall length of wall
+
+                    // Required minimum lengths are 74 in zone 1 and 98 in zones 2 and 3; zone 0
+                    // and any other value mark no wall as too short. For example, a wall 90 long
+                    // fails only in zones 2 and 3.
+                    switch (b.EQZone)
+                    {
+                        case 1:
+                            if (minLength < 74.0)
+                            {
+                                s += String.Format(Properties.Text_DIN_EN_comp_common.SupportingWallCheck_SFP_Wand_x_zu_kurz, w.NameText);
+                                w.IsSupporting = false;
+                                result = false;
+                            }
+                            break;
+
+                        case 2:
+                            if (minLength < 98.0)
+                            {
+                                s += String.Format(Properties.Text_DIN_EN_comp_common.SupportingWallCheck_SFP_Wand_x_zu_kurz, w.NameText);
+                                w.IsSupporting = false;
+                                result = false;
+                            }
+                            break;
+
+                        case 3:
+                            if (minLength < 98.0)
+                            {
+                                s += String.Format(Properties.Text_DIN_EN_comp_common.SupportingWallCheck_SFP_Wand_x_zu_kurz, w.NameText);
+                                w.IsSupporting = false;
+                                result = false;
+                            }
+                            break;
+
+                    }
+                }
+            }
+
+            if (isSE)
+            {
+                s += Properties.Text_DIN_EN_comp_common.SupportingWallCheck_SFP_Outro_simple_Evid;
+            }
+            else
+            {
+                s += Properties.Text_DIN_EN_comp_common.SupportingWallCheck_SFP_Outro;
+            }
+
+            return result;
+        }
+
+
+
+        /// <summary>
+        /// This method does the so-called check of wall's length for multiple floor buildings.
+        /// If a wall is too short the isSupporting property will be set to false.
+        /// Normally you should call the CheckSupporting Method instead.
+        /// </summary>
+        /// <param name="b">Quantity to check</param>
+        /// <param name="s">Reference to string that receives the warning messages</param>
+        /// <returns>true, if no message string had to be created, else false</returns>
+        protected virtual bool MultiFPMode_supportingWallCheck(BuildingDIN_EN_1998_NA_DE_base b, ref string s)
+        {
+            bool result = true;
+            s = Properties.Text_DIN_EN_comp_common.SupportingWallCheck_MFP_Intro;
+
+            foreach (Floor f in b.floors)
+            {
+                int i = b.floors.IndexOf(f) + 1;
+                foreach (Wall w in f.walls)
+                {
+                    if ((w.Material is MaterialCommonMasonry) || (w.Material is MaterialCSM_SE))
+                    {
+                        double minLength = w.Length; // components of minLength: Wall length of wall
+
+                        switch (b.EQZone)
+                        {
+                            case 1:
+                                if (minLength < 74.0)
+                                {
+                                    s += String.Format(Properties.Text_DIN_EN_comp_common.SupportingWallCheck_MFP_Wand_x_zu_kurz, w.NameText, i);
+                                    w.IsSupporting = false;
+                                    result = false;
+                                }
+                                break;
+
+                            case 2:
+                                if (minLength < 98.0)
+                                {
+                                    s += String.Format(Properties.Text_DIN_EN_comp_common.SupportingWallCheck_MFP_Wand_x_zu_kurz, w.NameText, i);
+                                    w.IsSupporting = false;
+                                    result = false;
+                                }
+                                break;
+
+                            case 3:
+                                if (minLength < 98.0)
+                                {
+                                    s += String.Format(Properties.Text_DIN_EN_comp_common.SupportingWallCheck_MFP_Wand_x_zu_kurz, w.NameText, i);
+                                    w.IsSupporting = false;
+                                    result = false;
+                                }
+                                break;
+                        }
+                    }
+                }
+            }
+
+            s += Properties.Text_DIN_EN_comp_common.SupportingWallCheck_MFP_Outro;
+            return result;
+        }
+
+
+        /// <summary>
+        /// This method detects the walls that are too slender to certain densities of rocks regarding
+        /// the single floor calculation (DIN 4149 [2004]; tables 28 + 29).
+        /// This means, width and height of prior detected walls are considered the same.
+        /// </summary>
+        /// <param name="b">Quantity to check</param>
+        /// <param name="s">list, that receives walls too slender regarding problems with length / height</param>
+        /// <param name="sWidth">list, that receives walls too slender regarding problems with the width</param>
+        /// <returns>true, if no messages are created, else false</returns>
+        protected bool SingleFPMode_reducedLengthTest(BuildingDIN_EN_1998_NA_DE_base b, List<string> s, List<string> sWidth)
+        {
+            bool result = true;
+
+            foreach (Wall w in b.floors[0].walls)
+            {
+                if ((w.Material is MaterialCommonMasonry) || (w.Material is MaterialCSM_SE))
+                {
+                    // Slenderness is floor height times 10 divided by wall width; for example, a
+                    // height of 250 and a width of 175 gives about 14.3. A width of zero gives
+                    // infinity, which counts as too slender.
+                    double slendernessOfWall = b.floors[0].Height * 10.0 / w.Width;
+
+                    // Only zones 2 and 3 have slenderness limits; walls in other zones are never
+                    // reported here.
+                    switch (b.EQZone)
+                    {
+                        case 2:
+                            if (slendernessOfWall > 18.0)
+                            {
+                                s.Add(String.Format(Properties.Text_Common.FormatString_Wall_with_number, w.NameText));
+                                result = false;
+                            }
+                            // In zone 2, widths below 115 always fail the width check; widths from
+                            // 115 up to below 150 fail only when the slenderness is above 15.
+                            if (w.Width < 150)
+                            {
+                                if (w.Width < 115)
+                                {
+                                    sWidth.Add(String.Format(Properties.Text_Common.FormatString_Wall_with_number, w.NameText));
+                                    result = false;
+                                }
+                                else if (slendernessOfWall > 15.0)
+                                {
+                                    sWidth.Add(String.Format(Properties.Text_Common.FormatString_Wall_with_number, w.NameText));
+                                    result = false;
+                                }
+                            }
+                            break;
+                        case 3:
+                            if (slendernessOfWall > 15.0)
+                            {
+                                s.Add(String.Format(Properties.Text_Common.FormatString_Wall_with_number, w.NameText));
+                                result = false;
+                            }
+                            // In zone 3, every width below 175 fails the width check, whatever the
+                            // slenderness.
+                            if (w.Width < 175)
+                            {
+                                sWidth.Add(String.Format(Properties.Text_Common.FormatString_Wall_with_number, w.NameText));
+                                result = false;
+                            }
+                            break;
+                    }
+                }
+            }
+
+            return result;
+        }
+
+
+        /// <summary>
+        /// This method detects the walls that are too slender to certain densities of rocks regarding
+        /// the multiple floor calculation (DIN 4149 [2004]; tables 28 + 29).
+        /// This means, width and height of prior detected walls have different values and can't be considered together.
+        /// </summary>
+        /// <param name="b">Quantity to check</param>
+        /// <param name="s">list, that receives walls too slender regarding problems with length / height</param>
+        /// <param name="sWidth">list, that receives walls too slender regarding problems with the width</param>
+        /// <returns>true, if no messages are created, else false</returns>
+        protected bool MultiFPMode_reducedLengthTest(BuildingDIN_EN_1998_NA_DE_base b, List<string> s, List<string> sWidth)
+        {
+            bool result = true;
+
+            foreach (Floor floor in b.floors)
+            {
+                int i = b.floors.IndexOf(floor) + 1;
+                foreach (Wall w in floor.walls)
+                {
+                    if ((w.Material is MaterialCommonMasonry) || (w.Material is MaterialCSM_SE))
+                    {
+                        // Each floor uses its own height, so the same wall width can pass on one
+                        // floor and fail on a higher one.
+                        double slendernessOfWall = floor.Height * 10.0 / w.Width; // slenderness of the wall
+
+                        switch (b.EQZone)
+                        {
+                            case 2:
+                                if (slendernessOfWall > 18.0)
+                                {
+                                    s.Add(String.Format(Properties.Text_Common.FormatString_Floor_y_Wall_x, w.NameText, i));
+                                    result = false;
+                                }
+                                if (w.Width < 150)
+                                {
+                                    if (w.Width < 115)
+                                    {
+                                        sWidth.Add(String.Format(Properties.Text_Common.FormatString_Floor_y_Wall_x, w.NameText, i));
+                                        result = false;
+                                    }
+                                    else if (slendernessOfWall > 15.0)
+                                    {
+                                        sWidth.Add(String.Format(Properties.Text_Common.FormatString_Floor_y_Wall_x, w.NameText, i));
+                                        result = false;
+                                    }
+                                }
+                                break;
+                            case 3:
+                                if (slendernessOfWall > 15.0)
+                                {
+                                    s.Add(String.Format(Properties.Text_Common.FormatString_Floor_y_Wall_x, w.NameText, i));
+                                    result = false;
+                                }
+                                if (w.Width < 175)
+                                {
+                                    sWidth.Add(String.Format(Properties.Text_Common.FormatString_Floor_y_Wall_x, w.NameText, i));
+                                    result = false;
+                                }
+                                break;
+                        }
+                    }
+                }
+            }
+            return result;
+        }
+
+        protected DialogResult CheckSupporting(BuildingDIN_EN_1998_NA_DE_base b)
+        {
+            return CheckSupporting(b, false, true, false);
+        }
+
+        protected DialogResult CheckSupporting(BuildingDIN_EN_1998_NA_DE_base b, bool testLength)
+        {
+            return CheckSupporting(b, false, testLength, false);
+        }
+
+        protected DialogResult CheckSupporting(BuildingDIN_EN_1998_NA_DE_base b, bool isSE, bool testLength)
+        {
+            return CheckSupporting(b, isSE, testLength, false);
+        }
+
+        /// <summary>
+        /// This method does test for length of walls.
+        /// </summary>
+        /// <param name="b">Building</param>
+        /// <param name="isSE">simple evidence and not check procedure?</param>
+        /// <param name="testLength">Should the length of walls be tested before testing the slenderness?</param>
+        /// <param name="silent">Should the slenderness test be invisible to the user (in case of customspectrum)?</param>
+        /// <returns>results of slenderness dlg (if there is such a test)</returns>
+        protected DialogResult CheckSupporting(BuildingDIN_EN_1998_NA_DE_base b, bool isSE, bool testLength, bool silent)
+        {
+            // All length and slenderness tests are skipped when a custom spectrum is in use, and
+            // the method returns Yes.
+            if (!this.CanCustomSpectrum || b.CustomSpectrum == null)
+            {
+                if (_singleFloorPlan)
+                {
+                    string ss = "";
+
+                    // we check every wall's length and mark it not supporting, if it's too short
+                    // (in SE-mode this finishes the check and returns abort)
+                    if (testLength && !SingleFPMode_supportingWallCheck(b, ref ss, isSE))
+                    {
+                        if (!silent)
+                        {
+                            XtraMessageBox.Show(ss, ZALRINIX.Properties.Text_DIN_EN_1998_NA_DE_basics.CheckSupportingMsgHeader_Pruefung_tragende_Waende,
+                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        }
+
+
+                        // method will return abort in SE-Mode
+                        if (isSE)
+                        {
+                            return DialogResult.Abort; // Abort was chosen to indicate, that SE must be aborted!
+                        }
+                    }
+
+                    List<string> longSSlender = new List<string>();
+                    List<string> widthLSlender = new List<string>(); // walls too slender regarding their width
+
+                    // Silent mode sets the same flags but returns Yes even when walls are too
+                    // slender.
+                    if (!SingleFPMode_reducedLengthTest(b, longSSlender, widthLSlender))
+                    {
+                        if (!silent)
+                        {
+                            slendernessDialog ssDlg = new slendernessDialog(longSSlender, widthLSlender);
+                            DialogResult result = ssDlg.ShowDialog();
+                            ssDlg.Dispose();
+                            return result;
+                        }
+                    }
+                }
+                else // multiple floor buildings
+                {
+                    string ms = string.Empty;
+
+                    // In multi floor mode the length check never aborts, even when the caller
+                    // passes isSE, because no such parameter is passed on.
+                    if (testLength && !MultiFPMode_supportingWallCheck(b, ref ms))
+                    {
+                        if (!silent)
+                        {
+                            XtraMessageBox.Show(ms, ZALRINIX.Properties.Text_DIN_EN_1998_NA_DE_basics.CheckSupportingMsgHeader_Pruefung_tragende_Waende,
+                                MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                    }
+
+                    List<string> longMSlender = new List<string>();
+                    List<string> widthMSlender = new List<string>();
+
+                    if (!MultiFPMode_reducedLengthTest(b, longMSlender, widthMSlender))
+                    {
+                        if (!silent)
+                        {
+                            slendernessDialog msDlg = new slendernessDialog(longMSlender, widthMSlender);
+                            DialogResult result = msDlg.ShowDialog();
+                            msDlg.Dispose();
+                            return result;
+                        }
+                    }
+                }
+            }
+
+            return DialogResult.Yes;
+        }
+
+        public void CreateSimpleResults_Page(CustomReport cr, ReportGenerationSetting rgs)
+        {
+            foreach (ReportGenerationSetting x in Basics.extendedBuildingData.availableReportSettings)
+            {
+                if (x.id == rgs.id)
+                {
+                    foreach (ReportGenerationSetting y in x.settings)
+                    {
+                        // Child settings without a registered generator are skipped instead of
+                        // failing.
+                        if (cr.norm.genSubDict.ContainsKey(y.id))
+                        {
+                            cr.norm.genSubDict[y.id](cr, y);
+                        }
+                    }
+                }
+            }
+        }
+
+		/// <summary>
+		/// Shear at the wall foot from the projected floor displacements times the wall stiffness,
+		/// taking the worst earthquake case and the worst wind case. The moment sums the storey
+		/// shear differences of the walls above times their lever.
+		/// </summary>
+		public void CalcWallShearForces(BuildingDIN_EN_1998_NA_DE_base building, Floor f, int floorIndex, Wall w, ref double lever) {
+			DIN_EN_CompSpecifics_Wall dcsW = (DIN_EN_CompSpecifics_Wall)w.CalcVals;
+			DIN_EN_CompSpecifics_Floor dcsF = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+
+			double wallAngle = w.NormalAngle - Math.PI / 2;
+			//Eq load1
+			double SFAbs = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_eqX_awayFromStiffPoint[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_eqX_awayFromStiffPoint[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_eqX_awayFromStiffPoint[2]);
+			//Eq load2
+			double SFAbsStiffToCent = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_eqX_toStiffPoint[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_eqX_toStiffPoint[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_eqX_toStiffPoint[2]);
+			//Eq load3
+			double SFAbsY = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_eqY_awayFromStiffPoint[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_eqY_awayFromStiffPoint[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_eqY_awayFromStiffPoint[2]);
+			//Eq load4
+			double SFAbsY1 = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_eqY_toStiffPoint[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_eqY_toStiffPoint[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_eqY_toStiffPoint[2]);
+
+			// The worst of the four earthquake load vectors is kept and stored in uw.
+			double SFAbsTot = Math.Max(Math.Max(Math.Max(SFAbs, SFAbsStiffToCent), SFAbsY), SFAbsY1);
+			//Wind load
+			double SFAbsWind = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_windX[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_windX[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_windX[2]);
+			double SFAbsWindY = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_windY[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_windY[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_windY[2]);
+			double SFAbsWindNeg = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_windXneg[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_windXneg[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_windXneg[2]);
+			double SFAbsWindYNeg = Math.Abs(Math.Cos(wallAngle) * dcsF.GlobalDispl_windYneg[0] + Math.Sin(wallAngle) * dcsF.GlobalDispl_windYneg[1] + dcsW.ZeroDistance_FCentr * dcsF.GlobalDispl_windYneg[2]);
+			double SFAbsWindTot = Math.Max(SFAbsWind, SFAbsWindY);
+			double SFAbsWindTotNeg = Math.Max(SFAbsWindNeg, SFAbsWindYNeg);
+
+			dcsW.uw = SFAbsTot;
+			dcsW.ShearForceFoot = SFAbsTot * dcsW.BendingStiffness_;
+			dcsW.MomentumFoot = 0;
+			dcsW.ShearForceWindFoot = SFAbsWindTot * dcsW.BendingStiffness_;
+			dcsW.MomentumWindFoot = 0;
+			dcsW.ShearForceWindFootNeg = SFAbsWindTotNeg * dcsW.BendingStiffness_;
+			dcsW.MomentumWindFootNeg = 0;
+			lever = 0;
+			for (int fIt = floorIndex; fIt < building.floors.Count; fIt++) {
+				lever += building.floors[fIt].Height / 100;
+				// The walls have to share the same index on every floor; the same wall is looked
+				// up on upper floors by its position in the list of this floor. This also needs
+				// the floors above to be processed first, so their shear values already exist.
+				double currbendFoot = ((DIN_EN_CompSpecifics_Wall)building.floors[fIt].walls[building.floors[floorIndex].walls.IndexOf(w)].CalcVals).ShearForceFoot;
+				double currbendWindFoot = ((DIN_EN_CompSpecifics_Wall)building.floors[fIt].walls[building.floors[floorIndex].walls.IndexOf(w)].CalcVals).ShearForceWindFoot;
+				double currbendWindFootNeg = ((DIN_EN_CompSpecifics_Wall)building.floors[fIt].walls[building.floors[floorIndex].walls.IndexOf(w)].CalcVals).ShearForceWindFootNeg;
+				if ((fIt + 1) < building.floors.Count) {
+					currbendFoot -= ((DIN_EN_CompSpecifics_Wall)building.floors[fIt + 1].walls[building.floors[floorIndex].walls.IndexOf(w)].CalcVals).ShearForceFoot;
+					currbendWindFoot -= ((DIN_EN_CompSpecifics_Wall)building.floors[fIt + 1].walls[building.floors[floorIndex].walls.IndexOf(w)].CalcVals).ShearForceWindFoot;
+					currbendWindFootNeg -= ((DIN_EN_CompSpecifics_Wall)building.floors[fIt + 1].walls[building.floors[floorIndex].walls.IndexOf(w)].CalcVals).ShearForceWindFootNeg;
+					
+				}
+				dcsW.MomentumFoot += currbendFoot * lever;
+				dcsW.MomentumWindFoot += currbendWindFoot * lever;
+				dcsW.MomentumWindFootNeg += currbendWindFootNeg * lever;
+			}
+			// The DIN EN buildings have no moment degradation factor, so the moments keep the full value.
+			dcsW.ShearForceMiddle = dcsW.ShearForceFoot;
+			dcsW.MomentumMiddle = dcsW.MomentumFoot - f.Height / 100 / 2 * dcsW.ShearForceFoot;
+
+			dcsW.ShearForceWindMiddle = dcsW.ShearForceWindFoot;
+			dcsW.MomentumWindMiddle = dcsW.MomentumWindFoot - f.Height / 100 / 2 * dcsW.ShearForceWindFoot;
+
+			dcsW.ShearForceWindMiddleNeg = dcsW.ShearForceWindFootNeg;
+			dcsW.MomentumWindMiddleNeg = dcsW.MomentumWindFootNeg - f.Height / 100 / 2 * dcsW.ShearForceWindFootNeg;
+		}
+		/// <summary>
+		/// Effective buckling length: the wall is split at qualifying bracing walls, each segment
+		/// is checked as held on 2, 3 or 4 edges, and the largest value is returned.
+		/// </summary>
+		protected double calcDIN1053_100_EffectiveLength(Building b, Floor f, Wall w, double clearHeight) {
+			double lk = 0;
+
+			((DIN_EN_CompSpecifics_Wall)w.CalcVals).realBracingWalls = new List<int>();
+			foreach (int k in ((BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData)w.NormVals).BracingWalls) {
+				//find wall with reference k
+				Wall kWall = null;
+				foreach (Wall check in f.walls) {
+					// Wall names are matched by number; if a bracing wall is not found on this
+					// floor, kWall stays null and the next access throws.
+					if (check.Name == k) {
+						kWall = check;
+					}
+				}
+				//DIN1053-100 7.9.4.1
+				// check size requirements
+				if (kWall.Length / 100 >= clearHeight / 5
+					&& kWall.Width >= System.Math.Max(w.Width / 3.0, 115)) {
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).realBracingWalls.Add(k);
+				}
+			}
+
+			// Find all intersections.
+			Polygon intersections = new Polygon();
+			bool bstart = false;
+			bool bend = false;
+			bool vertical = (w.X1s == w.X2s);
+			foreach (int k in ((DIN_EN_CompSpecifics_Wall)w.CalcVals).realBracingWalls) {
+				Wall kWall = null;
+				foreach (Wall check in f.walls) {
+					if (check.Name == k) {
+						kWall = check;
+					}
+				}
+				{
+					PointF p = intersect(
+						new PointF((float)w.X1s, (float)w.Y1s),
+						new PointF((float)w.X2s, (float)w.Y2s),
+						new PointF((float)kWall.X1s, (float)kWall.Y1s),
+						new PointF((float)kWall.X2s, (float)kWall.Y2s));
+					// For vertical walls the x value is snapped to the wall line to remove
+					// rounding from the intersection.
+					if (vertical) {
+						p.X = (float)w.X1s;
+					}
+					if (!intersections.Contains(p)) {
+						intersections.Add(p);
+					}
+				}
+			}
+			// Intersections are sorted by x and then by y. The start and end points are assumed to
+			// be ordered the same way, start before end.
+			intersections.Sort(PointFCompare);
+			//DIN1053-100 7.9.4.2
+			bstart = bend = true;
+			// Without bracing, the wall is one segment held only at top and bottom.
+			if (intersections.Count == 0) {
+				bstart = bend = false;
+				intersections.Add(new PointF((float)w.X1s, (float)w.Y1s));
+				intersections.Add(new PointF((float)w.X2s, (float)w.Y2s));
+			} else {
+				// If the first bracing lies past the start point, the start becomes an unbraced
+				// edge of a new first segment.
+				if (PointFCompare(intersections[0], new PointF((float)w.X1s, (float)w.Y1s)) > 0) {
+					bstart = false;
+					intersections.Insert(0, new PointF((float)w.X1s, (float)w.Y1s));
+				}
+				if (PointFCompare(intersections[intersections.Count - 1], new PointF((float)w.X2s, (float)w.Y2s)) < 0) {
+					bend = false;
+					intersections.Add(new PointF((float)w.X2s, (float)w.Y2s));
+				}
+			}
+			int currentBC = 0;
+			int totalB = 0;
+			// In this place the amount of bracings are being counted, as well as 
+			// the effective length of the bracing walls.
+			// totalB is the amount of bracings, while 
+			// currentBC refers to the bracings that actually count.
+			for (int i = 0; i < intersections.Count - 1; i++) {
+				double bLength = Math.Sqrt(sqDist(intersections[i], intersections[i + 1])) / 100;
+				// Each segment starts with the top and bottom edges; an inner intersection or a
+				// braced end adds one edge.
+				currentBC = 2; // Two corners at which bracing does not count
+				if (i == 0) {
+					if (bstart) {
+						currentBC++;
+					}
+				} else {
+					currentBC++;
+				}
+				if (i + 1 == (intersections.Count - 1)) {
+					if (bend) {
+						currentBC++;
+					}
+				} else {
+					currentBC++;
+				}
+				totalB = currentBC;
+				if (Double.IsNaN(bLength)){
+					currentBC = 2;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).bLengthFailed = true;
+				}
+				// Side bracing only counts up to 15·t for 3 edges and 30·t for 4 edges; beyond
+				// that the segment falls back to 2 edges.
+				if ((3 == currentBC && bLength > 15 * (w.Width / 1000.0)) ||
+					(4 == currentBC && bLength > 30 * (w.Width / 1000.0))) {
+					currentBC = 2;
+				}
+				// With position of horizontal normal force
+				double poss = 0;
+				double beta = 1;
+				int zu = ((BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData)w.NormVals).RegularExcentricity; //Where center of walconcrete lies
+				// β rises from 0.75 at an eccentricity of t/6 to 1 at t/3. With t = 240 mm and zu
+				// = 60 mm, β = (60 − 40)·1.5/240 + 0.75 = 0.875.
+				if (zu <= (w.Width / 6.0)) {
+					beta = 0.75;
+				} else if (zu < (w.Width / 3.0)) {
+					beta = ((double)(zu - (w.Width / 6.0)) * 3 / 2) / w.Width + 0.75;
+				} else {
+					beta = 1;
+				}
+				switch (currentBC) {
+				case 2: //SS1-System 
+					poss = beta * clearHeight;
+					break;
+
+				case 3: //DS1-System 
+					// Three edges: h_k = β·h/(1 + (β·h/(3b))²), but at least 0.3·h.
+					poss = 1 / (1 + Math.Pow((beta), 2) * Math.Pow((clearHeight / 3) / bLength, 2)) * beta * clearHeight;
+					poss = Math.Max(poss, 0.3 * clearHeight);
+					break;
+
+				case 4: //FS2-Sytem
+					if (clearHeight <= bLength) {
+						poss = 1 / (1 + Math.Pow(beta * clearHeight / bLength, 2)) * beta * clearHeight;
+					} else {
+						// For clear heights larger than the segment length, h_k is half the
+						// segment length.
+						poss = bLength / 2;
+					}
+					break;
+
+				default:
+					poss = Double.NaN;
+					break;
+				}
+				// A NaN segment makes lk NaN, and every later poss > NaN comparison is false, so
+				// NaN stays as the result.
+				if (Double.IsNaN(poss)) {
+					lk = poss;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).origBracingCount = -1;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).bracingCount = -1;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).bLength = Double.NaN;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).rho = Double.NaN;
+				}
+				if (poss > lk) {
+					lk = poss;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).origBracingCount = totalB;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).bracingCount = currentBC;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).bLength = bLength;
+					((DIN_EN_CompSpecifics_Wall)w.CalcVals).rho = beta;
+				}
+			}
+			return lk;
+		}
+
+		//Vergleiche EN 1052-1
+		protected void checkDIN1053_100_exceptionalEffect(Wall w) {
+			DIN_EN_CompSpecifics_Wall dcsW = (DIN_EN_CompSpecifics_Wall)w.CalcVals;
+			if (dcsW.bracingCount == 2 && w.Width < 175 && dcsW.h_k / (w.Width / 1000.0) > 12 && dcsW.bLength < 2) {
+				dcsW.needsExcEffCheck = true;
+				dcsW.ExcEffCheckFailed = dcsW.h_k / (w.Width / 1000.0) > 20 - 500000 / (dcsW.bLength * 1000 * w.Width * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit]));
+			}
+		}
+
+		//simplification to avoid calcing sqrt all the time
+		protected double sqDist(PointF p1, PointF p2) {
+			return Math.Pow(p2.X - p1.X, 2) + Math.Pow(p2.Y - p1.Y, 2);
+		}
+		/// <summary>
+		/// Inserts p before the first point that is farther from poly[0], keeping poly[0] fixed. A
+		/// point farther than all others is not added.
+		/// </summary>
+		protected void SortedInsert(Polygon poly, PointF p) {
+			//do not use start index
+			int i = 1;
+			while (i < poly.Count && sqDist(poly[0], p) > sqDist(poly[0], poly[i])) {
+				i++;
+			}
+			if (i < poly.Count) {
+				poly.Insert(i, p);
+			}
+		}
+
+		/// <summary>
+		/// Orders by x and then by y; equal points return 0, which Polygon.Contains and the sort
+		/// depend on.
+		/// </summary>
+		protected int PointFCompare(PointF p1, PointF p2) {
+			if (p1.X < p2.X) {
+				return -1;
+			} else if (p1.X > p2.X) {
+				return 1;
+			} else {
+				if (p1.Y < p2.Y) {
+					return -1;
+				} else if (p1.Y > p2.Y) {
+					return 1;
+				} else {
+					return 0; // _equal
+				}
+			}
+		}
+
+
+		/// <summary>
+		/// Intersection of the two infinite lines through g and k. Parallel lines divide by zero
+		/// and give infinity or NaN in float.
+		/// </summary>
+		protected PointF intersect(PointF g1, PointF g2, PointF k1, PointF k2) {
+			//Sonderfall G vertikal
+			float aG = 0;
+			float bG = 0;
+			float cG = 0;
+			float bK = 0;
+			float cK = 0;
+			PointF result = new PointF();
+
+			if (g1.X == g2.X) { //G vertikal
+				bK = (k2.Y - k1.Y) / (k2.X - k1.X);
+				cK = k1.Y - bK * k1.X;
+				result.X = g1.X;
+				result.Y = bK * g1.X + cK;
+				return result;
+			} else if (k1.X == k2.X) { //Schnittpunkt x-Wert übernehmen, y der Geradengleichung entnehmen
+				aG = (g2.Y - g1.Y) / (g2.X - g1.X);
+				cG = g1.Y - aG * g1.X;
+				result.X = k1.X;
+				result.Y = aG * k1.X + cG;
+				return result;
+			} else {
+				aG = (g2.Y - g1.Y) / (g2.X - g1.X);
+				bK = (k2.Y - k1.Y) / (k2.X - k1.X);
+
+				cG = g1.Y - aG * g1.X;
+				cK = k1.Y - bK * k1.X;
+
+				result.X = (cK - cG) / (aG - bK);
+				result.Y = result.X * aG + cG;
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// Effective buckling length with the clear height of the floor: storey height in m minus
+		/// the slab thickness in mm converted to m (as DIN4149_comp_base's evidences pass it).
+		/// </summary>
+		protected double calcDIN1053_100_EffectiveLength(Building b, Floor f, Wall w) {
+			return calcDIN1053_100_EffectiveLength(b, f, w, (f.Height / 100) - (f.slab.Material.Thickness / 1000.0));
+		}
+}
 }

@@ -176,7 +176,7 @@ namespace ZALRINIX
         public override PlausibilityState MultiFPMode_isPlausible(ref string s)
         {
             s = Text_DIN1053_1_2D.PlausibilityMsg_Nur_Einstockwerksmodus;
-            return PlausibilityState.OneFPOnly;
+            return PlausibilityState.SevereFlaw;
         }
 
         /// <summary>

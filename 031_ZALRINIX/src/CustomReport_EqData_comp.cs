@@ -10,16 +10,16 @@ namespace ZALRINIX
     /// Earthquake input page for this norm: a parameter table, the spectrum chart and, for tabular
     /// spectra, the ground parameter table.
     /// </summary>
-    public class CustomReport_EqData_comp : CustomReport_EqData
+    public class CustomReport_EqData_comp_031 : CustomReport_EqData
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_EqData_comp()
+        public CustomReport_EqData_comp_031()
         {
             InitializeComponent();
         }
 
-        public CustomReport_EqData_comp(CustomReport cr) : base(cr)
+        public CustomReport_EqData_comp_031(CustomReport cr) : base(cr)
         {
             InitializeComponent();
         }
@@ -37,7 +37,7 @@ namespace ZALRINIX
 
                 // The cast assumes the report's building is this norm's building type; otherwise
                 // the catch leaves the page nearly empty.
-                BuildingDIN1053_1 building = (BuildingDIN1053_1)cr.building;
+                BuildingDINcomp_base building = (BuildingDINcomp_base)cr.building;
                 List<TableData> spectParams = new List<TableData>();
 
                 // A custom spectrum is used only when the norm allows one and the building has
@@ -106,7 +106,7 @@ namespace ZALRINIX
                 spectParamsReport.CreateTable();
                 AddSubreport(spectParamsReport);
 
-                List<SeriesPoint> SeriesData = createSpectrum((BuildingDIN1053_1)cr.building);
+                List<SeriesPoint> SeriesData = createSpectrum((BuildingDINcomp_base)cr.building);
                 string s_title = Properties.Text_DIN4149_common.CR_EqData_ChartTitle_Antwortspektrum;
                 if (cr.norm.CanCustomSpectrum && building.CustomSpectrum != null)
                 {
@@ -153,7 +153,7 @@ namespace ZALRINIX
         /// Custom points keep their period and scale their first value by the significance factor,
         /// e.g. 2.0 × 1.2 = 2.4. Any error yields an empty series instead of aborting the page.
         /// </summary>
-        private List<SeriesPoint> createSpectrum(BuildingDIN1053_1 building)
+        private List<SeriesPoint> createSpectrum(BuildingDINcomp_base building)
         {
             try
             {

@@ -1,18 +1,18 @@
 using reportGeneration;
 using System;
 using System.Collections.Generic;
-using DIN4149_DIN1053_1_2D;
+using static ZALRINIX.DIN4149_DIN1053_1_2D;
 
 namespace ZALRINIX
 {
     /// <summary>
     /// Summary page: one wall table per floor, followed by overall earthquake and wind verdicts.
     /// </summary>
-    public class CustomReport_EvidenceResult : ReportDinA4
+    public class CustomReport_EvidenceResult_031 : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_EvidenceResult()
+        public CustomReport_EvidenceResult_031()
         {
             InitializeComponent();
         }

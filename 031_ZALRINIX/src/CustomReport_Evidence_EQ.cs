@@ -7,7 +7,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DIN4149_basics;
-using DIN4149_comp_basics;
 using ZALRINIX.Properties;
 using reportGeneration;
 namespace ZALRINIX
@@ -15,14 +14,14 @@ namespace ZALRINIX
     /// <summary>
     /// Summary description for CustomReport_Evidence_EQ.
     /// </summary>
-    public class CustomReport_Evidence_EQ : ReportDinA4
+    public class CustomReport_Evidence_EQ_031 : ReportDinA4
     {
         /// <summary>
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public CustomReport_Evidence_EQ()
+        public CustomReport_Evidence_EQ_031()
         {
             //
             // Required for Windows Form Designer support

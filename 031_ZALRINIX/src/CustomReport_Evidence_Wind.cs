@@ -5,7 +5,6 @@ using DevExpress.XtraReports.UI;
 using reportGeneration;
 using System.Drawing.Imaging;
 using DevExpress.XtraPrinting;
-using FKBasics;
 
 namespace ZALRINIX
 {
@@ -14,14 +13,14 @@ namespace ZALRINIX
     /// floor. Each Fill method appends one captioned table as a subreport, so the call order
     /// decides the order of tables on the page.
     /// </summary>
-    public class CustomReport_Evidence_Wind : ReportDinA4
+    public class CustomReport_Evidence_Wind_031 : ReportDinA4
     {
      /// <summary>
      /// Required designer variable.
      /// </summary>
      private IContainer components = null;
             
-     public CustomReport_Evidence_Wind()
+     public CustomReport_Evidence_Wind_031()
      {
       InitializeComponent();
      }

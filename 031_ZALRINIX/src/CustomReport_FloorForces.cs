@@ -5,21 +5,20 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
-using DIN4149_comp_basics;
 using reportGeneration;
 namespace ZALRINIX
 {
     /// <summary>
     /// Summary description for CustomReport_FloorForces.
     /// </summary>
-    public class CustomReport_FloorForces : ReportDinA4
+    public class CustomReport_FloorForces_031 : ReportDinA4
     {
         /// <summary>
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public CustomReport_FloorForces()
+        public CustomReport_FloorForces_031()
         {
             //
             // Required for Windows Form Designer support
@@ -27,7 +26,7 @@ namespace ZALRINIX
             InitializeComponent();
         }
 
-        public void FillFloorForces(BuildingDIN1053_1 building, DIN4149_DIN1053_1_2D.DIN4149_1053_1_globals Globals)
+        public void FillFloorForces(BuildingDINcomp_base building, DIN4149_comp_base.DIN4149_comp_globals Globals)
         {
             try
             {
@@ -38,11 +37,11 @@ namespace ZALRINIX
                 // Floors are listed from the top down, so index Count-1 comes first.
                 for (Int32 i = building.floors.Count; i > 0; i--)
                 {
-                    stabData.Add(new FloorForcesRepData(building, i - 1));
+                    stabData.Add(new FloorForcesRepData_031(building, i - 1));
                 }
                 // Index -1 adds one more row after the floors; FloorForcesRepData is what decides
                 // its content.
-                stabData.Add(new FloorForcesRepData(building, -1));
+                stabData.Add(new FloorForcesRepData_031(building, -1));
 
                 TableReport tableReport = new TableReport();
                 tableReport.SetData(stabData, "tableStyleGrayWhiteBorder", TableDefinition.floorForcesDefinition);
@@ -68,7 +67,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FloorForces));
+            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FloorForces_031));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
-using DIN4149_comp_basics;
 using reportGeneration;
 namespace ZALRINIX
 {
@@ -31,7 +30,7 @@ namespace ZALRINIX
         /// Prints two wind tables per floor, one for positive and one for negative directions, each
         /// ending with a sum row.
         /// </summary>
-        public void FillFloorForcesWind(BuildingDIN1053_1 building)
+        public void FillFloorForcesWind(Building building)
         {
             try
             {

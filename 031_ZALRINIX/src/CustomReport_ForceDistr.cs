@@ -22,7 +22,7 @@ namespace ZALRINIX
         /// <summary>
         /// Fill the reports with contents.
         /// </summary>
-        public void FillForceDistribution(BuildingDIN1053_1 building, Floor f, int wallId, Options opts)
+        public void FillForceDistribution(Building building, Floor f, int wallId, Options opts)
         {
             // Any exception ends filling silently, so a partly filled report may be left with no
             // indication of failure.
@@ -165,7 +165,7 @@ namespace ZALRINIX
                     // Outside trapezoidal mode the roof load follows each wall's own distribution
                     // factor over the gross roof area, ignoring openings. In trapezoidal mode it
                     // follows the same unit-load share as the slabs.
-                    if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.Trapezoidal)
+                    if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad)
                     {
                         // Dachlast über den Verteilungsfaktor der Wand auf die Dachfläche bezogen
                         cur_slab10Load *= w.RoofLoadDistrFactor;
@@ -222,7 +222,7 @@ namespace ZALRINIX
                     // Columns get roof loads only in trapezoidal mode, because without it roof
                     // loads are shared through the walls' distribution factors alone.
                     colCount = 2;   // eigene Last + Verkehrslast des Stützenfußes, eigenes Gewicht + Verkehrslast des Daches (AUS Decken, also nur treffend bei Trapezfaktoren...)
-                    if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.Trapezoidal)
+                    if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad)
                     {
                         colCount++;
                         if (topSlab.UseSecondLiveLoad) colCount++;
@@ -263,7 +263,7 @@ namespace ZALRINIX
                     // Index 4 follows the two top-slab columns. The roof columns exist only in
                     // trapezoidal mode, so the indexes shift when it is off.
                     idx = 4;
-                    if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.Trapezoidal)
+                    if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad)
                     {
                         // Dachlast
                         colDescs.Add(new reportGeneration.ColDesc(rowCtWidth, Properties.Text_DIN1053_1_2D.CR_ForceDistr_TableRowCaption_Eigengewicht_Dach, "[kN]", idx, "{0:f2}", TextAlignment.MiddleRight));
@@ -295,7 +295,7 @@ namespace ZALRINIX
                         // already point shares.
                         fy.Add((topSlab.SelfWeight1 + topSlab.SelfWeight2) * sup.UnitLoad * multiplier);            // Eigengewicht der obersten Decke
                         fy.Add(topSlab.LiveLoad1 * sup.UnitLoad * multiplier);            // Verkehrslast der obersten Decke
-                        if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.Trapezoidal)
+                        if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad)
                         {
                             fy.Add(topSlab.RoofSelfWeight * sup.UnitLoad * multiplier);     // Eigengewicht Dach
                             if (topSlab.UseSecondLiveLoad)

@@ -8,14 +8,14 @@ namespace ZALRINIX
     /// <summary>
     /// Dieser Report nimmt die Tabelle der Ergebnisse der Modalanalyse in den Report-Pool der ReportGeneration.
     /// </summary>
-    public class CustomReport_ModalAnalysis : reportGeneration.ReportDinA4
+    public class CustomReport_ModalAnalysis_031 : reportGeneration.ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// Konstruktor
         /// </summary>
-        public CustomReport_ModalAnalysis()
+        public CustomReport_ModalAnalysis_031()
         {
             InitializeComponent();
         }
@@ -23,7 +23,7 @@ namespace ZALRINIX
         /// <summary>
         /// Diese Methode erstellt die Tabelle der Ergebnisse der Modalanalyse.
         /// </summary>
-        public void FillModalAnalysis(BuildingDIN1053_1 building, DIN4149_DIN1053_1_2D.DIN4149_1053_1_globals Globals)
+        public void FillModalAnalysis(BuildingDINcomp_base building, DIN4149_comp_base.DIN4149_comp_globals Globals)
         {
             try
             {
@@ -52,8 +52,8 @@ namespace ZALRINIX
 
                 List<TableData> modalList = new List<TableData>();
                 // One row per axis, x before y.
-                modalList.Add(new ModalAnalysisData(building, "x"));
-                modalList.Add(new ModalAnalysisData(building, "y"));
+                modalList.Add(new ModalAnalysisData_031(building, "x"));
+                modalList.Add(new ModalAnalysisData_031(building, "y"));
 
                 TableReport tb = new TableReport();
                 tb.SetData(modalList, "tableStyleGrayWhiteBorderUnitRow", colDescriptions);
@@ -95,7 +95,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_ModalAnalysis));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_ModalAnalysis_031));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

@@ -14,16 +14,16 @@ namespace ZALRINIX
     /// Report section that lists each storey's slab area, self weight, live loads with their
     /// coefficients, wall weight, psi2 and equivalent mass.
     /// </summary>
-    public class CustomReport_StoreyMasses : ReportDinA4
+    public class CustomReport_StoreyMasses_031 : ReportDinA4
     {
         private IContainer components; 
 
-        public CustomReport_StoreyMasses()
+        public CustomReport_StoreyMasses_031()
         {
             InitializeComponent();
         }
 
-        public void FillStoreyMasses(BuildingDIN1053_1 building, DIN4149_base.DINParameters dinParams)
+        public void FillStoreyMasses(BuildingDINcomp_base building, DIN4149_base.DINParameters dinParams)
         {
             try
             {
@@ -109,7 +109,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StoreyMasses));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StoreyMasses_031));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(Detail, "Detail");
             // 

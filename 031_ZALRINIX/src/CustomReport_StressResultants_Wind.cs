@@ -15,11 +15,11 @@ namespace ZALRINIX
     /// Report section that tables the wind shear force and moment at the foot and middle of the
     /// supporting walls of one storey, for both wind directions.
     /// </summary>
-    public class CustomReport_StressResultants_Wind : ReportDinA4
+    public class CustomReport_StressResultants_Wind_031 : ReportDinA4
     {
         private IContainer components; 
 
-        public CustomReport_StressResultants_Wind()
+        public CustomReport_StressResultants_Wind_031()
         {
             InitializeComponent();
         }
@@ -50,7 +50,7 @@ namespace ZALRINIX
                     // Non-supporting walls are left out, so a single requested wall may produce an
                     // empty table.
                     if (w.IsSupporting) {
-                        data.Add(new StressResultantsWind((DINCompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
+                        data.Add(new StressResultantsWind_031((DINCompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
                     }
                 }
                 // Five two-column header groups: name and colour, then foot and middle for (+),
@@ -85,7 +85,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StressResultants_Wind));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StressResultants_Wind_031));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(Detail, "Detail");
             // 

@@ -14,11 +14,11 @@ namespace ZALRINIX
     /// Report section listing the stiffness and strength values of all supporting walls of one
     /// storey.
     /// </summary>
-    public class CustomReport_WallStiffness : ReportDinA4
+    public class CustomReport_WallStiffness_031 : ReportDinA4
     {
         private IContainer components; 
 
-        public CustomReport_WallStiffness()
+        public CustomReport_WallStiffness_031()
         {
             InitializeComponent();
         }
@@ -68,7 +68,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallStiffness));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallStiffness_031));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(Detail, "Detail");
             // 

@@ -294,7 +294,7 @@ namespace ZALRINIX
                 // The external load-distribution program can only be driven from a 32-bit process,
                 // so a 64-bit run stops here and reports failure. In silent batch mode the message
                 // box is skipped and only false is returned.
-                if (Environment.Is64BitProcess)
+                if (Environment.Is64BitProcess && Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {
                     if (!silent)
                         XtraMessageBox.Show(CommonText.Not_64bit_compatible, CommonText.Info, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -326,7 +326,7 @@ namespace ZALRINIX
                     {
                         foreach (var wall in floor.walls)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.Add, wall.MaterialType, 0);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
                         }
                     }
                 }
@@ -334,7 +334,7 @@ namespace ZALRINIX
                 DialogResult Result = DialogResult.None;
                 if (!silent)
                 {
-                    if (!DoSimpleEvidence(building, out simpleEvidenceCompleted, out Result))
+                    if (!DoSimpleEvidence(building, ref simpleEvidenceCompleted, ref Result))
                     {
                         if (output != null)
                             output.Dispose();
@@ -480,7 +480,7 @@ namespace ZALRINIX
                         double dGroundAccelerationPeriod = 0;
                         // If the ground acceleration cannot be determined, the run ends with
                         // false. The log window stays enabled so the messages remain readable.
-                        if (!CalcGroundAccel(building, stMatrices, out dGroundAccelerationDesignValue, out dGroundAccelerationPeriod, output, silent))
+                        if (!CalcGroundAccel(building, stMatrices, ref dGroundAccelerationDesignValue, ref dGroundAccelerationPeriod, output, silent))
                         {
                             if (!output.IsDisposed && !output.Disposing)
                                 output.Enable();
@@ -539,7 +539,7 @@ namespace ZALRINIX
                                 if (wall.IsSupporting)
                                 {
                                     double dWallShearForce = 0;
-                                    CalcWallShearForces(building, floor, floorIndex, wall, out dWallShearForce);
+                                    CalcWallShearForces(building, floor, floorIndex, wall, ref dWallShearForce);
                                     CalcEvidence(building, floor, dWallShearForce, wall);
 
                                     DIN1053_1_Specifics_Wall cv = (DIN1053_1_Specifics_Wall)wall.CalcVals;
@@ -785,7 +785,7 @@ namespace ZALRINIX
             // RoofLoadDistrFactor over the whole roof area. Area() returns cm², so dividing by
             // 10000 gives m². Only in OnlyUnitWall mode does the roof load follow the scaled unit
             // load per metre of wall.
-            if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.OnlyUnitWall)
+            if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad)
             {
                 cv.NormalForceFootFromRoof *= w.RoofLoadDistrFactor;
                 cv.NormalForceFootFromRoof *= building.floors[0].slab.edgePolygon.Area() / 10000; //Dachfläche in m²
@@ -1154,11 +1154,85 @@ namespace ZALRINIX
         #endregion
 
         #region Create Report Methods
+        /// <summary>
+        /// Registers the chapters of the Create*Pages methods below, with the ids they branch on
+        /// (as DIN4149_computational does for its own). Chapters appear only after a computational
+        /// run; wind nodes only when wind is given.
+        /// </summary>
+        public override void FillReportAvailableSettings(Building b, Options options)
+        {
+            base.FillReportAvailableSettings(b, options);
+            try
+            {
+                if (!ComputationalEvidenceDone)
+                    return;
+                bool windGiven = b.WindGiven;
+                ReportGenerationSetting parent;
+
+                parent = AddReportSetting(null, "LoadsRoot", ReportCaption.Lasten, ReportCaption.Lasten, CreateLoadsPages, null);
+                AddReportSetting(parent, "SlabLoads", ReportCaption.vertikale_Lasten, ReportCaption.vertikale_Lasten, CreateLoadsPages, null);
+                if (windGiven)
+                    AddReportSetting(parent, "DIN1053_1_FloorForcesWind", Text_DIN1053_1_2D.rgs_DIN1053_1_FloorForcesWind_shortDescr, Text_DIN1053_1_2D.rgs_DIN1053_1_FloorForcesWind_longDescr, CreateLoadsPages, null);
+
+                parent = AddReportSetting(null, "LoadDistrEQ", ReportCaption.Lastverteilung_EQ, ReportCaption.Lastverteilung_EQ, CreateLoadDistrEQPages, null);
+                AddReportSetting(parent, "DIN1053_1_FloorMasses", ReportCaption.Stockwerksmassen, ReportCaption.Stockwerksmassen, CreateLoadDistrEQPages, null);
+                AddReportSetting(parent, "DIN1053_1_ModalAnalysis", ReportCaption.Modalanalyse, ReportCaption.Modalanalyse, CreateLoadDistrEQPages, null);
+                AddReportSetting(parent, "DIN1053_1_FloorForces", ReportCaption.Stockwerkskraefte, ReportCaption.Stockwerkskraefte, CreateLoadDistrEQPages, null);
+                AddReportSetting(parent, "DIN1053_1_MassPoint", ReportCaption.Ausmitten, ReportCaption.Ausmitten, CreateLoadDistrEQPages, null);
+                AddReportSetting(parent, "wallStiffness", ReportCaption.Wandkennwerte, ReportCaption.Wandkennwerte, CreateLoadDistrEQPages, null);
+
+                AddReportSetting(null, "LoadAreas", ReportCaption.Lasteinzugsflaechen, ReportCaption.Lasteinzugsflaechen, FillLoadAreas, null);
+
+                parent = AddReportSetting(null, "StressResultants", ReportCaption.Schnittgroessen, ReportCaption.Schnittgroessen, CreateStressResultantsPages, null);
+                AddReportSetting(parent, "StaticResultants", ReportCaption.Lastfall_vertikal, ReportCaption.Lastfall_vertikal, CreateStressResultantsPages, b);
+                AddReportSetting(parent, "EqResultants", ReportCaption.Lastfall_EQ, ReportCaption.Lastfall_EQ, CreateStressResultantsPages, b);
+                if (windGiven)
+                    AddReportSetting(parent, "WindResultants", ReportCaption.Lastfall_Wind, ReportCaption.Lastfall_Wind, CreateStressResultantsPages, b);
+
+                AddReportSetting(null, "EffLength", ReportCaption.Knicklaengen, ReportCaption.Knicklaengen, CreateEffLengthPage, null);
+
+                parent = AddReportSetting(null, "Evidence", ReportCaption.Nachweise, ReportCaption.Nachweise, CreateEvidencePages, null);
+                AddReportSetting(parent, "EQ", ReportCaption.Nachweis_EQ, ReportCaption.Nachweis_EQ, CreateEvidencePages, b);
+                if (windGiven)
+                    AddReportSetting(parent, "Wind", ReportCaption.Nachweis_Wind, ReportCaption.Nachweis_Wind, CreateEvidencePages, b);
+
+                AddReportSetting(null, "EvidenceResult", Text_DIN1053_1_2D.rgs_EvidenceResult_shortDescr, Text_DIN1053_1_2D.rgs_EvidenceResult_longDescr, CreateEvidenceResultPage, null);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Adds one chapter node (a top-level one when parent is null) and its generator; with
+        /// floors, one child node per floor as well.
+        /// </summary>
+        private ReportGenerationSetting AddReportSetting(ReportGenerationSetting parent, string id, string shortDescr, string longDescr, GenerateSubreport createMethod, Building floorsOf)
+        {
+            ReportGenerationSetting rgs = new ReportGenerationSetting();
+            rgs.shortDescription = shortDescr;
+            rgs.longDescription = longDescr;
+            rgs.id = parent == null ? id : parent.id + "\\" + id;
+            rgs.commonEdit = "PageBreak";
+            rgs.pageBreak = (parent != null && parent.id == "LoadsRoot") ? XtraReports.UI.PageBreak.None : XtraReports.UI.PageBreak.BeforeBand;
+            if (parent == null)
+                ((ExtendedBuildingData)Basics.extendedBuildingData).availableReportSettings.Add(rgs);
+            else
+            {
+                rgs.parent = parent;
+                parent.settings.Add(rgs);
+            }
+            genSubDict.Add(rgs.id, createMethod);
+            if (floorsOf != null)
+                FillReportFloors(rgs, floorsOf, createMethod);
+            return rgs;
+        }
+
         public override void CreateEqDataPage(CustomReport cr, ReportGenerationSetting rgs)
         {
             try
             {
-                var p = new CustomReport_EqData_comp(cr);
+                var p = new CustomReport_EqData_comp_031(cr);
                 p.FillEqDataNew(false, false);
                 cr.AddSubreport(p, rgs.pageBreak);
             }
@@ -1333,7 +1407,7 @@ namespace ZALRINIX
             try
             {
                 XtraReports.UI.XRControl header = null;
-                CustomReport_StoreyMasses p = new CustomReport_StoreyMasses();
+                CustomReport_StoreyMasses_031 p = new CustomReport_StoreyMasses_031();
                 if (isHeader)
                 {
                     header = p.AddPageHeader(ReportCaption.Lastverteilung_EQ);
@@ -1356,7 +1430,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_ModalAnalysis p = new CustomReport_ModalAnalysis();
+                CustomReport_ModalAnalysis_031 p = new CustomReport_ModalAnalysis_031();
                 p.SetBookmarkParent(parent);
                 p.FillModalAnalysis((BuildingDIN1053_1)cr.building, Globals);
                 if (parent == null)
@@ -1379,7 +1453,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForces p = new CustomReport_FloorForces();
+                CustomReport_FloorForces_031 p = new CustomReport_FloorForces_031();
                 p.SetBookmarkParent(parent);
                 p.FillFloorForces((BuildingDIN1053_1)cr.building, Globals);
                 if (parent == null)
@@ -1401,7 +1475,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_MassPoint p = new CustomReport_MassPoint();
+                CustomReport_MassPoint_031 p = new CustomReport_MassPoint_031();
                 p.SetBookmarkParent(parent);
                 p.FillMassPointBlock(cr.building.floors[0]);
                 if (parent == null)
@@ -1423,7 +1497,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_WallStiffness p = new CustomReport_WallStiffness();
+                CustomReport_WallStiffness_031 p = new CustomReport_WallStiffness_031();
                 p.SetBookmarkParent(parent);
                 p.FillWallStiffness(cr.building.floors[0], cr.options);
                 if (parent == null)
@@ -1582,7 +1656,7 @@ namespace ZALRINIX
 
                 XtraReports.UI.XRControl header = null;
                 int floorIndex = -1;
-                CustomReport_StressResultants_Wind p = null;
+                CustomReport_StressResultants_Wind_031 p = null;
 
                 switch (opt.Length)
                 {
@@ -1591,7 +1665,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(f);
-                            p = new CustomReport_StressResultants_Wind();
+                            p = new CustomReport_StressResultants_Wind_031();
                             p.SetBookmarkParent(parent);
                             if (floorIndex == 0)
                             {
@@ -1629,7 +1703,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_StressResultants_Wind();
+                        p = new CustomReport_StressResultants_Wind_031();
                         header = p.AddChapterHeader(ReportCaption.Schnittgroessen + " " + ReportCaption.Lastfall_Wind + 
                                                     string.Format(CommonText.Stockwerk_Anhang, floorIndex + 1));
                         p.SetLastBookmark(parent);
@@ -1667,7 +1741,7 @@ namespace ZALRINIX
 
                 XtraReports.UI.XRControl header = null;
                 int floorIndex = -1;
-                CustomReport_StressResultants_EQ p = null;
+                CustomReport_StressResultants_EQ_031 p = null;
 
                 switch (opt.Length)
                 {
@@ -1676,7 +1750,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(f);
-                            p = new CustomReport_StressResultants_EQ();
+                            p = new CustomReport_StressResultants_EQ_031();
                             p.SetBookmarkParent(parent);
                             if (floorIndex == 0)
                             {
@@ -1712,7 +1786,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_StressResultants_EQ();
+                        p = new CustomReport_StressResultants_EQ_031();
                         header = p.AddChapterHeader(ReportCaption.Schnittgroessen + " " + ReportCaption.Lastfall_EQ +
                                                     string.Format(CommonText.Stockwerk_Anhang, floorIndex + 1));
                         p.SetLastBookmark(parent);
@@ -1777,7 +1851,7 @@ namespace ZALRINIX
                 XtraReports.UI.XRControl masterHeader = null;
                 XtraReports.UI.XRControl floorHeader = null;
                 int floorIndex = -1;
-                CustomReport_Evidence_EQ p = null;
+                CustomReport_Evidence_EQ_031 p = null;
                 
                 switch (opt.Length)
                 {
@@ -1786,7 +1860,7 @@ namespace ZALRINIX
                         foreach (Floor floor in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
-                            p = new CustomReport_Evidence_EQ();
+                            p = new CustomReport_Evidence_EQ_031();
                             // The master page header is created only for the first floor and only
                             // when a header is requested.
                             if (floorIndex == 0 & isHeader)
@@ -1823,7 +1897,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_Evidence_EQ();
+                        p = new CustomReport_Evidence_EQ_031();
                         p.AddChapterHeader(ReportCaption.Kombination_EQ + string.Format(CommonText.Stockwerk_Anhang,
                             floorIndex + 1));
                         p.SetLastBookmark(masterHeader);
@@ -1850,7 +1924,7 @@ namespace ZALRINIX
 
                 XtraReports.UI.XRControl header = null;
                 int floorIndex = -1;
-                CustomReport_Evidence_Wind p = null;
+                CustomReport_Evidence_Wind_031 p = null;
 
                 switch (opt.Length)
                 {
@@ -1859,7 +1933,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(f);
-                            p = new CustomReport_Evidence_Wind();
+                            p = new CustomReport_Evidence_Wind_031();
                             p.SetBookmarkParent(parent);
                             if (floorIndex == 0)
                             {
@@ -1895,7 +1969,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_Evidence_Wind();
+                        p = new CustomReport_Evidence_Wind_031();
                         p.AddChapterHeader(ReportCaption.Kombination_Wind + string.Format(CommonText.Stockwerk_Anhang,
                             floorIndex + 1));
                         p.SetLastBookmark(parent);
@@ -1913,7 +1987,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_EvidenceResult p = new CustomReport_EvidenceResult();
+                CustomReport_EvidenceResult_031 p = new CustomReport_EvidenceResult_031();
                 p.FillResultTable(cr.building, cr.options, (DIN4149_1053_1_globals)cr.norm.Globals);
 
                 cr.AddSubreport(p, rgs.pageBreak);

@@ -79,7 +79,7 @@ namespace ZALRINIX
 
 				//Ergebnis
 				if (useTorsionFactor)
-					this.torsionNote.Visible = !((BuildingDIN1053_1)b).TorsionCondFulfilled;
+					this.torsionNote.Visible = !((BuildingDINcomp_base)b).TorsionCondFulfilled;
 				else
 					this.torsionNote.Visible = false;
 
@@ -92,7 +92,7 @@ namespace ZALRINIX
 				foreach (Floor floor in b.floors)
 					foreach (Wall wa in floor.walls)
 						if (wa.IsSupporting && wa.Material is MaterialCommonMasonry)
-							foreach (EvidenceStatus e in (wa.CalcVals as DIN1053_1_Specifics_Wall).wallEvidences)
+							foreach (EvidenceStatus e in (wa.CalcVals as DINCompSpecifics_Wall).wallEvidences)
 								if (e.evidenceId.Contains("Wind"))
 									Winfailed |= !e.provided;
 								else

@@ -9,12 +9,12 @@ namespace ZALRINIX
     /// One row of the period table for a single direction. Any dir other than "x" is read as the y
     /// direction.
     /// </summary>
-    public class ModalAnalysisData : TableData
+    public class ModalAnalysisData_031 : TableData
     {
-        private BuildingDIN1053_1 building;
+        private BuildingDINcomp_base building;
         private string dir = "";
 
-        public ModalAnalysisData(BuildingDIN1053_1 building, string dir)
+        public ModalAnalysisData_031(BuildingDINcomp_base building, string dir)
         {
             this.building = building;
             this.dir = dir;

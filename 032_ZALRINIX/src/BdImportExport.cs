@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace ZALRINIX
 {
-    public class ExportForm : DevExpress.XtraEditors.XtraForm
+    public class ExportForm_032 : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl labelControlExportNote;
@@ -28,7 +28,7 @@ namespace ZALRINIX
         public delegate void MsgHandler(string msg);
         public bool exportOk = true;
 
-        public ExportForm(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
+        public ExportForm_032(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
             :base()
         {
             InitializeComponent();
@@ -267,7 +267,7 @@ namespace ZALRINIX
 
                 // A failure here is only logged, and the export goes on to the result files; every
                 // other failed step ends the export.
-                if (!DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence.SaveToFile(this.textEditExportPath.Text + "\\" + this.textEditExportPrefix.Text + ".bdme", building.me))
+                if (!DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032.SaveToFile(this.textEditExportPath.Text + "\\" + this.textEditExportPrefix.Text + ".bdme", building.me))
                 {
                     this.Message(Properties.Text_DIN_EN_1998_NA_DE_DIN_1996_3D.ExportMsg_NachweisergebnisseKonntenNichtGespeichertWerden);
                 }
@@ -381,7 +381,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm));
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm_032));
             this.labelControlExportNote = new DevExpress.XtraEditors.LabelControl();
             this.listBoxControlExportLog = new DevExpress.XtraEditors.ListBoxControl();
             this.labelControlExportLog = new DevExpress.XtraEditors.LabelControl();
@@ -441,113 +441,6 @@ namespace ZALRINIX
             ((System.ComponentModel.ISupportInitialize)(this.textEditExportPath.Properties)).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
-        }
-    }
-    public class FloorNumberDialog : simpleFloorNumberDialog
-    {
-        private IContainer components;
-        private Label label1;
-        private Label label2;
-        private Label label3;
-        private Label label4;
-        private Label label5;
-
-        /// <summary>
-        /// nof is the initial number of storeys and sfp is the initial state of floorsIdentical.
-        /// </summary>
-        public FloorNumberDialog(int nof, bool sfp)
-        {
-            InitializeComponent();
-            Global.SetScale(this);
-            try
-            {
-                numberOfFloors.EditValue = nof;
-                floorsIdentical.Checked = sfp;
-                // In debug builds the storey limit is raised to 20. Otherwise the limit comes from
-                // the base dialog or its resources.
-                if (Global.IsDebug)
-                {
-                    numberOfFloors.Properties.MaxValue = 20;
-                }
-            }
-            catch (Exception)
-            {
-            }
-        }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FloorNumberDialog));
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.numberOfFloors.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.floorsIdentical.Properties)).BeginInit();
-            this.SuspendLayout();
-            // cancel
-            resources.ApplyResources(this.cancel, "cancel");
-            // ok
-            resources.ApplyResources(this.ok, "ok");
-            // label6
-            resources.ApplyResources(this.label6, "label6");
-            // numberOfFloors
-            resources.ApplyResources(this.numberOfFloors, "numberOfFloors");
-            this.numberOfFloors.Properties.Mask.EditMask = resources.GetString("numberOfFloors.Properties.Mask.EditMask");
-            // floorsIdentical
-            resources.ApplyResources(this.floorsIdentical, "floorsIdentical");
-            // label1
-            resources.ApplyResources(this.label1, "label1");
-            this.label1.Name = "label1";
-            // label2
-            resources.ApplyResources(this.label2, "label2");
-            this.label2.Name = "label2";
-            // label3
-            resources.ApplyResources(this.label3, "label3");
-            this.label3.Name = "label3";
-            // label4
-            resources.ApplyResources(this.label4, "label4");
-            this.label4.Name = "label4";
-            // label5
-            resources.ApplyResources(this.label5, "label5");
-            this.label5.Name = "label5";
-            // FloorNumberDialog
-            resources.ApplyResources(this, "$this");
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.label5);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.label3);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("FloorNumberDialog.IconOptions.Icon")));
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "FloorNumberDialog";
-            this.Controls.SetChildIndex(this.floorsIdentical, 0);
-            this.Controls.SetChildIndex(this.ok, 0);
-            this.Controls.SetChildIndex(this.label6, 0);
-            this.Controls.SetChildIndex(this.numberOfFloors, 0);
-            this.Controls.SetChildIndex(this.label3, 0);
-            this.Controls.SetChildIndex(this.cancel, 0);
-            this.Controls.SetChildIndex(this.label1, 0);
-            this.Controls.SetChildIndex(this.label2, 0);
-            this.Controls.SetChildIndex(this.label5, 0);
-            this.Controls.SetChildIndex(this.label4, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.numberOfFloors.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.floorsIdentical.Properties)).EndInit();
-            this.ResumeLayout(false);
-            this.PerformLayout();
-
         }
     }
 }

@@ -39,7 +39,7 @@ namespace ZALRINIX
 
         protected VerformCameraPositionInfo cpi;
 
-        protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me;
+        protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me;
 
         protected const int startAngle = 0;
         protected const int endAngle = 270;
@@ -117,7 +117,7 @@ namespace ZALRINIX
             cb = new ColorBlend(270);
         }
 
-        public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
+        public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
         {
             try
             {
@@ -355,9 +355,9 @@ namespace ZALRINIX
                 foreach (GenerateMesh_v2.Element ele in gm.elementList)
                 {
                     //slab
-                    if (ele.partOf == GenerateMesh_v2.PartOf.slab || ele.partOf == GenerateMesh_v2.PartOf.cslab)
+                    if (ele.partOf == GenerateMesh_v2.PartOf.Slab || ele.partOf == GenerateMesh_v2.PartOf.Roof)
                     {
-                        if (ele.eleType == GenerateMesh_v2.ElementType.quad)
+                        if (ele.eleType == GenerateMesh_v2.ElementType.Quad)
                         {
                             GenerateMesh_v2.Node tempNode1 = gm.getNode(ele.newNode1);
                             GenerateMesh_v2.Node tempNode2 = gm.getNode(ele.newNode2);
@@ -385,7 +385,7 @@ namespace ZALRINIX
 
                             drawObject.AddQuad(p1, p2, p3, p4, c, (Drawing3DGL.DrawMode)DrawMode.Fill, fc);
                         }
-                        else if (ele.eleType == GenerateMesh_v2.ElementType.tri)
+                        else if (ele.eleType == GenerateMesh_v2.ElementType.Triangle)
                         {
                             GenerateMesh_v2.Node tempNode1 = gm.getNode(ele.newNode1);
                             GenerateMesh_v2.Node tempNode2 = gm.getNode(ele.newNode2);
@@ -418,9 +418,9 @@ namespace ZALRINIX
             {
                 foreach (GenerateMesh_v2.Element ele in gm.elementList)
                 {
-                    if (ele.partOf == GenerateMesh_v2.PartOf.wall)
+                    if (ele.partOf == GenerateMesh_v2.PartOf.Wall)
                     {
-                        if (ele.eleType == GenerateMesh_v2.ElementType.quad)
+                        if (ele.eleType == GenerateMesh_v2.ElementType.Quad)
                         {
                             GenerateMesh_v2.Node tempNode1 = gm.getNode(ele.newNode1);
                             GenerateMesh_v2.Node tempNode2 = gm.getNode(ele.newNode2);
@@ -445,7 +445,7 @@ namespace ZALRINIX
 
                             drawObject.AddQuad(p1, p2, p3, p4, c, (Drawing3DGL.DrawMode)DrawMode.Fill, fc);
                         }
-                        else if (ele.eleType == GenerateMesh_v2.ElementType.tri)
+                        else if (ele.eleType == GenerateMesh_v2.ElementType.Triangle)
                         {
                             GenerateMesh_v2.Node tempNode1 = gm.getNode(ele.newNode1);
                             GenerateMesh_v2.Node tempNode2 = gm.getNode(ele.newNode2);
@@ -481,7 +481,7 @@ namespace ZALRINIX
             {
                 foreach (GenerateMesh_v2.Element ele in gm.elementList)
                 {
-                    if (ele.partOf == GenerateMesh_v2.PartOf.straggler && ele.eleType == GenerateMesh_v2.ElementType.line)
+                    if (ele.partOf == GenerateMesh_v2.PartOf.Support && ele.eleType == GenerateMesh_v2.ElementType.Line)
                     {
                         GenerateMesh_v2.Node tempNode1 = gm.getNode(ele.newNode1);
                         GenerateMesh_v2.Node tempNode2 = gm.getNode(ele.newNode2);
@@ -512,7 +512,7 @@ namespace ZALRINIX
             {
                 foreach (GenerateMesh_v2.Element ele in gm.elementList)
                 {
-                    if (ele.partOf == GenerateMesh_v2.PartOf.beam && ele.eleType == GenerateMesh_v2.ElementType.beam)
+                    if (ele.partOf == GenerateMesh_v2.PartOf.Joist && ele.eleType == GenerateMesh_v2.ElementType.Joist)
                     {
                         GenerateMesh_v2.Node tempNode1 = gm.getNode(ele.newNode1);
                         GenerateMesh_v2.Node tempNode2 = gm.getNode(ele.newNode2);

@@ -16,7 +16,7 @@ namespace ZALRINIX
 
     protected GenerateMesh_v2 gm = null;
     public BemessungsControl bemessungsControl = null;
-    protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = null;
+    protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me = null;
 
     protected double min = -1;
     protected double max = 1;
@@ -43,7 +43,7 @@ namespace ZALRINIX
     }
 
     public virtual void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, Norm norm, GenerateMesh_v2 gm,
-     DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
+     DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
     {
       try
       {
@@ -64,7 +64,7 @@ namespace ZALRINIX
         bemessungsControl.ViewAxisLineWidth = 0.2f;
         bemessungsControl.ViewAxisSizeInPixel = new System.Drawing.Point(120, 120);
         
-        bemessungsControl.AxisSystem = Drawing3DGL.AxisSystem.Right;
+        bemessungsControl.AxisSystem = Drawing3DGL.AxisSystem.RHS_Z_UP;
 
         // While loading is true, the CheckedChanged handlers skip writing back, so the checkboxes
         // mirror the render control's state without re-applying it. The combo box handlers do not
@@ -73,7 +73,7 @@ namespace ZALRINIX
         checkEditGrid.Checked = bemessungsControl.ShowGrid;
 
         // Any AxisVisibility other than Visible is shown as unchecked.
-        if (bemessungsControl.ShowAxis == Drawing3DGL.AxisVisibility.Visible)
+        if (bemessungsControl.ShowAxis == Drawing3DGL.AxisVisibility.Always)
         {
           checkEditAxis.Checked = true;
         }
@@ -429,11 +429,11 @@ namespace ZALRINIX
           // An unchecked box maps to Invisible only, never to another AxisVisibility value.
           if (checkEditAxis.Checked)
           {
-            bemessungsControl.ShowAxis = Drawing3DGL.AxisVisibility.Visible;
+            bemessungsControl.ShowAxis = Drawing3DGL.AxisVisibility.Always;
           }
           else
           {
-            bemessungsControl.ShowAxis = Drawing3DGL.AxisVisibility.Invisible;
+            bemessungsControl.ShowAxis = Drawing3DGL.AxisVisibility.Never;
           }
         }
       }

@@ -1,6 +1,6 @@
 namespace ZALRINIX
 {
-    partial class CustomReport_EffectiveLength
+    partial class CustomReport_EffectiveLength_032
     {
         private System.ComponentModel.IContainer components = null;
 

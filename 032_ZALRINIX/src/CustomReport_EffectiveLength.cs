@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 namespace ZALRINIX
 {
-    public partial class CustomReport_EffectiveLength : ReportDinA4
+    public partial class CustomReport_EffectiveLength_032 : ReportDinA4
     {
-        public CustomReport_EffectiveLength()
+        public CustomReport_EffectiveLength_032()
         {
             InitializeComponent();
         }
@@ -33,11 +33,11 @@ namespace ZALRINIX
                     {
                         if (w.Material is MaterialCommonMasonryDIN_EN && w.IsSupporting)
                         {
-                            data.Add(new EffectiveLengthData(w, b, opts.wallColors));
+                            data.Add(new EffectiveLengthData_032(w, b, opts.wallColors));
                             // The cast assumes CalcVals of these walls is
                             // DIN_EN_CompSpecifics_Wall; any other type throws, and the catch ends
                             // the section.
-                            if (((DIN_EN_1998_NA_DE_basics.DIN_EN_CompSpecifics_Wall)w.CalcVals).bLengthFailed == true)
+                            if (((DIN_EN_CompSpecifics_Wall)w.CalcVals).bLengthFailed == true)
                             {
                                 bEffectiveLengthFailed = true;
                             }

@@ -47,7 +47,7 @@ namespace ZALRINIX
 
                 if (rgoRotate != null)
                 {
-                    rotate = rgoRotate.GetBool();
+                    rotate = rgoRotate.GetBool(rotate);
                 }
                 if (rgo != null)
                 {
@@ -55,7 +55,7 @@ namespace ZALRINIX
                 }
                 if (rgoHeight != null)
                 {
-                    height = rgoHeight.GetInt();
+                    height = rgoHeight.GetInt(height);
                 }
                 XRPictureBox pic = new XRPictureBox();
                 this.AddXRControl(pic);

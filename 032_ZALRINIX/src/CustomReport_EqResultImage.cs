@@ -3,7 +3,6 @@ namespace ZALRINIX
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using EasyFEMCalc;
     using reportGeneration;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraReports;
@@ -13,12 +12,12 @@ namespace ZALRINIX
     /// Report page with force-gradient images for one storey, either every wall of it or a single
     /// wall.
     /// </summary>
-    public class CustomReport_EqResultImage : ReportDinA4
+    public class CustomReport_EqResultImage_032 : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         // --------------------------------------------------------------------
-        public CustomReport_EqResultImage()
+        public CustomReport_EqResultImage_032()
         {
             InitializeComponent();
         }
@@ -116,7 +115,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_EqResultImage));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_EqResultImage_032));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

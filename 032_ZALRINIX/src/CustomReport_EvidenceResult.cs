@@ -3,7 +3,6 @@ namespace ZALRINIX
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using EasyFEMCalc;
     using reportGeneration;
     using DevExpress.XtraReports.UI;
     using InputOutputData;
@@ -13,12 +12,12 @@ namespace ZALRINIX
     /// the numbers of the load combinations in which each check failed, then states whether the
     /// building passes overall.
     /// </summary>
-    public class CustomReport_EvidenceResult : ReportDinA4
+    public class CustomReport_EvidenceResult_032 : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         // --------------------------------------------------------------------
-        public CustomReport_EvidenceResult()
+        public CustomReport_EvidenceResult_032()
         {
             InitializeComponent();
         }

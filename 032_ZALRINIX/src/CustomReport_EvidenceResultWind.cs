@@ -3,7 +3,6 @@ namespace ZALRINIX
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using EasyFEMCalc;
     using reportGeneration;
     using DevExpress.XtraReports.UI;
     using InputOutputData;
@@ -12,12 +11,12 @@ namespace ZALRINIX
     /// Wind summary page. It takes its failures from the evidence results already stored on each
     /// wall instead of comparing forces again.
     /// </summary>
-    public class CustomReport_EvidenceResultWind : ReportDinA4
+    public class CustomReport_EvidenceResultWind_032 : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         // --------------------------------------------------------------------
-        public CustomReport_EvidenceResultWind()
+        public CustomReport_EvidenceResultWind_032()
         {
             InitializeComponent();
         }

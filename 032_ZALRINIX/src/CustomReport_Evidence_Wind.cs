@@ -2,14 +2,15 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraPrinting;
 using reportGeneration;
+using BUEA_Base = ZALRINIX;
 
 namespace ZALRINIX
 {
-    public class CustomReport_Evidence_Wind : ReportDinA4
+    public class CustomReport_Evidence_Wind_032 : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_Evidence_Wind()
+        public CustomReport_Evidence_Wind_032()
         {
             InitializeComponent();
         }
@@ -995,7 +996,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_Wind));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_Wind_032));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

@@ -8,7 +8,7 @@ using ZALRINIX.Properties;
 namespace ZALRINIX
 {
     /// <summary>Generiert einen Bericht der Eigenfrequenzen </summary>
-    public class CustomReport_Freq : reportGeneration.ReportDinA4
+    public class CustomReport_Freq_032 : reportGeneration.ReportDinA4
     {
         private CustomReport cr;
         private TopMarginBand topMarginBand1;
@@ -21,14 +21,14 @@ namespace ZALRINIX
 
 
         /// <remarks/>
-        public CustomReport_Freq()
+        public CustomReport_Freq_032()
         {
             InitializeComponent();
         }
 
 
         /// <remarks/>
-        public CustomReport_Freq(CustomReport cr)
+        public CustomReport_Freq_032(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -94,7 +94,7 @@ namespace ZALRINIX
         /// <remarks/>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Freq));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Freq_032));
             this.topMarginBand1 = new DevExpress.XtraReports.UI.TopMarginBand();
             this.bottomMarginBand1 = new DevExpress.XtraReports.UI.BottomMarginBand();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();

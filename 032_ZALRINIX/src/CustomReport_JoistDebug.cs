@@ -36,7 +36,7 @@ namespace ZALRINIX
                 // each column's position, 0 to 6.
                 headers.Add(new ColDesc(400, LegendText.Lastdaten_LF_desc, "-",0));
                 headers.Add(new ColDesc(0, Text_Common.ReportTableRowCaption_Floor, "-",1));
-                headers.Add(new ColDesc(0, Text_ZALRINIX_Main.CADImport_GeoType_Unterzug, "-",2));
+                headers.Add(new ColDesc(0, Text_MINEA_Main.CADImport_GeoType_Unterzug, "-",2));
                 headers.Add(new ColDesc(0, "A ned", "-",3, ReportFormat.DefaultDouble, DevExpress.XtraPrinting.TextAlignment.MiddleRight));
                 headers.Add(new ColDesc(0, "B ned", "-",4, ReportFormat.DefaultDouble, DevExpress.XtraPrinting.TextAlignment.MiddleRight));
                 headers.Add(new ColDesc(0, "A med", "-",5, ReportFormat.DefaultDouble, DevExpress.XtraPrinting.TextAlignment.MiddleRight));
@@ -52,7 +52,7 @@ namespace ZALRINIX
                     {
                         for (int l = 0; l < building.me.linearForces[i].floorForces[k].joistForces.Count; l++)
                         {
-                            JoistForces JF = building.me.linearForces[i].floorForces[k].joistForces[l];
+                            JoistForcesBase JF = building.me.linearForces[i].floorForces[k].joistForces[l];
                         }
                     }
                 }
@@ -73,7 +73,7 @@ namespace ZALRINIX
                     {
                         for (int l = 0; l < building.me.dynamicForces[i].floorForces[k].joistForces.Count; l++)
                         {
-                            JoistForces JF = building.me.dynamicForces[i].floorForces[k].joistForces[l];
+                            JoistForcesBase JF = building.me.dynamicForces[i].floorForces[k].joistForces[l];
                         }
                     }
                 }

@@ -52,10 +52,10 @@ namespace ZALRINIX
                 switch (resType)
                 {
                     case 0: // 0 = linear
-                        caption = building.GetLongLoadcaseName(lc, true);
+                        caption = DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.GetLongLoadcaseName(lc, true, building);
                         break;
                     case 1: // 1 = non linear
-                        caption = building.GetLongLoadcaseName(lc, false);
+                        caption = DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.GetLongLoadcaseName(lc, false, building);
                         break;
                     case 2: // 2 = envelope
                         caption = building.me.buildingForces[lc].desc;
@@ -151,7 +151,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallForce));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallForce_032));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

@@ -79,7 +79,7 @@ namespace ZALRINIX
                                 // joists are read from the building's floor, so both must match in
                                 // length and order.
                                 Joist w = ((Building)building).floors[floor].joists[k];
-                                Color col = opts.wallColors.GetJoistMaterialColor(w.MaterialType);
+                                Color col = Basics.GetJoistMaterialColor(opts.wallColors, w.MaterialType);
 
                                 // Get the output result from the result class
 
@@ -148,7 +148,7 @@ namespace ZALRINIX
                         {
                             data = new List<TableData>();
                             Joist w = ((Building)building).floors[floor].joists[k];
-                            Color col = opts.wallColors.GetJoistMaterialColor(w.MaterialType);
+                            Color col = Basics.GetJoistMaterialColor(opts.wallColors, w.MaterialType);
 
                             // Get the output result from the result class
 

@@ -80,7 +80,7 @@ namespace ZALRINIX
                                 // supports are read from the building's floor, so both must match
                                 // in length and order.
                                 Support s = ((Building)building).floors[floor].supports[k];
-                                Color col = opts.wallColors.GetSupportMaterialColor(s.MaterialType);
+                                Color col = Basics.GetSupportMaterialColor(opts.wallColors, s.MaterialType);
 
                                 // Get the output result from the result class
 
@@ -148,7 +148,7 @@ namespace ZALRINIX
                         for (int k = 0; k < building.pm.preparedBuilding.floors[floor].nrsupports; k++)
                         {
                             Support s = ((Building)building).floors[floor].supports[k];
-                            Color col = opts.wallColors.GetSupportMaterialColor(s.MaterialType);
+                            Color col = Basics.GetSupportMaterialColor(opts.wallColors, s.MaterialType);
 
                             // Get the output result from the result class
 

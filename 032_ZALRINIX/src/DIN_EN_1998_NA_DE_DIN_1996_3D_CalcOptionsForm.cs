@@ -34,7 +34,7 @@ namespace ZALRINIX
         {
             try
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(Text.InfoText_CalcParams, CommonText.Info, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DevExpress.XtraEditors.XtraMessageBox.Show(Text_DIN_EN_3D.InfoText_CalcParams, CommonText.Info, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch { }
         }

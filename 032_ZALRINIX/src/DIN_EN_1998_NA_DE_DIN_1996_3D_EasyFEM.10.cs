@@ -22,7 +22,6 @@ namespace ZALRINIX
     /// </summary>
     public partial class DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM : DIN_EN_1998_NA_DE_basics
     {
-        List<string> _evidDescr;
 
         private LogForm logForm = null;
 
@@ -263,7 +262,7 @@ namespace ZALRINIX
         {
             try
             {
-                DebugOptionsForm f = new DebugOptionsForm();
+                DebugOptionsForm_032 f = new DebugOptionsForm_032();
                 f.ShowDialog();
             }
             catch (Exception e)
@@ -447,7 +446,7 @@ namespace ZALRINIX
 
                 Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM bl = (Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)b;
 
-                CalcForm f2 = new CalcForm(bl, this);
+                CalcForm_032 f2 = new CalcForm_032(bl, this);
                 if (f2.ShowDialog() != DialogResult.OK)
                 {
                     f2.Dispose();

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using EasyFEMCalc;
+using static ZALRINIX.EqGeometriesBasics;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
 using System.Globalization;
 using System.Threading;
 using EasyFEMSharp;
-using EasyFEMSharp.Conversion;
-using EasyFEMSharp.Meshing;
 using DIN_EN_1998_NA_DE_basics;
 using DIN_EN_1996_basics;
 using EasyFEMCalc.Icons;
@@ -18,7 +17,6 @@ namespace ZALRINIX
 {
     public partial class DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM : DIN_EN_1998_NA_DE_basics
     {
-        private LogForm logForm = null;
 
         #region Public methods
         /// <summary>
@@ -154,7 +152,7 @@ namespace ZALRINIX
 
                 // objectChanged means the check altered the building. The run stops here and
                 // reports failure, and pm is not stored.
-                if (prepareMesh.wallLengthCheck == PrepareMesh_v2.CheckState.objectChanged)
+                if (prepareMesh.wallLengthCheck == PrepareMesh_v2.CheckState.Error)
                 {
                     return false;
                 }
@@ -164,7 +162,7 @@ namespace ZALRINIX
                 // null.
                 building_3d.pm = prepareMesh;
                 generateMesh = new GenerateMesh_v2();
-                generateMesh.MeshInit(prepareMesh, logForm.Message);
+                generateMesh.MeshInit(prepareMesh, logForm.Message, false, "");
                 generateMesh.distLimit = Globals.distLimit;
                 // Mitwirkungsfaktoren
                 double PhiRoof = DIN_EN_1998_NA_DE_basics.ec8nadeParams.useTypeFactorsTopFloor[building_3d.UseType - 1];
@@ -190,7 +188,7 @@ namespace ZALRINIX
 
                 // A mesh that changed the building counts as a failed run. In that case gm stays
                 // null while pm is already set.
-                if (generateMesh.meshState == GenerateMesh_v2.MeshState.objectChanged)
+                if (generateMesh.meshState == GenerateMesh_v2.MeshState.Error)
                 {
                     return false;
                 }

@@ -1,5 +1,4 @@
 using EasyFEM;
-using ZALRINIX.Basics;
 using System;
 using System.Linq;
 

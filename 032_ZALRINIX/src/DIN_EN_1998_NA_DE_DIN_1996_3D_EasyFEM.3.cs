@@ -190,7 +190,7 @@ namespace ZALRINIX {
         private void CreateEqResultImagesPage(ReportGenerationSetting rgs, CustomReport cr, int floor, int wall, int lc, string parentCapt, string subParentCap, ref XRControl parent, ref XRControl subParent) {
             try {
                 bool newheader = false;
-                CustomReport_EqResultImage cr1 = new CustomReport_EqResultImage();
+                CustomReport_EqResultImage_032 cr1 = new CustomReport_EqResultImage_032();
                 // An empty caption suppresses the top header. Then parent stays null and the
                 // bookmarks are attached to whatever it is.
                 if (parent == null && parentCapt != "") {
@@ -231,7 +231,7 @@ namespace ZALRINIX {
 
         private void CreateEvidenceResultPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_EvidenceResult cr1 = new CustomReport_EvidenceResult();
+                CustomReport_EvidenceResult_032 cr1 = new CustomReport_EvidenceResult_032();
                 cr1.FillResultTable(cr.building as Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM, cr.options);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -251,7 +251,7 @@ namespace ZALRINIX {
 
         private void CreateEvidenceWindResultPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_EvidenceResultWind cr1 = new CustomReport_EvidenceResultWind();
+                CustomReport_EvidenceResultWind_032 cr1 = new CustomReport_EvidenceResultWind_032();
                 cr1.FillResultTable(cr.building, cr.options);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -271,7 +271,7 @@ namespace ZALRINIX {
 
         public void CreateLoadPages(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_Loads cr1 = new CustomReport_Loads(cr);
+                CustomReport_Loads_032 cr1 = new CustomReport_Loads_032(cr);
                 // Both the loads subreport and the optional wind subreport bookmark under this one
                 // header.
                 XRControl parent = cr1.AddPageHeader(ZALRINIX.Properties.ReportCaption.Lasten);
@@ -283,7 +283,7 @@ namespace ZALRINIX {
                 // Wind floor forces follow the loads without a page break, so they read as part of
                 // the same chapter.
                 if (WindActivated) {
-                    cr1 = new CustomReport_Loads(cr);
+                    cr1 = new CustomReport_Loads_032(cr);
                     cr1.SetBookmarkParent(parent);
                     cr1.FillFloorForcesWind((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                     ((ReportDinA4)cr).AddSubreport(cr1, DevExpress.XtraReports.UI.PageBreak.None);
@@ -295,7 +295,7 @@ namespace ZALRINIX {
 
         public void CreateLoadCasesPages(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases cr1 = new CustomReport_LoadCases(cr);
+                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
                 // The header is always added, so the chapter exists even when neither earthquake
                 // nor wind tables are filled.
                 XRControl parent = cr1.AddPageHeader(ZALRINIX.Properties.ReportCaption.Lastfallkombinationen);
@@ -309,11 +309,11 @@ namespace ZALRINIX {
                 // The wind and characteristic tables run on without page breaks, in that order,
                 // under the shared header.
                 if (WindActivated) {
-                    cr1 = new CustomReport_LoadCases(cr);
+                    cr1 = new CustomReport_LoadCases_032(cr);
                     cr1.SetBookmarkParent(parent);
                     cr1.FillWindLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                     ((ReportDinA4)cr).AddSubreport(cr1, DevExpress.XtraReports.UI.PageBreak.None);
-                    cr1 = new CustomReport_LoadCases(cr);
+                    cr1 = new CustomReport_LoadCases_032(cr);
                     cr1.SetBookmarkParent(parent);
                     cr1.FillCharLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                     ((ReportDinA4)cr).AddSubreport(cr1, DevExpress.XtraReports.UI.PageBreak.None);
@@ -329,7 +329,7 @@ namespace ZALRINIX {
         /// </summary>
         public void CreateLoadCasesPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases cr1 = new CustomReport_LoadCases(cr);
+                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
                 cr1.FillLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -339,7 +339,7 @@ namespace ZALRINIX {
 
         public void CreateWindLoadCasesPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases cr1 = new CustomReport_LoadCases(cr);
+                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
                 cr1.FillWindLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -349,7 +349,7 @@ namespace ZALRINIX {
 
         public void CreateCharLoadCasesPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases cr1 = new CustomReport_LoadCases(cr);
+                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
                 cr1.FillCharLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -359,7 +359,7 @@ namespace ZALRINIX {
 
         public void CreateLoadsPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_Loads cr1 = new CustomReport_Loads(cr);
+                CustomReport_Loads_032 cr1 = new CustomReport_Loads_032(cr);
                 cr1.FillLoads((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -369,7 +369,7 @@ namespace ZALRINIX {
 
         public void CreateWindLoadsPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_Loads cr1 = new CustomReport_Loads(cr);
+                CustomReport_Loads_032 cr1 = new CustomReport_Loads_032(cr);
                 cr1.FillFloorForcesWind((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }

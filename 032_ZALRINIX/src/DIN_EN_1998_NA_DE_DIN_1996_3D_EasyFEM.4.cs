@@ -5,8 +5,7 @@ using EasyFEMSharp;
 using ZALRINIX.Properties;
 using System;
 using System.Linq;
-using static DIN_EN_1998_basics;
-using static ZALRINIX.Building_EasyFEM;
+using static ZALRINIX.DIN_EN_1998_basics;
 
 namespace ZALRINIX
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraReports.Serialization;
 using System.Drawing.Printing;
 
 using Tools;
-using EqZoneMap;
 using EasyFEMSharp;
 using CarlosAg.ExcelXmlWriter;
 using MINEA.Table;
@@ -164,7 +163,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorSum cf = new CustomReport_FloorSum(cr);
+                CustomReport_FloorSum_032 cf = new CustomReport_FloorSum_032(cr);
                 cf.FillFloorMassTable ();
                 ((ReportDinA4)(cr)).AddSubreport(cf, rgs.pageBreak);
             }
@@ -177,7 +176,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_Freq cf = new CustomReport_Freq(cr);
+                CustomReport_Freq_032 cf = new CustomReport_Freq_032(cr);
                 cf.FillFrqTable();
                 ((ReportDinA4)(cr)).AddSubreport(cf, rgs.pageBreak);
                 
@@ -195,7 +194,7 @@ namespace ZALRINIX
 
         private void CreateEffectiveLengthPage(CustomReport cr, ReportGenerationSetting rgs, XRControl parent) {
             try {
-                CustomReport_EffectiveLength cel = new CustomReport_EffectiveLength();
+                CustomReport_EffectiveLength_032 cel = new CustomReport_EffectiveLength_032();
                 cel.FillEffectiveLengthTable(cr.building, cr.options, cr.norm.Globals as DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals);
                 ((ReportDinA4)(cr)).AddSubreport(cel, rgs.pageBreak);
 

@@ -16,13 +16,13 @@ using DevExpress.XtraReports.UI;
 using EasyFEMCalc;
 using System.Runtime;
 using Bemessung;
-using static DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals;
+using static ZALRINIX.DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals;
 using DevExpress.Utils.CodedUISupport;
 using ZALRINIX.Properties;
 
 using WandBemessung;
 
-using static DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
+using static ZALRINIX.Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
 
 namespace ZALRINIX
 {

@@ -300,7 +300,7 @@ namespace ZALRINIX
 
         public override NormWallData_EditControl_Base GiveNormWallDataControl()
         {
-            return new DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl();
+            return new DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl_032();
         }
 
         public override NormSlabData_EditControl_Base GiveNormSlabDataControl()
@@ -569,12 +569,12 @@ namespace ZALRINIX
                 // lcN, spectN, eigenvalues) must sit beside it with that same prefix.
                 String selectedFileName = Path.GetDirectoryName(fileName) + @"\" + Path.GetFileNameWithoutExtension(fileName);
 
-                if (!PrepareMesh_v2.ReadFromFile(selectedFileName + ".bdpm", out bld.pm))
+                if (!PrepareMesh_v2.ReadFromFile(selectedFileName + ".bdpm", ref bld.pm))
                 {
                     importOk = false;
                     return;
                 }
-                if (!GenerateMesh_v2.ReadFromFile(selectedFileName + ".bdgm", out bld.gm))
+                if (!GenerateMesh_v2.ReadFromFile(selectedFileName + ".bdgm", ref bld.gm))
                 {
                     importOk = false;
                     return;
@@ -644,13 +644,13 @@ namespace ZALRINIX
 
                 // The evidence object is created before the back references below are set. The
                 // pm/gm/building links must be wired before any Read or Calc call on it.
-                bld.me = new DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence(calcObj, Globals.calcPath, this, bld, bld.excentricityStatic, null);
+                bld.me = new DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032(calcObj, Globals.calcPath, this, bld, bld.excentricityStatic, null);
 
                 bld.pm.build = bld;
                 bld.gm.pm = bld.pm;
                 bld.me.b = bld;
                 // Local alias for the evidence object, used by the result pipeline below.
-                DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = bld.me;
+                DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me = bld.me;
 
                 if (Globals.SkipStaticSupports)
                 {
@@ -819,7 +819,7 @@ namespace ZALRINIX
         {
             try
             {
-                ExportForm EF = new ExportForm((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)b, this);
+                ExportForm_032 EF = new ExportForm_032((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)b, this);
                 EF.ShowDialog();
             }
             catch (Exception)

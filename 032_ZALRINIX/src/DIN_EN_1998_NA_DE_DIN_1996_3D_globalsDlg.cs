@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using ZALRINIX.Dlg;
 
 using ZALRINIX;
-using DIN_EN_1998_NA_DE_basics;
+using static ZALRINIX.DIN_EN_1998_NA_DE_basics;
 
 namespace ZALRINIX
 {

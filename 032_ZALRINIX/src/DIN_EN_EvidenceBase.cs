@@ -833,7 +833,7 @@ namespace ZALRINIX
                     {
                         if (item2.Id == item.slab.material_id)
                         {
-                            index = Basics.matLists.materialsRoof.IndexOf(item2);
+                            index = Basics.matLists.materialsRoof.IndexOf((Material)item2);
                         }
                     }
                     psi2Roof = ((MaterialSlab_roof)(object)Basics.matLists.materialsRoof[index]).CombinationCoefficient2;
@@ -1839,14 +1839,14 @@ namespace ZALRINIX
                 WallIntegrateResults_ bottom = null;
                 for (int i = 0; i < statics_lc.wallIntegrateResults.Count; i++) {
                     if (statics_lc.wallIntegrateResults[i].wall == wall && statics_lc.wallIntegrateResults[i].floor == floor &&
-                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.TOP) {
+                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.Top) {
                         top = statics_lc.wallIntegrateResults[i];
                         break;
                     }                    
                 }
                 for (int i = 0; i < statics_lc.wallIntegrateResults.Count; i++) {
                     if (statics_lc.wallIntegrateResults[i].wall == wall && statics_lc.wallIntegrateResults[i].floor == floor &&
-                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.BOTTOM) {
+                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.Bottom) {
                         bottom = statics_lc.wallIntegrateResults[i];
                         break;
                     }                    
@@ -1928,14 +1928,14 @@ namespace ZALRINIX
                 WallIntegrateResults_ bottom = null;
                 for (int i = 0; i < statics_lc.wallIntegrateResults.Count; i++) {
                     if (statics_lc.wallIntegrateResults[i].wall == wall && statics_lc.wallIntegrateResults[i].floor == floor &&
-                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.TOP) {
+                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.Top) {
                         top = statics_lc.wallIntegrateResults[i];
                         break;
                     }                    
                 }
                 for (int i = 0; i < statics_lc.wallIntegrateResults.Count; i++) {
                     if (statics_lc.wallIntegrateResults[i].wall == wall && statics_lc.wallIntegrateResults[i].floor == floor &&
-                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.BOTTOM) {
+                        statics_lc.wallIntegrateResults[i].location == WallIntegrateObjectLocation.Bottom) {
                         bottom = statics_lc.wallIntegrateResults[i];
                         break;
                     }                    

@@ -1,6 +1,6 @@
 namespace ZALRINIX
 {
-    partial class DebugOptionsForm
+    partial class DebugOptionsForm_032
     {
         private System.ComponentModel.IContainer components;
 
@@ -31,7 +31,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DebugOptionsForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DebugOptionsForm_032));
             this.checkEditAlternative_h2l = new DevExpress.XtraEditors.CheckEdit();
             this.simpleButtonClose = new DevExpress.XtraEditors.SimpleButton();
             this.labelControlMassDIagReplaceValue = new DevExpress.XtraEditors.LabelControl();

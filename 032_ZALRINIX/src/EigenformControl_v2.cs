@@ -117,10 +117,10 @@ namespace ZALRINIX
                 {
                     // Only wall elements are drawn here; slabs, supports and joists each have
                     // their own pass over the same list.
-                    if (element.partOf == GenerateMesh_v2.PartOf.wall)
+                    if (element.partOf == GenerateMesh_v2.PartOf.Wall)
                     {                        
                         // Eine Querschnittsfläche wird als Quadrat mit viereckig liegenden Knoten dargestellt.
-                        if (element.eleType == GenerateMesh_v2.ElementType.MITC4)
+                        if (element.eleType == GenerateMesh_v2.ElementType.Quad)
                         {
                             // The quad corners are used in the order newNode1 to newNode4, which
                             // keeps the element's own edge order in the drawn wireframe.
@@ -196,10 +196,10 @@ namespace ZALRINIX
                                 vertex2 + deformV2,
                                 vertex3 + deformV3,
                                 vertex4 + deformV4,
-                                c, DrawMode.Wireframe, fc);
+                                c, Drawing3DGL.DrawMode.WireFrame, fc);
                         }
                         // Eine dreieckige Querschnittsfläche wird als Dreieck dargestellt.
-                        else if (element.eleType == GenerateMesh_v2.ElementType.MITC3)
+                        else if (element.eleType == GenerateMesh_v2.ElementType.Triangle)
                         {
                             GenerateMesh_v2.Node node1 = gm.getNode(element.newNode1);
                             GenerateMesh_v2.Node node2 = gm.getNode(element.newNode2);
@@ -251,7 +251,7 @@ namespace ZALRINIX
                                 vertex1 + deformV1,
                                 vertex2 + deformV2,
                                 vertex3 + deformV3,
-                                c, DrawMode.Wireframe, fc);
+                                c, Drawing3DGL.DrawMode.WireFrame, fc);
                         }
                     }
                 }
@@ -270,11 +270,11 @@ namespace ZALRINIX
             {
                 foreach (GenerateMesh_v2.Element element in gm.elementList)
                 {
-                    if (element.partOf == GenerateMesh_v2.PartOf.roof || 
-                        element.partOf == GenerateMesh_v2.PartOf.floor)
+                    if (element.partOf == GenerateMesh_v2.PartOf.Roof || 
+                        element.partOf == GenerateMesh_v2.PartOf.Slab)
                     {
                         // Eine Querschnittsfläche wird als Quadrat mit viereckig liegenden Knoten dargestellt.
-                        if (element.eleType == GenerateMesh_v2.ElementType.MITC4)
+                        if (element.eleType == GenerateMesh_v2.ElementType.Quad)
                         {
                             GenerateMesh_v2.Node node1 = gm.getNode(element.newNode1);
                             GenerateMesh_v2.Node node2 = gm.getNode(element.newNode2);
@@ -340,10 +340,10 @@ namespace ZALRINIX
                                 vertex2 + deformV2,
                                 vertex3 + deformV3,
                                 vertex4 + deformV4,
-                                c, DrawMode.Wireframe, fc);
+                                c, Drawing3DGL.DrawMode.WireFrame, fc);
                         }
                         // Eine dreieckige Querschnittsfläche wird als Dreieck dargestellt.
-                        else if (element.eleType == GenerateMesh_v2.ElementType.MITC3)
+                        else if (element.eleType == GenerateMesh_v2.ElementType.Triangle)
                         {
                             GenerateMesh_v2.Node node1 = gm.getNode(element.newNode1);
                             GenerateMesh_v2.Node node2 = gm.getNode(element.newNode2);
@@ -395,7 +395,7 @@ namespace ZALRINIX
                                 vertex1 + deformV1,
                                 vertex2 + deformV2,
                                 vertex3 + deformV3,
-                                c, DrawMode.Wireframe, fc);
+                                c, Drawing3DGL.DrawMode.WireFrame, fc);
                         }
                     }
                 }
@@ -415,7 +415,7 @@ namespace ZALRINIX
             {
                 foreach (GenerateMesh_v2.Element element in gm.elementList)
                 {
-                    if (element.partOf == GenerateMesh_v2.PartOf.support && element.eleType == GenerateMesh_v2.ElementType.BAR)
+                    if (element.partOf == GenerateMesh_v2.PartOf.Support && element.eleType == GenerateMesh_v2.ElementType.Line)
                     {
                         GenerateMesh_v2.Node node1 = gm.getNode(element.newNode1);
                         GenerateMesh_v2.Node node2 = gm.getNode(element.newNode2);
@@ -472,7 +472,7 @@ namespace ZALRINIX
             {
                 foreach (GenerateMesh_v2.Element element in gm.elementList)
                 {
-                    if (element.partOf == GenerateMesh_v2.PartOf.joist && element.eleType == GenerateMesh_v2.ElementType.SHEAR)
+                    if (element.partOf == GenerateMesh_v2.PartOf.Joist && element.eleType == GenerateMesh_v2.ElementType.Joist)
                     {
                         GenerateMesh_v2.Node node1 = gm.getNode(element.newNode1);
                         GenerateMesh_v2.Node node2 = gm.getNode(element.newNode2);

@@ -2,17 +2,10 @@ using System;
 using System.Linq;
 using System.IO;
 using reportGeneration;
-using DIN_EN_1998_NA_basics;
 using EasyFEMCalc;
+using static ZALRINIX.GenerateMesh_v2;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DIN_EN_1998_NA_3;
-using WelvoDor;
-using static Considered_Mass_DIN_EN_1998_NA;
-using GenerateMesh_v2;
-using InfoCadMatInfo = DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.InfoCadMatInfo;
-using Globals = WelvoDor.Globals;
-using DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
 
 namespace ZALRINIX
 {
@@ -21,9 +14,9 @@ namespace ZALRINIX
     /// </summary>
     public class ElementeBlock : BlockWriter
     {
-        protected InfoCadMatInfo matInfo;
+        protected InfoCadMatInfo_032 matInfo;
 
-        public ElementeBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo matInfo)
+        public ElementeBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo)
             : base(building, bw)
         {
             try
@@ -71,7 +64,7 @@ namespace ZALRINIX
                 }
                 for (int i = 0; i < building.gm.elementList.Count; i++)
                 {
-                    if (building.gm.elementList[i].eleType == ElementType.Surface3)
+                    if (building.gm.elementList[i].eleType == ElementType.Triangle)
                     {
                         // Triangles (Surface3) get type 11 and every other element type gets 0;
                         // for triangles newNode4 is still written.

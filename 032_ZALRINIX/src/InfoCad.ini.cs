@@ -1,17 +1,9 @@
 using System;
 using System.IO;
 using reportGeneration;
-using DIN_EN_1998_NA_basics;
 using EasyFEMCalc;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DIN_EN_1998_NA_3;
-using WelvoDor;
-using static Considered_Mass_DIN_EN_1998_NA;
-using GenerateMesh_v2;
-using InfoCadMatInfo = DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.InfoCadMatInfo;
-using Globals = WelvoDor.Globals;
-using DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
 
 namespace ZALRINIX
 {

@@ -7,7 +7,7 @@ using System.IO;
 
 namespace ZALRINIX
 {
-    public class InfoCadMatInfo
+    public class InfoCadMatInfo_032
     {
         class MatInfo
         {
@@ -37,7 +37,7 @@ namespace ZALRINIX
             try
             {
                 Material mat = null;
-                if (ele.partOf == GenerateMesh_v2.PartOf.Ceiling_Floor)
+                if (ele.partOf == GenerateMesh_v2.PartOf.Slab)
                 {
                     // Slab elements index the floor by floorNr and read that floor's slab
                     // material.
@@ -273,13 +273,13 @@ namespace ZALRINIX
         private double bulkDensityFactor = 101.9367991845056;
     }
 
-    public class InfoCad
+    public class InfoCad_032
     {
     #region member variables
         protected BinaryWriter bw;
         protected Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building;
         protected int startBlock;
-        protected InfoCadMatInfo matInfo;
+        protected InfoCadMatInfo_032 matInfo;
     #endregion
         /// <summary>
         /// Returns false without creating a file when building is null. FileMode.Create overwrites
@@ -301,7 +301,7 @@ namespace ZALRINIX
                 // CreateBlock.
                 startBlock = 1;
 
-                matInfo = new InfoCadMatInfo();
+                matInfo = new InfoCadMatInfo_032();
                 // Material entries come from the building passed here, not from the mesh built in
                 // CreateFile.
                 matInfo.FillMatInfo(building);
@@ -404,7 +404,7 @@ namespace ZALRINIX
                 ele.floorNr = 0;
                 // Both elements point at floor 0, so the borrowed floors must contain at least one
                 // floor.
-                ele.eleType = GenerateMesh_v2.ElementType.Quadrangle;
+                ele.eleType = GenerateMesh_v2.ElementType.Quad;
                 ele.partOf = GenerateMesh_v2.PartOf.Roof;
                 building.gm.elementList.Add(ele);
 
@@ -415,7 +415,7 @@ namespace ZALRINIX
                 ele.newNode3 = 6;
                 ele.newNode4 = 7;
                 ele.floorNr = 0;
-                ele.eleType = GenerateMesh_v2.ElementType.Quadrangle;
+                ele.eleType = GenerateMesh_v2.ElementType.Quad;
                 ele.partOf = GenerateMesh_v2.PartOf.Roof;
                 building.gm.elementList.Add(ele);
 

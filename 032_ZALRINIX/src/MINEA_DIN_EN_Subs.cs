@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
-using BuildingDIN_EN_1998_NA_DE_base;
+using static ZALRINIX.BuildingDIN_EN_1998_NA_DE_base;
 using Basics;
 using EasyFEMCalc;
 

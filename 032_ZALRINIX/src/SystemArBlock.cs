@@ -3,17 +3,10 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using reportGeneration;
-using DIN_EN_1998_NA_basics;
 using EasyFEMCalc;
+using static ZALRINIX.GenerateMesh_v2;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DIN_EN_1998_NA_3;
-using WelvoDor;
-using static Considered_Mass_DIN_EN_1998_NA;
-using GenerateMesh_v2;
-using InfoCadMatInfo = DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.InfoCadMatInfo;
-using Globals = WelvoDor.Globals;
-using DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
 
 namespace ZALRINIX
 {
@@ -62,10 +55,10 @@ namespace ZALRINIX
     /// </summary>
     public class SystemArBlock : BlockWriter
     {
-        private InfoCadMatInfo matInfo;
+        private InfoCadMatInfo_032 matInfo;
 
 
-        public SystemArBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo matInfo)
+        public SystemArBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo)
             : base(building, bw)
         {
             try

@@ -20,7 +20,7 @@ namespace ZALRINIX
 	public class VerformControl_v2: BaseVerformControl_2
 	{
 		protected List<Verformung_> verformList;
-		protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me;
+		protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me;
 
 		/// <summary> 
 		/// Erforderliche Designervariable.
@@ -39,7 +39,7 @@ namespace ZALRINIX
 		}
 		//------------------------------------------------------------------------------------
 		//
-		public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
+		public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
 		{
 			try
 			{
@@ -95,13 +95,13 @@ namespace ZALRINIX
 					// For result types 0 and 2, line elements whose support number is listed in
 					// supportsToSkip for their floor are left out. The same filter is applied in
 					// LoadVerformData, so skipped supports also do not affect the colour range.
-					if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.EleType_Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
+					if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
 					{
 						Color e2 = getColor(e);
 
-						if (e1.partOf == GenerateMesh_v2.PartOf.Part_Wall)
+						if (e1.partOf == GenerateMesh_v2.PartOf.Wall)
 						{
-							if (e1.eleType == GenerateMesh_v2.ElementType.EleType_Quad)
+							if (e1.eleType == GenerateMesh_v2.ElementType.Quad)
 							{
 								GenerateMesh_v2.Node node = gm.getNode(e1.newNode1);
 								GenerateMesh_v2.Node node2 = gm.getNode(e1.newNode2);
@@ -135,9 +135,9 @@ namespace ZALRINIX
 								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
 								Vector3 def4 = new Vector3((float)vv4.Tx * df, (float)vv4.Tz * df, (float)vv4.Ty * df);
 
-								drawObject.AddQuad(p1 + def1, p2 + def2, p3 + def3, p4 + def4, e2, DrawMode.DrawFilled_Points_Lines, fc);
+								drawObject.AddQuad(p1 + def1, p2 + def2, p3 + def3, p4 + def4, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
-							else if (e1.eleType == GenerateMesh_v2.ElementType.EleType_Triangle)
+							else if (e1.eleType == GenerateMesh_v2.ElementType.Triangle)
 							{
 								GenerateMesh_v2.Node node = gm.getNode(e1.newNode1);
 								GenerateMesh_v2.Node node2 = gm.getNode(e1.newNode2);
@@ -156,7 +156,7 @@ namespace ZALRINIX
 								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
 								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
 
-								drawObject.AddTriangle(p1 + def1, p2 + def2, p3 + def3, e2, DrawMode.DrawFilled_Points_Lines, fc);
+								drawObject.AddTriangle(p1 + def1, p2 + def2, p3 + def3, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
 						}
 					}
@@ -173,13 +173,13 @@ namespace ZALRINIX
 				for (int e = 0; e < gm.elementList.Count; e++)
 				{
 					GenerateMesh_v2.Element e1 = (GenerateMesh_v2.Element)gm.elementList[e];
-					if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.EleType_Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
+					if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
 					{
 						Color e2 = getColor(e);
 
-						if ((e1.partOf == GenerateMesh_v2.PartOf.Part_Floor) || (e1.partOf == GenerateMesh_v2.PartOf.Part_Roof))
+						if ((e1.partOf == GenerateMesh_v2.PartOf.Slab) || (e1.partOf == GenerateMesh_v2.PartOf.Roof))
 						{
-							if (e1.eleType == GenerateMesh_v2.ElementType.EleType_Quad)
+							if (e1.eleType == GenerateMesh_v2.ElementType.Quad)
 							{
 								GenerateMesh_v2.Node node = gm.getNode(e1.newNode1);
 								GenerateMesh_v2.Node node2 = gm.getNode(e1.newNode2);
@@ -202,9 +202,9 @@ namespace ZALRINIX
 								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
 								Vector3 def4 = new Vector3((float)vv4.Tx * df, (float)vv4.Tz * df, (float)vv4.Ty * df);
 
-								drawObject.AddQuad(p1 + def1, p2 + def2, p3 + def3, p4 + def4, e2, DrawMode.DrawFilled_Points_Lines, fc);
+								drawObject.AddQuad(p1 + def1, p2 + def2, p3 + def3, p4 + def4, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
-							else if (e1.eleType == GenerateMesh_v2.ElementType.EleType_Triangle)
+							else if (e1.eleType == GenerateMesh_v2.ElementType.Triangle)
 							{
 								GenerateMesh_v2.Node node = gm.getNode(e1.newNode1);
 								GenerateMesh_v2.Node node2 = gm.getNode(e1.newNode2);
@@ -223,7 +223,7 @@ namespace ZALRINIX
 								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
 								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
 
-								drawObject.AddTriangle(p1 + def1, p2 + def2, p3 + def3, e2, DrawMode.DrawFilled_Points_Lines, fc);
+								drawObject.AddTriangle(p1 + def1, p2 + def2, p3 + def3, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
 						}
 					}
@@ -240,11 +240,11 @@ namespace ZALRINIX
 				for (int e = 0; e < gm.elementList.Count; e++)
 				{
 					GenerateMesh_v2.Element e1 = (GenerateMesh_v2.Element)gm.elementList[e];
-					if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.EleType_Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
+					if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
 					{
 						Color e2 = getColor(e);
 
-						if ((e1.partOf == GenerateMesh_v2.PartOf.Part_Support) && (e1.eleType == GenerateMesh_v2.ElementType.EleType_Line))
+						if ((e1.partOf == GenerateMesh_v2.PartOf.Support) && (e1.eleType == GenerateMesh_v2.ElementType.Line))
 						{
 							GenerateMesh_v2.Node node = gm.getNode(e1.newNode1);
 							GenerateMesh_v2.Node node2 = gm.getNode(e1.newNode2);
@@ -280,7 +280,7 @@ namespace ZALRINIX
 					// GetElementData, which leaves all averages at 0.
 					Color e2 = getColor(e);
 
-					if ((e1.partOf == GenerateMesh_v2.PartOf.Part_Joist) && (e1.eleType == GenerateMesh_v2.ElementType.EleType_BeamElement))
+					if ((e1.partOf == GenerateMesh_v2.PartOf.Joist) && (e1.eleType == GenerateMesh_v2.ElementType.Joist))
 					{
 
 						GenerateMesh_v2.Node node = gm.getNode(e1.newNode1);
@@ -332,7 +332,7 @@ namespace ZALRINIX
 				// rotations, depending on rotation. The node count is 2, 3 or 4 by element type.
 				// sum is always the mean translation length, even in rotation mode. For other
 				// element types the ref values stay as the caller set them.
-				if (gm.elementList[ele].eleType == GenerateMesh_v2.ElementType.EleType_Line)
+				if (gm.elementList[ele].eleType == GenerateMesh_v2.ElementType.Line)
 				{
 					Verformung_ verformNode1 = verformList[(int)gm.nodeIndex[gm.elementList[ele].newNode1 + 1]];
 					Verformung_ verformNode2 = verformList[(int)gm.nodeIndex[gm.elementList[ele].newNode2 + 1]];
@@ -369,7 +369,7 @@ namespace ZALRINIX
 					Y = sumy1 / 2;
 					Z = suma1 / 2;
 				}
-				else if (gm.elementList[ele].eleType == GenerateMesh_v2.ElementType.EleType_Triangle)
+				else if (gm.elementList[ele].eleType == GenerateMesh_v2.ElementType.Triangle)
 				{
 					Verformung_ verformNode1 = verformList[(int)gm.nodeIndex[gm.elementList[ele].newNode1 + 1]];
 					Verformung_ verformNode2 = verformList[(int)gm.nodeIndex[gm.elementList[ele].newNode2 + 1]];
@@ -413,7 +413,7 @@ namespace ZALRINIX
 					Y = sumy1 / 3;
 					Z = suma1 / 3;
 				}
-				else if (gm.elementList[ele].eleType == GenerateMesh_v2.ElementType.EleType_Quad)
+				else if (gm.elementList[ele].eleType == GenerateMesh_v2.ElementType.Quad)
 				{
 					Verformung_ verformNode1 = verformList[(int)gm.nodeIndex[gm.elementList[ele].newNode1 + 1]];
 					Verformung_ verformNode2 = verformList[(int)gm.nodeIndex[gm.elementList[ele].newNode2 + 1]];
@@ -569,7 +569,7 @@ namespace ZALRINIX
 					for (int e = 0; e < gm.elementList.Count; e++)
 					{
 						GenerateMesh_v2.Element e1 = (GenerateMesh_v2.Element)gm.elementList[e];
-						if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.EleType_Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
+						if (!((resultType == 0 || resultType == 2) && e1.eleType == GenerateMesh_v2.ElementType.Line && me.supportsToSkip[e1.floorNr].Contains(e1.supportNr)))
 						{
 							double sumx = 0;
 							double sumy = 0;

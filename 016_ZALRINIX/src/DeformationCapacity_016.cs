@@ -1,0 +1,15 @@
+using System;
+
+namespace ZALRINIX
+{
+    /// <summary>
+    /// Model of the wall deformation capacity in the CSM calculation (Global.deformationCapacity,
+    /// chosen in the debug options list, whose item index is the value).
+    /// </summary>
+    public enum DeformationCapacity_016
+    {
+        Norm,
+        Paper,
+        Norm_Norsk
+    }
+}
