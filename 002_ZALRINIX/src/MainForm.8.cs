@@ -472,6 +472,8 @@ namespace ZALRINIX
 			internalUpdate = true;
 			if (list == null)
 				box.SelectedIndex = -1;
+			else
+				box.BindingContext = new BindingContext(); // the list has no change events: a new position keeper
 			box.DataSource = list;
 			if (list != null)
 			{
@@ -600,8 +602,8 @@ namespace ZALRINIX
 		#region Licence
 
 		/// <summary>
-		/// Shows the licence state: demo or expired in the title, the debug menu, saving and the
-		/// calculation of the current norm.
+		/// Shows the licence state: demo or expired in the title, the debug menu and saving. The
+		/// calculation of a norm that is not activated is refused when it is started.
 		/// </summary>
 		private void UpdateFromLicense()
 		{
@@ -613,7 +615,6 @@ namespace ZALRINIX
 			menuDebug.Visibility = Global.IsDebug ? BarItemVisibility.Always : BarItemVisibility.Never;
 			menuDateiItemSave.Enabled = Global.AllowSave;
 			menuDateiItemSaveAs.Enabled = Global.AllowSave;
-			menuCalcItemStart.Enabled = norm != null && Global.moduleActivated(norm.Description);
 			UpdateTitle();
 		}
 

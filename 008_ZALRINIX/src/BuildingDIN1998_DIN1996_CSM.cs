@@ -367,7 +367,7 @@ namespace ZALRINIX
         {
             Building.PlausibilityState stateA, stateB;
 
-            Building.PlausibilityState state = Building.PlausibilityState.OK;
+            Building.PlausibilityState state = Building.PlausibilityState.CheckPassed;
             s = "";
 
             stateA = base.SingleFPMode_isPlausible(ref s, isSE);
@@ -383,7 +383,7 @@ namespace ZALRINIX
             // This model supports only single floor-plan mode, so multi floor-plan mode is always
             // rejected with a message.
             s = Text_DIN_EN_1998_DIN_EN_1996_2D.PlausibilityMsg_MFP_nicht_moeglich;
-            return Building.PlausibilityState.Error;
+            return Building.PlausibilityState.SevereFlaw;
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace ZALRINIX
         /// </summary>
         public override Building.PlausibilityState CheckEqZone(ref string s)
         {
-            return Building.PlausibilityState.OK;
+            return Building.PlausibilityState.CheckPassed;
         }
     }
 }

@@ -81,29 +81,29 @@ namespace ZALRINIX
 
                 Series series4 = chartControlSaSd.Series["Sa"];
                 series4.Points.Clear();
-                series4.View.Color = Basics.CalcColor(0, colorCnt);
+                series4.View.Color = Basics.CalcColor(0, colorCnt, false);
                 Series series5 = chartControlSaSd.Series["Gamma1"];
                 series5.Points.Clear();
-                series5.View.Color = Basics.CalcColor(1, colorCnt);
+                series5.View.Color = Basics.CalcColor(1, colorCnt, false);
                 Series series6 = chartControlSaSd.Series["M1eff"];
                 series6.Points.Clear();
-                series6.View.Color = Basics.CalcColor(2, colorCnt);
+                series6.View.Color = Basics.CalcColor(2, colorCnt, false);
                 Series series7 = chartControlSaSd.Series["Freq"];
                 series7.Points.Clear();
-                series7.View.Color = Basics.CalcColor(3, colorCnt);
+                series7.View.Color = Basics.CalcColor(3, colorCnt, false);
 
                 Series series8 = chartControlSaSd.Series["Sa_"];
                 series8.Points.Clear();
-                series8.View.Color = Basics.CalcColor(0, colorCnt);
+                series8.View.Color = Basics.CalcColor(0, colorCnt, false);
                 Series series9 = chartControlSaSd.Series["Gamma1_"];
                 series9.Points.Clear();
-                series9.View.Color = Basics.CalcColor(1, colorCnt);
+                series9.View.Color = Basics.CalcColor(1, colorCnt, false);
                 Series series10 = chartControlSaSd.Series["M1eff_"];
                 series10.Points.Clear();
-                series10.View.Color = Basics.CalcColor(2, colorCnt);
+                series10.View.Color = Basics.CalcColor(2, colorCnt, false);
                 Series series11 = chartControlSaSd.Series["Freq_"];
                 series11.Points.Clear();
-                series11.View.Color = Basics.CalcColor(3, colorCnt);
+                series11.View.Color = Basics.CalcColor(3, colorCnt, false);
 
                 double minRot = double.MaxValue, maxRot = double.MinValue;
                 double minDis = double.MaxValue, maxDis = double.MinValue;
@@ -209,7 +209,7 @@ namespace ZALRINIX
                 d1.SecondaryAxesY[0].WholeRange.MaxValue = maxY2;
 
                 series.LegendText = Properties.Text_CSM_basics.CSM_ResultControl_CurveTitle_capLine;
-                series.View.Color = Basics.CalcColor(0, colorCnt);
+                series.View.Color = Basics.CalcColor(0, colorCnt, false);
                 // Building capacity and building damping share one colour, so they read as one
                 // pair.
                 seriesDamp.View.Color = series.View.Color;
@@ -292,7 +292,7 @@ namespace ZALRINIX
 
 
 
-                        s.View.Color = Basics.CalcColor(i, colorCnt);
+                        s.View.Color = Basics.CalcColor(i, colorCnt, false);
                         s.LegendText = String.Format(Properties.Text_CSM_basics.CSM_ResultControl_CurveTitle_wallCapLine_formatStr, w.NameText);
                         this.chartCtrlCurves.Series.Add(s);
 
@@ -307,7 +307,7 @@ namespace ZALRINIX
                         foreach (PointD pt in ((CSM_SpecificWall)w.CalcVals).DmpCurve.Points)
                             s2.Points.Add(new SeriesPoint(pt.X, new double[] { pt.Y * 100 }));
 
-                        s2.View.Color = Basics.CalcColor(i, colorCnt);
+                        s2.View.Color = Basics.CalcColor(i, colorCnt, false);
                         s2.LegendText = String.Format(Properties.Text_CSM_basics.CSM_ResultControl_CurveTitle_wallDampLine_formatStr, w.NameText);
                         this.chartCtrlCurves.Series.Add(s2);
                     }
@@ -434,11 +434,11 @@ namespace ZALRINIX
                 s5.Points.Clear();
                 // A fixed palette of 4 is used here, separate from the wall-based colour count in
                 // FillResults.
-                s5.View.Color = Basics.CalcColor(1, 4);
+                s5.View.Color = Basics.CalcColor(1, 4, false);
                 s2.Points.Clear();
                 s4.Points.Clear();
                 s3.Points.Clear();
-                s3.View.Color = Basics.CalcColor(0, 4);
+                s3.View.Color = Basics.CalcColor(0, 4, false);
 
                 BuildingDIN1998_DIN1996_CSM eb = building as BuildingDIN1998_DIN1996_CSM;
 

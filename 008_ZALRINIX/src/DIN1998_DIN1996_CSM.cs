@@ -706,39 +706,39 @@ namespace ZALRINIX
 				{
 					if (wall.Material is MaterialDIN_EN_1996_NA_DE_Approx_NEW)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialCSM_ConcreteApprox)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialCommonMasonryDIN_EN_CSM)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialCommonMasonryDIN_EN_CSM_ext)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialLicencedMasonryDIN_EN_CSM)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else if (wall.Material is MaterialDIN_EN_1996_NA_DE_v2_CSM)
 					{
-						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.AddUsed, wall.MaterialType, 0);
+						Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
 					}
 					else
 					{
@@ -2467,10 +2467,10 @@ namespace ZALRINIX
 				buildingTreeElems.RemoveAt(buildingTreeElems.Count - 1);
 				buildingTreeElems.RemoveAt(buildingTreeElems.Count - 1);
 				buildingTreeElems.RemoveAt(buildingTreeElems.Count - 1);
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, HorzAlignment.Center, showedit: true, TreeListEntry.entryType.List));
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.Path));
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.Path));
-				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_viskoseDaempfung, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.Path));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, HorzAlignment.Center, showedit: true, TreeListEntry.entryType.building));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.earthquake));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.earthquake));
+				buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_viskoseDaempfung, HorzAlignment.Center, showedit: false, TreeListEntry.entryType.earthquake));
 				_globalsEnabled = true;
 				globalSettingsFile = Basics.UserPath + "\\DIN1998_DIN1996_CSM.ini.xml";
 				loadGlobalSettings(typeof(DIN_1998_DIN_1996_CSM_globals));

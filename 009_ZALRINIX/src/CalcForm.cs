@@ -8,9 +8,6 @@ namespace ZALRINIX
 
 	using DevExpress.XtraEditors;
 	using DIN4149_basics;
-	using DIN4149_comp_basics;
-	using V25_Bemessung;
-	using V25_Modules;
 
 	/// <summary>
 	/// Wizard dialog with four tab pages (check, mesh, FE, results). Each stage runs on a worker
@@ -185,7 +182,7 @@ namespace ZALRINIX
                 marqueeProgressBarControl1.Visible = false;
                 // A warning is handled like OK, so the mesh can still be built. Only an error
                 // blocks the next stage.
-                if(pm.wallLengthCheck == PrepareMesh.CheckState.State_OK)
+                if(pm.wallLengthCheck == PrepareMesh.CheckState.Ok)
                 {
                     b.pm = pm;
                     labelControlStatusCheck.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_Pruefung_OK;
@@ -198,7 +195,7 @@ namespace ZALRINIX
                         simpleButtonStartMesh_Click(null, null);
                     }
                 }
-                else if(pm.wallLengthCheck == PrepareMesh.CheckState.State_Warning)
+                else if(pm.wallLengthCheck == PrepareMesh.CheckState.Warning)
                 {
                     b.pm = pm;
                     labelControlStatusCheck.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_Pruefung_Problem;
@@ -209,7 +206,7 @@ namespace ZALRINIX
                         simpleButtonStartMesh_Click(null, null);
                     }
                 }
-                else if(pm.wallLengthCheck == PrepareMesh.CheckState.State_Error)
+                else if(pm.wallLengthCheck == PrepareMesh.CheckState.Error)
                 {
                     labelControlStatusCheck.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_Pruefung_Fehler;
                     simpleButtonCheckOk.Enabled = false;
@@ -258,7 +255,7 @@ namespace ZALRINIX
                 meshThread = null;
 
                 marqueeProgressBarControl1.Visible = false;
-                if(gm.meshState == GenerateMesh.MeshState.State_OK)
+                if(gm.meshState == GenerateMesh.MeshState.Ok)
                 {
                     labelControlMeshStatus.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_Vernetzung_OK;
                     simpleButtonMeshOk.Enabled = true;
@@ -273,7 +270,7 @@ namespace ZALRINIX
                     }
                     b.gm = gm;
                 }
-                else if(gm.meshState == GenerateMesh.MeshState.State_Error)
+                else if(gm.meshState == GenerateMesh.MeshState.Error)
                 {
                     labelControlMeshStatus.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_Vernetzung_Fehler;
                     simpleButtonMeshOk.Enabled = false;
@@ -444,7 +441,7 @@ namespace ZALRINIX
                 // The modal run starts only after the static run succeeds. If it never runs,
                 // feEigenState keeps whatever value cfm started with, and the combined check below
                 // fails because feState is not OK.
-                if(cfm.feState == CalcFeMesh.FeState.State_OK)
+                if(cfm.feState == CalcFeMesh.FeState.Ok)
                 {
                     // Modalanalyse
                     labelControlFeStatus.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_dynamische_FE_Laeuft;
@@ -493,7 +490,7 @@ namespace ZALRINIX
                     feThread = null;
                 }
                 marqueeProgressBarControl1.Visible = false;
-                if(cfm.feState == CalcFeMesh.FeState.State_OK && cfm.feEigenState == CalcFeMesh.FeState.State_OK)
+                if(cfm.feState == CalcFeMesh.FeState.Ok && cfm.feEigenState == CalcFeMesh.FeState.Ok)
                 {
                     labelControlFeStatus.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_FE_OK;
                     simpleButtonFeOk.Enabled = true;
@@ -617,7 +614,7 @@ namespace ZALRINIX
                 resultThread = null;
 
                 // The evidence check starts only if both static and dynamic results were read.
-                if(mr.linearResult == MeshResults.ResultState.State_OK && mr.dynamicResult == MeshResults.ResultState.State_OK)
+                if(mr.linearResult == MeshResults.ResultState.Ok && mr.dynamicResult == MeshResults.ResultState.Ok)
                 {
                     Message(ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Msg_Einlesen_erfolgreich);
                     // b.mr must be set before EvidenceThread starts, because the thread reads the

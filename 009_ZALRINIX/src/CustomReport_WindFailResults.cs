@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 using reportGeneration;
 
-using MINEA.ModelEdit;
-using MINEA.TableFill;
 
-using DIN4149;
 
 namespace ZALRINIX
 {

@@ -1,11 +1,10 @@
 using System;
-using BuildingDINfe;
+using static ZALRINIX.BuildingDINfe;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DIN4149_comp_basics;
 
 namespace ZALRINIX
 {

@@ -6,14 +6,10 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using Drawing3DGL;
 using ZALRINIX;
-using ZALRINIX.Collections;
-using ZALRINIX.Drawing;
-using ZALRINIX.Graphing;
 using DIN4149_basics;
 using reportGeneration;
 using System.Linq;
 using ZALRINIX.Properties;
-using ZALRINIX.Actions;
 
 namespace ZALRINIX
 {

@@ -2,12 +2,9 @@ using reportGeneration;
 using DevExpress.XtraReports.UI;
 using System;
 using DevExpress.XtraCharts;
-using basics;
 using DevExpress.Pdf;
 using DevExpress.XtraReports.Native;
 using DevExpress.Pdf.Drawing;
-using Norm;
-using DIN4149_comp_basics;
 using Basics;
 
 namespace ZALRINIX

@@ -359,7 +359,7 @@ namespace ZALRINIX
                 prepareThread = null;
                 // Only an error state stops the run. A warning state from the wall length check
                 // continues.
-                if (prepareMesh.wallLengthCheck == PrepareMesh.CheckState.error)
+                if (prepareMesh.wallLengthCheck == PrepareMesh.CheckState.Error)
                 {
                     return false;
                 }
@@ -387,7 +387,7 @@ namespace ZALRINIX
                     Thread.Sleep(10);
                 }
                 meshThread = null;
-                if (generateMesh.meshState == GenerateMesh.MeshState.error)
+                if (generateMesh.meshState == GenerateMesh.MeshState.Error)
                 {
                     return false;
                 }
@@ -469,14 +469,14 @@ namespace ZALRINIX
                     Thread.Sleep(10);
                 }
                 calcThread = null;
-                if (feCalc.feState == CalcFeMesh.FeState.error)
+                if (feCalc.feState == CalcFeMesh.FeState.Error)
                 {
                     return false;
                 }
 
                 //-------------------------------- dynamische Berechnung ---------------
 
-                if (feCalc.feState == CalcFeMesh.FeState.ok)
+                if (feCalc.feState == CalcFeMesh.FeState.Ok)
                 {
                     double S = 0;
                     double TB = 0;
@@ -567,7 +567,7 @@ namespace ZALRINIX
                     }
                     calcThread = null;
 
-                    if (feCalc.feEigenState == CalcFeMesh.FeState.error)
+                    if (feCalc.feEigenState == CalcFeMesh.FeState.Error)
                     {
                         return false;
                     }
@@ -597,7 +597,7 @@ namespace ZALRINIX
 
                 // The building keeps the results object even when reading fails, so the partial
                 // results remain attached after this early return.
-                if (meshResults.linearResult == MeshResults.ResultState.error || meshResults.dynamicResult == MeshResults.ResultState.error)
+                if (meshResults.linearResult == MeshResults.ResultState.Error || meshResults.dynamicResult == MeshResults.ResultState.Error)
                 {
                     return false;
                 }

@@ -1,8 +1,5 @@
 using System;
 using DIN4149_basics;
-using ZALRINIX.Bemessung;
-using DIN4149_comp_basics;
-using DIN4149_constructions;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using DIN4149_fe;
+using static ZALRINIX.DIN4149_fe;
 
 namespace ZALRINIX
 {

@@ -1,8 +1,5 @@
 using System;
 using DIN4149_basics;
-using DIN4149_constructions;
-using DIN4149_comp_basics;
-using ZALRINIX.Bemessung;
 using System.Windows.Forms;
 
 

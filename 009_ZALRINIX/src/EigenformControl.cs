@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Drawing3DGL;
-using ZALRINIX.Controller;
 using ZALRINIX.Properties;
 using OpenTK;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ZALRINIX.Controller;
 using ZALRINIX.Properties;
 
 namespace ZALRINIX

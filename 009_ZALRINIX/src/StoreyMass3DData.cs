@@ -2,9 +2,7 @@ using System;
 
 using reportGeneration;
 
-using MINEA.TableFill;
 
-using DIN4149;
 
 namespace ZALRINIX
 {

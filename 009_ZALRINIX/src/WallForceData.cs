@@ -3,9 +3,7 @@ using System.Drawing;
 
 using reportGeneration;
 
-using MINEA.TableFill;
 
-using DIN4149;
 
 namespace ZALRINIX
 {

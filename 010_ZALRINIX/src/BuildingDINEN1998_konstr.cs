@@ -465,7 +465,7 @@ namespace ZALRINIX
 
 		public override Building.PlausibilityState SingleFPMode_isPlausible(ref string s)
 		{
-			Building.PlausibilityState status = Building.PlausibilityState.ERROR_NO_SOLUTION;
+			Building.PlausibilityState status = Building.PlausibilityState.CheckPassed;
 
 			s = "";
 
@@ -473,7 +473,7 @@ namespace ZALRINIX
 			status = maxStatus(status, base.SingleFPMode_isPlausible(ref s, false));
 
 			// Load cases are checked only when the base checks pass at INFO_IS_OK or better.
-			if(status.CompareTo(Building.PlausibilityState.INFO_IS_OK) > 0)
+			if(status.CompareTo(Building.PlausibilityState.CheckPassed) > 0)
 				return status;
 
 			//auf Vorhandensein der Lastfälle prüfen
@@ -487,13 +487,13 @@ namespace ZALRINIX
 			// Multi floor plan mode is always refused for this norm.
 			s = Text_DIN_EN_1998_NA_DE_2020_konstruktiv.PlausibilityMsg_MFP_nicht_moeglich;
 
-			return Building.PlausibilityState.ERROR_NO_PROPER_NORM;
+			return Building.PlausibilityState.SevereFlaw;
 		}
 
 		public override Building.PlausibilityState CheckEqZone(ref string s)
 		{
 			// No earthquake zone check is made here; it always passes.
-			return Building.PlausibilityState.INFO_IS_OK;
+			return Building.PlausibilityState.CheckPassed;
 		}
 
 		/// <summary>

@@ -44,24 +44,24 @@ namespace ZALRINIX
 
                 // Only the ST items are settings; each becomes a two-column row of report text and
                 // formatted value.
-                foreach (SeItem item in se.GetTableList(@Global.AnalyzeType.ST))
+                foreach (SeItem item in se.UserInputList)
                 {
                     // Any other subcategory keeps the empty string, so its row shows text with a
                     // blank value.
                     string itemValue = "";
 
-                    if (item.subCategory == SeSubCategory.enumCB)
+                    if (item.subCategory == SeSubCategory.Dropdown)
                     {
                         // dropDownIndex is turned back into a value of the item's own enum type so
                         // its display text can be looked up.
                         itemValue = Global.EnumText((Enum)Enum.ToObject(item.enumType, item.dropDownIndex));
                     }
-                    else if (item.subCategory == SeSubCategory.doubleParam)
+                    else if (item.subCategory == SeSubCategory.Double)
                     {
                         // Doubles are always shown with two decimals, e.g. 3.14159 prints as 3.14.
                         itemValue = String.Format("{0:f2}", item.doubleValue);
                     }
-                    if (item.subCategory == SeSubCategory.intParam)
+                    if (item.subCategory == SeSubCategory.Int)
                     {
                         itemValue = item.intValue.ToString();
                     }
@@ -182,7 +182,7 @@ namespace ZALRINIX
 
                 // SE, SEA and SEC items fill three tables of identical layout; the flag passed is
                 // the negated condition result.
-                foreach (SeItem item in se.GetTableList(@Global.AnalyzeType.SE))
+                foreach (SeItem item in se.SimpleList)
                 {
                     data.Add(new SimpleEvidenceData(item.normCategory, item.FormattedReportText, !item.conditionResult));
                 }
@@ -199,7 +199,7 @@ namespace ZALRINIX
 
                 data = new List<TableData>();
 
-                foreach (SeItem item in se.GetTableList(@Global.AnalyzeType.SEA))
+                foreach (SeItem item in se.AssistList)
                 {
                     data.Add(new SimpleEvidenceData(item.normCategory, item.FormattedReportText, !item.conditionResult));
                 }
@@ -214,7 +214,7 @@ namespace ZALRINIX
 
                 data = new List<TableData>();
 
-                foreach (SeItem item in se.GetTableList(@Global.AnalyzeType.SEC))
+                foreach (SeItem item in se.CalcList.FindAll(i => i.reportVisible))
                 {
                     data.Add(new SimpleEvidenceData(item.normCategory, item.FormattedReportText, !item.conditionResult));
                 }

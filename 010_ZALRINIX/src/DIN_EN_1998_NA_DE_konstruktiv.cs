@@ -56,10 +56,10 @@ namespace ZALRINIX
         buildingTreeElems.RemoveAt(buildingTreeElems.Count - 1);
         // Replaces the last three base entries with four norm-specific rows. The order of these
         // entries is the order shown in the tree.
-        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.Editable));
-        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.NonEditable));
-        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.NonEditable));
-        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Verhaltensbeiwerte, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.NonEditable));
+        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten, DevExpress.Utils.HorzAlignment.Center, true, TreeListEntry.entryType.building));
+        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_SapR, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Untergrundtyp, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
+        buildingTreeElems.Add(new TreeListEntry(Text_DIN_EN_1998_common.BuildingTreeEntry_Verhaltensbeiwerte, DevExpress.Utils.HorzAlignment.Center, false, TreeListEntry.entryType.earthquake));
       }
       catch (Exception) {/* Errorhandling has to be placed here, because an exception here would be rather uncomfortable. */}
     }
@@ -989,9 +989,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "Einspannung",
-          SeMainCategory.Definition,
-          SeSubCategory.SelectionBox,
-          SeDataType.Basics);
+          SeMainCategory.UserInput,
+          SeSubCategory.Dropdown,
+          (int)SeDataType.Basics);
         item.dialogText = SE_DIN_EN_2020.Question_Deckeneinspannung;
         item.reportText = SE_DIN_EN_2020.Report_Deckeneinspannung;
         item.enumType = typeof(SlabType);
@@ -1001,9 +1001,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "Reihenhaus",
-          SeMainCategory.Definition,
-          SeSubCategory.SelectionBox,
-          SeDataType.Basics);
+          SeMainCategory.UserInput,
+          SeSubCategory.Dropdown,
+          (int)SeDataType.Basics);
         item.dialogText = SE_DIN_EN_2020.Question_Reihenhaus;
         item.reportText = SE_DIN_EN_2020.Report_Reihenhaus;
         item.enumType = typeof(Rowhouse);
@@ -1013,9 +1013,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NDP zu 1 (1)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Material);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Material);
         item.dialogText = SE_DIN_EN_2020.Question_9_2_1;
         item.reportText = SE_DIN_EN_2020.Report_9_2_1;
         item.normCategory = "NDP zu 1 (1)";
@@ -1023,9 +1023,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NDP zu 3 (1)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Material);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Material);
         item.dialogText = SE_DIN_EN_2020.Question_9_2_3;
         item.reportText = SE_DIN_EN_2020.Report_9_2_3;
         item.normCategory = "NDP zu 3 (1)";
@@ -1036,20 +1036,20 @@ namespace ZALRINIX
         if (porenbeton)
         {
           item = se.GetById("NDP zu 1 (1)");
-          item.subCategory = SeSubCategory.None;
+          item.subCategory = SeSubCategory.Calculation;
           item.ItemCalcMethod = DIN_EN_1998_NA_DE_konstruktiv.alwaysTrue;
 
           item = se.GetById("NDP zu 3 (1)");
-          item.subCategory = SeSubCategory.None;
+          item.subCategory = SeSubCategory.Calculation;
           item.ItemCalcMethod = DIN_EN_1998_NA_DE_konstruktiv.alwaysTrue;
         }
 
 
         item = new SeItem(
           "1 (1)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Design);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Design);
         item.dialogText = SE_DIN_EN_2020.Question_9_5_1;
         item.reportText = SE_DIN_EN_2020.Report_9_5_1;
         item.normCategory = "1 (1)";
@@ -1057,9 +1057,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "1 (2), 2 (2)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Design);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Design);
         item.dialogText = SE_DIN_EN_2020.Question_9_5_2;
         item.reportText = SE_DIN_EN_2020.Report_9_5_2;
         item.normCategory = "1 (2), 2 (2)";
@@ -1067,9 +1067,9 @@ namespace ZALRINIX
 
         item = new SeItem(
         "1 (3)",
-        SeMainCategory.WALL,
-        SeSubCategory.None,
-        SeDataType.Design);
+        SeMainCategory.Question,
+        SeSubCategory.Calculation,
+        (int)SeDataType.Design);
         item.ItemCalcMethod = DIN_EN_1998_NA_DE_konstruktiv.alwaysTrue;
         item.dialogText = SE_DIN_EN_2020.Question_9_5_3;
         item.reportText = SE_DIN_EN_2020.Report_9_5_3;
@@ -1078,9 +1078,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "1 (4)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Design);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Design);
         item.dialogText = SE_DIN_EN_2020.Question_9_5_4;
         item.reportText = SE_DIN_EN_2020.Report_9_5_4;
         item.normCategory = "1 (4)";
@@ -1089,9 +1089,9 @@ namespace ZALRINIX
         #region NDP zu 1 (5) gedöns
         item = new SeItem(
           "NDP zu 1 (5)_1",
-          SeMainCategory.WALL,
-          SeSubCategory.Values,
-          SeDataType.Design);
+          SeMainCategory.Question,
+          SeSubCategory.Assist,
+          (int)SeDataType.Design);
         item.dialogText = SE_DIN_EN_2020.Question_9_5_5a;
         item.reportText = SE_DIN_EN_2020.Report_9_5_5a;
         item.normCategory = "NDP zu 1 (5)";
@@ -1110,9 +1110,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NDP zu 1 (5)_2",
-          SeMainCategory.WALL,
-          SeSubCategory.Values,
-          SeDataType.Design);
+          SeMainCategory.Question,
+          SeSubCategory.Assist,
+          (int)SeDataType.Design);
         item.dialogText = SE_DIN_EN_2020.Question_9_5_5b;
         item.reportText = SE_DIN_EN_2020.Report_9_5_5b;
         item.normCategory = "NDP zu 1 (5)";
@@ -1130,9 +1130,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "1 (1)",
-          SeMainCategory.WALL,
-          SeSubCategory.None,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Calculation,
+          (int)SeDataType.Section);
         item.ItemCalcMethod = DIN_EN_1998_NA_DE_konstruktiv.significanceCategory;
         item.dialogText = SE_DIN_EN_2020.Question_9_7_1;
         item.reportText = SE_DIN_EN_2020.Report_9_7_1;
@@ -1141,9 +1141,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "wallArea",
-          SeMainCategory.WALL,
-          SeSubCategory.None,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Calculation,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_wallARea;
         item.reportText = SE_DIN_EN_2020.Report_wallARea;
         item.normCategory = "NDP zu 2 (1)";
@@ -1152,9 +1152,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "2 (2) a)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_2a;
         item.reportText = SE_DIN_EN_2020.Report_9_7_2a;
         item.normCategory = "2 (2) a)";
@@ -1162,9 +1162,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NDP zu 2 (2) b)",
-          SeMainCategory.WALL,
-          SeSubCategory.None,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Calculation,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_2b;
         item.reportText = SE_DIN_EN_2020.Report_9_7_2b;
         item.ItemCalcMethod = DIN_EN_1998_NA_DE_konstruktiv.compactFloorPlan;
@@ -1174,9 +1174,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NDP zu 2 (2) c)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_2c;
         item.reportText = SE_DIN_EN_2020.Report_9_7_2c;
         item.normCategory = "NDP zu 2 (2) c)";
@@ -1184,9 +1184,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "2 (3) a)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_3a;
         item.reportText = SE_DIN_EN_2020.Report_9_7_3a;
         item.normCategory = "2 (3) a)";
@@ -1194,9 +1194,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NCI zu 2 (3) b), c)",
-          SeMainCategory.WALL,
-          SeSubCategory.None,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Calculation,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_3bc;
         item.reportText = SE_DIN_EN_2020.Report_9_7_3bc;
         item.normCategory = "NCI zu 2 (3) b), c)";
@@ -1206,9 +1206,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NCI zu 2(3) d)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_3d;
         item.reportText = SE_DIN_EN_2020.Report_9_7_3d;
         item.normCategory = "NCI zu 2(3) d)";
@@ -1216,9 +1216,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "2 (3) e)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_3e;
         item.reportText = SE_DIN_EN_2020.Report_9_7_3e;
         item.normCategory = "2 (3) e)";
@@ -1226,9 +1226,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NDP zu 2 (5)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_5a;
         item.reportText = SE_DIN_EN_2020.Report_9_7_5a;
         item.normCategory = "NDP zu 2 (5)";
@@ -1236,9 +1236,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "NDP zu 2 (5)",
-          SeMainCategory.WALL,
-          SeSubCategory.None,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Calculation,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_5b;
         item.reportText = SE_DIN_EN_2020.Report_9_7_5b;
         item.ReportFormatStrings.Add(SE_DIN_EN_2020.FormatString_9_7_5b_1);
@@ -1249,9 +1249,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "2 (6)",
-          SeMainCategory.WALL,
-          SeSubCategory.Boolean,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Simple,
+          (int)SeDataType.Section);
         item.dialogText = SE_DIN_EN_2020.Question_9_7_6;
         item.reportText = SE_DIN_EN_2020.Report_9_7_6;
         item.normCategory = "2 (6)";
@@ -1259,9 +1259,9 @@ namespace ZALRINIX
 
         item = new SeItem(
           "moment",
-          SeMainCategory.WALL,
-          SeSubCategory.None,
-          SeDataType.Section);
+          SeMainCategory.Question,
+          SeSubCategory.Calculation,
+          (int)SeDataType.Section);
         item.dialogText = "moment";
         item.reportText = "moment";
         item.normCategory = "moment";
@@ -1335,21 +1335,21 @@ namespace ZALRINIX
         if (porenbeton)
         {
           item = se.GetById("NDP zu 1 (1)");
-          item.subCategory = SeSubCategory.None;
+          item.subCategory = SeSubCategory.Calculation;
           item.ItemCalcMethod = DIN_EN_1998_NA_DE_konstruktiv.alwaysTrue;
 
           item = se.GetById("NDP zu 3 (1)");
-          item.subCategory = SeSubCategory.None;
+          item.subCategory = SeSubCategory.Calculation;
           item.ItemCalcMethod = DIN_EN_1998_NA_DE_konstruktiv.alwaysTrue;
         }
         else
         {
           item = se.GetById("NDP zu 1 (1)");
-          item.subCategory = SeSubCategory.Boolean;
+          item.subCategory = SeSubCategory.Simple;
           item.ItemCalcMethod = null;
 
           item = se.GetById("NDP zu 3 (1)");
-          item.subCategory = SeSubCategory.Boolean;
+          item.subCategory = SeSubCategory.Simple;
           item.ItemCalcMethod = null;
         }
 
@@ -2330,13 +2330,13 @@ namespace ZALRINIX
 
             bool isPB = false;
 
-            if (w.Material is MaterialDIN_EN_1996_NA_DE_v2 && (((MaterialDIN_EN_1996_NA_DE_v2)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialDIN_EN_1996_NA_DE_v2 && (((MaterialDIN_EN_1996_NA_DE_v2)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
-            if (w.Material is MaterialSimpleMasonry_DIN_EN && (((MaterialSimpleMasonry_DIN_EN)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialSimpleMasonry_DIN_EN && (((MaterialSimpleMasonry_DIN_EN)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
-            if (w.Material is MaterialCommonMasonryDIN_EN && (((MaterialCommonMasonryDIN_EN)w.Material).BrickTypeVal_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialCommonMasonryDIN_EN && (((MaterialCommonMasonryDIN_EN)w.Material).BrickTypeVal_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
-            if (w.Material is MaterialLicencedMasonryDIN_EN && (((MaterialLicencedMasonryDIN_EN)w.Material).BrickType_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialLicencedMasonryDIN_EN && (((MaterialLicencedMasonryDIN_EN)w.Material).BrickType_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
 
             double z = 1000d / 9.81;
@@ -3179,13 +3179,13 @@ namespace ZALRINIX
             double t = w.Width / 1000d;
             bool isPB = false;
 
-            if (w.Material is MaterialDIN_EN_1996_NA_DE_v2 && (((MaterialDIN_EN_1996_NA_DE_v2)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialDIN_EN_1996_NA_DE_v2 && (((MaterialDIN_EN_1996_NA_DE_v2)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
-            if (w.Material is MaterialSimpleMasonry_DIN_EN && (((MaterialSimpleMasonry_DIN_EN)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialSimpleMasonry_DIN_EN && (((MaterialSimpleMasonry_DIN_EN)w.Material).BrickTypeVal == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
-            if (w.Material is MaterialCommonMasonryDIN_EN && (((MaterialCommonMasonryDIN_EN)w.Material).BrickTypeVal_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialCommonMasonryDIN_EN && (((MaterialCommonMasonryDIN_EN)w.Material).BrickTypeVal_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
-            if (w.Material is MaterialLicencedMasonryDIN_EN && (((MaterialLicencedMasonryDIN_EN)w.Material).BrickType_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbeton))
+            if (w.Material is MaterialLicencedMasonryDIN_EN && (((MaterialLicencedMasonryDIN_EN)w.Material).BrickType_v2 == Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Porenbetonsteine))
               isPB = true;
 
             double z = 1000d / 9.81;

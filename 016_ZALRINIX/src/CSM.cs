@@ -1324,29 +1324,30 @@ namespace ZALRINIX
         /// </summary>
         private double GetBaseDeformationCapacity(MaterialWall mat)
         {
+            // 025's MaterialType_v2 knows no NF brick (a Mauerziegel), natural stone or PosTherm K4-16 stone: those arms stay, matched by name.
             double result = 3E-3;
 
             if (mat is MaterialCommonMasonryDIN_EN_CSM_ext)
             {
                 MaterialCommonMasonryDIN_EN_CSM_ext myMat = mat as MaterialCommonMasonryDIN_EN_CSM_ext;
 
-                if (myMat.BrickTypeVal_v2 == MaterialType_v2.ClayBrickSolid)
+                if (myMat.BrickTypeVal_v2 == MaterialType_v2.Mauerziegel)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickTypeVal_v2 == MaterialType_v2.ClayBrickSolidNF)
+                else if (myMat.BrickTypeVal_v2 == MaterialType_v2.Mauerziegel)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickTypeVal_v2 == MaterialType_v2.CalciumBrick)
+                else if (myMat.BrickTypeVal_v2 == MaterialType_v2.Kalksandsteine)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickTypeVal_v2 == MaterialType_v2.ConcreteBrick)
+                else if (myMat.BrickTypeVal_v2 == MaterialType_v2.Betonsteine)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickTypeVal_v2 == MaterialType_v2.Stone)
+                else if (myMat.BrickTypeVal_v2.ToString() == "Stone")
                 {
                     result = 3.8E-3;
                 }
@@ -1355,23 +1356,23 @@ namespace ZALRINIX
             {
                 MaterialLicencedMasonryDIN_EN_CSM myMat = mat as MaterialLicencedMasonryDIN_EN_CSM;
 
-                if (myMat.BrickType_v2 == MaterialType_v2.ClayBrickSolid)
+                if (myMat.BrickType_v2 == MaterialType_v2.Mauerziegel)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickType_v2 == MaterialType_v2.ClayBrickSolidNF)
+                else if (myMat.BrickType_v2 == MaterialType_v2.Mauerziegel)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickType_v2 == MaterialType_v2.CalciumBrick)
+                else if (myMat.BrickType_v2 == MaterialType_v2.Kalksandsteine)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickType_v2 == MaterialType_v2.ConcreteBrick)
+                else if (myMat.BrickType_v2 == MaterialType_v2.Betonsteine)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickType_v2 == MaterialType_v2.Stone)
+                else if (myMat.BrickType_v2.ToString() == "Stone")
                 {
                     result = 3.8E-3;
                 }
@@ -1380,24 +1381,24 @@ namespace ZALRINIX
             {
                 MaterialDIN_EN_1996_NA_DE_v2_CSM myMat = mat as MaterialDIN_EN_1996_NA_DE_v2_CSM;
 
-                if (myMat.BrickTypeVal == MaterialType_v2.ClayBrickSolid)
+                if (myMat.BrickTypeVal == MaterialType_v2.Mauerziegel)
                 {
-                    if (myMat.StoneTypeVal == StoneType_v2.ClayBrickSolid_PosThermK4_16) { result = 4.5E-3; }
+                    if (myMat.StoneTypeVal.ToString() == "ClayBrickSolid_PosThermK4_16") { result = 4.5E-3; }
                     else { result = 3E-3; }
                 }
-                else if (myMat.BrickTypeVal == MaterialType_v2.ClayBrickSolidNF)
+                else if (myMat.BrickTypeVal == MaterialType_v2.Mauerziegel)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickTypeVal == MaterialType_v2.CalciumBrick)
+                else if (myMat.BrickTypeVal == MaterialType_v2.Kalksandsteine)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickTypeVal == MaterialType_v2.ConcreteBrick)
+                else if (myMat.BrickTypeVal == MaterialType_v2.Betonsteine)
                 {
                     result = 3E-3;
                 }
-                else if (myMat.BrickTypeVal == MaterialType_v2.Stone)
+                else if (myMat.BrickTypeVal.ToString() == "Stone")
                 {
                     result = 3.8E-3;
                 }
@@ -2608,7 +2609,7 @@ namespace ZALRINIX
                     // Without tributary areas the roof load is spread by each wall's
                     // RoofLoadDistrFactor times the whole slab area in m². With tributary areas it
                     // uses the corrected share times the wall length.
-                    if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.TributaryArea)
+                    if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad)
                     {
                         roofUnitLoad *= w.RoofLoadDistrFactor;
                         roofUnitLoad *= building.floors[0].slab.edgePolygon.Area() / 10000;
@@ -2650,7 +2651,7 @@ namespace ZALRINIX
 
                     // In the non-tributary mode supports get the bare roof load per m², not
                     // multiplied by any area.
-                    if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.TributaryArea)
+                    if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad)
                     {
                         roofUnitLoad *= s.UnitLoad * korrFactor;
                     }

@@ -35,7 +35,9 @@ namespace ZALRINIX
         /// </summary>
         openings = 1,
         slabweights,
-        materials
+        materials,
+        // the slab toothing (Ueberzahnung) control that 010's norm lists in getSlabControlsNotToEnable
+        EnableUeberzahnung
     }
 
     // Typ eines Bodens

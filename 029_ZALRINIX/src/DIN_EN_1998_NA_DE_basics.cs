@@ -189,6 +189,22 @@ namespace ZALRINIX
             SEConditionsDIN_EN_1998_NA_DE.UsedNorm = this;
         }
 
+        /// <summary>
+        /// Initial values of a new building (as DIN4149_base.InitBuilding): significance category II
+        /// with factor 1.0, earthquake zone 0, first floor 250 cm high. Call after InitNorm.
+        /// </summary>
+        protected override void InitBuilding(Building b)
+        {
+            BuildingDIN_EN_1998_base bd = (BuildingDIN_EN_1998_base)b;
+            bd.SignificanceCategory = 2;
+            buildingTreeElems[0].InitialValue = "II";
+            bd.SignificanceFactor = 1.0;
+            buildingTreeElems[1].InitialValue = "1.0";
+            bd.EQZone = 0;
+            buildingTreeElems[2].InitialValue = 0;
+            bd.floors[0].Height = 250.0;
+        }
+
         public override bool SingleFloorPlan
         {
             set

@@ -10,7 +10,6 @@ namespace ErrorHandling { }
 namespace SharedData { }
 namespace UFF { }
 namespace nsWindLoading { }
-namespace Norm { }
 namespace MINEA.Tools { }
 namespace MINEA.Table.measures { }
 namespace MINEA.Dlg.spectrum { }

@@ -5,7 +5,6 @@ using ZALRINIX.Properties;
 using DevExpress.XtraReports.UI;
 using WandBemessung;
 using DevExpress.XtraEditors;
-using Norm;
 using System.ComponentModel.Design;
 using ErrorHandling;
 using System.Xml.Serialization;

@@ -842,6 +842,39 @@ namespace ZALRINIX
             }
         }
         /// <summary>
+        /// psi2 of live load 1 of the slab of the given floor (its slab or roof material); phiSlab
+        /// is set to 1.0 as for the roof. With no matching material psi2Slab stays 0.
+        /// </summary>
+        protected void GetPsi2PhiSlab(ref double psi2Slab, ref double phiSlab, int floor)
+        {
+            psi2Slab = 0.0;
+            phiSlab = 1.0;
+            int id = pm.preparedBuilding.floors[floor].slab.material_id;
+            foreach (Material m in pm.preparedBuilding.floors[floor].slab.isRoof ? Basics.matLists.materialsRoof : Basics.matLists.materialsSlab)
+            {
+                if (m.Id == id && m is MaterialSlab)
+                    psi2Slab = ((MaterialSlab)m).CombinationCoefficient1;
+            }
+        }
+
+        /// <summary>
+        /// Writes the quasi-permanent static combination (GetStaticComb) in the layout of WriteLcToTxt.
+        /// </summary>
+        protected void WriteStaticLcToTxt(string filename)
+        {
+            BuildingForces stat = GetStaticComb();
+            stat.desc = "STAT";
+            WriteLcToTxt(filename, stat);
+        }
+
+        /// <summary>
+        /// Writes the linear wind case of one direction (cases 5 to 8: X, Y, -X, -Y).
+        /// </summary>
+        protected void WriteWindLcToTxt(string filename, bool xDirection, bool negative)
+        {
+            WriteLcToTxt(filename, linearForces[4 + (xDirection ? 0 : 1) + (negative ? 2 : 0)]);
+        }
+        /// <summary>
         /// srssCase is an index into buildingForces, so it only works once CombineSRSS has filled
         /// indices 2 to 17.
         /// </summary>

@@ -102,10 +102,11 @@ namespace DevExpress.XtraTreeList
         public int Count => list.Count;
         public TreeListNode this[int index] => list[index];
         public bool Contains(TreeListNode node) { return list.Contains(node); }
-        public void Add(TreeListNode node) { if (node != null && !list.Contains(node)) { list.Add(node); owner.Invalidate(); } }
-        public void Remove(TreeListNode node) { if (list.Remove(node)) owner.Invalidate(); }
-        public void Clear() { list.Clear(); owner.Invalidate(); }
-        internal void Set(TreeListNode node) { list.Clear(); if (node != null) list.Add(node); }
+        public void Add(TreeListNode node) { if (node != null && !list.Contains(node)) { list.Add(node); Changed(); } }
+        public void Remove(TreeListNode node) { if (list.Remove(node)) Changed(); }
+        public void Clear() { list.Clear(); Changed(); }
+        internal void Set(TreeListNode node) { list.Clear(); if (node != null) list.Add(node); owner.RaiseSelectionChanged(); }
+        void Changed() { owner.Invalidate(); owner.RaiseSelectionChanged(); }
         internal void Drop(Predicate<TreeListNode> gone) { list.RemoveAll(gone); }
         public System.Collections.Generic.IEnumerator<TreeListNode> GetEnumerator() { return list.GetEnumerator(); }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
