@@ -23,6 +23,11 @@ namespace ZALRINIX
 		/// </summary>
 		private static readonly List<Type> builtNormTypes = new List<Type>
 		{
+			typeof(DIN4149_konstruktive_Regeln),
+			typeof(DIN_EN_1998_NA_DE_DIN_1996_2D),
+			typeof(DIN_EN_1998_NA_DE_konstruktiv),
+			typeof(DIN4149_computational),
+			typeof(DIN4149_DIN1053_1_2D),
 		};
 
 		private void initNormTypes()

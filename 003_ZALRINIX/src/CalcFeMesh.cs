@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Diagnostics;
 using System.Threading;
@@ -115,6 +116,80 @@ namespace ZALRINIX {
         }
 
 
+        /// <summary>
+        /// Erstellen der Material- und Querschnittslisten: one entry (same index in both lists) for each
+        /// slab or roof of a floor and each wall, support and simple wall met in gm.elementList, then one
+        /// for each joist, read from the building's materials (matLists); with slab beams the values Beam*
+        /// make the last entry. The flag (true: static run, false: eigenvalue run) does not change the lists.
+        /// </summary>
+        private bool generateMaterialProfileList(bool staticRun)
+        {
+            try
+            {
+                foreach (GenerateMesh.Element e in gm.elementList)
+                {
+                    int wall = (e.partOf == GenerateMesh.PartOf.Wall || e.partOf == GenerateMesh.PartOf.SimpleWall) ? e.wallNr : -1;
+                    int support = e.partOf == GenerateMesh.PartOf.Support ? e.supportNr : -1;
+                    if (materialList.Exists(m => m.partOf == e.partOf && m.floor == e.floorNr && m.wall == wall && m.support == support))
+                        continue;
+                    Material mat = Basics.matLists.materials.Concat(Basics.matLists.materialsSlab).Concat(Basics.matLists.materialsRoof).Concat(Basics.matLists.materialsSupport)
+                        .FirstOrDefault(x => x.Id == e.matId && (e.partOf == GenerateMesh.PartOf.Support ? x is MaterialSupport : e.partOf == GenerateMesh.PartOf.Wall || e.partOf == GenerateMesh.PartOf.SimpleWall ? x is MaterialWall : x is MaterialSlab));
+                    if (mat == null)
+                        return false;
+                    bb_profile prof = new bb_profile { partOf = e.partOf, desc = e.partOf.ToString(), m_desc = mat.Name, floor = e.floorNr, wall = wall, support = support };
+                    if (mat is MaterialSlab)
+                        prof.area = ((MaterialSlab)mat).Thickness;
+                    else if (mat is MaterialSupport)
+                        prof.area = ((MaterialSupport)mat).Area;
+                    else if (e.partOf == GenerateMesh.PartOf.Wall)
+                        prof.area = ((MaterialWall)mat).Width;
+                    else
+                    {
+                        // a simple wall is a column of the wall's thickness t and length l
+                        double t = ((MaterialWall)mat).Width;
+                        double l = gm.pm.preparedBuilding.floors[e.floorNr].simplewalls.First(w => w.wallnr == e.wallNr).orgwidth;
+                        prof.area = t * l;
+                        prof.I1 = l * t * t * t / 3.0;
+                        prof.I2 = l * t * t * t / 12.0;
+                        prof.I3 = t * l * l * l / 12.0;
+                    }
+                    materialList.Add(newMaterial(mat, e.partOf, e.floorNr, wall, support, -1));
+                    profileList.Add(prof);
+                }
+                for (int floor = 0; floor < gm.pm.preparedBuilding.floors.Count; floor++)
+                {
+                    foreach (PrepareMesh._joist j in gm.pm.preparedBuilding.floors[floor].joists)
+                    {
+                        MaterialJoist mat = Basics.matLists.materialsJoist.OfType<MaterialJoist>().FirstOrDefault(x => x.Id == j.material_id);
+                        if (mat == null)
+                            return false;
+                        materialList.Add(newMaterial(mat, GenerateMesh.PartOf.Joist, floor, -1, -1, j.joistnr));
+                        profileList.Add(new bb_profile { partOf = GenerateMesh.PartOf.Joist, desc = GenerateMesh.PartOf.Joist.ToString(), m_desc = mat.Name, floor = floor, joist = j.joistnr, joistType = mat.JoistType,
+                            area = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Querschnittsflaeche]), I1 = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Torsionstraegheitsmoment_It]),
+                            I2 = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iy]), I3 = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iz]),
+                            // offset of the joist's axis from the slab: half its depth
+                            e = mat.D0 / 2.0 });
+                    }
+                }
+                if (gm.pm.simpleWalls && gm.pm.slabBeam)
+                    materialList.Add(new bb_material { desc = "Deckenbalken", emodul = BeamEmod, q = BeamQ, ro = BeamRo, alpha_t = BeamAlphat });
+                if (gm.pm.simpleWalls && gm.pm.slabBeam)
+                    profileList.Add(new bb_profile { desc = "Deckenbalken", area = BeamArea, I1 = BeamI1, I2 = BeamI2, I3 = BeamI3 });
+                return true;
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+        }
+
+        private bb_material newMaterial(Material mat, GenerateMesh.PartOf partOf, int floor, int wall, int support, int joist)
+        {
+            return new bb_material { partOf = partOf, desc = partOf.ToString(), m_desc = mat.Name, floor = floor, wall = wall, support = support, joist = joist,
+                emodul = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul]), q = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl]),
+                ro = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]), alpha_t = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff]) };
+        }
+
         /// <summary> 
         /// Uebergabe der Material und Profildaten anhand der FE-Elemente
         /// </summary>
@@ -163,7 +238,7 @@ namespace ZALRINIX {
                                 break;
                             }
                         }
-                        else if (e.partOf == GenerateMesh.PartOf.Column && e.partOf == m.partOf && e.floorNr == m.floor && e.wallNr == m.wall)
+                        else if (e.partOf == GenerateMesh.PartOf.SimpleWall && e.partOf == m.partOf && e.floorNr == m.floor && e.wallNr == m.wall)
                         {
                             e.newMatNr = materialList.IndexOf(m);
                             e.newProfNr = materialList.IndexOf(m);
@@ -354,7 +429,7 @@ namespace ZALRINIX {
 				tw.WriteLine("   ");
 				for (int i = 0; i < profileList.Count; i++)
 				{
-					if (profileList[i].partOf == GenerateMesh.PartOf.Column)
+					if (profileList[i].partOf == GenerateMesh.PartOf.SimpleWall)
 					{
 						tw.WriteLine("   " + profileList[i].desc + "(" + profileList[i].m_desc + ")");
 						tw.WriteLine(" 31 0 "
@@ -364,7 +439,7 @@ namespace ZALRINIX {
 							+ string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0,14:0.000000}", profileList[i].I2) + " "
 							+ string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0,14:0.000000}", profileList[i].I3));
 					}
-					else if (profileList[i].partOf == GenerateMesh.PartOf.BeamSlab)
+					else if (profileList[i].partOf == GenerateMesh.PartOf.Joist)
 					{
 						tw.WriteLine("   " + profileList[i].desc + "(" + profileList[i].m_desc + ")");
 						tw.WriteLine(" 31 0 "
@@ -382,7 +457,7 @@ namespace ZALRINIX {
 				}
                 for (int i = 0; i < profileList.Count; i++)
                 {
-                    if (profileList[i].partOf == GenerateMesh.PartOf.BeamSlab && profileList[i].joistType == 1)
+                    if (profileList[i].partOf == GenerateMesh.PartOf.Joist && profileList[i].joistType == 1)
                     {
                         tw.WriteLine(" 32 " + (i+1) + " 0 0 " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0,14:G}", profileList[i].e)
                             + " 0 0 " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0,14:G}", profileList[i].e) + " 0 0 ");
@@ -403,9 +478,9 @@ namespace ZALRINIX {
                     // In record 36, hexahedra are written as 1 and prisms as 2. Any other element
                     // type is written as 0.
                     string elementType = "0";
-                    if (gm.elementList[i].eleType == GenerateMesh.ElementType.Hex)
+                    if (gm.elementList[i].eleType == GenerateMesh.ElementType.Quad)
 						elementType = "1";
-					else if (gm.elementList[i].eleType == GenerateMesh.ElementType.Prism)
+					else if (gm.elementList[i].eleType == GenerateMesh.ElementType.Triangle)
                         elementType = "2";
 					else
 					{
@@ -435,26 +510,26 @@ namespace ZALRINIX {
                     // 111, other surface triangle 101. Any other type gets 0 and no line, so its
                     // element number is left out.
                     int elementType = 0;
-                    if (e.eleType == GenerateMesh.ElementType.Hex)
+                    if (e.eleType == GenerateMesh.ElementType.Quad)
                         elementType = 215;
-                    else if (e.eleType == GenerateMesh.ElementType.Prism)
+                    else if (e.eleType == GenerateMesh.ElementType.Triangle)
                         elementType = 212;
-                    else if (e.eleType == GenerateMesh.ElementType.Tri_surface)
+                    else if (e.eleType == GenerateMesh.ElementType.Line)
                     {
-                        if (e.partOf == GenerateMesh.PartOf.Column)
+                        if (e.partOf == GenerateMesh.PartOf.SimpleWall)
                             elementType = 111;
                         else
                             elementType = 101;                        
                     }
 
-                    if (e.eleType == GenerateMesh.ElementType.Prism)
+                    if (e.eleType == GenerateMesh.ElementType.Triangle)
 					{
 						tw.WriteLine(" 37 0 " + elementType + " " + string.Format("{0,6}", (e.new_number + 1))
 							+ " " + string.Format("{0,6}", (e.newNode1 + 1))
 							+ " " + string.Format("{0,6}", (e.newNode2 + 1))
 							+ " " + string.Format("{0,6}", (e.newNode3 + 1)) + " 0 0 0 0");
 					}
-					if (e.eleType == GenerateMesh.ElementType.Hex)
+					if (e.eleType == GenerateMesh.ElementType.Quad)
 					{
 						tw.WriteLine(" 37 0 " + elementType + " " + string.Format("{0,6}", (e.new_number + 1))
 							+ " " + string.Format("{0,6}", (e.newNode1 + 1))
@@ -462,9 +537,9 @@ namespace ZALRINIX {
 							+ " " + string.Format("{0,6}", (e.newNode3 + 1))
 						    + " " + string.Format("{0,6}", (e.newNode4 + 1)) + " 0 0 0 0");
 					}
-					if (e.eleType == GenerateMesh.ElementType.Tri_surface)
+					if (e.eleType == GenerateMesh.ElementType.Line)
                     {
-                        if (e.partOf == GenerateMesh.PartOf.Column)
+                        if (e.partOf == GenerateMesh.PartOf.SimpleWall)
                         {
                             tw.WriteLine(" 37 0 " + elementType + " " + string.Format("{0,6}", (e.new_number + 1))
                             + " " + string.Format("{0,6}", (e.newNode1 + 1))
@@ -1098,7 +1173,7 @@ namespace ZALRINIX {
             {
 				foreach (CalcFeMesh.bb_material e in materialList)
 				{
-                    if (e.partOf == GenerateMesh.PartOf.BeamSlab)
+                    if (e.partOf == GenerateMesh.PartOf.Joist)
                     {
                         if (e.joist == joist && e.floor == floor)
                             return materialList.IndexOf(e) + 1;
@@ -1117,7 +1192,7 @@ namespace ZALRINIX {
             {
                 foreach (CalcFeMesh.bb_profile e in profileList)
                 {
-                    if (e.partOf == GenerateMesh.PartOf.BeamSlab)
+                    if (e.partOf == GenerateMesh.PartOf.Joist)
                     {
                         if (e.joist == joist && e.floor == floor)
                             return profileList.IndexOf(e) + 1;
@@ -1550,7 +1625,7 @@ namespace ZALRINIX {
                 {
                     return "";
                 }
-                tools.Tools.Hash _hash = new tools.Tools.Hash();
+                CalneFen.Tools.Hash _hash = new CalneFen.Tools.Hash();
                 string aktDate = DateTime.Now.ToString("yyyyMMdd");
                 return "-H" + _hash.md5(GenerateMesh.bs + aktDate).ToUpper();
             }

@@ -21,6 +21,7 @@ namespace ZALRINIX
         private PointF paintOffset;
         private bool _showLoadAreas;
         private int _curFloor;
+        private bool _showMouseOver = true;
 
         #region designercode
 
@@ -186,6 +187,14 @@ namespace ZALRINIX
         /// Setting the floor reframes the drawing and rebuilds the wall lists before repainting,
         /// because the wall ids are indices into that floor's list.
         /// </summary>
+        /// <summary>
+        /// Whether moving the mouse over a wall of the plan shows the wall's name as a hint.
+        /// </summary>
+        public bool ShowMouseOver {
+            get { return _showMouseOver; }
+            set { _showMouseOver = value; }
+        }
+
         public int CurFloor {
             set {
                 _curFloor = value;
@@ -473,7 +482,7 @@ namespace ZALRINIX
         }
 
         private void panelDraw_MouseMove(object sender, MouseEventArgs e) {
-            if (_b != null) {
+            if (_b != null && _showMouseOver) {
                 switch (Convert.ToInt32(this.radioGroupPictureType.EditValue)) {
                     case 0:
                         // This must build the same transform as the paint handler, without the

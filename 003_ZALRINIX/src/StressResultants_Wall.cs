@@ -139,6 +139,18 @@ namespace ZALRINIX
         public double eps_D;         //für Dehnungen im Nachweisprotokoll
         public double eps_R;         //für Dehnungen im Nachweisprotokoll
 
+        // DIN EN 1996-1-1/NA evidences (DIN_EN_1998_NA_DE_basics.CalcWallResistances), lengths in m, stresses in kN/m²
+        public double excentricityHead, excentricityMiddle;            //planmäßige Ausmitte in Scheibenebene e = M/N
+        public double phi_i_Foot, phi_i_Middle, phi_senkr, phi_m;      //Abminderungsbeiwerte in und senkrecht zur Scheibenebene
+        public double lambda_v;                                        //Schubschlankheit M/(V·l)
+        public double f_d_foot, f_d_middle;                            //Bemessungswert der Druckfestigkeit
+        public double f_vlt1_Foot, f_vlt2_Foot, f_vk_Foot, f_vd_Foot;  //Schubfestigkeit: Reibung, Steinzug, char., Bemessung
+        public double l_c_lin_Foot, factor_l_cal_Foot;                 //überdrückte und rechnerische Wandlänge
+        public double e_init, e_k, e_m, e_mk;                          //Ausmitten in Wandmitte senkrecht zur Wand
+        public double eps_D_middle, eps_R_middle;                      //Randdehnungen in Wandmitte
+        public bool eps_R_simple, eps_R_middle_simple;                 //Randdehnung mit E = 1000·f_k (E-Modul fehlt)
+        public double V_Rdlt_NA23_Middle;                              //Querkraftwiderstand gegen Klaffen der Lagerfugen (Elementmauerwerk)
+
         /// <summary>
         /// KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN === KONSTRUKTOREN ===
         /// </summary>

@@ -100,9 +100,9 @@ namespace ZALRINIX
    /// </summary>
    public class FloorForcesRepData : TableData
    {
-      BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b;
+      BuildingDIN_EN_1998_NA_DE_base b;
       int floor = -1;
-      public FloorForcesRepData(BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b, int floor)
+      public FloorForcesRepData(BuildingDIN_EN_1998_NA_DE_base b, int floor)
       {
          this.b = b;
          this.floor = floor;
@@ -177,9 +177,9 @@ namespace ZALRINIX
    /// </summary>
    public class ModalAnalysisData : TableData
    {
-      BuildingDIN_EN_1998_NA_DE_DIN_1996_2D building;
+      BuildingDIN_EN_1998_NA_DE_base building;
       string dir = "";
-      public ModalAnalysisData(BuildingDIN_EN_1998_NA_DE_DIN_1996_2D building, string dir)
+      public ModalAnalysisData(BuildingDIN_EN_1998_NA_DE_base building, string dir)
       {
          this.building = building;
          this.dir = dir;

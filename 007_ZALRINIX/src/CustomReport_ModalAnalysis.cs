@@ -27,7 +27,7 @@ namespace ZALRINIX
         /// </summary>
         /// <param name="building">The building to report</param>
         /// <param name="Globals">The global values, deciding on the torsion factor note</param>
-        public void FillModalAnalysis(BuildingDIN_EN_1998_NA_DE_DIN_1996_2D building, DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals Globals)
+        public void FillModalAnalysis(BuildingDIN_EN_1998_NA_DE_base building, DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals Globals)
         {
             try
             {

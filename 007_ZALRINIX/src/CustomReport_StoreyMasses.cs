@@ -29,7 +29,7 @@ namespace ZALRINIX
       /// </summary>
       /// <param name="building">Gebäudemodell</param>
       /// <param name="ec8Params">DIN Parameter</param>
-      public void FillStoreyMasses(BuildingDIN_EN_1998_NA_DE_DIN_1996_2D building, DIN_EN_1998_basics.EC8NADEParameters ec8Params)
+      public void FillStoreyMasses(BuildingDIN_EN_1998_NA_DE_base building, DIN_EN_1998_basics.EC8NADEParameters ec8Params)
       {
          // Any exception ends the section without a message, so a failure can leave only the
          // caption and bookmark in the report.

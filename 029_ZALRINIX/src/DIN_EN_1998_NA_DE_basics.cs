@@ -47,7 +47,7 @@ namespace ZALRINIX
         }
 
         // path to parameter file
-        private readonly string ParameterFile = Application.StartupPath + "\\files\\EC8NADEParams.xml";
+        private readonly string ParameterFile = AppDomain.CurrentDomain.BaseDirectory + "\\files\\EC8NADEParams.xml";
 
         /// <summary>
         /// made public for accessibility by the DIN EN dialogs, spectra and SE conditions
@@ -1637,6 +1637,414 @@ namespace ZALRINIX
 		/// </summary>
 		protected double calcDIN1053_100_EffectiveLength(Building b, Floor f, Wall w) {
 			return calcDIN1053_100_EffectiveLength(b, f, w, (f.Height / 100) - (f.slab.Material.Thickness / 1000.0));
+		}
+
+		// The checks and wall evidences below are the DIN EN analogues of DIN4149_comp_base's
+		// (CalcEvidence, CalcWindEvidences_PartialSafetyFactorsConcept) after DIN EN 1998-1 and
+		// DIN EN 1996-1-1 with /NA.
+
+		/// <summary>
+		/// Two planar models after DIN EN 1998-1 4.3.3.1(8) with /NA Anhang NA.D need a building
+		/// no higher than 10 m and an importance factor not above 1.0. Otherwise the user is asked
+		/// whether to calculate anyway; Yes goes on.
+		/// </summary>
+		protected DialogResult CheckTwoPlaneModels(BuildingDIN_EN_1998_NA_DE_base b)
+		{
+			double height = 0;
+			foreach (Floor f in b.floors)
+				height += f.Height / 100;
+			if (height <= 10.0 && b.SignificanceFactor <= 1.0)
+				return DialogResult.Yes;
+			return XtraMessageBox.Show(Properties.Text_DIN_EN_1998_NA_DE_basics.CalcQuestion_Anhang_NA_D, Properties.Text_DIN_EN_1998_NA_DE_basics.CalcQuestHeader_Anhang_NA_D,
+				MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+		}
+
+		/// <summary>
+		/// Regularity after DIN EN 1998-1 4.2.3, stored on the building for the report. Plan:
+		/// (2) stiffness and mass centres of every floor within 5 % of the plan extent of each
+		/// other, (3) each slab differs from its convex hull by at most 5 % of its area.
+		/// 4.3.3.1(8) a): supporting walls of each direction on both sides of the floor centroid.
+		/// Elevation (3): mass and stiffness constant or decreasing from the bottom to the top.
+		/// Needs CalcMidpoints and CalcEquFloorMass for every floor.
+		/// </summary>
+		public void CheckRegular(BuildingDIN_EN_1998_NA_DE_base b)
+		{
+			bool horizontal = true, compact = true, distribute = true, constantMass = true;
+			for (int i = 0; i < b.floors.Count; i++)
+			{
+				Floor f = b.floors[i];
+				DIN_EN_CompSpecifics_Floor fc = (DIN_EN_CompSpecifics_Floor)f.CalcVals;
+				double x0 = double.MaxValue, x1 = double.MinValue, y0 = double.MaxValue, y1 = double.MinValue;
+				foreach (PointF p in f.slab.edgePolygon) { x0 = Math.Min(x0, p.X); x1 = Math.Max(x1, p.X); y0 = Math.Min(y0, p.Y); y1 = Math.Max(y1, p.Y); }
+				double lx = (x1 - x0) / 100, ly = (y1 - y0) / 100;
+				horizontal &= Math.Abs(fc.StiffnessMidpointX - fc.CentroidX) <= 0.05 * lx && Math.Abs(fc.StiffnessMidpointY - fc.CentroidY) <= 0.05 * ly;
+
+				double area = f.slab.edgePolygon.Area();
+				compact &= ConvexHullArea(f.slab.edgePolygon) - area <= 0.05 * area;
+
+				bool xLow = false, xHigh = false, yLow = false, yHigh = false;
+				foreach (Wall w in f.walls)
+				{
+					DIN_EN_CompSpecifics_Wall wc = w.CalcVals as DIN_EN_CompSpecifics_Wall;
+					if (!w.IsSupporting || wc == null)
+						continue;
+					if (wc.BendingStiffnessX > 0) { xLow |= wc.CentroidX < fc.CentroidX; xHigh |= wc.CentroidX > fc.CentroidX; }
+					if (wc.BendingStiffnessY > 0) { yLow |= wc.CentroidY < fc.CentroidY; yHigh |= wc.CentroidY > fc.CentroidY; }
+				}
+				distribute &= xLow && xHigh && yLow && yHigh;
+
+				if (i > 0)
+				{
+					DIN_EN_CompSpecifics_Floor below = (DIN_EN_CompSpecifics_Floor)b.floors[i - 1].CalcVals;
+					// A relative tolerance keeps equal copied floors (single floor plan) constant.
+					constantMass &= fc.EquivalentMass <= below.EquivalentMass * (1 + 1e-9) && fc.StiffnessX <= below.StiffnessX * (1 + 1e-9) && fc.StiffnessY <= below.StiffnessY * (1 + 1e-9);
+				}
+			}
+			b.RegularHorizontal = horizontal;
+			b.RegularCompact = compact;
+			b.RegularDistribute = distribute;
+			b.RegularConstantMass = constantMass;
+		}
+
+		/// <summary>
+		/// The force distribution over the height needs regularity in elevation (DIN EN 1998-1
+		/// 4.3.3.2.1); without it the user is asked whether to go on. True goes on.
+		/// </summary>
+		public bool RegularCheckOK(BuildingDIN_EN_1998_NA_DE_base b)
+		{
+			if (b.RegularConstantMass)
+				return true;
+			return XtraMessageBox.Show(Properties.Text_DIN_EN_1998_DIN_EN_1996_2D.CR_RegTable1_Fail_Text, Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Regelmaessigkeit,
+				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+		}
+
+		/// <summary>Area of the convex hull (monotone chain) of a polygon's points.</summary>
+		private static double ConvexHullArea(IEnumerable<PointF> points)
+		{
+			List<PointF> p = new List<PointF>(points);
+			p.Sort((a, c) => a.X != c.X ? a.X.CompareTo(c.X) : a.Y.CompareTo(c.Y));
+			if (p.Count < 3)
+				return 0;
+			PointF[] h = new PointF[2 * p.Count];
+			int k = 0;
+			for (int pass = 0; pass < 2; pass++)
+			{
+				int start = k;
+				for (int i = 0; i < p.Count; i++)
+				{
+					PointF q = p[pass == 0 ? i : p.Count - 1 - i];
+					while (k >= start + 2 && (h[k - 1].X - h[k - 2].X) * (q.Y - h[k - 2].Y) - (h[k - 1].Y - h[k - 2].Y) * (q.X - h[k - 2].X) <= 0)
+						k--;
+					h[k++] = q;
+				}
+				k--;
+			}
+			double area = 0;
+			for (int i = 0; i < k; i++)
+				area += h[i].X * h[(i + 1) % k].Y - h[(i + 1) % k].X * h[i].Y;
+			return Math.Abs(area) / 2;
+		}
+
+		/// <summary>
+		/// Resistances of a masonry wall after DIN EN 1996-1-1 with /NA for the design forces s
+		/// (kN, kNm; lengths in m, stresses in kN/m²). Foot: Φ = 1 − 2e/l in the wall plane, with
+		/// combined load also Φ perpendicular (NCI zu 6.1.2.2 (NA.iii)). Mid-height: Φ_m after NCI zu
+		/// 6.1.2.2 with e_init = h_ef/450 and creep above h_ef/t = 15. Shear after NCI zu 6.2:
+		/// f_vlt1 = f_vk0 + 0.4·σ_Dd, f_vlt2 = 0.45·f_bt,cal·√(1 + σ_Dd/f_bt,cal), V_Rdlt = l_cal·f_vd·t/c
+		/// with l_cal = l_c,lin, for wind min(1.125·l; 1.333·l_c,lin). Edge strain for e > l/6 with
+		/// E = 1000·f_k where the material has no modulus. zeta: 1.0 earthquake, 0.85 wind.
+		/// </summary>
+		protected void CalcWallResistances(Wall w, StressResultants_Wall s, Resistances_Wall r, double gamma, double zeta, bool wind)
+		{
+			DIN_EN_CompSpecifics_Wall dcsW = (DIN_EN_CompSpecifics_Wall)w.CalcVals;
+			BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData wd = w.NormVals as BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData;
+			MaterialCommonMasonryDIN_EN mat = (MaterialCommonMasonryDIN_EN)w.Material;
+			double l = w.Length / 100, t = w.Width / 1000.0;
+			double f_k = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit]) * 1000;    // N/mm² -> kN/m²
+			double E = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul]) * 1000;
+
+			// normal force at the foot
+			r.f_d_foot = r.f_d_middle = zeta * f_k / gamma;
+			r.excentricityFoot = Math.Abs(s.MomentumFoot / s.NormalForceFoot);
+			r.excentricityMiddle = Math.Abs(s.MomentumMiddle / s.NormalForceMiddle);
+			r.excentricityHead = Math.Abs(s.MomentumHead / s.NormalForceHead);
+			r.phi_i_Foot = Math.Max(1 - 2 * r.excentricityFoot / l, 0);
+			r.phi_i_Middle = Math.Max(1 - 2 * r.excentricityMiddle / l, 0);
+			double e_senk = Math.Max((wd != null ? wd.RegularExcFoot : 0) / 1000.0 + (Globals.ResistenceMethod == DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.Eurocode ? dcsW.h_k / 450 : 0), 0.05 * t);
+			r.phi_senkr = Math.Max(1 - 2 * e_senk / t, 0);
+			r.MaxNormalForceFoot = (Globals.CombinedLoad ? r.phi_senkr : 1) * r.phi_i_Foot * l * t * r.f_d_foot;
+
+			// normal force at mid-height (buckling perpendicular to the wall)
+			r.e_init = dcsW.h_k / 450;
+			r.e_m = (wd != null ? wd.RegularExcMiddle : 0) / 1000.0 + r.e_init;
+			double lambda = dcsW.h_k / t;
+			r.e_k = lambda > 15 ? 0.002 * Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Endkriechwert]) * lambda * Math.Sqrt(t * r.e_m) : 0;
+			r.e_mk = Math.Max(r.e_m + r.e_k, 0.05 * t);
+			r.phi_m = Math.Max(Math.Min(1.14 * (1 - 2 * r.e_mk / t) - 0.024 * lambda, 1 - 2 * r.e_mk / t), 0);
+			r.MaxNormalForceMiddle = r.phi_m * (Globals.CombinedLoad ? r.phi_i_Middle : 1) * l * t * r.f_d_middle;
+
+			// shear at the foot
+			r.lambda_v = Math.Abs(s.MomentumFoot / (s.ShearForceFoot * l));
+			r.factor_c = r.lambda_v >= 2 ? 1.5 : (r.lambda_v > 1 ? 0.5 * (r.lambda_v - 1) + 1 : 1.0);
+			r.l_c_lin_Foot = Math.Max(Math.Min(1.5 * (l - 2 * r.excentricityFoot), l), 0);
+			r.factor_l_cal_Foot = wind ? Math.Min(1.125 * l, 1.333 * r.l_c_lin_Foot) : r.l_c_lin_Foot;
+			r.factor_alpha = r.factor_l_cal_Foot;
+			r.sigmaD = s.NormalForceFoot / (t * r.l_c_lin_Foot);
+			double f_vk0 = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit]) * 1000;
+			if (!mat.ButtJointMortared)
+				f_vk0 *= 0.5;
+			double f_bt = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]) * 1000;
+			r.f_vlt1_Foot = f_vk0 + 0.4 * r.sigmaD;
+			r.f_vlt2_Foot = 0.45 * f_bt * Math.Sqrt(1 + r.sigmaD / f_bt);
+			r.f_vk_Foot = Math.Min(r.f_vlt1_Foot, r.f_vlt2_Foot);
+			r.f_vd_Foot = r.f_vk_Foot / gamma;
+			r.MaxShearForceFoot = r.MaxShearForceMiddle = r.MaxShearForceHead = r.factor_l_cal_Foot * r.f_vd_Foot * t / r.factor_c;
+
+			// edge strain, needed only where the joint gapes (e > l/6)
+			r.eps_R_simple = r.eps_R_middle_simple = E <= 0;
+			double Ecalc = E > 0 ? E : 1000 * f_k;
+			EdgeStrain(s.NormalForceFoot, r.excentricityFoot, l, t, Ecalc, out r.eps_D, out r.eps_R);
+			EdgeStrain(s.NormalForceMiddle, r.excentricityMiddle, l, t, Ecalc, out r.eps_D_middle, out r.eps_R_middle);
+
+			// gaping of the bed joints of element masonry with unmortared butt joints and h_u > l_u:
+			// one element tips over when V·h_u exceeds N·l_u/2 (equilibrium of an element).
+			double h_u = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Elementhoehe]);
+			double l_u = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Elementlaenge]);
+			r.V_Rdlt_NA23_Middle = mat.ElementMasonry && !mat.ButtJointMortared && h_u > l_u ? s.NormalForceMiddle * l_u / (2 * h_u) : double.NaN;
+		}
+
+		/// <summary>
+		/// Edge strain of a gaping section with a linear stress block over l_c = 3(l/2 − e):
+		/// ε_D = 2N/(t·l_c·E), ε_R = ε_D·(l − l_c)/l_c. NaN for both where e ≤ l/6 (not needed).
+		/// </summary>
+		private static void EdgeStrain(double N, double e, double l, double t, double E, out double eps_D, out double eps_R)
+		{
+			eps_D = eps_R = double.NaN;
+			if (e <= l / 6)
+				return;
+			double l_c = Math.Max(3 * (l / 2 - e), 0);
+			eps_D = 2 * N / (t * l_c * E);
+			eps_R = eps_D * (l - l_c) / l_c;
+		}
+
+		/// <summary>Evidence status E_d ≤ R_d in the form of DIN4149_comp_base's results.</summary>
+		private static EvidenceStatus WallEvidence(string id, string text, string sym, double ed, double rd)
+		{
+			EvidenceStatus es = new EvidenceStatus(id, true, true, text);
+			if (Double.IsNaN(rd)) {
+				es.provided = false;
+				es.resultText += "(" + sym + "_Rd n.d.)";
+			} else if (ed > rd) {
+				es.provided = false;
+				es.resultText += "(" + sym + "_Rd < " + sym + "_Ed)";
+			} else {
+				es.resultText += sym + "_Rd >= " + sym + "_Ed";
+			}
+			return es;
+		}
+
+		/// <summary>
+		/// Earthquake evidences of a supporting DIN EN masonry wall with the seismic forces of the
+		/// wall (stress_EQ) and zeta = 1.0: normal force at foot and mid-height, shear, edge strain
+		/// and, for element masonry, gaping of the bed joints.
+		/// </summary>
+		public virtual void CalcEvidence(BuildingDIN_EN_1998_NA_DE_base building, Floor f, Wall w, double gamma)
+		{
+			DIN_EN_CompSpecifics_Wall dcsW = (DIN_EN_CompSpecifics_Wall)w.CalcVals;
+			StressResultants_Wall s = new StressResultants_Wall();
+			s.NormalForceFoot = dcsW.NormalForceFoot;
+			s.NormalForceMiddle = dcsW.NormalForceMiddle;
+			s.NormalForceHead = 2 * dcsW.NormalForceMiddle - dcsW.NormalForceFoot;
+			s.ShearForceFoot = s.ShearForceHead = dcsW.ShearForceFoot;
+			s.ShearForceMiddle = dcsW.ShearForceMiddle;
+			s.MomentumFoot = dcsW.MomentumFoot;
+			s.MomentumMiddle = dcsW.MomentumMiddle;
+			s.MomentumHead = dcsW.MomentumFoot - f.Height / 100 * dcsW.ShearForceFoot;
+			Resistances_Wall r = new Resistances_Wall();
+			CalcWallResistances(w, s, r, gamma, 1.0, false);
+			dcsW.stress_EQ = s;
+			dcsW.resist_EQ = r;
+
+			dcsW.ExcentricityFoot = r.excentricityFoot;
+			dcsW.ExcentricityHead = r.excentricityHead;
+			dcsW.Phi1Foot = r.phi_i_Foot;
+			dcsW.RatedCompressiveStrength = r.f_d_foot;
+			dcsW.MaxNormalForceFoot = r.MaxNormalForceFoot;
+			dcsW.MaxNormalForceMiddle = r.MaxNormalForceMiddle;
+			dcsW.MaxShearForceFoot = r.MaxShearForceFoot;
+			dcsW.NormalForceFootOK = r.MaxNormalForceFoot >= s.NormalForceFoot;
+			dcsW.NormalForceMiddleOK = r.MaxNormalForceMiddle >= s.NormalForceMiddle;
+			dcsW.ShearForceOK = r.MaxShearForceFoot >= s.ShearForceFoot;
+			dcsW.e_m = r.e_m;
+			dcsW.e_a = r.e_init;
+			dcsW.e_mk = r.e_mk;
+			dcsW.phi_m = r.phi_m;
+			dcsW.evidenceWallMiddleComplete = true;
+
+			dcsW.wallEvidences.Add(WallEvidence("NormalForceFootEq", Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResText_NormalForceFoot, "N", s.NormalForceFoot, r.MaxNormalForceFoot));
+			dcsW.wallEvidences.Add(WallEvidence("NormalForceMiddleEq", Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResText_NormalForceMiddle, "N", s.NormalForceMiddle, r.MaxNormalForceMiddle));
+			dcsW.wallEvidences.Add(WallEvidence("ShearForceFootEq", Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResText_ShearForceFoot, "V", s.ShearForceFoot, r.MaxShearForceFoot));
+			if (!Double.IsNaN(r.eps_D))
+				dcsW.wallEvidences.Add(WallEvidence("EdgeStrainFootEq", "eps_R <= 1e-4: ", "eps", r.eps_R, 0.0001));
+			if (!Double.IsNaN(r.eps_D_middle))
+				dcsW.wallEvidences.Add(WallEvidence("EdgeStrainMiddleEq", "eps_R,m <= 1e-4: ", "eps", r.eps_R_middle, 0.0001));
+			if (!Double.IsNaN(r.V_Rdlt_NA23_Middle))
+				dcsW.wallEvidences.Add(WallEvidence("ShearForceMiddleEqFuge", "V_Ed <= V_Rdlt: ", "V", s.ShearForceMiddle, r.V_Rdlt_NA23_Middle));
+		}
+
+		/// <summary>
+		/// Wind evidences of a supporting DIN EN masonry wall as in DIN4149_comp_base: the load
+		/// case combinations of dead load, roof, floor and wind (psi0 0.6) with the partial safety
+		/// factors, and the rare ones for the edge strain; zeta = 0.85. The governing case of each
+		/// evidence and the failing cases are kept on the wall. Other walls get no wind evidence.
+		/// </summary>
+		public virtual void CalcWindEvidence(BuildingDIN_EN_1998_NA_DE_base building, Floor f, Wall w, int floorIndex, double gamma)
+		{
+			if (!w.IsSupporting || !(w.Material is MaterialCommonMasonryDIN_EN))
+				return;
+			DIN_EN_CompSpecifics_Wall dcS = (DIN_EN_CompSpecifics_Wall)w.CalcVals;
+			LoadCaseSet lcSet = new LoadCaseSet();
+			lcSet.ActualDeadLoad = new Load(Load.LoadType.deadLoad, 1);
+			StressResultants_Wall dead = lcSet.ActualDeadLoad.CharacteristicVals;
+			double rho = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+			double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
+			double wallsAbove = 0;
+			for (int i = building.floors.Count - 1; i >= floorIndex; i--)
+				wallsAbove += w.Width / 1000.0 * (building.floors[i].Height / 100 * rho * 9.81 / 1000) + f.Height / 100 * ausb;
+			wallsAbove *= w.Length / 100;
+
+			MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
+			double share = building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad
+				? w.RoofLoadDistrFactor * building.floors[0].slab.edgePolygon.Area() / 10000
+				: dcS.UnitLoad * w.Length / 100;
+			double roof = topMat != null ? topMat.RoofSelfWeight * share : 0;
+			double slabs = ((DIN_EN_CompSpecifics_Floor)f.CalcVals).SlabWeightSum * dcS.UnitLoad * (w.Length / 100);
+			double storeyWall = w.Width / 1000.0 * (f.Height / 100) * (w.Length / 100) * rho * 9.81 / 1000 + (w.Length / 100) * (f.Height / 100) * ausb;
+			dead.NormalForceFoot = roof + slabs + wallsAbove;
+			dead.NormalForceMiddle = dead.NormalForceFoot - storeyWall / 2;
+			dead.NormalForceHead = dead.NormalForceFoot - storeyWall;
+
+			lcSet.ActualLiveLoads = new List<Load>();
+			if (topMat != null)
+			{
+				Load loadA = new Load(Load.LoadType.workingLoadA, topMat.psi_0_1);
+				loadA.CharacteristicVals.NormalForceFoot = loadA.CharacteristicVals.NormalForceMiddle = loadA.CharacteristicVals.NormalForceHead = topMat.LiveLoad1 * share;
+				lcSet.ActualLiveLoads.Add(loadA);
+				if (topMat.UseSecondLiveLoad)
+				{
+					Load loadB = new Load(Load.LoadType.snow, topMat.psi_0_2);
+					loadB.CharacteristicVals.NormalForceFoot = loadB.CharacteristicVals.NormalForceMiddle = loadB.CharacteristicVals.NormalForceHead = topMat.LiveLoad2 * share;
+					lcSet.ActualLiveLoads.Add(loadB);
+				}
+			}
+			if (floorIndex < building.floors.Count - 1)
+			{
+				Load loadF = new Load(Load.LoadType.workingLoadA, f.slab.Material.psi_0_1);
+				double liveLoadSumFloors = 0;
+				for (int i = floorIndex; i < building.floors.Count - 1; i++)
+					liveLoadSumFloors += building.floors[i].slab.Material.LiveLoad1;
+				liveLoadSumFloors *= dcS.UnitLoad * (w.Length / 100);
+				loadF.CharacteristicVals.NormalForceFoot = loadF.CharacteristicVals.NormalForceMiddle = loadF.CharacteristicVals.NormalForceHead = liveLoadSumFloors;
+				lcSet.ActualLiveLoads.Add(loadF);
+			}
+			// The larger of the positive and negative wind shears is used, with its moments.
+			bool pos = dcS.ShearForceWindFoot >= dcS.ShearForceWindFootNeg;
+			Load wind = new Load(Load.LoadType.wind, 0.6);
+			wind.CharacteristicVals.ShearForceFoot = wind.CharacteristicVals.ShearForceHead = pos ? dcS.ShearForceWindFoot : dcS.ShearForceWindFootNeg;
+			wind.CharacteristicVals.ShearForceMiddle = pos ? dcS.ShearForceWindMiddle : dcS.ShearForceWindMiddleNeg;
+			wind.CharacteristicVals.MomentumFoot = pos ? dcS.MomentumWindFoot : dcS.MomentumWindFootNeg;
+			wind.CharacteristicVals.MomentumMiddle = pos ? dcS.MomentumWindMiddle : dcS.MomentumWindMiddleNeg;
+			wind.CharacteristicVals.MomentumHead = wind.CharacteristicVals.MomentumFoot - f.Height / 100 * wind.CharacteristicVals.ShearForceFoot;
+			lcSet.ActualLiveLoads.Add(wind);
+
+			LoadCaseSet lcSetRare = new LoadCaseSet(lcSet);
+			lcSet.CalcLoadCases();
+			lcSetRare.CalcLoadCasesRare();
+			foreach (LoadCase lc in lcSet.LoadCases)
+			{
+				lc.Resistances = new Resistances_Wall();
+				lc.CalcRatedVals();
+				CalcWallResistances(w, lc.RatedVals, lc.Resistances, gamma, 0.85, true);
+			}
+			foreach (LoadCase lc in lcSetRare.LoadCases)
+			{
+				lc.Resistances = new Resistances_Wall();
+				lc.CalcRatedValsRare();
+				CalcWallResistances(w, lc.RatedVals, lc.Resistances, gamma, 0.85, true);
+			}
+			dcS.LoadCases = lcSet;
+			dcS.LoadCasesRare = lcSetRare;
+
+			// governing (highest ratio) and failing load cases of each evidence
+			dcS.lcnfFailedIds.Clear(); dcS.lcnfmFailedIds.Clear(); dcS.lcsfFailedIds.Clear();
+			dcS.lcesFailedIds.Clear(); dcS.lcesmFailedIds.Clear(); dcS.lcfugeFailedIds.Clear();
+			double maxN = -1, maxM = -1, maxV = -1, maxE = -1, maxEm = -1, maxF = -1;
+			dcS.fugeEvidence = false;
+			for (int i = 0; i < lcSet.LoadCases.Count; i++)
+			{
+				LoadCase lc = lcSet.LoadCases[i];
+				Governing(lc, i, lc.RatedVals.NormalForceFoot / lc.Resistances.MaxNormalForceFoot, 1, ref maxN, ref dcS.lcnf, ref dcS.lcnfId, dcS.lcnfFailedIds);
+				Governing(lc, i, lc.RatedVals.NormalForceMiddle / lc.Resistances.MaxNormalForceMiddle, 1, ref maxM, ref dcS.lcnfm, ref dcS.lcnfmId, dcS.lcnfmFailedIds);
+				Governing(lc, i, lc.RatedVals.ShearForceFoot / lc.Resistances.MaxShearForceFoot, 1, ref maxV, ref dcS.lcsf, ref dcS.lcsfId, dcS.lcsfFailedIds);
+				if (!Double.IsNaN(lc.Resistances.V_Rdlt_NA23_Middle))
+				{
+					dcS.fugeEvidence = true;
+					Governing(lc, i, lc.RatedVals.ShearForceMiddle / lc.Resistances.V_Rdlt_NA23_Middle, 1, ref maxF, ref dcS.lcfuge, ref dcS.lcfugeId, dcS.lcfugeFailedIds);
+				}
+			}
+			bool esNeeded = false;
+			for (int i = 0; i < lcSetRare.LoadCases.Count; i++)
+			{
+				LoadCase lc = lcSetRare.LoadCases[i];
+				// cases without gaping (eps_D NaN) only stand in until one with an edge strain is found
+				if (dcS.lces == null || !Double.IsNaN(lc.Resistances.eps_D))
+				{
+					esNeeded |= !Double.IsNaN(lc.Resistances.eps_D);
+					Governing(lc, i, Double.IsNaN(lc.Resistances.eps_D) ? 0 : lc.Resistances.eps_R, 0.0001, ref maxE, ref dcS.lces, ref dcS.lcesId, dcS.lcesFailedIds);
+				}
+				// mid-height edge strain: kept for the result control's (hidden) page, no evidence status
+				if (dcS.lcesm == null || !Double.IsNaN(lc.Resistances.eps_D_middle))
+				{
+					Governing(lc, i, Double.IsNaN(lc.Resistances.eps_D_middle) ? 0 : lc.Resistances.eps_R_middle, 0.0001, ref maxEm, ref dcS.lcesm, ref dcS.lcesmId, dcS.lcesmFailedIds);
+				}
+			}
+
+			dcS.wallEvidences.Add(WindEvidence("NormalForceFootWind", Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResText_NormalForceFootWind,
+				Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_NormalForceFootWind_FailedLFKs, Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_NormalForceFootWind_massg_LFK, dcS.lcnfFailedIds, dcS.lcnfId, true));
+			dcS.wallEvidences.Add(WindEvidence("NormalForceMiddleWind", Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResText_NormalForceMiddleWind,
+				Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_NormalForceMiddleWind_FailedLFKs, Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_NormalForceMiddleWind_massg_LFK, dcS.lcnfmFailedIds, dcS.lcnfmId, true));
+			dcS.wallEvidences.Add(WindEvidence("ShearForceFootWind", Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResText_ShearForceFootWind,
+				Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_ShearForceFootWind_FailedLFKs, Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_ShearForceFootWind_massg_LFK, dcS.lcsfFailedIds, dcS.lcsfId, true));
+			dcS.wallEvidences.Add(WindEvidence("EdgeStrainWind", Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResText_EdgeStrainWind,
+				Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_EdgeStrainWind_FailedLFKs, Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_EdgeStrainWind_massg_LFK, dcS.lcesFailedIds, dcS.lcesId, esNeeded));
+			if (dcS.fugeEvidence)
+				dcS.wallEvidences.Add(WindEvidence("ShearForceMiddleWindFuge", "V_Ed <= V_Rdlt: ", "LFK {0}", "LFK {0}", dcS.lcfugeFailedIds, dcS.lcfugeId, true));
+		}
+
+		/// <summary>Keeps the load case with the highest ratio and lists those above the limit (or NaN).</summary>
+		private static void Governing(LoadCase lc, int index, double ratio, double limit, ref double max, ref LoadCase gov, ref int govId, List<int> failed)
+		{
+			if (gov == null || ratio > max || (Double.IsNaN(ratio) && !Double.IsNaN(max)))
+			{
+				max = ratio;
+				gov = lc;
+				govId = index;
+			}
+			if (Double.IsNaN(ratio) || ratio > limit)
+				failed.Add(index);
+		}
+
+		private static EvidenceStatus WindEvidence(string id, string text, string failedFormat, string governingFormat, List<int> failedIds, int governingId, bool needed)
+		{
+			EvidenceStatus es = new EvidenceStatus(id, needed, needed, text);
+			if (!needed)
+				es.resultText += Properties.Text_DIN_EN_1998_NA_DE_basics.EvidenceStatusResTextPart_EdgeStrainWind_nicht_erforderlich;
+			else if (failedIds.Count > 0) {
+				es.provided = false;
+				es.resultText += String.Format(failedFormat, string.Join(", ", failedIds));
+			} else
+				es.resultText += String.Format(governingFormat, governingId);
+			return es;
 		}
 }
 }

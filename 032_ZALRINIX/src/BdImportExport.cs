@@ -267,7 +267,7 @@ namespace ZALRINIX
 
                 // A failure here is only logged, and the export goes on to the result files; every
                 // other failed step ends the export.
-                if (!DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032.SaveToFile(this.textEditExportPath.Text + "\\" + this.textEditExportPrefix.Text + ".bdme", building.me))
+                if (!DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence.SaveToFile(this.textEditExportPath.Text + "\\" + this.textEditExportPrefix.Text + ".bdme", building.me))
                 {
                     this.Message(Properties.Text_DIN_EN_1998_NA_DE_DIN_1996_3D.ExportMsg_NachweisergebnisseKonntenNichtGespeichertWerden);
                 }

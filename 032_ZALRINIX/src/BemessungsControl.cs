@@ -39,7 +39,7 @@ namespace ZALRINIX
 
         protected VerformCameraPositionInfo cpi;
 
-        protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me;
+        protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me;
 
         protected const int startAngle = 0;
         protected const int endAngle = 270;
@@ -117,7 +117,7 @@ namespace ZALRINIX
             cb = new ColorBlend(270);
         }
 
-        public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
+        public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
         {
             try
             {

@@ -16,7 +16,7 @@ namespace ZALRINIX
 
     protected GenerateMesh_v2 gm = null;
     public BemessungsControl bemessungsControl = null;
-    protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me = null;
+    protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = null;
 
     protected double min = -1;
     protected double max = 1;
@@ -43,7 +43,7 @@ namespace ZALRINIX
     }
 
     public virtual void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, Norm norm, GenerateMesh_v2 gm,
-     DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
+     DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
     {
       try
       {

@@ -393,7 +393,7 @@ namespace ZALRINIX
 
         public GenerateMesh_v2 gm;
         public PrepareMesh_v2 pm;
-        public DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me;
+        public DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me;
 #endregion
 
 #region Constructors

@@ -154,8 +154,8 @@ namespace ZALRINIX
 
                 Message(Text_DIN_EN_1998_NA_DE_DIN_1996_3D.CalcForm_Msg_Einlesen_Start);
                 femCalc.InitReadResults();
-                b.me = new DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032(femCalc, calcPath, _norm, b, b.excentricityStatic, Message);
-                DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me = b.me;
+                b.me = new DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence(femCalc, calcPath, _norm, b, b.excentricityStatic, Message);
+                DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = b.me;
                 Message(Text_DIN_EN_1998_NA_DE_DIN_1996_3D.CalcForm_Msg_Einlesen_statisch);
                 bool read = me.ReadLinear();
                 if (read)

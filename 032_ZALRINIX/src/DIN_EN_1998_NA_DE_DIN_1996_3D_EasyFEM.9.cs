@@ -300,7 +300,7 @@ namespace ZALRINIX
 
         public override NormWallData_EditControl_Base GiveNormWallDataControl()
         {
-            return new DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl_032();
+            return new DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl();
         }
 
         public override NormSlabData_EditControl_Base GiveNormSlabDataControl()
@@ -644,13 +644,13 @@ namespace ZALRINIX
 
                 // The evidence object is created before the back references below are set. The
                 // pm/gm/building links must be wired before any Read or Calc call on it.
-                bld.me = new DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032(calcObj, Globals.calcPath, this, bld, bld.excentricityStatic, null);
+                bld.me = new DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence(calcObj, Globals.calcPath, this, bld, bld.excentricityStatic, null);
 
                 bld.pm.build = bld;
                 bld.gm.pm = bld.pm;
                 bld.me.b = bld;
                 // Local alias for the evidence object, used by the result pipeline below.
-                DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me = bld.me;
+                DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = bld.me;
 
                 if (Globals.SkipStaticSupports)
                 {

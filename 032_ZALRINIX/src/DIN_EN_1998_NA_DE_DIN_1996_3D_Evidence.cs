@@ -13,10 +13,10 @@ using System.Windows.Forms;
 namespace ZALRINIX
 {
     /* A class containing the results of the evidence. */
-    public class DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 : DIN_EN_EvidenceBase
+    public class DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence : DIN_EN_EvidenceBase
     {
         /* Constructor initializes the object with parameters. */
-        public DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032(EasyFEMCalc femCalc, string calcPath, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm, Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b, bool excentricityStatic, MsgHandler Message)
+        public DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence(EasyFEMCalc femCalc, string calcPath, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm, Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b, bool excentricityStatic, MsgHandler Message)
             : base(femCalc, calcPath, norm, b, Message)
         {
         }
@@ -865,7 +865,7 @@ namespace ZALRINIX
                 /* Create empty evidence results and iterate through wind combinations to calculate and update max values. */
                 BuildingDimensioningResults thisisMax = GetEmptyDimensioningMaxRes();
                 thisisMax.desc = Text_DIN_EN_3D.MeshEvid_maxWind_Desc_MaxLfStVor;
-                foreach (DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032.WindComb wc in this.windCombList)
+                foreach (DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence.WindComb wc in this.windCombList)
                 {
                     // Each wind combination is evaluated twice, once with factors (1, 0) and once
                     // with (0, 1).
@@ -1535,7 +1535,7 @@ namespace ZALRINIX
         /// <summary>
         /// Serializes the whole object as XML, replacing any existing file; false on any error.
         /// </summary>
-        public static bool SaveToFile(string filename, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
+        public static bool SaveToFile(string filename, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
         {
             FileStream fs = null;
             try
@@ -1543,7 +1543,7 @@ namespace ZALRINIX
                 // FileMode.Create truncates an existing file, so a failed serialization can leave
                 // a partial file behind.
                 fs = new FileStream(filename, FileMode.Create, FileAccess.Write);
-                XmlSerializer xs = new XmlSerializer(typeof(DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032));
+                XmlSerializer xs = new XmlSerializer(typeof(DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence));
                 xs.Serialize(fs, me);
                 fs.Flush();
                 fs.Close();
@@ -1562,15 +1562,15 @@ namespace ZALRINIX
         /// On success the caller's reference is replaced by the deserialized object; on false it is
         /// left unchanged.
         /// </summary>
-        public static bool ReadFromFile(string filename, ref DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
+        public static bool ReadFromFile(string filename, ref DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
         {
             FileStream fs = null;
             try
             {
                 if (!File.Exists(filename)) { return false; }
                 fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-                XmlSerializer xs = new XmlSerializer(typeof(DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032));
-                me = (DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032)xs.Deserialize(fs);
+                XmlSerializer xs = new XmlSerializer(typeof(DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence));
+                me = (DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence)xs.Deserialize(fs);
                 fs.Close();
                 return true;
             }
@@ -1587,7 +1587,7 @@ namespace ZALRINIX
         public class BuildingWindEvidenceInfo
         {
             /* Fills wind evidence information for each wall in a building based on calculated structural properties. */
-            public void FillWindEvidenceInfo(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
+            public void FillWindEvidenceInfo(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
             {
                 try
                 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace ZALRINIX
 {
-    public class DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl_032
+    public class DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl
         : DIN_EN_1998_NA_DE_basics_WallData_EditControl
     {
         protected Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.DIN_EN_1998_NA_DE_DIN_1996_3D_WallData wallData;
@@ -29,7 +29,7 @@ namespace ZALRINIX
         /// <summary>
         /// Standardkonstruktor
         /// </summary>
-        public DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl_032()
+        public DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl()
         {
             InitializeComponent();
             Global.SetScale(this);
@@ -259,7 +259,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DIN_EN_1998_NA_DE_DIN_1996_3D_WallData_EditControl));
             this.groupControlWallDimensioning = new DevExpress.XtraEditors.GroupControl();
             this.simpleButtonInfoSlab = new DevExpress.XtraEditors.SimpleButton();
             this.textEditd2sWall = new DevExpress.XtraEditors.TextEdit();

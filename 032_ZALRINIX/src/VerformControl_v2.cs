@@ -20,7 +20,7 @@ namespace ZALRINIX
 	public class VerformControl_v2: BaseVerformControl_2
 	{
 		protected List<Verformung_> verformList;
-		protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me;
+		protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me;
 
 		/// <summary> 
 		/// Erforderliche Designervariable.
@@ -39,7 +39,7 @@ namespace ZALRINIX
 		}
 		//------------------------------------------------------------------------------------
 		//
-		public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
+		public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
 		{
 			try
 			{

@@ -8,7 +8,7 @@ namespace ZALRINIX
 {
 	public class VerformViewer_v2 : BaseVerformViewer_v2
 	{
-		protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me = null;
+		protected DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = null;
 		private System.ComponentModel.IContainer components = null;
 		
 		public VerformViewer_v2()
@@ -28,7 +28,7 @@ namespace ZALRINIX
 		
 		public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors,
 		                 DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm, GenerateMesh_v2 gm,
-		                 DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence_032 me)
+		                 DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
 		{
 			try {
 				// me is stored before any other setup because the result-type handler reads
