@@ -58,8 +58,6 @@ namespace ZALRINIX
 		public static bool use_CSM_N2 = false;
 		public static bool alternative_h2l = false;
 		public static DeformationCapacity_016 deformationCapacity = DeformationCapacity_016.Norm;
-		/// <summary>The report tables of a simplified evidence: settings, simple, assisted and calculated items.</summary>
-		public enum AnalyzeType { ST, SE, SEA, SEC }
 		public static bool useHashCalcPath = false;
 		public static bool useLargeTableReport = false;
 		public static bool useReducedLengthCheck = false;

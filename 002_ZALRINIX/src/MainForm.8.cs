@@ -25,6 +25,7 @@ namespace ZALRINIX
 		{
 			typeof(DIN4149_konstruktive_Regeln),
 			typeof(DIN_EN_1998_NA_DE_DIN_1996_2D),
+			typeof(DIN1998_DIN1996_CSM),
 			typeof(DIN_EN_1998_NA_DE_konstruktiv),
 			typeof(DIN4149_computational),
 			typeof(DIN4149_DIN1053_1_2D),

@@ -242,8 +242,8 @@ namespace ZALRINIX.Tests
 			w.CalcVals = cv;
 			EffectiveLengthData row = new EffectiveLengthData(w, b, new int[0]);
 
-			// lambda = h_k * 1000 / t: 2.75 m and 175 mm give 15.7.
-			Assert.Equal(2.75 * 1000 / 175, row.LambdaVorh, 10);
+			// lambda = h_k * 1000 / t (t in mm, from the wall's material)
+			Assert.Equal(2.75 * 1000 / w.Width, row.LambdaVorh, 10);
 			int[] zones = { 1, 2, 3, 0 };
 			double[] limits = { 27, 18, 15, 0 };
 			for (int i = 0; i < zones.Length; i++)
