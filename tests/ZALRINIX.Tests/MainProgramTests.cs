@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace ZALRINIX.Tests
+{
+	/// <summary>
+	/// The main window runs alone: libgdiplus (pango) crashes or hangs the test host when two
+	/// threads measure text at once, and a whole window of controls does that a lot.
+	/// </summary>
+	[CollectionDefinition("MainProgram", DisableParallelization = true)]
+	public class MainProgramCollection { }
+
+	/// <summary>
+	/// The main window driven through its own handlers: a building drawn, saved, replaced by a new
+	/// one and opened again; and the licence of the demo key file, which leaves every code module
+	/// locked, so batch mode refuses to calculate.
+	/// </summary>
+	[Collection("MainProgram")]
+	public class MainProgramTests
+	{
+		public class MainProgramTestBuilding : Building
+		{
+			public MainProgramTestBuilding() : base("MainProgramTestNorm") { }
+		}
+
+		/// <summary>A norm with no data of its own; its building keeps only the base parts.</summary>
+		public class MainProgramTestNorm : Norm
+		{
+			public override string Description => "MainProgramTestNorm";
+			public override string[] EvidenceDescription => new string[0];
+			public override List<KeyValuePair<string, string>> UsedNorms => new List<KeyValuePair<string, string>>();
+			public override bool singleFloorPlanOnly => false;
+			public override List<Type> getUsableMaterialTypes() => new List<Type> { typeof(MaterialWall) };
+			protected override void InitNorm() { }
+			public override Building GiveInitBuilding() => new MainProgramTestBuilding();
+			protected override void InitBuilding(Building b) { }
+			public override bool doCalc(Building b, Options opts) => false;
+			public override bool doBatchCalc(Building b, Options opts) => false;
+			public override void getTextResults(Building b, ref string results) { }
+			public override Form GiveForm(string descr, Building b) => null;
+			public override object GiveFormVal(string descr, Form dlg) => null;
+			public override void UpdateBuildingVal(string descr, Form dlg, Building b) { }
+			public override Form GiveEQForm(Building b) => null;
+			public override object[] GiveEQFormVals(Form dlg) => null;
+			public override void UpdateBuildingEQVals(Form dlg, Building b) { }
+			public override object GiveBuildingVal(string descr, Building b) => null;
+			public override DoubleInputForm GiveLiveLoadDlg(bool roof, Building b, int curfloor) => null;
+			public override DoubleInputForm GiveCombCoeffDlg(bool roof, Building b, int curfloor) => null;
+			public override DoubleInputForm GiveLiveLoadDlg(double liveLoad) => null;
+			public override DoubleInputForm GiveCombCoeffDlg(double combCoeff) => null;
+			public override void ShowSupremeFloorInfo() { }
+		}
+
+		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+		static object Call(object o, string name, params object[] args)
+		{
+			foreach (MethodInfo m in o.GetType().GetMethods(Any))
+				if (m.Name == name && m.GetParameters().Length == args.Length)
+					return m.Invoke(o, args);
+			throw new MissingMethodException(name);
+		}
+
+		static T Get<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, Any).GetValue(o);
+		}
+
+		/// <summary>
+		/// A main window with the test norm: the norm is registered like a module of the build, the
+		/// ini file is in place (else start-up asks), and the window is loaded.
+		/// </summary>
+		static MainForm OpenMainForm()
+		{
+			List<Type> types = (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null);
+			if (!types.Contains(typeof(MainProgramTestNorm)))
+				types.Add(typeof(MainProgramTestNorm));
+			Directory.CreateDirectory(Basics.UserPath);
+			string ini = Path.Combine(Basics.UserPath, "minea.ini.xml");
+			if (!File.Exists(ini))
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "minea.ini.xml"), ini);
+			MainForm mf;
+			using (AnswerMissingDinParams())
+			{
+				mf = new MainForm("");
+				Call(mf, "MainForm_Load", mf, EventArgs.Empty);
+			}
+			Get<ComboBoxEdit>(mf, "comboBoxNorm").SelectedItem = "MainProgramTestNorm";
+			return mf;
+		}
+
+		/// <summary>
+		/// Each DIN 4149 module reads DINParams.xml beside the program (Application.StartupPath), which
+		/// in a test host is the SDK's folder; where it is missing there, the module shows its error box
+		/// with OK, and this OK is given for the user. Neither test uses a DIN 4149 module.
+		/// </summary>
+		static IDisposable AnswerMissingDinParams()
+		{
+			Timer t = new Timer { Interval = 200 };
+			if (!File.Exists(Path.Combine(Application.StartupPath, "DINParams.xml")))
+			{
+				t.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+						if (f.GetType().Name == "MessageBoxForm" && f.Text == ZALRINIX.Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler)
+							f.Close();
+				};
+				t.Start();
+			}
+			return t;
+		}
+
+		/// <summary>Draws one wall of the first material through the inputs and the New button.</summary>
+		static void DrawWall(MainForm mf, double x1, double y1, double x2, double y2)
+		{
+			Call(mf, "bindMatLists", false);
+			Basics.matLists.materials.Add(new MaterialWall(7, "Testmauerwerk"));
+			Call(mf, "bindMatLists", true);
+			Get<ListBoxControl>(mf, "listBoxMaterial").SelectedIndex = 0;
+			Get<TextEdit>(mf, "newWallX1").EditValue = x1;
+			Get<TextEdit>(mf, "newWallY1").EditValue = y1;
+			Get<TextEdit>(mf, "newWallX2").EditValue = x2;
+			Get<TextEdit>(mf, "newWallY2").EditValue = y2;
+			Call(mf, "newWall_Click", mf, EventArgs.Empty);
+		}
+
+		static string TempDir()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "MainProgramTests_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		[Fact]
+		public void MainProgramSavesADrawnBuildingAndOpensItAgain()
+		{
+			string dir = TempDir();
+			string file = Path.Combine(dir, "haus.bd");
+			using (MainForm mf = OpenMainForm())
+			{
+				DrawWall(mf, 0, 0, 500, 0);
+				Building drawn = Get<Building>(mf, "building");
+				Assert.Single(drawn.floors[0].walls);
+				Assert.True(mf.NeedSave);
+
+				mf.GetType().GetField("dataFile", Any).SetValue(mf, file);
+				Call(mf, "menuDateiItemSave_ItemClick", mf, null);
+				Assert.True(File.Exists(file));
+				Assert.False(mf.NeedSave);
+				Assert.Equal("MainProgramTestNorm", mf.batchGetNormName(file));
+
+				Call(mf, "menuDateiItemNew_ItemClick", mf, null);
+				Assert.Empty(Get<Building>(mf, "building").floors[0].walls);
+				Assert.DoesNotContain(Basics.matLists.materials, m => m.Name == "Testmauerwerk");
+
+				Call(mf, "loadBuilding", file);
+				Building opened = Get<Building>(mf, "building");
+				Assert.NotSame(drawn, opened);
+				Wall w = Assert.Single(opened.floors[0].walls);
+				Assert.Equal(new[] { 0d, 0d, 500d, 0d }, new[] { w.X1, w.Y1, w.X2, w.Y2 });
+				Assert.Equal(7, w.MaterialType);
+				Assert.Equal("Testmauerwerk", w.Material.Name);
+				Assert.Contains(Basics.matLists.materials, m => m.Name == "Testmauerwerk");
+				Assert.Equal(1, Get<DevExpress.XtraTreeList.TreeList>(mf, "wallTree").Nodes.Count);
+				mf.NeedSave = false;
+			}
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void MainProgramWithTheDemoKeyFileActivatesNoModuleAndBatchModeRefuses()
+		{
+			string dir = TempDir();
+			string outDir = Path.Combine(dir, "out");
+			Directory.CreateDirectory(outDir);
+			using (MainForm mf = OpenMainForm())
+			{
+				using (AnswerMissingDinParams())
+					foreach (Type t in (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null))
+						Assert.False(Global.moduleActivated(((Norm)Activator.CreateInstance(t)).Description));
+
+				DrawWall(mf, 0, 0, 500, 0);
+				mf.GetType().GetField("dataFile", Any).SetValue(mf, Path.Combine(dir, "haus.bd"));
+				Call(mf, "menuDateiItemSave_ItemClick", mf, null);
+
+				using (BatchDialog bd = new BatchDialog(mf))
+				{
+					Get<TextEdit>(bd, "textEditStartDir").Text = dir;
+					Get<TextEdit>(bd, "textEditResultsDir").Text = outDir;
+					Call(bd, "simpleButtonStart_Click", bd, EventArgs.Empty);
+					ListBoxControl log = Get<ListBoxControl>(bd, "listBoxControlLog");
+					Assert.Contains(ZALRINIX.Properties.Text_MINEA_Main.BatchDlgMsg_nicht_moeglich, log.Items.Cast<object>());
+				}
+				Assert.Empty(Directory.GetFiles(outDir));
+				mf.NeedSave = false;
+			}
+			Directory.Delete(dir, true);
+		}
+	}
+}
