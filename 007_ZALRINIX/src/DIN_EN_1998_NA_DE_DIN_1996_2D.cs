@@ -1990,7 +1990,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForces_007 cr_floorForces = new CustomReport_FloorForces_007();
+                CustomReport_FloorForces cr_floorForces = new CustomReport_FloorForces();
                 cr_floorForces.SetBookmarkParent(parent);
                 cr_floorForces.FillFloorForces((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building, this.Globals);
 

@@ -27,7 +27,7 @@ namespace ZALRINIX
         /// </summary>
         /// <param name="building">Building whose floor forces are reported</param>
         /// <param name="Globals">Norm settings</param>
-        public void FillFloorForces(BuildingDINEN1998_konstr building, NormGlobals Globals)
+        public void FillFloorForces(BuildingDIN_EN_1998_NA_DE_base building, NormGlobals Globals)
         {
             try
             {

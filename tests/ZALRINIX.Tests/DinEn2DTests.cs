@@ -264,7 +264,7 @@ namespace ZALRINIX.Tests
 				cv.ForceByHeightY = 7.25;
 				b.floors[i].CalcVals = cv;
 			}
-			CustomReport_FloorForces_007 chapter = new CustomReport_FloorForces_007();
+			CustomReport_FloorForces chapter = new CustomReport_FloorForces();
 			chapter.FillFloorForces(b, null);
 
 			string path = Path.Combine(Path.GetTempPath(), "DinEn2DFloorForces.pdf");
