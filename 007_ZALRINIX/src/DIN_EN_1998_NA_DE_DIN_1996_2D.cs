@@ -1787,7 +1787,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForcesWind_007 crFloorForcesWind = new CustomReport_FloorForcesWind_007();
+                CustomReport_FloorForcesWind crFloorForcesWind = new CustomReport_FloorForcesWind();
                 crFloorForcesWind.SetBookmarkParent(parent);
                 crFloorForcesWind.FillFloorForcesWind((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building);
 
@@ -2244,7 +2244,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadAreas_007 cr_lasteinzugsflaechen = new CustomReport_LoadAreas_007(cr);
+                CustomReport_LoadAreas cr_lasteinzugsflaechen = new CustomReport_LoadAreas();
                 cr_lasteinzugsflaechen.FillSurchargePage((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building, cr.norm.Globals.ElemSize);
 
                 cr.AddSubreport(cr_lasteinzugsflaechen, rgs.pageBreak);
