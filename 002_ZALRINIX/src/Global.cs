@@ -21,6 +21,24 @@ namespace ZALRINIX
 	/// </summary>
 	public static class Global
 	{
+		/// <summary>
+		/// Positions in the FE evidence's load-case lists (DIN4149_1053_EvidenceBase): the number of
+		/// fixed static cases (self weight, further dead load, two live loads, four wind cases; the
+		/// per-floor slab live-load cases follow them), and in buildingForces SRSS x (0) and the
+		/// "STAT. + SRSS" combinations of srssComb 0 (18-25), 1 (26-29) and 2 (30-33).
+		/// </summary>
+		public enum LoadCaseType
+		{
+			NrStaticNoPlate = 8,
+			DIN4149Setmik_fsDesign = 0,
+			DIN4149Setmik_fs_design_Comb1_QxEQplus = 18,
+			DIN4149Setmik_fs_design_Comb1_QyEQplus_Exminus = 25,
+			DIN4149Setmik_fs_design_Comb2_QxEQplus = 26,
+			DIN4149Setmik_fs_design_Comb2_QyEQminus_Ezplus = 29,
+			DIN4149Setmik_fs_design_Comb3_QxEQplus = 30,
+			DIN4149Setmik_fs_design_Comb3_QyEQminus_Ezminus = 33
+		}
+
 		#region Pfade und Startschalter
 
 		public static string startPath = "";

@@ -29,6 +29,8 @@ namespace ZALRINIX
 			typeof(DIN_EN_1998_NA_DE_konstruktiv),
 			typeof(DIN4149_computational),
 			typeof(DIN4149_DIN1053_1_2D),
+			typeof(DIN4149_fe),
+			typeof(DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM),
 		};
 
 		private void initNormTypes()

@@ -350,6 +350,59 @@ namespace ZALRINIX
         }
 
         /// <summary>
+        /// Init for the 3D EasyFEM module: copies the v2 mesh and the evidence's max and linear
+        /// dimensioning results into the shapes the paint code reads (only the members it reads),
+        /// then runs the Init above.
+        /// </summary>
+        public void Init(PrepareMesh_v2 pm, GenerateMesh_v2 gm, List<BuildingDimensioningResults> maxDimensioningResults, List<BuildingDimensioningResults> linearDimensioningResults)
+        {
+            PrepareMesh p = new PrepareMesh();
+            p.build = pm.build;
+            foreach (PrepareMesh_v2._floor f2 in pm.preparedBuilding.floors)
+            {
+                PrepareMesh._floor f = new PrepareMesh._floor { height = f2.height, abs_height = f2.abs_height, floornr = f2.floornr, nrwalls = f2.nrwalls };
+                f.slab.poly = f2.slab.poly;
+                foreach (PrepareMesh_v2._wall w2 in f2.walls) f.walls.Add(new PrepareMesh._wall { floornr = w2.floornr, wallnr = w2.wallnr, newlength = w2.newlength, poly = w2.poly });
+                foreach (PrepareMesh_v2._hole h2 in f2.holes) f.holes.Add(new PrepareMesh._hole { floornr = h2.floornr, holenr = h2.holenr, poly = h2.poly });
+                p.preparedBuilding.floors.Add(f);
+            }
+            GenerateMesh g = new GenerateMesh();
+            foreach (GenerateMesh_v2.Node n2 in gm.nodeList) g.nodeList.Add(new GenerateMesh.Node { x = n2.x, y = n2.y, z = n2.z });
+            // v2 types past Quad (springs, beams, joists) have no outline; None keeps them unoutlined.
+            foreach (GenerateMesh_v2.Element e2 in gm.elementList)
+                g.elementList.Add(new GenerateMesh.Element { eleType = e2.eleType <= GenerateMesh_v2.ElementType.Quad ? (GenerateMesh.ElementType)(int)e2.eleType : GenerateMesh.ElementType.None, newNode1 = e2.newNode1, newNode2 = e2.newNode2, newNode3 = e2.newNode3, newNode4 = e2.newNode4 });
+            DIN4149_1053_EvidenceBase e = new DIN4149_1053_EvidenceBase();
+            e.maxDimensioningResults = ToEvidenceBaseResults(maxDimensioningResults);
+            e.linearDimensioningResults = ToEvidenceBaseResults(linearDimensioningResults);
+            Init(p, g, null, e);
+        }
+
+        private static List<DIN4149_1053_EvidenceBase.BuildingDimensioningResults> ToEvidenceBaseResults(List<BuildingDimensioningResults> list)
+        {
+            List<DIN4149_1053_EvidenceBase.BuildingDimensioningResults> ret = new List<DIN4149_1053_EvidenceBase.BuildingDimensioningResults>();
+            foreach (BuildingDimensioningResults b2 in list)
+            {
+                DIN4149_1053_EvidenceBase.BuildingDimensioningResults b = new DIN4149_1053_EvidenceBase.BuildingDimensioningResults { desc = b2.desc };
+                foreach (FloorDimensioningResults f2 in b2.floorResults)
+                {
+                    DIN4149_1053_EvidenceBase.FloorDimensioningResults f = new DIN4149_1053_EvidenceBase.FloorDimensioningResults { floor = f2.floor };
+                    foreach (SlabElementDimensioningResult s2 in f2.slabResults)
+                        f.slabResults.Add(new DIN4149_1053_EvidenceBase.SlabElementDimensioningResult { sder = new MeshResults.SlabDimElementResult { eleNumber = s2.sder.eleNumber, floor = s2.sder.floor }, gztResult = s2.gztResult, rissResult = s2.rissResult, robustResult = s2.robustResult });
+                    foreach (WallDimensioningResults w2 in f2.wallResults)
+                    {
+                        DIN4149_1053_EvidenceBase.WallDimensioningResults w = new DIN4149_1053_EvidenceBase.WallDimensioningResults { floor = w2.floor, wall = w2.wall };
+                        foreach (WallElementDimensioningResult we2 in w2.elementResults)
+                            w.elementResults.Add(new DIN4149_1053_EvidenceBase.WallElementDimensioningResult { wder = new MeshResults.WallDimElementResult { eleNumber = we2.wder.eleNumber, floor = we2.wder.floor, wall = we2.wder.wall }, gztResult = we2.gztResult, rissResult = we2.rissResult, robustResult = we2.robustResult });
+                        f.wallResults.Add(w);
+                    }
+                    b.floorResults.Add(f);
+                }
+                ret.Add(b);
+            }
+            return ret;
+        }
+
+        /// <summary>
         /// Prepares scaling of the panel and scale for the floor results
         /// </summary>
         /// <param name="floorNr">The floor's number</param>

@@ -49,7 +49,7 @@ namespace ZALRINIX
         /// read them, so Init must run first.
         /// </summary>
         private DIN4149_1053_EvidenceBase me = null;
-        private BuildingDINcomp_base building = null;
+        private Building building = null;
         private PrepareMesh pm = null;
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace ZALRINIX
         /// </summary>
         /// <param name="building">Gebäude</param>
         /// <param name="me">Berechnung</param>
-        public void Init(BuildingDINcomp_base building, DIN4149_1053_EvidenceBase me, PrepareMesh pm)
+        public void Init(Building building, DIN4149_1053_EvidenceBase me, PrepareMesh pm)
         {
             try
             {
@@ -138,6 +138,41 @@ namespace ZALRINIX
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// Init for the 3D EasyFEM module: copies the storey heights and the wall forces of the v2
+        /// results into the shapes InitForces and Draw read, then runs the Init above.
+        /// </summary>
+        public void Init(Building building, ReadResults me, PrepareMesh_v2 pm)
+        {
+            PrepareMesh p = new PrepareMesh();
+            foreach (PrepareMesh_v2._floor f2 in pm.preparedBuilding.floors)
+                p.preparedBuilding.floors.Add(new PrepareMesh._floor { height = f2.height, abs_height = f2.abs_height, floornr = f2.floornr });
+            DIN4149_1053_EvidenceBase e = new DIN4149_1053_EvidenceBase();
+            e.linearForces = ToEvidenceBaseForces(me.linearForces);
+            e.dynamicForces = ToEvidenceBaseForces(me.dynamicForces);
+            e.buildingForces = ToEvidenceBaseForces(me.buildingForces);
+            e.minMaxForces = ToEvidenceBaseForces(me.minMaxForces);
+            Init(building, e, p);
+        }
+
+        private static List<DIN4149_1053_EvidenceBase.BuildingForces> ToEvidenceBaseForces(List<BuildingForces> list)
+        {
+            List<DIN4149_1053_EvidenceBase.BuildingForces> ret = new List<DIN4149_1053_EvidenceBase.BuildingForces>();
+            foreach (BuildingForces b2 in list)
+            {
+                DIN4149_1053_EvidenceBase.BuildingForces b = new DIN4149_1053_EvidenceBase.BuildingForces { desc = b2.desc };
+                foreach (FloorForces f2 in b2.floorForces)
+                {
+                    DIN4149_1053_EvidenceBase.FloorForces f = new DIN4149_1053_EvidenceBase.FloorForces { floor = f2.floor };
+                    foreach (WallForcesBase w in f2.wallForces)
+                        f.wallForces.Add(new DIN4149_1053_EvidenceBase.WallForcesBase { floor = w.floor, wall = w.wall, F_top = w.F_top, Q_top = w.Q_top, M_top = w.M_top, F_middle = w.F_middle, Q_middle = w.Q_middle, M_middle = w.M_middle, F_bottom = w.F_bottom, Q_bottom = w.Q_bottom, M_bottom = w.M_bottom });
+                    b.floorForces.Add(f);
+                }
+                ret.Add(b);
+            }
+            return ret;
         }
 
         /// <summary>

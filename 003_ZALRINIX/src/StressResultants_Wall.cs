@@ -207,5 +207,14 @@ namespace ZALRINIX
                 };
             }
         }
+
+        // 3D evidence (DIN_EN_1998_NA_DE_basics.CalcMaxShearForces), lengths in m, stresses in kN/m²
+        public double l_cal_Foot, l_cal_Middle;                        //rechnerische Wandlänge unten und in Wandmitte
+        public double f_vlt1_Middle, f_vlt2_Middle, f_vk_Middle, f_vd_Middle; //Schubfestigkeit in Wandmitte
+        public double f_bt_cal;                                        //rechnerische Steinzugfestigkeit
+        public double sigma_d_Foot, sigma_d_Middle;                    //mittlere Druckspannung N/(l·t)
+        public double sigma_Dd_Foot, sigma_Dd_Middle;                  //Druckspannung auf der überdrückten Länge N/(l_c,lin·t)
+        public double V_Rdlt_NA19, V_Rdlt_NA19_Middle;                 //Querkraftwiderstand mit f_vlt1 (Reibungsversagen)
+        public double V_Rdlt_NA21, V_Rdlt_NA21_Middle;                 //Querkraftwiderstand mit f_vlt2 (Steinzugversagen)
     }//ENDE class Resistances_Wall
 }

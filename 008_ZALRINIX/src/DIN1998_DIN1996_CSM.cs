@@ -2846,6 +2846,49 @@ namespace ZALRINIX
 		#endregion
 
 		#region Reporteinstellungen
+		/// <summary>
+		/// The module's chapters after the common ones, with the ids their resource texts name
+		/// (rgs_CsmLoads, rgs_CsmResults\CsmBuildCap ...); the results only once calculated.
+		/// </summary>
+		public override void FillReportAvailableSettings(Building b, Options options)
+		{
+			base.FillReportAvailableSettings(b, options);
+			try
+			{
+				ReportGenerationSetting Add(ReportGenerationSetting parent, string id, string shortDescr, string longDescr, GenerateSubreport create)
+				{
+					ReportGenerationSetting rgs = new ReportGenerationSetting();
+					rgs.shortDescription = shortDescr;
+					rgs.longDescription = longDescr;
+					rgs.id = parent == null ? id : parent.id + "\\" + id;
+					rgs.commonEdit = "PageBreak";
+					rgs.pageBreak = PageBreak.BeforeBand;
+					if (parent == null)
+						Basics.extendedBuildingData.availableReportSettings.Add(rgs);
+					else
+					{
+						rgs.parent = parent;
+						parent.settings.Add(rgs);
+					}
+					genSubDict.Add(rgs.id, create);
+					return rgs;
+				}
+				Add(null, "CsmLoads", Text_CSM_basics.rgs_CsmLoads_shortDescr, Text_CSM_basics.rgs_CsmLoads_longDescr, CreateLoadsPages);
+				if (ComputationalEvidenceDone)
+				{
+					ReportGenerationSetting results = Add(null, "CsmResults", Text_CSM_basics.rgs_CsmResults_shortDescr, Text_CSM_basics.rgs_CsmResults_longDescr, CreateResultsPages);
+					Add(results, "CsmBuildCap", Text_CSM_basics.rgs_CsmResultsCsmBuildCap_shortDescr, Text_CSM_basics.rgs_CsmResultsCsmBuildCap_longDescr, CreateBuildCapPage);
+					Add(results, "CsmBuildDamp", Text_CSM_basics.rgs_CsmResultsCsmBuildDamp_shortDescr, Text_CSM_basics.rgs_CsmResultsCsmBuildDamp_longDescr, CreateBuildDampPage);
+					Add(results, "CsmEigenFreq", Text_CSM_basics.rgs_CsmResultsCsmEigenFreq_shortDescr, Text_CSM_basics.rgs_CsmResultsCsmEigenFreq_longDescr, CreateEigenFreqPage);
+					Add(results, "CsmPerfPoint", Text_CSM_basics.rgs_CsmResultsCsmPerfPoint_shortDescr, Text_CSM_basics.rgs_CsmResultsCsmPerfPoint_longDescr, CreatePerfPointPage);
+				}
+				Add(null, "CsmCurves", Text_CSM_basics.rgs_CsmCurves_shortDescr, Text_CSM_basics.rgs_CsmCurves_longDescr, CreateCurvesPage);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
 		private void CreateSettingsPage(CustomReport cr, ReportGenerationSetting rgs)
 		{
 			try

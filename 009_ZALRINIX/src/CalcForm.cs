@@ -146,17 +146,17 @@ namespace ZALRINIX
                 // mode 1 with slab mode 2, leaves couplingMethod at whatever PrepareMesh set by
                 // default.
                 if(b.wallCouplingMode == 0 && b.slabCouplingMode == 0)
-                    pm.couplingMethod = PrepareMesh.MeshMethodEnum.Normal;
+                    pm.couplingMethod = 0; // PrepareMesh: keine Kopplung
                 else if(b.wallCouplingMode == 1 && b.slabCouplingMode == 1)
-                    pm.couplingMethod = PrepareMesh.MeshMethodEnum.Coupling;
+                    pm.couplingMethod = 1; // PrepareMesh: schalenorientierte Kopplung
                 else if(b.wallCouplingMode == 1 && b.slabCouplingMode == 0)
-                    pm.couplingMethod = PrepareMesh.MeshMethodEnum.CouplingWait;
+                    pm.couplingMethod = 2; // PrepareMesh: wandorientierte Kopplung
                 else if(b.wallCouplingMode == 0 && b.slabCouplingMode == 1)
-                    pm.couplingMethod = PrepareMesh.MeshMethodEnum.Coupling_flatFirst;
+                    pm.couplingMethod = 3; // PrepareMesh: deckenorientierte Kopplung
                 else if(b.wallCouplingMode == 2 && b.slabCouplingMode == 0)
-                    pm.couplingMethod = PrepareMesh.MeshMethodEnum.Rigid;
+                    pm.couplingMethod = 4; // PrepareMesh: Semi-automatisch (Wand starr)
                 else if(b.wallCouplingMode == 2 && b.slabCouplingMode == 1)
-                    pm.couplingMethod = PrepareMesh.MeshMethodEnum.Rigid_flatFirst;
+                    pm.couplingMethod = 5; // PrepareMesh: Vollintegrierte Kopplung
 
                 // LoadData runs synchronously on the UI thread before the check thread starts, so
                 // every option set above must already be in place.

@@ -82,7 +82,7 @@ namespace ZALRINIX
 
                         for (int k = minCombo; k <= maxCombo; k++)
                         {
-                            LoadCase lcase = (LoadCase)building.me.buildingForces[k].floorForces[i].wallForces[j].loadCase;
+                            LoadCase lcase = (LoadCase)((MeshEvidence.WallForces)building.me.buildingForces[k].floorForces[i].wallForces[j]).loadCase;
 
                             // A wall fails a combination when a resistance is NaN or below its
                             // design force at the foot (normal or shear), or at mid-height for

@@ -76,7 +76,7 @@ namespace ZALRINIX
                         // which ends the table.
                         int wI = building.floors[floor].walls.IndexOf(w);
 
-                        LoadCase lcase = (LoadCase)building.me.buildingForces[lc].floorForces[floor].wallForces[wI].loadCase;
+                        LoadCase lcase = (LoadCase)((MeshEvidence.WallForces)building.me.buildingForces[lc].floorForces[floor].wallForces[wI]).loadCase;
 
                         List<object> row = new List<object>();
 
@@ -163,7 +163,7 @@ namespace ZALRINIX
 
                         int wI = building.floors[floor].walls.IndexOf(w);
 
-                        LoadCase lcase = (LoadCase)building.me.buildingForces[lc].floorForces[floor].wallForces[wI].loadCase;
+                        LoadCase lcase = (LoadCase)((MeshEvidence.WallForces)building.me.buildingForces[lc].floorForces[floor].wallForces[wI]).loadCase;
 
                         List<object> row = new List<object>();
 
@@ -278,7 +278,7 @@ namespace ZALRINIX
 
                         int wI = building.floors[floor].walls.IndexOf(w);
 
-                        LoadCase lcase = (LoadCase)building.me.buildingForces[lc].floorForces[floor].wallForces[wI].loadCase;
+                        LoadCase lcase = (LoadCase)((MeshEvidence.WallForces)building.me.buildingForces[lc].floorForces[floor].wallForces[wI]).loadCase;
 
                         List<object> row = new List<object>();
 

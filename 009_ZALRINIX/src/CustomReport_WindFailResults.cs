@@ -64,7 +64,7 @@ namespace ZALRINIX
 							// A NaN resistance counts as a failure. The middle normal force is
 							// checked only for walls whose material is not
 							// MaterialLicencedMasonry.
-							if (Double.IsNaN(loadcase.Resistances.MaxNormalForceFoot) || loadcase.Resistances.MaxNormalForceFoot < loadcase.RatedVals.NormalForceFoot || Double.IsNaN(loadcase.Resistances.MaxShearForceFoot) || loadcase.Resistances.MaxShearForceFoot < loadcase.RatedVals.ShearForceFoot || (((Double.IsNaN(loadcase.Resistances.MaxNormalForceMiddle) || loadcase.Resistances.MaxNormalForceMiddle < loadcase.RatedVals.NormalForceMiddle)) && (building.floors[floor].walls[j].Material as DIN4149.MaterialLicencedMasonry == null)))
+							if (Double.IsNaN(loadcase.Resistances.MaxNormalForceFoot) || loadcase.Resistances.MaxNormalForceFoot < loadcase.RatedVals.NormalForceFoot || Double.IsNaN(loadcase.Resistances.MaxShearForceFoot) || loadcase.Resistances.MaxShearForceFoot < loadcase.RatedVals.ShearForceFoot || (((Double.IsNaN(loadcase.Resistances.MaxNormalForceMiddle) || loadcase.Resistances.MaxNormalForceMiddle < loadcase.RatedVals.NormalForceMiddle)) && (building.floors[floor].walls[j].Material as MaterialLicencedMasonry == null)))
 							{
 								failedLCs.Add(lc + 1);
 							}

@@ -136,7 +136,7 @@ namespace ZALRINIX
                         loadCase = Convert.ToInt32(locationParts[1].Replace("Lc", ""));
                     }
                     catch (Exception) { }
-                    CustomReport_EigenformImage subpage1 = new CustomReport_EigenformImage(cr as CustomReport);
+                    CustomReport_EigenformImage_009 subpage1 = new CustomReport_EigenformImage_009(cr as CustomReport);
                     subpage1.FillImage(rgs, loadCase);
 
                     (cr as ReportDinA4).AddSubreport(subpage1, rgs.pageBreak);
@@ -151,7 +151,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_VerformImage subpage1 = new CustomReport_VerformImage(cr as CustomReport);
+                CustomReport_VerformImage_009 subpage1 = new CustomReport_VerformImage_009(cr as CustomReport);
                 subpage1.FillImage(rgs);
 
                 (cr as ReportDinA4).AddSubreport(subpage1, rgs.pageBreak);

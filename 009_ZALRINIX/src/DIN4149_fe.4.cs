@@ -236,7 +236,7 @@ namespace ZALRINIX
                         // Unlike the single-segment branch, each page here is a standalone
                         // subreport with its own bookmark and no chapter parents, and currParent
                         // is returned unchanged.
-                        CustomReport_DimensioningResult crBem = new CustomReport_DimensioningResult(cr);
+                        CustomReport_DimensioningResult_009 crBem = new CustomReport_DimensioningResult_009(cr);
                         crBem.FillSlabResult(levelInt, lc, direction1, forceList, resType, string.Format(Text_DIN4149_fe.CR_DimensioningSlabResultPage_Bookmark_Stockwerk_n_X1_X2, levelInt + 1, resDesc, directionText));
 
                         cr.AddSubreport(crBem, rgs2.pageBreak);
@@ -271,7 +271,7 @@ namespace ZALRINIX
                 // and it decides whether a page break is requested for the subreport.
                 bool bRootParentUssed = false;
 
-                CustomReport_DimensioningResult crBem = new CustomReport_DimensioningResult(cr);
+                CustomReport_DimensioningResult_009 crBem = new CustomReport_DimensioningResult_009(cr);
                 if (parent == null && parentCapt != "")
                 {
                     parent = crBem.AddPageHeader(parentCapt);
@@ -336,7 +336,7 @@ namespace ZALRINIX
             try
             {
 
-                CameraPositionForm cpForm = new CameraPositionForm(rgs, (BuildingDINfe)b, opt);
+                CameraPositionForm_009 cpForm = new CameraPositionForm_009(rgs, (BuildingDINfe)b, opt);
                 if (cpForm.ShowDialog() == DialogResult.OK)
                 {
                     return true;
@@ -391,7 +391,7 @@ namespace ZALRINIX
             try
             {
 
-                VerformCameraPositionForm cpForm = new VerformCameraPositionForm(rgs, (BuildingDINfe)b, opt);
+                VerformCameraPositionForm_009 cpForm = new VerformCameraPositionForm_009(rgs, (BuildingDINfe)b, opt);
                 if (cpForm.ShowDialog() == DialogResult.OK)
                 {
                     return true;
@@ -493,7 +493,7 @@ namespace ZALRINIX
 
                     }
                 }
-                DebugForm debugForm = new DebugForm((BuildingDINfe)b, this);
+                DebugForm debugForm = new DebugForm(b);
                 if (debugForm.ShowDialog() == DialogResult.OK)
                 {
                     // Only a confirmed debug run marks the evidence as done and switches on debug
@@ -937,8 +937,8 @@ namespace ZALRINIX
                     return new object[]{ calcdlg.textEditnumberOfEigenmodes.Text,
                             calcdlg.textEditnumberOfControlFreq.Text,
                             calcdlg.comboBoxEditlcCombMode.Text,
-                            bool2str(calcdlg.checkEditrandomTorsion.Checked, DIN4149_comp_base.BoolType.ANJA),
-                            bool2str(calcdlg.checkEditexcentricityStatic.Checked, DIN4149_comp_base.BoolType.JANEIN)};
+                            bool2str(calcdlg.checkEditrandomTorsion.Checked, DIN4149_comp_base.BoolType.OnOff),
+                            bool2str(calcdlg.checkEditexcentricityStatic.Checked, DIN4149_comp_base.BoolType.YesNo)};
                 }
                 return new object[] { };
             }
@@ -1006,7 +1006,7 @@ namespace ZALRINIX
             }
             if (descr == Text_DIN4149_fe.BuildingTreeEntry_ZufaelligeTorsionseffekte)
             {
-                return bool2str(((BuildingDINfe)b).randomTorsion, DIN4149_comp_base.BoolType.ANJA);
+                return bool2str(((BuildingDINfe)b).randomTorsion, DIN4149_comp_base.BoolType.OnOff);
             }
             if (descr == Text_DIN4149_fe.BuildingTreeEntry_AnzahlDerEigenfrequenzen)
             {
@@ -1026,7 +1026,7 @@ namespace ZALRINIX
             }
             if (descr == Text_DIN4149_fe.BuildingTreeEntry_ExzentrizitaetenAusVertikallasten)
             {
-                return bool2str(((BuildingDINfe)b).excentricityStatic, DIN4149_comp_base.BoolType.JANEIN);
+                return bool2str(((BuildingDINfe)b).excentricityStatic, DIN4149_comp_base.BoolType.YesNo);
             }
             // Any other description is passed on to the base class.
             return base.GiveBuildingVal(descr, b);

@@ -86,9 +86,9 @@ namespace ZALRINIX
             this.Debug = false;
             this.resetCalculationDone();
             this.ComputationalEvidenceDone = false;
-            // The external solver chain is only supported in a 32-bit process, so a 64-bit process
-            // stops here before any files are touched.
-            if (Environment.Is64BitProcess)
+            // The external solver chain is only supported in a 32-bit process on Windows, so a 64-bit
+            // Windows process stops here before any files are touched (as 014 and 031).
+            if (Environment.Is64BitProcess && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(CommonText.Not_64bit_compatible,
                                                            CommonText.Info,
@@ -129,7 +129,7 @@ namespace ZALRINIX
                     {
                         foreach (Wall w in fl.walls)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.UsedTypes, w.MaterialType);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                         }
                     }
                 }
@@ -225,7 +225,7 @@ namespace ZALRINIX
             this.ComputationalEvidenceDone = false;
             // The same 32-bit restriction applies in batch mode, but it fails silently because no
             // dialogs are shown there.
-            if (Environment.Is64BitProcess) return false;
+            if (Environment.Is64BitProcess && Environment.OSVersion.Platform == PlatformID.Win32NT) return false;
             // Prüfe, ob der allgemeine Pfad passt
             // Prüfe, ob man das Programm ausfuehren und Dateien anlegen darf
             if (!this.PermissionCheck(true)) return false;
@@ -264,7 +264,7 @@ namespace ZALRINIX
                     {
                         foreach (Wall w in fl.walls)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.UsedTypes, w.MaterialType);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                         }
                     }
                 }
@@ -439,27 +439,27 @@ namespace ZALRINIX
                 // First input file is written for the static run only: every seismic parameter is
                 // zero and the standard wind and dimensioning factors of 1.5 are fixed, so do_fe
                 // sees wind and dead loads only.
-                feCalc.CreateBBInputFile(staticsOnly: false,
-                                        eqValue: 0,
+                feCalc.CreateBBInputFile(dynamic: false,
+                                        ag: 0,
                                         S: 0,
-                                        TB: 0,
-                                        TC: 0,
-                                        TD: 0,
-                                        zeta: 0,
-                                        q: 0,
-                                        windForceX: v1,
-                                        windForceY: v2,
-                                        windForceXNeg: v3,
-                                        windForceYNeg: v4,
-                                        nrEigenmodesMax: 12,
-                                        nrControlFreqMax: 8,
-                                        lcCombMode: 1,
-                                        solveMode: 1,
-                                        factorQx: 1.5,
-                                        factorQy: 1.5,
-                                        angleX: 1.0,
+                                        tb: 0,
+                                        tc: 0,
+                                        td: 0,
+                                        daempf: 0,
+                                        gammaI: 0,
+                                        windX: v1,
+                                        windY: v2,
+                                        windXNeg: v3,
+                                        windYNeg: v4,
+                                        nrEf: 12,
+                                        nrKf: 8,
+                                        cqc: 1,
+                                        komb: 1,
+                                        bfq_x: 1.5,
+                                        bfq_y: 1.5,
+                                        bfq_z: 1.0,
                                         customSpectrum: false,
-                                        useNegativeWind: b.UseNegativeWindLoads);
+                                        useNegWindLoad: b.UseNegativeWindLoads);
                 calcThread.Start();
 
                 // main thread of this form must be alive to be able to process messages from CalcThread ist pausiert ("simuliert Thread.Wait")
@@ -508,51 +508,51 @@ namespace ZALRINIX
                         // Seismic input file. A significance category above zero picks q from the
                         // category table, with the category numbered from 1 so index category - 1.
                         // Category 0 takes the factor entered directly on the building.
-                        feCalc.CreateBBInputFile(staticsOnly: true,
-                                                                eqValue: DIN4149_base.dinParams.eqFactors[bin.EQZone],
+                        feCalc.CreateBBInputFile(dynamic: true,
+                                                                ag: DIN4149_base.dinParams.eqFactors[bin.EQZone],
                                                                 S: S,
-                                                                TB: TB,
-                                                                TC: TC,
-                                                                TD: TD,
-                                                                zeta: bin.ViscousDamping,
-                                                                q: DIN4149_base.dinParams.signiLantatraFactors[bin.SignificanceCategory - 1].value1,
-                                                                windForceX: v1,
-                                                                windForceY: v2,
-                                                                windForceXNeg: v3,
-                                                                windForceYNeg: v4,
-                                                                nrEigenmodesMax: nrEigenmodesMax,
-                                                                nrControlFreqMax: nrControlFreqMax,
-                                                                lcCombMode: lcCombMode,
-                                                                solveMode: 1,
-                                                                factorQx: bin.Factor_q_x,
-                                                                factorQy: bin.Factor_q_y,
-                                                                angleX: 1,
+                                                                tb: TB,
+                                                                tc: TC,
+                                                                td: TD,
+                                                                daempf: bin.ViscousDamping,
+                                                                gammaI: DIN4149_base.dinParams.signiLantatraFactors[bin.SignificanceCategory - 1].value1,
+                                                                windX: v1,
+                                                                windY: v2,
+                                                                windXNeg: v3,
+                                                                windYNeg: v4,
+                                                                nrEf: nrEigenmodesMax,
+                                                                nrKf: nrControlFreqMax,
+                                                                cqc: lcCombMode,
+                                                                komb: 1,
+                                                                bfq_x: bin.Factor_q_x,
+                                                                bfq_y: bin.Factor_q_y,
+                                                                bfq_z: 1,
                                                                 customSpectrum: custom,
-                                                                useNegativeWind: b.UseNegativeWindLoads);
+                                                                useNegWindLoad: b.UseNegativeWindLoads);
                     }
                     else
                     {
-                        feCalc.CreateBBInputFile(staticsOnly: true,
-                                                                eqValue: DIN4149_base.dinParams.eqFactors[bin.EQZone],
+                        feCalc.CreateBBInputFile(dynamic: true,
+                                                                ag: DIN4149_base.dinParams.eqFactors[bin.EQZone],
                                                                 S: S,
-                                                                TB: TB,
-                                                                TC: TC,
-                                                                TD: TD,
-                                                                zeta: bin.ViscousDamping,
-                                                                q: bin.SignificanceFactor,
-                                                                windForceX: v1,
-                                                                windForceY: v2,
-                                                                windForceXNeg: v3,
-                                                                windForceYNeg: v4,
-                                                                nrEigenmodesMax: nrEigenmodesMax,
-                                                                nrControlFreqMax: nrControlFreqMax,
-                                                                lcCombMode: lcCombMode,
-                                                                solveMode: 1,
-                                                                factorQx: bin.Factor_q_x,
-                                                                factorQy: bin.Factor_q_y,
-                                                                angleX: 1,
+                                                                tb: TB,
+                                                                tc: TC,
+                                                                td: TD,
+                                                                daempf: bin.ViscousDamping,
+                                                                gammaI: bin.SignificanceFactor,
+                                                                windX: v1,
+                                                                windY: v2,
+                                                                windXNeg: v3,
+                                                                windYNeg: v4,
+                                                                nrEf: nrEigenmodesMax,
+                                                                nrKf: nrControlFreqMax,
+                                                                cqc: lcCombMode,
+                                                                komb: 1,
+                                                                bfq_x: bin.Factor_q_x,
+                                                                bfq_y: bin.Factor_q_y,
+                                                                bfq_z: 1,
                                                                 customSpectrum: custom,
-                                                                useNegativeWind: b.UseNegativeWindLoads);
+                                                                useNegWindLoad: b.UseNegativeWindLoads);
                     }
 
                     calcThread = new Thread(new ThreadStart(feCalc.do_fe_eigen));
@@ -662,11 +662,11 @@ namespace ZALRINIX
         {
             try
             {
-                return CompareResult.Equal;
+                return CompareResult.Identical;
             }
             catch (Exception)
             {
-                return CompareResult.Equal;
+                return CompareResult.Identical;
             }
         }
 
@@ -678,7 +678,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_EqData_Fe cr_EqData_Fe = new CustomReport_EqData_Fe(cr);
+                CustomReport_EqData_comp_031 cr_EqData_Fe = new CustomReport_EqData_comp_031(cr);
                 cr_EqData_Fe.FillEqDataNew(false, false);
                 cr.AddSubreport(cr_EqData_Fe, rgs.pageBreak);
             }

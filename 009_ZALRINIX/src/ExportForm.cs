@@ -76,6 +76,19 @@ namespace ZALRINIX
 		}
 		#endregion
 
+		/// <summary>
+		/// Factor of a live-load case in the static combination (MeshEvidence.GetStaticComb): for
+		/// live load 1 of a floor (slab) that slab's combination coefficient, for live load 2 of
+		/// the roof the roof material's CombinationCoefficient2 (0 if the floor has no roof).
+		/// </summary>
+		private double GetLCFactor(int floor, bool slab)
+		{
+			if (slab)
+				return building.floors[floor].slab.CombinationCoefficient;
+			MaterialSlab_roof roof = building.floors[floor].slab.Material as MaterialSlab_roof;
+			return roof != null ? roof.CombinationCoefficient2 : 0.0;
+		}
+
 		#region Windows Form Designer generated code
 
 		protected override void Dispose(bool disposing)
@@ -2616,7 +2629,7 @@ namespace ZALRINIX
 				PointF p = new PointF((float)wallNode.x, (float)wallNode.y);
 				foreach (Polygon h in holes)
 				{
-					if (h.whereIs(p) == Polygon.Point2PolyRelation.IS_INSIDE)
+					if (h.whereIs(p) == Polygon.Point2PolyRelation.inside)
 					{
 						return -1;
 					}
@@ -2627,7 +2640,7 @@ namespace ZALRINIX
 				PointF p = new PointF((float)wallNode.x, (float)wallNode.y);
 				foreach (Polygon h in holesBelow)
 				{
-					if (h.whereIs(p) == Polygon.Point2PolyRelation.IS_INSIDE)
+					if (h.whereIs(p) == Polygon.Point2PolyRelation.inside)
 					{
 						return -1;
 					}

@@ -779,6 +779,49 @@ namespace ZALRINIX
             }
         }
 
+        /// <summary>
+        /// Wind page: storeys counted from 1, the failing-walls drawing, storey 1 selected.
+        /// </summary>
+        private void InitWindPage(Options opts)
+        {
+            try
+            {
+                this.comboBoxEditWindFloor.Properties.Items.Clear();
+                for (int i = 0; i < building.pm.preparedBuilding.floors.Count; i++)
+                {
+                    this.comboBoxEditWindFloor.Properties.Items.Add(i + 1);
+                }
+
+                WindfailedWallsPaintControl.InitControlVals((Building)building, opts, 3, false);
+                this.comboBoxEditWindFloor.SelectedIndex = 0;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Summary page: storeys counted from 1, the drawing of walls failing under earthquake or
+        /// wind, storey 1 selected (which fills it).
+        /// </summary>
+        private void InitSummaryPage(Options opts)
+        {
+            try
+            {
+                this.comboBoxEditSummaryFloor.Properties.Items.Clear();
+                for (int i = 0; i < building.pm.preparedBuilding.floors.Count; i++)
+                {
+                    this.comboBoxEditSummaryFloor.Properties.Items.Add(i + 1);
+                }
+
+                failedWallsPaintControlSummary.InitControlVals((Building)building, opts, 3, false);
+                this.comboBoxEditSummaryFloor.SelectedIndex = 0;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
         private void InitEqPage(Options opts)
         {
             try
@@ -867,7 +910,7 @@ namespace ZALRINIX
                         // full result for srss calculation
                         for (int loadcase = minLC; loadcase <= maxLC; loadcase++)
                         {
-                            LoadCase lc = (LoadCase)building.me.buildingForces[loadcase].floorForces[actFloor].wallForces[j].loadCase;
+                            LoadCase lc = (LoadCase)((MeshEvidence.WallForces)building.me.buildingForces[loadcase].floorForces[actFloor].wallForces[j]).loadCase;
 
                             // A NaN resistance counts as failure. Foot normal force and foot shear
                             // are always checked, and the mid-height normal check is skipped for

@@ -98,7 +98,7 @@ namespace ZALRINIX
                         }
                         for (int j = iMin; j <= iMax; j++)
                         {
-                            LoadCase lc = (LoadCase)this.building.me.buildingForces[j].floorForces[floor].wallForces[i].loadCase;
+                            LoadCase lc = (LoadCase)((MeshEvidence.WallForces)this.building.me.buildingForces[j].floorForces[floor].wallForces[i]).loadCase;
                             // A NaN resistance counts as a failure, the same as a rated value
                             // above it. A failure of the middle normal force only counts when
                             // isLicensedMaterial is false for this wall, while foot failures
@@ -127,7 +127,7 @@ namespace ZALRINIX
                         // 203.
                         for (int j = 0; j < this.building.me.windBuildingForces.Count - 12; j++)
                         {
-                            LoadCase lc = (LoadCase)this.building.me.windBuildingForces[j].floorForces[floor].wallForces[i].loadCase;
+                            LoadCase lc = (LoadCase)((MeshEvidence.WallForces)this.building.me.windBuildingForces[j].floorForces[floor].wallForces[i]).loadCase;
                             if (double.IsNaN(lc.Resistances.MaxNormalForceFoot) || lc.Resistances.MaxNormalForceFoot < lc.RatedVals.NormalForceFoot ||
                                 double.IsNaN(lc.Resistances.MaxShearForceFoot) || lc.Resistances.MaxShearForceFoot < lc.RatedVals.ShearForceFoot ||
                                 ((double.IsNaN(lc.Resistances.MaxNormalForceMiddle) || lc.Resistances.MaxNormalForceMiddle < lc.RatedVals.NormalForceMiddle)
@@ -141,7 +141,7 @@ namespace ZALRINIX
                         // rows.
                         for (int j = 192; j < this.building.me.windBuildingForces.Count; j++)
                         {
-                            LoadCase lc = (LoadCase)this.building.me.windBuildingForces[j].floorForces[floor].wallForces[i].loadCase;
+                            LoadCase lc = (LoadCase)((MeshEvidence.WallForces)this.building.me.windBuildingForces[j].floorForces[floor].wallForces[i]).loadCase;
                             // An entry with NaN eps_D is skipped entirely. Otherwise a NaN eps_R,
                             // or an eps_R above 0.0001, counts as a failure.
                             if (!double.IsNaN(lc.Resistances.eps_D))

@@ -10,6 +10,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using ZALRINIX.Properties;
+using System.Drawing;
 
 namespace ZALRINIX
 {
@@ -605,5 +606,532 @@ namespace ZALRINIX
         }
 
         #endregion
+    }
+}
+
+namespace ZALRINIX
+{
+    /// <summary>
+    /// Control tree of the FE result control (no designer part came with it): the result tabs FE,
+    /// earthquake, wind, summary, dimensioning and 3D with the pages, lists, charts and paint
+    /// controls the code fills, the data sets behind the lists it fills, and its event handlers.
+    /// </summary>
+    public partial class FE_ResultControl
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dataSetWallRes = new DataSet();
+            this.dataTable1 = new DataTable();
+            this.dataColumn1 = new DataColumn();
+            this.dataColumn2 = new DataColumn();
+            this.dataColumn3 = new DataColumn();
+            this.dataColumn4 = new DataColumn();
+            this.dataColumn5 = new DataColumn();
+            this.dataColumn6 = new DataColumn();
+            this.dataColumn7 = new DataColumn();
+            this.dataColumn8 = new DataColumn();
+            this.dataColumn9 = new DataColumn();
+            this.dataColumn10 = new DataColumn();
+            this.dataColumn11 = new DataColumn();
+            this.dataColumn12 = new DataColumn();
+            this.dataColumn13 = new DataColumn();
+            this.dataColumn14 = new DataColumn();
+            this.dataColumn15 = new DataColumn();
+            this.dataColumn16 = new DataColumn();
+            this.dataColumn17 = new DataColumn();
+            this.dataSetEigengewicht = new DataSet();
+            this.dataTable2 = new DataTable();
+            this.dataColumn18 = new DataColumn();
+            this.dataColumn19 = new DataColumn();
+            this.dataSetFreq = new DataSet();
+            this.dataTable3 = new DataTable();
+            this.dataColumn20 = new DataColumn();
+            this.dataColumn21 = new DataColumn();
+            this.dataColumn22 = new DataColumn();
+            this.dataColumn23 = new DataColumn();
+            this.dataColumn24 = new DataColumn();
+            this.dataSetEqFailWall = new DataSet();
+            this.dataTableEqFailWall = new DataTable();
+            this.dataColumn25 = new DataColumn();
+            this.dataColumn26 = new DataColumn();
+            this.dataSetEqWallRes = new DataSet();
+            this.dataTableEqWallRes = new DataTable();
+            this.dataColumn27 = new DataColumn();
+            this.dataColumn28 = new DataColumn();
+            this.dataColumn29 = new DataColumn();
+            this.dataColumn30 = new DataColumn();
+            this.dataColumn34 = new DataColumn();
+            this.dataColumn35 = new DataColumn();
+            this.dataColumn36 = new DataColumn();
+            this.dataColumn37 = new DataColumn();
+            this.dataColumn38 = new DataColumn();
+            this.dataColumn39 = new DataColumn();
+            this.dataSetWindWallRes = new DataSet();
+            this.dataTable4 = new DataTable();
+            this.dataColumn31 = new DataColumn();
+            this.dataColumn32 = new DataColumn();
+            this.dataColumn33 = new DataColumn();
+            this.dataColumn40 = new DataColumn();
+            this.dataColumn41 = new DataColumn();
+            this.dataColumn42 = new DataColumn();
+            this.dataColumn43 = new DataColumn();
+            this.dataColumn44 = new DataColumn();
+            this.dataColumn45 = new DataColumn();
+            this.dataColumn46 = new DataColumn();
+            this.dataSetWindFailWall = new DataSet();
+            this.dataTable5 = new DataTable();
+            this.dataColumn47 = new DataColumn();
+            this.dataColumn48 = new DataColumn();
+            this.dataColumn49 = new DataColumn();
+            this.dataColumn50 = new DataColumn();
+            this.dataColumn51 = new DataColumn();
+            this.dataColumn52 = new DataColumn();
+            this.dataColumn53 = new DataColumn();
+            this.dataColumn54 = new DataColumn();
+            this.dataColumn55 = new DataColumn();
+            this.dataColumn56 = new DataColumn();
+            this.xtraTabPageDimensioning = new XtraTabPage();
+            this.xtraTabControlDimensioningResults = new XtraTabControl();
+            this.xtraTabPageDimensioningWallResults = new XtraTabPage();
+            this.labelDimensioningWallDirection = new System.Windows.Forms.Label();
+            this.comboBoxEditDimensioningWallDirection = new ComboBoxEdit();
+            this.labelDimensioningWallWall = new System.Windows.Forms.Label();
+            this.comboBoxEditDimensioningWallWall = new ComboBoxEdit();
+            this.labelControlDimensioningWallLoadcase = new LabelControl();
+            this.comboBoxEditDimensioningWallLoadcase = new ComboBoxEdit();
+            this.labelControlDimensioningWallResultType = new LabelControl();
+            this.comboBoxEditDimensioningWallResultType = new ComboBoxEdit();
+            this.labelDimensioningWallFloor = new System.Windows.Forms.Label();
+            this.comboBoxEditDimensioningWallFloor = new ComboBoxEdit();
+            this.dimensioningPaintControlWall = new DimensioningPaintControl();
+            this.xtraTabPageDimensioningSlabResults = new XtraTabPage();
+            this.labelControlDimensioningSlabLoadcase = new LabelControl();
+            this.comboBoxEditDimensioningSlabLoadcase = new ComboBoxEdit();
+            this.labelControlDimensioningSlabResultType = new LabelControl();
+            this.comboBoxEditDimensioningSlabResultType = new ComboBoxEdit();
+            this.labelControlDimensioningSlabType = new LabelControl();
+            this.comboBoxEditDimensioningSlabType = new ComboBoxEdit();
+            this.labelDimensioningSlabDirection = new System.Windows.Forms.Label();
+            this.labelDimensioningSlabFloor = new System.Windows.Forms.Label();
+            this.comboBoxEditDimensioningSlabDirection = new ComboBoxEdit();
+            this.comboBoxEditDimensioningSlabFloor = new ComboBoxEdit();
+            this.dimensioningPaintControlSlab = new DimensioningPaintControl();
+            this.xtraTabPageSummary = new XtraTabPage();
+            this.labelControlSummary = new LabelControl();
+            this.failedWallsPaintControlSummary = new FailedWallsPaintControl();
+            this.comboBoxEditSummaryFloor = new ComboBoxEdit();
+            this.labelControlSummaryFloor = new LabelControl();
+            this.xtraTabPageWindResults = new XtraTabPage();
+            this.xtraTabControlWindResults = new XtraTabControl();
+            this.xtraTabPageWindFailWalls = new XtraTabPage();
+            this.WindfailedWallsPaintControl = new FailedWallsPaintControl();
+            this.treeListWindFailWall = new TreeList();
+            this.treeListColumn4 = new TreeListColumn();
+            this.treeListColumn5 = new TreeListColumn();
+            this.xtraTabPageWindWallResults = new XtraTabPage();
+            this.labelControlWindMaterialNote = new LabelControl();
+            this.xtraTabPageWindWallResultsMiddle = new XtraTabPage();
+            this.comboBoxEditWindWall = new ComboBoxEdit();
+            this.labelControlWindWall = new LabelControl();
+            this.comboBoxEditWindFloor = new ComboBoxEdit();
+            this.labelControlWindFloor = new LabelControl();
+            this.xtraTabPageEqResults = new XtraTabPage();
+            this.labelControlsrssComb = new LabelControl();
+            this.comboBoxEditsrssComb = new ComboBoxEdit();
+            this.xtraTabControlEqResults = new XtraTabControl();
+            this.xtraTabPageEqFailWalls = new XtraTabPage();
+            this.EqfailedWallsPaintControl = new FailedWallsPaintControl();
+            this.treeListEqFailWall = new TreeList();
+            this.treeListColumn2 = new TreeListColumn();
+            this.colColumn21 = new TreeListColumn();
+            this.xtraTabPageEqWallResultBottom = new XtraTabPage();
+            this.treeListEqWallRes = new TreeList();
+            this.colColumn22 = new TreeListColumn();
+            this.colColumn31 = new TreeListColumn();
+            this.colColumn41 = new TreeListColumn();
+            this.colColumn11 = new TreeListColumn();
+            this.colColumn12 = new TreeListColumn();
+            this.treeListColumn3 = new TreeListColumn();
+            this.treeListColumnn1 = new TreeListColumn();
+            this.treeListColumnn2 = new TreeListColumn();
+            this.labelControlEqMaterialNote = new LabelControl();
+            this.xtraTabPageEqForceGradient = new XtraTabPage();
+            this.labelControlEqForceGradientComb = new LabelControl();
+            this.comboBoxEditEqForceGradientComb = new ComboBoxEdit();
+            this.forceGradientPaintControlEq = new ForceGradientPaintControl();
+            this.comboBoxEditEqWall = new ComboBoxEdit();
+            this.labelControlEqWall = new LabelControl();
+            this.comboBoxEditEqFloor = new ComboBoxEdit();
+            this.labelControlEqFloor = new LabelControl();
+            this.xtraTabPageFeResults = new XtraTabPage();
+            this.radioGroupFeResult = new RadioGroup();
+            this.xtraTabControlFeResults = new XtraTabControl();
+            this.xtraTabPageFeGraph = new XtraTabPage();
+            this.groupControlTop = new GroupControl();
+            this.labelControl57 = new LabelControl();
+            this.labelControl56 = new LabelControl();
+            this.labelControl55 = new LabelControl();
+            this.textEditmomentumTop = new TextEdit();
+            this.textEditshearForceTop = new TextEdit();
+            this.textEditnormalForceTop = new TextEdit();
+            this.chartControlMomentumTop = new ChartControl();
+            this.chartControlShearforceTop = new ChartControl();
+            this.labelControlMomentumTop = new LabelControl();
+            this.labelControlShearForceTop = new LabelControl();
+            this.labelControlNormalForceTop = new LabelControl();
+            this.chartControlNormalForceTop = new ChartControl();
+            this.groupControlBottom = new GroupControl();
+            this.labelControl54 = new LabelControl();
+            this.textEditmomentumBottom = new TextEdit();
+            this.labelControl53 = new LabelControl();
+            this.textEditshearForceBottom = new TextEdit();
+            this.labelControl52 = new LabelControl();
+            this.textEditnormalForceBottom = new TextEdit();
+            this.chartControlMomentumBottom = new ChartControl();
+            this.chartControlShearforceBottom = new ChartControl();
+            this.labelControlMomentum = new LabelControl();
+            this.labelControlShearForceBottom = new LabelControl();
+            this.labelControlNormalForceBottom = new LabelControl();
+            this.xtraTabPageBBForceGradient = new XtraTabPage();
+            this.forceGradientPaintControlBB = new ForceGradientPaintControl();
+            this.xtraTabPageFeFloorSum = new XtraTabPage();
+            this.labelControlNote = new LabelControl();
+            this.groupControlSumTop = new GroupControl();
+            this.labelControlShearForceSumTop_y = new LabelControl();
+            this.textEditShearForceSumTop_y = new TextEdit();
+            this.labelControlNormalForceSumTop = new LabelControl();
+            this.textEditNormalForceSumTop = new TextEdit();
+            this.labelControlShearForceSumTop_x = new LabelControl();
+            this.textEditShearForceSumTop_x = new TextEdit();
+            this.groupControlSumBottom = new GroupControl();
+            this.labelControlShearForceSumBottom_y = new LabelControl();
+            this.textEditShearForceSumBottom_y = new TextEdit();
+            this.labelControlNormalForceSumBottom = new LabelControl();
+            this.textEditNormalForceSumBottom = new TextEdit();
+            this.labelControlShearForceSumBottom_x = new LabelControl();
+            this.textEditShearForceSumBottom_x = new TextEdit();
+            this.comboBoxEditFeLoadcase = new ComboBoxEdit();
+            this.labelControlWallFloor = new LabelControl();
+            this.labelControlWallLoadcase = new LabelControl();
+            this.comboBoxEditFeFloor = new ComboBoxEdit();
+            this.comboBoxEditFeWall = new ComboBoxEdit();
+            this.labelControlWall = new LabelControl();
+            this.xtraTabControlResults = new XtraTabControl();
+            this.treeListColumn7 = new TreeListColumn();
+            this.treeListColumn6 = new TreeListColumn();
+            this.chartControlNormalforceBottom = new ChartControl();
+            this.treeListWindWallRes = new TreeList();
+            this.treeListWindWallResMiddle = new TreeList();
+            this.treeListColumn8 = new TreeListColumn();
+            this.treeListColumn9 = new TreeListColumn();
+            this.labelControlWindWallMiddleNote = new LabelControl();
+            this.treeListColumn10 = new TreeListColumn();
+            this.treeListColumn11 = new TreeListColumn();
+            this.treeListColumn12 = new TreeListColumn();
+            this.treeListColumn13 = new TreeListColumn();
+            this.treeListColumn14 = new TreeListColumn();
+            this.treeListColumnN1Wind = new TreeListColumn();
+            this.treeListColumnN2Wind = new TreeListColumn();
+            this.treeListColumn15 = new TreeListColumn();
+            this.treeListColumn16 = new TreeListColumn();
+            this.treeListColumnN3Wind = new TreeListColumn();
+            this.treeListColumn18 = new TreeListColumn();
+            this.xtraTabPageEdgeStrainWind = new XtraTabPage();
+            this.treeListWindWallResEdgeStrain = new TreeList();
+            this.treeListColumn17 = new TreeListColumn();
+            this.labelControl2 = new LabelControl();
+            this.dataColumn57 = new DataColumn();
+            this.dataColumn58 = new DataColumn();
+            this.dataColumn59 = new DataColumn();
+            this.dataColumn60 = new DataColumn();
+            this.dataColumn61 = new DataColumn();
+            this.treeListColumn19 = new TreeListColumn();
+            this.treeListColumn20 = new TreeListColumn();
+            this.treeListColumnEdgeStrainNeeded = new TreeListColumn();
+            this.treeListColumn23 = new TreeListColumn();
+            this.treeListColumnEdgeStrainSuccess = new TreeListColumn();
+            this.treeListColumn24 = new TreeListColumn();
+            this.treeListColumn25 = new TreeListColumn();
+            this.labelControlDirectionNote = new LabelControl();
+            this.dataColumn62 = new DataColumn();
+            this.dataColumn63 = new DataColumn();
+            this.xtraTabPageEqWallResultsMiddle = new XtraTabPage();
+            this.treeListEqWallResMiddle = new TreeList();
+            this.treeListColumn22 = new TreeListColumn();
+            this.treeListColumn26 = new TreeListColumn();
+            this.treeListColumnN3Eq = new TreeListColumn();
+            this.treeListColumn28 = new TreeListColumn();
+            this.treeListColumn21 = new TreeListColumn();
+            this.labelControlEqWallMiddleNote = new LabelControl();
+            this.labelControlDimensioningWallNote = new LabelControl();
+            this.xtraTabPageSupports = new XtraTabPage();
+            this.treeListSupports = new TreeList();
+            this.dataSetSupportRes = new DataSet();
+            this.dataTable6 = new DataTable();
+            this.colN = new TreeListColumn();
+            this.treeListColumn27 = new TreeListColumn();
+            this.dataColumn64 = new DataColumn();
+            this.dataColumn65 = new DataColumn();
+            this.dataColumn66 = new DataColumn();
+            this.treeListColumn29 = new TreeListColumn();
+            this.groupControlFloorSum = new GroupControl();
+            this.labelControlFloorSum = new LabelControl();
+            this.textEditFloorSum = new TextEdit();
+            this.textEditFloorArea = new TextEdit();
+            this.labelControlFloorArea = new LabelControl();
+            this.xtraTabPageWindSupports = new XtraTabPage();
+            this.treeListWindSupports = new TreeList();
+            this.treeListColumn33 = new TreeListColumn();
+            this.treeListColumn34 = new TreeListColumn();
+            this.treeListColumn35 = new TreeListColumn();
+            this.xtraTabPageEqSupports = new XtraTabPage();
+            this.treeListEqSupports = new TreeList();
+            this.treeListColumn30 = new TreeListColumn();
+            this.treeListColumn31 = new TreeListColumn();
+            this.treeListColumn32 = new TreeListColumn();
+            this.dataSetSupportResWind = new DataSet();
+            this.dataTable8 = new DataTable();
+            this.dataColumn70 = new DataColumn();
+            this.dataColumn71 = new DataColumn();
+            this.dataColumn72 = new DataColumn();
+            this.dataSetSupportResEq = new DataSet();
+            this.dataTable7 = new DataTable();
+            this.dataColumn67 = new DataColumn();
+            this.dataColumn68 = new DataColumn();
+            this.dataColumn69 = new DataColumn();
+            this.dataColumn74 = new DataColumn();
+            this.dataColumn73 = new DataColumn();
+            this.treeListColumnCombWind = new TreeListColumn();
+            this.treeListColumnCombEq = new TreeListColumn();
+            this.dataColumn75 = new DataColumn();
+            this.dataColumn76 = new DataColumn();
+            this.xtraTabPage3Dresults = new XtraTabPage();
+            this.xtraTabControl3DResults = new XtraTabControl();
+            this.xtraTabPageVerform = new XtraTabPage();
+            this.xtraTabPageEigenmodes = new XtraTabPage();
+            this.xtraTabPageFeFrequencies = new XtraTabPage();
+            this.textEditsumMassY = new TextEdit();
+            this.textEditsumMassX = new TextEdit();
+            this.labelControlsumMassY = new LabelControl();
+            this.labelControlsumMassX = new LabelControl();
+            this.textEditGesamtmasse = new TextEdit();
+            this.labelControlGesamtmasse = new LabelControl();
+            this.treeListEigenFreq = new TreeList();
+            this.treeListColumn1 = new TreeListColumn();
+            this.colColumn2 = new TreeListColumn();
+            this.colColumn3 = new TreeListColumn();
+            this.colColumn4 = new TreeListColumn();
+            this.colColumn5 = new TreeListColumn();
+            this.simpleButtonShowMesh = new SimpleButton();
+            this.labelControlAuflagerSummeZ = new LabelControl();
+            this.textEditAuflagerSummeZ = new TextEdit();
+            this.textEditAuflagerSummeY = new TextEdit();
+            this.labelControlAuflagerSummeY = new LabelControl();
+            this.textEditAuflagerSummeX = new TextEdit();
+            this.labelControlAuflagerSummeX = new LabelControl();
+            this.eigenformViewer1 = new EigenformViewer();
+            this.verformViewer1 = new VerformViewer();
+
+            // data sets behind the lists (columns in the order the code writes them)
+            AddTable(this.dataSetWallRes, this.dataTable1, this.dataColumn1, this.dataColumn2, this.dataColumn3, this.dataColumn4, this.dataColumn5, this.dataColumn6,
+                this.dataColumn7, this.dataColumn8, this.dataColumn9, this.dataColumn10, this.dataColumn11, this.dataColumn12, this.dataColumn13, this.dataColumn14,
+                this.dataColumn15, this.dataColumn16, this.dataColumn17);
+            AddTable(this.dataSetEigengewicht, this.dataTable2, this.dataColumn18, this.dataColumn19);
+            AddTable(this.dataSetFreq, this.dataTable3, this.dataColumn20, this.dataColumn21, this.dataColumn22, this.dataColumn23, this.dataColumn24);
+            AddTable(this.dataSetEqFailWall, this.dataTableEqFailWall, this.dataColumn25, this.dataColumn26);
+            AddTable(this.dataSetEqWallRes, this.dataTableEqWallRes, this.dataColumn27, this.dataColumn28, this.dataColumn29, this.dataColumn30, this.dataColumn34,
+                this.dataColumn35, this.dataColumn36, this.dataColumn37, this.dataColumn38, this.dataColumn39);
+            AddTable(this.dataSetWindWallRes, this.dataTable4, this.dataColumn31, this.dataColumn32, this.dataColumn33, this.dataColumn40, this.dataColumn41,
+                this.dataColumn42, this.dataColumn43, this.dataColumn44, this.dataColumn45, this.dataColumn46);
+            AddTable(this.dataSetWindFailWall, this.dataTable5, this.dataColumn47, this.dataColumn48, this.dataColumn49, this.dataColumn50, this.dataColumn51,
+                this.dataColumn52, this.dataColumn53, this.dataColumn54, this.dataColumn55, this.dataColumn56);
+            AddTable(this.dataSetSupportRes, this.dataTable6, this.dataColumn64, this.dataColumn65, this.dataColumn66);
+            AddTable(this.dataSetSupportResWind, this.dataTable8, this.dataColumn70, this.dataColumn71, this.dataColumn72);
+            AddTable(this.dataSetSupportResEq, this.dataTable7, this.dataColumn67, this.dataColumn68, this.dataColumn69, this.dataColumn74, this.dataColumn73);
+
+            // the lists the code fills: eigenfrequencies, support forces, failing walls (earthquake)
+            BindList(this.treeListEigenFreq, this.dataSetFreq, this.dataTable3, new TreeListColumn[] { this.treeListColumn1, this.colColumn2, this.colColumn3, this.colColumn4, this.colColumn5 },
+                new string[] { "Nr.", "f [Hz]", "T [s]", "m x [%]", "m y [%]" });
+            BindList(this.treeListSupports, this.dataSetSupportRes, this.dataTable6, new TreeListColumn[] { this.colN, this.treeListColumn27, this.treeListColumn29 },
+                new string[] { "Stockwerk", "Stütze", "F [kN]" });
+            BindList(this.treeListEqFailWall, this.dataSetEqFailWall, this.dataTableEqFailWall, new TreeListColumn[] { this.treeListColumn2, this.colColumn21 },
+                new string[] { "Wand", Text_DIN4149_fe.CR_TableRowCaption_Versagende_Kombination });
+            // the columns the cell-style handlers colour
+            this.treeListWindWallResMiddle.Columns.Add(this.treeListColumnN3Wind);
+            this.treeListEqWallResMiddle.Columns.Add(this.treeListColumnN3Eq);
+            this.treeListWindWallResEdgeStrain.Columns.AddRange(new TreeListColumn[] { this.treeListColumnEdgeStrainNeeded, this.treeListColumnEdgeStrainSuccess });
+
+            // fixed choices
+            this.radioGroupFeResult.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(true, Text_DIN4149_fe.CR_WallForcePages_Label_StatischeLastfaelle));
+            this.radioGroupFeResult.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(false, Text_DIN4149_fe.CR_WallForcePages_Label_ModaleErgebnisse));
+            this.radioGroupFeResult.EditValue = true;
+            // srssComb 0, 1, 2: the combinations of both directions, of x only, of y only
+            this.comboBoxEditsrssComb.Properties.Items.AddRange(new object[] { Text_DIN4149_fe.MeshEvid_maxEqDesc_MaxLfErdbebenXY,
+                Text_DIN4149_fe.MeshEvid_maxEqDesc_MaxLfErdbebenX, Text_DIN4149_fe.MeshEvid_maxEqDesc_MaxLfErdbebenY });
+            // result types 0 to 3 as the handlers read them: total maximum, earthquake maxima, wind maximum, linear cases
+            object[] resultTypes = { Text_DIN4149_fe.CR_DimensioningSlabPages_Label_Maximum, Text_DIN4149_fe.CR_DimensioningSlabPages_Label_MaximumLFErdbeben,
+                Text_DIN4149_fe.CR_DimensioningSlabPages_Label_MaximumLFStVor, Text_DIN4149_fe.CR_WallForcePages_Label_StatischeLastfaelle };
+            this.comboBoxEditDimensioningSlabResultType.Properties.Items.AddRange(resultTypes);
+            this.comboBoxEditDimensioningWallResultType.Properties.Items.AddRange(resultTypes);
+            this.comboBoxEditDimensioningSlabDirection.Properties.Items.AddRange(new object[] { "x", "y" });
+            this.comboBoxEditDimensioningWallDirection.Properties.Items.AddRange(new object[] { "x", "y" });
+
+            // tabs
+            this.xtraTabControlResults.TabPages.AddRange(new XtraTabPage[] { this.xtraTabPage3Dresults, this.xtraTabPageFeResults, this.xtraTabPageEqResults,
+                this.xtraTabPageWindResults, this.xtraTabPageSummary, this.xtraTabPageDimensioning });
+            this.xtraTabControl3DResults.TabPages.AddRange(new XtraTabPage[] { this.xtraTabPageEigenmodes, this.xtraTabPageVerform, this.xtraTabPageFeFrequencies });
+            this.xtraTabControlFeResults.TabPages.AddRange(new XtraTabPage[] { this.xtraTabPageFeGraph, this.xtraTabPageBBForceGradient, this.xtraTabPageFeFloorSum,
+                this.xtraTabPageSupports });
+            this.xtraTabControlEqResults.TabPages.AddRange(new XtraTabPage[] { this.xtraTabPageEqFailWalls, this.xtraTabPageEqWallResultBottom,
+                this.xtraTabPageEqWallResultsMiddle, this.xtraTabPageEqForceGradient, this.xtraTabPageEqSupports });
+            this.xtraTabControlWindResults.TabPages.AddRange(new XtraTabPage[] { this.xtraTabPageWindFailWalls, this.xtraTabPageWindWallResults,
+                this.xtraTabPageWindWallResultsMiddle, this.xtraTabPageEdgeStrainWind, this.xtraTabPageWindSupports });
+            this.xtraTabControlDimensioningResults.TabPages.AddRange(new XtraTabPage[] { this.xtraTabPageDimensioningWallResults, this.xtraTabPageDimensioningSlabResults });
+            this.xtraTabPage3Dresults.Text = "3D";
+            this.xtraTabPageEigenmodes.Text = Text_DIN4149_fe.CR_TableRowCaption_Eigenform;
+            this.xtraTabPageVerform.Text = "Verformung";
+            this.xtraTabPageFeFrequencies.Text = ReportCaption.Eigenfrequencies;
+            this.xtraTabPageFeResults.Text = "FE";
+            this.xtraTabPageEqResults.Text = "Erdbeben";
+            this.xtraTabPageWindResults.Text = "Wind";
+            this.xtraTabPageSummary.Text = "Zusammenfassung";
+            this.xtraTabPageDimensioning.Text = Text_DIN4149_fe.CR_DimensioningSlabPages_Label_Deckenbemessung;
+            this.xtraTabPageFeGraph.Text = Text_DIN4149_fe.CR_WallForcePages_Label_StatischeLastfaelle;
+            this.xtraTabPageBBForceGradient.Text = Text_DIN4149_fe.CR_GradientChartPages_Label_KraftverlaeufeLinear;
+            this.xtraTabPageFeFloorSum.Text = ReportCaption.Stockwerksmassen;
+            this.xtraTabPageSupports.Text = this.xtraTabPageEqSupports.Text = this.xtraTabPageWindSupports.Text = "Stützen";
+            this.xtraTabPageEqFailWalls.Text = Text_DIN4149_fe.CR_EqFailResultPage_Label_VersagendeWaendeLastfallErdbeben;
+            this.xtraTabPageEqWallResultBottom.Text = this.xtraTabPageWindWallResults.Text = "Wandfuß";
+            this.xtraTabPageEqWallResultsMiddle.Text = this.xtraTabPageWindWallResultsMiddle.Text = "Wandmitte";
+            this.xtraTabPageEqForceGradient.Text = Text_DIN4149_fe.CR_GradientChartPages_Label_KraftverlaeufeDynamisch;
+            this.xtraTabPageWindFailWalls.Text = Text_DIN4149_fe.CR_WindFailResultPage_Label_VersagendeWaendeLastfallStaendigVoruebergehend;
+            this.xtraTabPageEdgeStrainWind.Text = "Randdehnung";
+            this.xtraTabPageDimensioningWallResults.Text = "Wände";
+            this.xtraTabPageDimensioningSlabResults.Text = Text_DIN4149_fe.CR_DimensioningSlabPages_Label_Deckenbemessung;
+
+            // pages: a row of choices on top, the list, chart or drawing below
+            Place(this, this.xtraTabControlResults);
+            Place(this.xtraTabPage3Dresults, this.xtraTabControl3DResults);
+            Place(this.xtraTabPageEigenmodes, this.eigenformViewer1);
+            Place(this.xtraTabPageVerform, this.verformViewer1);
+            Place(this.xtraTabPageFeFrequencies, this.treeListEigenFreq, this.labelControlGesamtmasse, this.textEditGesamtmasse, this.labelControlsumMassX,
+                this.textEditsumMassX, this.labelControlsumMassY, this.textEditsumMassY, this.simpleButtonShowMesh);
+            Place(this.xtraTabPageFeResults, this.xtraTabControlFeResults, this.radioGroupFeResult, this.labelControlWallLoadcase, this.comboBoxEditFeLoadcase,
+                this.labelControlWallFloor, this.comboBoxEditFeFloor, this.labelControlWall, this.comboBoxEditFeWall);
+            Place(this.groupControlTop, null, this.labelControlNormalForceTop, this.textEditnormalForceTop, this.labelControl55, this.chartControlNormalForceTop,
+                this.labelControlShearForceTop, this.textEditshearForceTop, this.labelControl56, this.chartControlShearforceTop, this.labelControlMomentumTop,
+                this.textEditmomentumTop, this.labelControl57, this.chartControlMomentumTop);
+            Place(this.groupControlBottom, null, this.labelControlNormalForceBottom, this.textEditnormalForceBottom, this.labelControl52, this.chartControlNormalforceBottom,
+                this.labelControlShearForceBottom, this.textEditshearForceBottom, this.labelControl53, this.chartControlShearforceBottom, this.labelControlMomentum,
+                this.textEditmomentumBottom, this.labelControl54, this.chartControlMomentumBottom);
+            Place(this.xtraTabPageFeGraph, this.groupControlBottom, this.groupControlTop);
+            Place(this.xtraTabPageBBForceGradient, this.forceGradientPaintControlBB);
+            Place(this.groupControlSumTop, null, this.labelControlNormalForceSumTop, this.textEditNormalForceSumTop, this.labelControlShearForceSumTop_x,
+                this.textEditShearForceSumTop_x, this.labelControlShearForceSumTop_y, this.textEditShearForceSumTop_y);
+            Place(this.groupControlSumBottom, null, this.labelControlNormalForceSumBottom, this.textEditNormalForceSumBottom, this.labelControlShearForceSumBottom_x,
+                this.textEditShearForceSumBottom_x, this.labelControlShearForceSumBottom_y, this.textEditShearForceSumBottom_y);
+            Place(this.groupControlFloorSum, null, this.labelControlFloorSum, this.textEditFloorSum, this.labelControlFloorArea, this.textEditFloorArea);
+            Place(this.xtraTabPageFeFloorSum, this.labelControlNote, this.groupControlSumTop, this.groupControlSumBottom, this.groupControlFloorSum);
+            Place(this.xtraTabPageSupports, this.treeListSupports, this.labelControlAuflagerSummeX, this.textEditAuflagerSummeX, this.labelControlAuflagerSummeY,
+                this.textEditAuflagerSummeY, this.labelControlAuflagerSummeZ, this.textEditAuflagerSummeZ);
+            Place(this.xtraTabPageEqResults, this.xtraTabControlEqResults, this.labelControlsrssComb, this.comboBoxEditsrssComb, this.labelControlEqFloor,
+                this.comboBoxEditEqFloor, this.labelControlEqWall, this.comboBoxEditEqWall);
+            Place(this.xtraTabPageEqFailWalls, this.EqfailedWallsPaintControl, this.treeListEqFailWall);
+            Place(this.xtraTabPageEqWallResultBottom, this.treeListEqWallRes, this.labelControlEqMaterialNote);
+            Place(this.xtraTabPageEqWallResultsMiddle, this.treeListEqWallResMiddle, this.labelControlEqWallMiddleNote);
+            Place(this.xtraTabPageEqForceGradient, this.forceGradientPaintControlEq, this.labelControlEqForceGradientComb, this.comboBoxEditEqForceGradientComb);
+            Place(this.xtraTabPageEqSupports, this.treeListEqSupports);
+            Place(this.xtraTabPageWindResults, this.xtraTabControlWindResults, this.labelControlWindFloor, this.comboBoxEditWindFloor, this.labelControlWindWall,
+                this.comboBoxEditWindWall);
+            Place(this.xtraTabPageWindFailWalls, this.WindfailedWallsPaintControl, this.treeListWindFailWall);
+            Place(this.xtraTabPageWindWallResults, this.treeListWindWallRes, this.labelControlWindMaterialNote, this.labelControlDirectionNote);
+            Place(this.xtraTabPageWindWallResultsMiddle, this.treeListWindWallResMiddle, this.labelControlWindWallMiddleNote);
+            Place(this.xtraTabPageEdgeStrainWind, this.treeListWindWallResEdgeStrain, this.labelControl2);
+            Place(this.xtraTabPageWindSupports, this.treeListWindSupports);
+            Place(this.xtraTabPageSummary, this.failedWallsPaintControlSummary, this.labelControlSummaryFloor, this.comboBoxEditSummaryFloor, this.labelControlSummary);
+            Place(this.xtraTabPageDimensioning, this.xtraTabControlDimensioningResults);
+            Place(this.xtraTabPageDimensioningWallResults, this.dimensioningPaintControlWall, this.labelDimensioningWallFloor, this.comboBoxEditDimensioningWallFloor,
+                this.labelDimensioningWallWall, this.comboBoxEditDimensioningWallWall, this.labelControlDimensioningWallResultType, this.comboBoxEditDimensioningWallResultType,
+                this.labelControlDimensioningWallLoadcase, this.comboBoxEditDimensioningWallLoadcase, this.labelDimensioningWallDirection,
+                this.comboBoxEditDimensioningWallDirection, this.labelControlDimensioningWallNote);
+            Place(this.xtraTabPageDimensioningSlabResults, this.dimensioningPaintControlSlab, this.labelDimensioningSlabFloor, this.comboBoxEditDimensioningSlabFloor,
+                this.labelControlDimensioningSlabType, this.comboBoxEditDimensioningSlabType, this.labelControlDimensioningSlabResultType,
+                this.comboBoxEditDimensioningSlabResultType, this.labelControlDimensioningSlabLoadcase, this.comboBoxEditDimensioningSlabLoadcase,
+                this.labelDimensioningSlabDirection, this.comboBoxEditDimensioningSlabDirection);
+
+            // handlers
+            this.comboBoxEditFeWall.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditWall_SelectedIndexChanged);
+            this.comboBoxEditFeFloor.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditWallFloor_SelectedIndexChanged);
+            this.comboBoxEditFeLoadcase.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditWallLoadcase_SelectedIndexChanged);
+            this.radioGroupFeResult.SelectedIndexChanged += new System.EventHandler(this.radioGroupResult_SelectedIndexChanged);
+            this.comboBoxEditSummaryFloor.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditSummaryFloor_SelectedIndexChanged);
+            this.comboBoxEditDimensioningSlabFloor.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDimensioningFloor_SelectedIndexChanged);
+            this.comboBoxEditDimensioningSlabType.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditdimensioningType_SelectedIndexChanged);
+            this.comboBoxEditDimensioningSlabDirection.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditdimensioningIndex_SelectedIndexChanged);
+            this.comboBoxEditDimensioningSlabResultType.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditResultType_SelectedIndexChanged);
+            this.comboBoxEditDimensioningSlabLoadcase.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDimensioningLoadcase_SelectedIndexChanged);
+            this.comboBoxEditDimensioningWallFloor.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDimensioningWallFloor_SelectedIndexChanged);
+            this.comboBoxEditDimensioningWallWall.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDimensioningWallWall_SelectedIndexChanged);
+            this.comboBoxEditDimensioningWallResultType.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDimensioningWallResultType_SelectedIndexChanged);
+            this.comboBoxEditDimensioningWallLoadcase.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDimensioningWallLoadcase_SelectedIndexChanged);
+            this.comboBoxEditDimensioningWallDirection.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDimensioningWallDirection_SelectedIndexChanged);
+            this.treeListWindWallRes.FilterNode += new FilterNodeEventHandler(this.treeListWindWallRes_FilterNode);
+            this.treeListWindWallResMiddle.FilterNode += new FilterNodeEventHandler(this.treeListWindWallResMiddle_FilterNode);
+            this.treeListWindWallResMiddle.NodeCellStyle += new GetCustomNodeCellStyleEventHandler(this.treeListWindWallResMiddle_NodeCellStyle);
+            this.treeListWindWallResEdgeStrain.FilterNode += new FilterNodeEventHandler(this.treeListWindWallResEdgeStrain_FilterNode);
+            this.treeListWindWallResEdgeStrain.NodeCellStyle += new GetCustomNodeCellStyleEventHandler(this.treeListWindWallResEdgeStrain_NodeCellStyle);
+            this.treeListEqWallResMiddle.NodeCellStyle += new GetCustomNodeCellStyleEventHandler(this.treeList2_NodeCellStyle);
+            this.simpleButtonShowMesh.Click += new System.EventHandler(this.simpleButtonShowMesh_Click);
+            this.xtraTabControl3DResults.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControl3DResults_SelectedPageChanged);
+            this.xtraTabControlResults.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControlResults_SelectedPageChanged);
+            this.EnabledChanged += new System.EventHandler(this.FE_ResultControl_EnabledChanged);
+
+            this.Name = "FE_ResultControl";
+            this.Size = new Size(1433, 839);
+        }
+
+        private static void AddTable(DataSet set, DataTable table, params DataColumn[] columns)
+        {
+            for (int i = 0; i < columns.Length; i++)
+                columns[i].ColumnName = "Column" + (i + 1);
+            table.Columns.AddRange(columns);
+            set.Tables.Add(table);
+        }
+
+        private static void BindList(TreeList list, DataSet set, DataTable table, TreeListColumn[] columns, string[] captions)
+        {
+            for (int i = 0; i < columns.Length; i++)
+            {
+                columns[i].FieldName = table.Columns[i].ColumnName;
+                columns[i].Caption = captions[i];
+                columns[i].Visible = true;
+                columns[i].VisibleIndex = i;
+            }
+            list.Columns.AddRange(columns);
+            list.DataSource = set;
+            list.DataMember = table.TableName;
+        }
+
+        /// <summary>
+        /// Puts the choices in a row at the top of parent and lets body fill the rest.
+        /// </summary>
+        private static void Place(Control parent, Control body, params Control[] header)
+        {
+            if (header.Length > 0)
+            {
+                FlowLayoutPanel row = new FlowLayoutPanel();
+                row.Dock = body == null ? DockStyle.Fill : DockStyle.Top;
+                row.AutoSize = body != null;
+                row.Controls.AddRange(header);
+                parent.Controls.Add(row);
+            }
+            if (body != null)
+            {
+                body.Dock = DockStyle.Fill;
+                parent.Controls.Add(body);
+                body.BringToFront();
+            }
+        }
     }
 }

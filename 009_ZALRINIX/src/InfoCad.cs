@@ -74,11 +74,11 @@ namespace ZALRINIX
 						m.name = em.Name;
 						// Divides by 1000 in total, e.g. a thickness of 240 becomes 0.24.
 						m.a = (em as MaterialSlab).Thickness / 10.0 / 100.0;
-						m.emod = em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
-						m.alphat = em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
-						m.q = em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
+						m.emod = (double)em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
+						m.alphat = (double)em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
+						m.q = (double)em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
 						// For example, a Rohdichte of 2000 becomes 19.62.
-						m.ro = em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
+						m.ro = (double)em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
 						if (em is MaterialSlabConcrete)
 							m.beton = Concrete.ConcreteTypeNames[(int)(em as MaterialSlabConcrete).ConcreteType];
 						matList.Add(m);
@@ -101,10 +101,10 @@ namespace ZALRINIX
 						// A roof material that is not MaterialRoofConcrete gives null here, throws
 						// in the catch and returns 0.
 						m.a = (em as MaterialRoofConcrete).Thickness / 10.0 / 100.0;
-						m.emod = em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
-						m.alphat = em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
-						m.q = em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
-						m.ro = em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
+						m.emod = (double)em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
+						m.alphat = (double)em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
+						m.q = (double)em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
+						m.ro = (double)em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
 						if (em is MaterialRoofConcrete)
 							m.beton = Concrete.ConcreteTypeNames[(int)(em as MaterialRoofConcrete).ConcreteType];
 						matList.Add(m);
@@ -125,10 +125,10 @@ namespace ZALRINIX
 						m.matType = "Fläche";
 						m.name = em.Name;
 						m.a = (em as MaterialWall).Width / 10.0 / 100.0;
-						m.emod = em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
-						m.alphat = em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
-						m.q = em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
-						m.ro = em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
+						m.emod = (double)em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
+						m.alphat = (double)em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
+						m.q = (double)em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
+						m.ro = (double)em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
 						if (em is MaterialWallConcrete)
 							m.beton = Concrete.ConcreteTypeNames[(int)(em as MaterialWallConcrete).ConcreteType];
 						matList.Add(m);
@@ -150,10 +150,10 @@ namespace ZALRINIX
 						m.name = em.Name;
 						// For example, an area of 40000 becomes 0.4.
 						m.a = (em as MaterialSupport).Area / 100000.0;
-						m.emod = em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
-						m.alphat = em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
-						m.q = em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
-						m.ro = em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
+						m.emod = (double)em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
+						m.alphat = (double)em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
+						m.q = (double)em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
+						m.ro = (double)em[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] / bulkDensityFactor;
 						if (em is MaterialSupportConcrete)
 							m.beton = Concrete.ConcreteTypeNames[(int)(em as MaterialSupportConcrete).ConcreteType];
 						matList.Add(m);

@@ -20,7 +20,7 @@ namespace ZALRINIX
     [XmlInclude(typeof(LoadCase))]
     [XmlInclude(typeof(DIN4149_1053_EvidenceBase))]
     [XmlInclude(typeof(MeshEvidence.WallForces))]
-    public class MeshEvidence : DIN4149_1053_EvidenceBase
+    public partial class MeshEvidence : DIN4149_1053_EvidenceBase
     {
         public override DIN4149_1053_EvidenceBase.WallForcesBase GetEmptyWallForces()
         {
@@ -94,8 +94,8 @@ namespace ZALRINIX
                             // As with the moment, the shear at mid-height averages magnitudes.
                             // Example: Q_bottom = 8, Q_top = -4 gives 6.
                             stressResultantsWall.ShearForceMiddle = (stressResultantsWall.ShearForceFoot + stressResultantsWall.ShearForceHead) / 2.0;
-                            loadCase.RatedVals = (StressResultants)stressResultantsWall;
-                            loadCase.Resistances = (Resistances)new Resistances_Wall();
+                            loadCase.RatedVals = (StressResultants_Wall)stressResultantsWall;
+                            loadCase.Resistances = (Resistances_Wall)new Resistances_Wall();
                             ((WallForces)wallForces1).loadCase = (object)loadCase;
                             NormalForceEvidence normalForceEvidence = new NormalForceEvidence();
                             ShearForceEvidence shearForceEvidence = new ShearForceEvidence();
@@ -173,8 +173,8 @@ namespace ZALRINIX
                             else
                                 stressResultantsWall.NormalForceMiddle = Math.Abs((wallForces1.F_bottom + wallForces1.F_top) / 2.0);
                             stressResultantsWall.ShearForceMiddle = (stressResultantsWall.ShearForceFoot + stressResultantsWall.ShearForceHead) / 2.0;
-                            loadCase.RatedVals = (StressResultants)stressResultantsWall;
-                            loadCase.Resistances = (Resistances)new Resistances_Wall();
+                            loadCase.RatedVals = (StressResultants_Wall)stressResultantsWall;
+                            loadCase.Resistances = (Resistances_Wall)new Resistances_Wall();
                             ((WallForces)wallForces1).loadCase = (object)loadCase;
                             NormalForceEvidence normalForceEvidence = new NormalForceEvidence();
                             ShearForceEvidence shearForceEvidence = new ShearForceEvidence();
@@ -1621,6 +1621,188 @@ namespace ZALRINIX
             /// </summary>
             public int authoritativeComb = -1;
             public List<int> failComb = new List<int>();
+        }
+    }
+}
+
+namespace ZALRINIX
+{
+    /// <summary>
+    /// The combination steps of the reinforcement sizing: each combination of the element forces
+    /// is sized with CalcSlabDimensioningResults / CalcWallDimensioningResults and its results are
+    /// taken into an envelope (GetEmptyDimensioningMaxRes) element by element.
+    /// </summary>
+    public partial class MeshEvidence
+    {
+        /// <summary>
+        /// Seismic combination: the quasi-permanent static part of the linear results plus xfactor
+        /// times SRSS x and yfactor times SRSS y (buildingDimensioningResults 0 and 1), sized with
+        /// the earthquake safety factors and taken into max.
+        /// </summary>
+        protected void GetDimensioningMaxResult(double xfactor, double yfactor, DIN4149_1053_EvidenceBase.BuildingDimensioningResults max)
+        {
+            DIN4149_1053_EvidenceBase.BuildingDimensioningResults res = this.CombineDimensioningResults(this.GetStaticCombFactors(), xfactor, yfactor);
+            this.SizeDimensioningResults(res, this.norm.Globals.Gamma_C_EQ, this.norm.Globals.Gamma_S_EQ);
+            this.MaxDimensioningResults(res, max, true);
+        }
+
+        /// <summary>
+        /// Wind combination wc with wind in X (xWind) or Y (yWind), sized with the wind safety
+        /// factors and taken into max.
+        /// </summary>
+        protected void GetDimensioningMaxWindResult(DIN4149_1053_EvidenceBase.WindComb wc, double xWind, double yWind, DIN4149_1053_EvidenceBase.BuildingDimensioningResults max)
+        {
+            DIN4149_1053_EvidenceBase.BuildingDimensioningResults res = this.CombineDimensioningResults(
+                this.GetVariableCombFactors(wc.gamma1, wc.gamma2, wc.psi0_2, wc.gamma3, wc.psi0_3, wc.gamma4, wc.psi0_4, xWind, yWind), 0.0, 0.0);
+            this.SizeDimensioningResults(res, this.norm.Globals.Gamma_C_Wind, this.norm.Globals.Gamma_S_Wind);
+            this.MaxDimensioningResults(res, max, true);
+        }
+
+        /// <summary>
+        /// Rare combination (characteristic values): the leading action (wind, live load 1 or live
+        /// load 2) at full value, the others with psi0, wind in X (xWind) or Y (yWind). Only the
+        /// crack reinforcement of the slabs (rissResult) is taken into max.
+        /// </summary>
+        protected void CalcDimensioningRareMax(string desc, bool leadWind, bool leadLive1, bool leadLive2, double xWind, double yWind,
+            DIN4149_1053_EvidenceBase.BuildingDimensioningResults max)
+        {
+            this.Message(string.Format(Text_DIN4149_fe.MeshEvid_Msg_Bemessungsnachweis_X, (object)desc));
+            DIN4149_1053_EvidenceBase.BuildingDimensioningResults res = this.CombineDimensioningResults(
+                this.GetVariableCombFactors(1.0, 1.0, leadLive1, 1.0, leadLive2, 1.0, leadWind, xWind, yWind), 0.0, 0.0);
+            foreach (DIN4149_1053_EvidenceBase.FloorDimensioningResults floorResult in res.floorResults)
+                this.CalcSlabDimensioningResults(floorResult);
+            this.MaxDimensioningResults(res, max, false);
+        }
+
+        /// <summary>
+        /// Element forces of the linear results (linearDimensioningResults, index = load case)
+        /// times factors, plus xSrss / ySrss times SRSS x / y.
+        /// </summary>
+        private DIN4149_1053_EvidenceBase.BuildingDimensioningResults CombineDimensioningResults(double[] factors, double xSrss, double ySrss)
+        {
+            DIN4149_1053_EvidenceBase.BuildingDimensioningResults res = new DIN4149_1053_EvidenceBase.BuildingDimensioningResults();
+            for (int fl = 0; fl < this.linearDimensioningResults[0].floorResults.Count; ++fl)
+            {
+                DIN4149_1053_EvidenceBase.FloorDimensioningResults f = new DIN4149_1053_EvidenceBase.FloorDimensioningResults();
+                f.floor = fl;
+                for (int el = 0; el < this.linearDimensioningResults[0].floorResults[fl].slabResults.Count; ++el)
+                {
+                    MeshResults.SlabDimElementResult s = new MeshResults.SlabDimElementResult();
+                    s.floor = fl;
+                    s.alpha_x = this.linearDimensioningResults[0].floorResults[fl].slabResults[el].sder.alpha_x;
+                    s.eleNumber = this.linearDimensioningResults[0].floorResults[fl].slabResults[el].sder.eleNumber;
+                    for (int lc = 0; lc < factors.Length && lc < this.linearDimensioningResults.Count; ++lc)
+                    {
+                        if (factors[lc] != 0.0)
+                            AddSlabElement(s, this.linearDimensioningResults[lc].floorResults[fl].slabResults[el].sder, factors[lc]);
+                    }
+                    if (xSrss != 0.0)
+                        AddSlabElement(s, this.buildingDimensioningResults[0].floorResults[fl].slabResults[el].sder, xSrss);
+                    if (ySrss != 0.0)
+                        AddSlabElement(s, this.buildingDimensioningResults[1].floorResults[fl].slabResults[el].sder, ySrss);
+                    DIN4149_1053_EvidenceBase.SlabElementDimensioningResult sed = new DIN4149_1053_EvidenceBase.SlabElementDimensioningResult();
+                    sed.sder = s;
+                    f.slabResults.Add(sed);
+                }
+                for (int wa = 0; wa < this.linearDimensioningResults[0].floorResults[fl].wallResults.Count; ++wa)
+                {
+                    DIN4149_1053_EvidenceBase.WallDimensioningResults w = new DIN4149_1053_EvidenceBase.WallDimensioningResults();
+                    w.floor = fl;
+                    w.wall = wa;
+                    for (int el = 0; el < this.linearDimensioningResults[0].floorResults[fl].wallResults[wa].elementResults.Count; ++el)
+                    {
+                        MeshResults.WallDimElementResult e = new MeshResults.WallDimElementResult();
+                        e.floor = fl;
+                        e.wall = wa;
+                        e.alpha_x = this.linearDimensioningResults[0].floorResults[fl].wallResults[wa].elementResults[el].wder.alpha_x;
+                        e.eleNumber = this.linearDimensioningResults[0].floorResults[fl].wallResults[wa].elementResults[el].wder.eleNumber;
+                        for (int lc = 0; lc < factors.Length && lc < this.linearDimensioningResults.Count; ++lc)
+                        {
+                            if (factors[lc] != 0.0)
+                                AddWallElement(e, this.linearDimensioningResults[lc].floorResults[fl].wallResults[wa].elementResults[el].wder, factors[lc]);
+                        }
+                        if (xSrss != 0.0)
+                            AddWallElement(e, this.buildingDimensioningResults[0].floorResults[fl].wallResults[wa].elementResults[el].wder, xSrss);
+                        if (ySrss != 0.0)
+                            AddWallElement(e, this.buildingDimensioningResults[1].floorResults[fl].wallResults[wa].elementResults[el].wder, ySrss);
+                        DIN4149_1053_EvidenceBase.WallElementDimensioningResult wed = new DIN4149_1053_EvidenceBase.WallElementDimensioningResult();
+                        wed.wder = e;
+                        w.elementResults.Add(wed);
+                    }
+                    f.wallResults.Add(w);
+                }
+                res.floorResults.Add(f);
+            }
+            return res;
+        }
+
+        private static void AddSlabElement(MeshResults.SlabDimElementResult s, MeshResults.SlabDimElementResult l, double factor)
+        {
+            s.m11 += factor * l.m11;
+            s.m22 += factor * l.m22;
+            s.m12 += factor * l.m12;
+            s.n11 += factor * l.n11;
+            s.n22 += factor * l.n22;
+            s.n12 += factor * l.n12;
+        }
+
+        private static void AddWallElement(MeshResults.WallDimElementResult e, MeshResults.WallDimElementResult l, double factor)
+        {
+            e.m11 += factor * l.m11;
+            e.m22 += factor * l.m22;
+            e.m12 += factor * l.m12;
+            e.n11 += factor * l.n11;
+            e.n22 += factor * l.n22;
+            e.n12 += factor * l.n12;
+        }
+
+        private void SizeDimensioningResults(DIN4149_1053_EvidenceBase.BuildingDimensioningResults res, double gamma_c, double gamma_s)
+        {
+            foreach (DIN4149_1053_EvidenceBase.FloorDimensioningResults floorResult in res.floorResults)
+            {
+                this.CalcSlabDimensioningResults(floorResult);
+                foreach (DIN4149_1053_EvidenceBase.WallDimensioningResults wallResult in floorResult.wallResults)
+                    this.CalcWallDimensioningResults(wallResult, gamma_c, gamma_s);
+            }
+        }
+
+        /// <summary>
+        /// Element-wise maximum of the sized results res into max: with all, the slab design, crack
+        /// and robustness reinforcement and the wall design reinforcement; otherwise the slab
+        /// crack reinforcement only. An element whose sizing failed (no result) is skipped.
+        /// </summary>
+        private void MaxDimensioningResults(DIN4149_1053_EvidenceBase.BuildingDimensioningResults res,
+            DIN4149_1053_EvidenceBase.BuildingDimensioningResults max, bool all)
+        {
+            for (int fl = 0; fl < res.floorResults.Count && fl < max.floorResults.Count; ++fl)
+            {
+                for (int el = 0; el < res.floorResults[fl].slabResults.Count && el < max.floorResults[fl].slabResults.Count; ++el)
+                {
+                    DIN4149_1053_EvidenceBase.SlabElementDimensioningResult r = res.floorResults[fl].slabResults[el];
+                    DIN4149_1053_EvidenceBase.SlabElementDimensioningResult m = max.floorResults[fl].slabResults[el];
+                    if (all)
+                    {
+                        MaxInto(r.gztResult, m.gztResult);
+                        MaxInto(r.robustResult, m.robustResult);
+                    }
+                    MaxInto(r.rissResult, m.rissResult);
+                }
+                if (!all)
+                    continue;
+                for (int wa = 0; wa < res.floorResults[fl].wallResults.Count && wa < max.floorResults[fl].wallResults.Count; ++wa)
+                {
+                    for (int el = 0; el < res.floorResults[fl].wallResults[wa].elementResults.Count && el < max.floorResults[fl].wallResults[wa].elementResults.Count; ++el)
+                        MaxInto(res.floorResults[fl].wallResults[wa].elementResults[el].gztResult, max.floorResults[fl].wallResults[wa].elementResults[el].gztResult);
+                }
+            }
+        }
+
+        private static void MaxInto(double[] values, double[] max)
+        {
+            if (values == null || max == null)
+                return;
+            for (int i = 0; i < values.Length && i < max.Length; ++i)
+                max[i] = Math.Max(max[i], values[i]);
         }
     }
 }

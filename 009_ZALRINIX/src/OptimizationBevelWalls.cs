@@ -39,7 +39,7 @@ namespace ZALRINIX
                         double lineDist = 0;
                         Boolean pointInLine = false;
                         PointF polyPoint = new PointF();
-                        dist = distance(pt1, pt2, p, out pointInLine, out polyPoint, out lineDist);
+                        dist = distance(pt1, pt2, p, ref pointInLine, ref polyPoint, ref lineDist);
                         // Only edges are used where distance reports the point as in line, closer
                         // than maxDist/10, and accepted by isBevelPoly. A maxDist of 250 gives a
                         // limit of 25.

@@ -154,8 +154,8 @@ namespace ZALRINIX
                         PointF polyPoint2 = new PointF();
 
 
-                        dist1 = distance(wlP1, wlP2, new PointF((float)w.X1, (float)w.Y1), out isPointInLine1, out polyPoint1, out lineDist1);
-                        dist2 = distance(wlP1, wlP2, new PointF((float)w.X2, (float)w.Y2), out isPointInLine2, out polyPoint2, out lineDist2);
+                        dist1 = distance(wlP1, wlP2, new PointF((float)w.X1, (float)w.Y1), ref isPointInLine1, ref polyPoint1, ref lineDist1);
+                        dist2 = distance(wlP1, wlP2, new PointF((float)w.X2, (float)w.Y2), ref isPointInLine2, ref polyPoint2, ref lineDist2);
 
                         //Punkt liegt auf Linie
                         if (isPointInLine1)
@@ -322,16 +322,16 @@ namespace ZALRINIX
                             if (distance(p1, wl2) < maxPointDist / 10d)
                                 return true;
 
-                            Boolean dummy;
-                            PointF p3;
-                            double dummy2;
-                            double dist = distance(wl1, wl2, p1, out dummy, out p3, out dummy2);
+                            Boolean dummy = false;
+                            PointF p3 = new PointF();
+                            double dummy2 = 0;
+                            double dist = distance(wl1, wl2, p1, ref dummy, ref p3, ref dummy2);
 
                             double dist2;
-                            Boolean isPointInLine;
-                            PointF dummyP;
-                            double dummyD;
-                            dist2 = distance(wl1, wl2, p2, out isPointInLine, out dummyP, out dummyD);
+                            Boolean isPointInLine = false;
+                            PointF dummyP = new PointF();
+                            double dummyD = 0;
+                            dist2 = distance(wl1, wl2, p2, ref isPointInLine, ref dummyP, ref dummyD);
 
                             // If both ends of w are equally far from this line (within 0.01), for
                             // example with a parallel wall, the whole check ends with false.
@@ -364,17 +364,17 @@ namespace ZALRINIX
                             return true;
 
 
-                        Boolean dummy;
-                        PointF p3;
-                        double dummy2;
-                        double dist = distance(pt1, pt2, p1, out dummy, out p3, out dummy2);
+                        Boolean dummy = false;
+                        PointF p3 = new PointF();
+                        double dummy2 = 0;
+                        double dist = distance(pt1, pt2, p1, ref dummy, ref p3, ref dummy2);
 
 
                         double dist2;
-                        Boolean isPointInLine;
-                        PointF dummyP;
-                        double dummyD;
-                        dist2 = distance(pt1, pt2, p2, out isPointInLine, out dummyP, out dummyD);
+                        Boolean isPointInLine = false;
+                        PointF dummyP = new PointF();
+                        double dummyD = 0;
+                        dist2 = distance(pt1, pt2, p2, ref isPointInLine, ref dummyP, ref dummyD);
 
                         if (Math.Abs(dist - dist2) < 0.01)
                             return false;

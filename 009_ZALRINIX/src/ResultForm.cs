@@ -8,7 +8,7 @@ namespace ZALRINIX
     {
         private System.ComponentModel.IContainer components;
 
-        public ResultForm(BuildingDINfe building, int floor, List<int> walls, List<int> supports, bool isWall, Norm norm, Options options, ZalrinixKeyFile mkf)
+        public ResultForm(BuildingDINfe building, int floor, List<int> walls, List<int> supports, bool isWall, Norm norm, Options options, MineaKeyFile mkf)
         {
             InitializeComponent();
             Global.SetScale(this);

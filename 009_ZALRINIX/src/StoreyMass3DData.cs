@@ -96,9 +96,9 @@ namespace ZALRINIX
 			double mass = 0.0;
 			// The floor area is the slab polygon less every hole; dividing by 10000 turns 250000
 			// into 25.0.
-			AVaren5.PrepareMesh._floor f = building.pm.preparedBuilding.floors[floor];
+			PrepareMesh._floor f = building.pm.preparedBuilding.floors[floor];
 			double floorarea = f.slab.poly.Area();
-			foreach (AVaren5.PrepareMesh._hole h in f.holes)
+			foreach (PrepareMesh._hole h in f.holes)
 			{
 				floorarea -= h.poly.Area();
 			}
@@ -129,7 +129,7 @@ namespace ZALRINIX
 			// Only the first nrwalls walls are counted, and any extra entries in the list are
 			// skipped. The count still goes up for each skipped wall, so the limit stays by
 			// position.
-			foreach (AVaren5.PrepareMesh._wall w in f.walls)
+			foreach (PrepareMesh._wall w in f.walls)
 			{
 				if (count < f.nrwalls)
 				{
@@ -137,8 +137,8 @@ namespace ZALRINIX
 					MaterialWall mat1 = getWallMat(w.material_id);
 					// Thickness / 1000 times wall area / 10000 times density / 1000. getWallMat
 					// returns null for an unknown id, and this line then throws.
-					double mm = mat1.Width / 1000.0 * wallarea / 10000.0 * Convert.ToDouble(mat1.properties[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
-					double x = Convert.ToDouble(mat1.properties[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]);
+					double mm = mat1.Width / 1000.0 * wallarea / 10000.0 * Convert.ToDouble(mat1[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
+					double x = Convert.ToDouble(mat1[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]);
 					double m2 = f.height / 100.0 * (w.newlength / 100.0) * x;
 					m2 = m2 * 1000.0 / 9.81;
 					wallmass += mm;
@@ -157,12 +157,12 @@ namespace ZALRINIX
 			double supportmass = 0;
 			count = 0;
 			// Only the first nrsupports supports are counted, in the same way as walls.
-			foreach (AVaren5.PrepareMesh._support s1 in f.supports)
+			foreach (PrepareMesh._support s1 in f.supports)
 			{
 				if (count < f.nrsupports)
 				{
 					MaterialSupport mat1 = getSupMat(s1.material_id);
-					double mm = f.height * mat1.Area / 100.0 / 1000000.0 * Convert.ToDouble(mat1.properties[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
+					double mm = f.height * mat1.Area / 100.0 / 1000000.0 * Convert.ToDouble(mat1[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
 					supportmass += mm;
 				}
 				count++;
@@ -180,14 +180,14 @@ namespace ZALRINIX
 				f = building.pm.preparedBuilding.floors[floor + 1];
 				wallmass = 0;
 				count = 0;
-				foreach (AVaren5.PrepareMesh._wall w in f.walls)
+				foreach (PrepareMesh._wall w in f.walls)
 				{
 					if (count < f.nrwalls)
 					{
 						double wallarea = w.newlength * f.height;
 						MaterialWall mat1 = getWallMat(w.material_id);
-						double mm = mat1.Width / 1000.0 * wallarea / 10000.0 * Convert.ToDouble(mat1.properties[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
-						double x = Convert.ToDouble(mat1.properties[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]);
+						double mm = mat1.Width / 1000.0 * wallarea / 10000.0 * Convert.ToDouble(mat1[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
+						double x = Convert.ToDouble(mat1[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]);
 						double m2 = f.height / 100.0 * (w.newlength / 100.0) * x;
 						m2 = m2 * 1000.0 / 9.81;
 						wallmass += mm;
@@ -200,12 +200,12 @@ namespace ZALRINIX
 				}
 				supportmass = 0;
 				count = 0;
-				foreach (AVaren5.PrepareMesh._support s1 in f.supports)
+				foreach (PrepareMesh._support s1 in f.supports)
 				{
 					if (count < f.nrsupports)
 					{
 						MaterialSupport mat1 = getSupMat(s1.material_id);
-						double mm = f.height * mat1.Area / 100.0 / 1000000.0 * Convert.ToDouble(mat1.properties[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
+						double mm = f.height * mat1.Area / 100.0 / 1000000.0 * Convert.ToDouble(mat1[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) / 1000.0;
 						supportmass += mm;
 					}
 					count++;

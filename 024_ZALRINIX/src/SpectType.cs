@@ -8,9 +8,13 @@ namespace ZALRINIX
     public enum SpectType
     {
         DinEn, Din4149, Custom,
-        Standard, NAb, Budapest4149, DIN4149_V2_2024, Define, SapR, Type0, Type1, Type2,
-        DIN_4149, DIN_EN_1998, DIN_EN_1998_DE, DIN_EN_1998_NA_DE, DIN_EN_2020, DIN_EN_1998_NA_DE_2010, EN_1998_NA_DE_2020,
-        FreeDesignSpect, normal, userdefined, UserDefined, Benutzerdefiniert, Normspektrum, Manual, Spring,
-        custom, customMinMax, normConstants, regular, Default
+        // The same three kinds under the other parts' names: EQZoneDialog_2020 sets (SpectType)combo index
+        // (0 norm spectrum, 1 DIN 4149, 2 custom) and the modules compare it with these names.
+        DIN_EN_1998_NA_DE = DinEn, DIN_EN_2020 = DinEn, DIN_EN_1998 = DinEn, EN_1998_NA_DE_2020 = DinEn, normal = DinEn,
+        Normspektrum = DinEn, regular = DinEn, normConstants = DinEn, Default = DinEn,
+        DIN_4149 = Din4149, DIN_EN_1998_DE = Din4149,
+        Manual = Custom, UserDefined = Custom, userdefined = Custom, Benutzerdefiniert = Custom, FreeDesignSpect = Custom,
+        custom = Custom, customMinMax = Custom,
+        Standard, NAb, Budapest4149, DIN4149_V2_2024, Define, SapR, Type0, Type1, Type2, DIN_EN_1998_NA_DE_2010, Spring
     }
 }

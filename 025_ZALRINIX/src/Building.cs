@@ -27,7 +27,16 @@ namespace ZALRINIX
             MinorFlaw = 2,
 
             SevereFlaw = 3,
-            CriticalFlaw = 4
+            CriticalFlaw = 4,
+
+            // the names the FE buildings (009, 032) give the same states: passed, a warning the
+            // user may accept, a flaw that stops the calculation
+            plausible = CheckPassed,
+            NoProblemFound = CheckPassed,
+            implausibleWarning = MinorFlaw,
+            WarningsFound = MinorFlaw,
+            implausible = SevereFlaw,
+            ErrorsFound = SevereFlaw
         }
 
         /// <summary>

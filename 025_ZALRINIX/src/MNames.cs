@@ -37,7 +37,10 @@ namespace ZALRINIX
         slabweights,
         materials,
         // the slab toothing (Ueberzahnung) control that 010's norm lists in getSlabControlsNotToEnable
-        EnableUeberzahnung
+        EnableUeberzahnung,
+        // the controls the FE norms list there: 009 the Ke calculation setting, 032 the edit button
+        KeRechnung,
+        EditButton
     }
 
     // Typ eines Bodens
@@ -130,7 +133,14 @@ namespace ZALRINIX
         EdgePoly,
         Wall,
         Support,
-        Opening
+        Opening,
+        // names the FE optimizations (009, 032) use for the same parts: the slab edge polygon, a
+        // point of an opening, a wall's centre line or shell end point, a column's centre
+        Slab = EdgePoly,
+        OpeningPoint = Opening,
+        WallCenter = Wall,
+        wallShellEndpoint = Wall,
+        ColumnCenter = Support
     }
 
     // Optimierung: Optimierungstyp
@@ -142,6 +152,19 @@ namespace ZALRINIX
         AddPoint,
         AddComponent,
         DeleteComponent,
-        ChangeComponent
+        ChangeComponent,
+        // names the FE optimizations (009, 032) use for the same steps: a point moved onto another
+        // (MatchPoint, PointChange), a point put into a polygon edge (BevelPoly, Add,
+        // CreatePolygonPoint), a wall end changed (Change, ChangeWallEdge), a wall shell end taken off
+        MatchPoint = MovePoint,
+        PointChange = MovePoint,
+        BevelPoly = AddPoint,
+        Add = AddPoint,
+        CreatePolygonPoint = AddPoint,
+        Change = ChangeComponent,
+        ChangeWallEdge = ChangeComponent,
+        deleteEntity = DeleteComponent,
+        // a wall end moved by the wall-length optimization of 032
+        Optimize
     }
 }

@@ -19,6 +19,16 @@ namespace ZALRINIX
             wind = 2,
             gridParams = 3,
             calcParams = 4,
+            // the names the FE norms (009, 032) give the same groups: 032 marks the rows that
+            // 009 marks text (mesh rows) and numerical (calculation rows) as finiteExpandable
+            // and calcExpandable
+            normal = building,
+            eqExpandable = earthquake,
+            windExpandable = wind,
+            finiteExpandable = gridParams,
+            text = gridParams,
+            calcExpandable = calcParams,
+            numerical = calcParams,
         }
 
         private string _description;

@@ -1653,7 +1653,8 @@ namespace ZALRINIX
 			double height = 0;
 			foreach (Floor f in b.floors)
 				height += f.Height / 100;
-			if (height <= 10.0 && b.SignificanceFactor <= 1.0)
+			// Batch runs go on unasked, as the module's other notices do.
+			if ((height <= 10.0 && b.SignificanceFactor <= 1.0) || Global.singleBatchMode)
 				return DialogResult.Yes;
 			return XtraMessageBox.Show(Properties.Text_DIN_EN_1998_NA_DE_basics.CalcQuestion_Anhang_NA_D, Properties.Text_DIN_EN_1998_NA_DE_basics.CalcQuestHeader_Anhang_NA_D,
 				MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -2045,6 +2046,69 @@ namespace ZALRINIX
 			} else
 				es.resultText += String.Format(governingFormat, governingId);
 			return es;
+		}
+
+		/// <summary>
+		/// Resistances of one load case of the 3D evidence (DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence):
+		/// CalcWallResistances with l_cal for wind where earthquake is false, then the mid-height shear
+		/// values and the two shear resistances with f_vlt1 (V_Rdlt_NA19) and f_vlt2 (V_Rdlt_NA21), the
+		/// smaller of which is V_Rd. Only DIN EN masonry walls get resistances. option is not evaluated:
+		/// the 3D evidence passes false, the older 006 version true; what it switched is not in the code.
+		/// </summary>
+		public void CalcMaxShearForces(BuildingDIN_EN_1998_NA_DE_base building, Floor f, Wall w, double gamma, StressResultants_Wall s, Resistances_Wall r, bool earthquake, bool option)
+		{
+			if (!(w.Material is MaterialCommonMasonryDIN_EN))
+				return;
+			CalcWallResistances(w, s, r, gamma, earthquake ? 1.0 : 0.85, !earthquake);
+			MaterialCommonMasonryDIN_EN mat = (MaterialCommonMasonryDIN_EN)w.Material;
+			double l = w.Length / 100, t = w.Width / 1000.0;
+			double f_vk0 = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit]) * 1000;
+			if (!mat.ButtJointMortared)
+				f_vk0 *= 0.5;
+			r.f_bt_cal = Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit]) * 1000;
+			r.l_cal_Foot = r.factor_l_cal_Foot;
+			r.sigma_d_Foot = s.NormalForceFoot / (l * t);
+			r.sigma_Dd_Foot = r.sigmaD;
+			double l_c_lin_Middle = Math.Max(Math.Min(1.5 * (l - 2 * r.excentricityMiddle), l), 0);
+			r.l_cal_Middle = earthquake ? l_c_lin_Middle : Math.Min(1.125 * l, 1.333 * l_c_lin_Middle);
+			r.sigma_d_Middle = s.NormalForceMiddle / (l * t);
+			r.sigma_Dd_Middle = s.NormalForceMiddle / (t * l_c_lin_Middle);
+			r.f_vlt1_Middle = f_vk0 + 0.4 * r.sigma_Dd_Middle;
+			r.f_vlt2_Middle = 0.45 * r.f_bt_cal * Math.Sqrt(1 + r.sigma_Dd_Middle / r.f_bt_cal);
+			r.f_vk_Middle = Math.Min(r.f_vlt1_Middle, r.f_vlt2_Middle);
+			r.f_vd_Middle = r.f_vk_Middle / gamma;
+			r.V_Rdlt_NA19 = r.l_cal_Foot * r.f_vlt1_Foot / gamma * t / r.factor_c;
+			r.V_Rdlt_NA21 = r.l_cal_Foot * r.f_vlt2_Foot / gamma * t / r.factor_c;
+			r.V_Rdlt_NA19_Middle = r.l_cal_Middle * r.f_vlt1_Middle / gamma * t / r.factor_c;
+			r.V_Rdlt_NA21_Middle = r.l_cal_Middle * r.f_vlt2_Middle / gamma * t / r.factor_c;
+			r.MaxShearForceMiddle = Math.Min(r.V_Rdlt_NA19_Middle, r.V_Rdlt_NA21_Middle);
+		}
+
+		/// <summary>
+		/// Normal force resistances of one load case of the 3D evidence with the reduction zeta of the
+		/// compressive strength (1.0 earthquake, 0.85 wind), as CalcWallResistances computes them.
+		/// Only DIN EN masonry walls get resistances.
+		/// </summary>
+		public void CalcMaxNormalForces(BuildingDIN_EN_1998_NA_DE_base building, Floor f, Wall w, double gamma, double zeta, StressResultants_Wall s, Resistances_Wall r)
+		{
+			if (!(w.Material is MaterialCommonMasonryDIN_EN))
+				return;
+			Resistances_Wall n = new Resistances_Wall();
+			CalcWallResistances(w, s, n, gamma, zeta, zeta < 1.0);
+			r.f_d_foot = n.f_d_foot;
+			r.f_d_middle = n.f_d_middle;
+			r.excentricityFoot = n.excentricityFoot;
+			r.excentricityMiddle = n.excentricityMiddle;
+			r.excentricityHead = n.excentricityHead;
+			r.phi_i_Foot = n.phi_i_Foot;
+			r.phi_i_Middle = n.phi_i_Middle;
+			r.phi_senkr = n.phi_senkr;
+			r.e_init = n.e_init; r.e_m = n.e_m; r.e_k = n.e_k; r.e_mk = n.e_mk;
+			r.phi_m = n.phi_m;
+			r.MaxNormalForceFoot = n.MaxNormalForceFoot;
+			r.MaxNormalForceMiddle = n.MaxNormalForceMiddle;
+			r.eps_D = n.eps_D; r.eps_R = n.eps_R; r.eps_D_middle = n.eps_D_middle; r.eps_R_middle = n.eps_R_middle;
+			r.eps_R_simple = n.eps_R_simple; r.eps_R_middle_simple = n.eps_R_middle_simple;
 		}
 }
 }

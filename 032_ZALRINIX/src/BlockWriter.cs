@@ -20,11 +20,11 @@ namespace ZALRINIX
 
         protected int byteCount = 0;
 
-        protected Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building;
+        protected BuildingDINfe building;
 
         protected BinaryWriter bw;
 
-        public BlockWriter(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw)
+        public BlockWriter(BuildingDINfe building, BinaryWriter bw)
         {
             try
             {

@@ -28,7 +28,7 @@ namespace ZALRINIX
                 SetLastBookmark();
                 DimensioningPaintControl dpc = new DimensioningPaintControl();
                 Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = (Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building;
-                dpc.Init(b.pm, b.gm, b.me);
+                dpc.Init(b.pm, b.gm, b.me.maxDimensioningResults, b.me.linearDimensioningResults);
                 dpc.InitFloor(floor, lc, resList, direction, type);
                 System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(dpc.Width, dpc.Height);
                 dpc.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));

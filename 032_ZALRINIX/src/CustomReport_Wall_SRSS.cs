@@ -77,7 +77,7 @@ namespace ZALRINIX
                         {
                             Wall w = ((Building)building).floors[floor].walls[i];
                             System.Drawing.Color c = Basics.GetMaterialColor(opts.wallColors, w.MaterialType);
-                            DIN_EN_1998_NA_DE_basics.P3D.Calculations.SecondOrderEffects.WallForcesBase wallf = null;
+                            WallForcesBase wallf = null;
                             if (restype == 0) wallf = building.me.linearForces[x].floorForces[floor].wallForces[i];
                             if (restype == 1) wallf = building.me.dynamicForces[x].floorForces[floor].wallForces[i];
                             if (restype == 2) wallf = building.me.buildingForces[x].floorForces[floor].wallForces[i];
@@ -101,7 +101,7 @@ namespace ZALRINIX
                     {
                         Wall w = ((Building)building).floors[floor].walls[i];
                         System.Drawing.Color c = Basics.GetMaterialColor(opts.wallColors, w.MaterialType);
-                        DIN_EN_1998_NA_DE_basics.P3D.Calculations.SecondOrderEffects.WallForcesBase wallf = null;
+                        WallForcesBase wallf = null;
                         if (restype == 0) wallf = building.me.linearForces[lc].floorForces[floor].wallForces[i];
                         if (restype == 1) wallf = building.me.dynamicForces[lc].floorForces[floor].wallForces[i];
                         if (restype == 2) wallf = building.me.buildingForces[lc].floorForces[floor].wallForces[i];

@@ -152,7 +152,7 @@ namespace ZALRINIX
                 {
                     Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = (Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)Global.building;
 
-                    if (b.SpectrumType == BuildingDIN_EN_1998_base.SpectType.Standard)
+                    if (b.SpectrumType == SpectType.Standard)
                     {
                         if (b.Sapr == 0)
                         {
@@ -177,7 +177,7 @@ namespace ZALRINIX
                             return true;
                         }
                     }
-                    else if (b.SpectrumType == BuildingDIN_EN_1998_base.SpectType.NAb)
+                    else if (b.SpectrumType == SpectType.NAb)
                     {
                         if (b.EQZone == 0)
                         {
@@ -427,7 +427,7 @@ namespace ZALRINIX
                     {
                         foreach (Wall w in f.walls)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.dinEn, w.MaterialType);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                         }
                     }
 

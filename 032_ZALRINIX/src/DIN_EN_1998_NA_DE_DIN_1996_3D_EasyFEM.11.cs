@@ -98,7 +98,7 @@ namespace ZALRINIX
                     if (_singleFloorPlan && b.floors.IndexOf(floor) != 0) continue;
                     foreach (Wall wall in floor.walls)
                     {
-                        Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.masonryType, wall.MaterialType, 0);
+                        Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, wall.MaterialType, 0);
                     }
                 }
 
@@ -214,11 +214,11 @@ namespace ZALRINIX
 			try
 			{
 
-				return CompareResult.Equal;
+				return CompareResult.Identical;
 			}
 			catch (Exception)
 			{
-				return CompareResult.Equal;
+				return CompareResult.Identical;
 			}
 		}
         #endregion

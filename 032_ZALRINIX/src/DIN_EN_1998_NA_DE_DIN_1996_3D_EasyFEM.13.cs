@@ -1038,7 +1038,7 @@ namespace ZALRINIX
             
             public DIN_EN_1998_NA_DE_DIN_1996_3D_globals()
             {
-                tools.Tools.Hash hash = new tools.Tools.Hash();
+                CalneFen.Tools.Hash hash = new CalneFen.Tools.Hash();
                 // The suffix is the first 10 characters of the SHA-256 of today's long date
                 // string. Every instance made on the same day therefore gets the same folder, and
                 // the suffix starts with a backslash so it can be appended as a subfolder.

@@ -118,9 +118,9 @@ namespace ZALRINIX
             Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM bd = b as Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
             return new EQZoneDialog_2020(bd.SpectrumType, bd.SignificanceCategory, bd.SignificanceFactor, (float)(bd.ViscousDamping), bd.BedrockClass,
                                          bd.SubSoilClass, bd.LongVal, bd.LatVal, bd.Town, bd.Street, bd.Sapr, bd.Factor_q_x, bd.Factor_q_y,
-                                         eqResGlAvailable: true, drawDimResW: true, drawWindow: true, expandedPlateau: bd.Spectrum_expandedPlateau, customSpectrumAvailable: CanCustomSpectrum, bd.CustomSpectrum, bd.EQZone,
+                                         true, true, true, bd.Spectrum_expandedPlateau, CanCustomSpectrum, bd.CustomSpectrum, bd.EQZone,
                                          (float)bd.ViscousDamping4149, bd.BedrockClass4149,
-                                         bd.SubSoilClass4149, bd.Factor_q_x4149, bd.Factor_q_y4149, bd.Spectrum_expandedPlateau4149, drawDimSTF: true, drawDimFactor_q: true, smallDlg: false);
+                                         bd.SubSoilClass4149, bd.Factor_q_x4149, bd.Factor_q_y4149, bd.Spectrum_expandedPlateau4149, true, true, false);
         }
         public override object[] GiveEQFormVals(Form dlg)
         {

@@ -690,11 +690,11 @@ namespace ZALRINIX
                 foreach (Floor f in bld.floors)
                 {
                     f.findMaxValues();
-                    if ((SingleFloorPlan == false) || (bld.floors.IndexOf(f) == 0))
+                    if ((_singleFloorPlan == false) || (bld.floors.IndexOf(f) == 0))
                     {
                         foreach (Wall w in f.walls)
                         {
-                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addNew, w.MaterialType, 0);
+                            Basics.updateUsedTypes(Basics.UpdateUsedTypesMode.addMas, w.MaterialType, 0);
                         }
                     }
                 }

@@ -1581,6 +1581,162 @@ namespace ZALRINIX
             }
         }
 
+        /* Envelope of one seismic design combination: statics (as GetStaticComb) + xfactor·SRSS x + yfactor·SRSS y, designed with the earthquake safety factors. */
+        protected void GetDimensioningMaxResult(double xfactor, double yfactor, BuildingDimensioningResults max)
+        {
+            // The SRSS sets are buildingDimensioningResults 0 (x) and 1 (y) of
+            // CalcDimensioningSRSS_optimized.
+            List<BuildingDimensioningResults> lcs = new List<BuildingDimensioningResults>();
+            List<double> factors = new List<double>();
+            AddStaticDimensioningCases(lcs, factors);
+            lcs.Add(buildingDimensioningResults[0]); factors.Add(xfactor);
+            lcs.Add(buildingDimensioningResults[1]); factors.Add(yfactor);
+            BuildingDimensioningResults comb = DimensioningComb(lcs, factors);
+            CalcCombDimensioning(comb, norm.Globals.Gamma_C_EQ, norm.Globals.Gamma_S_EQ, true);
+            MergeDimensioningMax(comb, max, false);
+        }
+
+        /* Envelope of one wind combination of windCombList with the wind in x (xfactor) or y (yfactor), designed with the wind safety factors. */
+        public void GetDimensioningMaxWindResult(WindComb wc, double xfactor, double yfactor, BuildingDimensioningResults max)
+        {
+            double wind = wc.gamma4 * (wc.psi0_4 ? 1.0 : psi0Wind);
+            BuildingDimensioningResults comb = GetLinearDimensioningComb(wc.gamma1, wc.gamma2, wc.psi0_2, wc.gamma3, wc.psi0_3, wind * xfactor, wind * yfactor);
+            CalcCombDimensioning(comb, norm.Globals.Gamma_C_Wind, norm.Globals.Gamma_S_Wind, true);
+            MergeDimensioningMax(comb, max, false);
+        }
+
+        /* Rare combination (1,0·G + leading action + psi0·others) for the crack width of the slabs: only rissResult enters the envelope. */
+        public void CalcDimensioningRareMax(string desc, bool leadWind, bool leadV1, bool leadV2, double xfactor, double yfactor, BuildingDimensioningResults max)
+        {
+            double wind = leadWind ? 1.0 : psi0Wind;
+            BuildingDimensioningResults comb = GetLinearDimensioningComb(1.0, 1.0, leadV1, 1.0, leadV2, wind * xfactor, wind * yfactor);
+            comb.desc = desc;
+            CalcCombDimensioning(comb, norm.Globals.Gamma_C_Wind, norm.Globals.Gamma_S_Wind, false);
+            MergeDimensioningMax(comb, max, true);
+        }
+
+        /* Quasi-permanent statics as in GetStaticComb: linear results 1 + 2, phi·psi2 of the roof times result 4, phi·psi2 of each floor times its live load result 9 + i. */
+        protected void AddStaticDimensioningCases(List<BuildingDimensioningResults> lcs, List<double> factors)
+        {
+            double psi2Roof = 0.0, phiRoof = 1.0;
+            GetPsi2PhiRoof(ref psi2Roof, ref phiRoof);
+            lcs.Add(linearDimensioningResults[0]); factors.Add(1.0);
+            lcs.Add(linearDimensioningResults[1]); factors.Add(1.0);
+            lcs.Add(linearDimensioningResults[3]); factors.Add(phiRoof * psi2Roof);
+            for (int i = 0; i < pm.preparedBuilding.floors.Count; i++)
+            {
+                double psi2Live = 0.0, phiLive = 0.0;
+                GetPsi2PhiSlab(ref psi2Live, ref phiLive, i);
+                lcs.Add(linearDimensioningResults[8 + i]); factors.Add(phiLive * psi2Live);
+            }
+        }
+
+        /* The linear dimensioning results combined with the factors of GetLinearComb (a negative wind factor takes the reverse wind result). */
+        protected BuildingDimensioningResults GetLinearDimensioningComb(double gammaG, double gammaV1, bool leadV1, double gammaV2, bool leadV2, double windX, double windY)
+        {
+            List<BuildingDimensioningResults> lcs = new List<BuildingDimensioningResults>() {
+                linearDimensioningResults[0], linearDimensioningResults[1], linearDimensioningResults[3],
+                linearDimensioningResults[windX < 0 ? 6 : 4], linearDimensioningResults[windY < 0 ? 7 : 5] };
+            List<double> factors = new List<double>() { gammaG, gammaG, gammaV2 * (leadV2 ? 1.0 : GetPsi0Roof()), Math.Abs(windX), Math.Abs(windY) };
+            for (int i = 0; i < pm.preparedBuilding.floors.Count; i++)
+            {
+                lcs.Add(linearDimensioningResults[8 + i]);
+                factors.Add(gammaV1 * (leadV1 ? 1.0 : GetPsi0Slab(i)));
+            }
+            return DimensioningComb(lcs, factors);
+        }
+
+        /* Sum of factors[k]·lcs[k] over the wall and slab element forces in the layout of lcs[0]; a set that lacks an entry adds nothing there. The envelopes hold no joists. */
+        protected BuildingDimensioningResults DimensioningComb(List<BuildingDimensioningResults> lcs, List<double> factors)
+        {
+            BuildingDimensioningResults comb = new BuildingDimensioningResults();
+            for (int i = 0; i < lcs[0].floorResults.Count; i++)
+            {
+                FloorDimensioningResults fdr = new FloorDimensioningResults();
+                fdr.floor = lcs[0].floorResults[i].floor;
+                for (int s = 0; s < lcs[0].floorResults[i].slabResults.Count; s++)
+                {
+                    SlabDimElementResult s0 = lcs[0].floorResults[i].slabResults[s].sder;
+                    SlabElementDimensioningResult sedr = new SlabElementDimensioningResult();
+                    sedr.sder = new SlabDimElementResult() { eleNumber = s0.eleNumber, floor = s0.floor, alpha_x = s0.alpha_x };
+                    for (int k = 0; k < lcs.Count; k++)
+                    {
+                        if (lcs[k].floorResults[i].slabResults.Count <= s) continue;
+                        SlabDimElementResult r = lcs[k].floorResults[i].slabResults[s].sder;
+                        sedr.sder.n11 += factors[k] * r.n11; sedr.sder.n22 += factors[k] * r.n22; sedr.sder.n12 += factors[k] * r.n12;
+                        sedr.sder.m11 += factors[k] * r.m11; sedr.sder.m22 += factors[k] * r.m22; sedr.sder.m12 += factors[k] * r.m12;
+                    }
+                    fdr.slabResults.Add(sedr);
+                }
+                for (int w = 0; w < lcs[0].floorResults[i].wallResults.Count; w++)
+                {
+                    WallDimensioningResults w0 = lcs[0].floorResults[i].wallResults[w];
+                    WallDimensioningResults wdr = new WallDimensioningResults() { floor = w0.floor, wall = w0.wall };
+                    for (int k = 0; k < lcs.Count; k++)
+                        if (lcs[k].floorResults[i].wallResults.Count > w)
+                            wdr.ned_bottom += factors[k] * lcs[k].floorResults[i].wallResults[w].ned_bottom;
+                    for (int e = 0; e < w0.elementResults.Count; e++)
+                    {
+                        WallDimElementResult e0 = w0.elementResults[e].wder;
+                        WallElementDimensioningResult wedr = new WallElementDimensioningResult();
+                        wedr.wder = new WallDimElementResult() { eleNumber = e0.eleNumber, floor = e0.floor, wall = e0.wall, alpha_x = e0.alpha_x };
+                        for (int k = 0; k < lcs.Count; k++)
+                        {
+                            if (lcs[k].floorResults[i].wallResults.Count <= w || lcs[k].floorResults[i].wallResults[w].elementResults.Count <= e) continue;
+                            WallDimElementResult r = lcs[k].floorResults[i].wallResults[w].elementResults[e].wder;
+                            wedr.wder.n11 += factors[k] * r.n11; wedr.wder.n22 += factors[k] * r.n22; wedr.wder.n12 += factors[k] * r.n12;
+                            wedr.wder.m11 += factors[k] * r.m11; wedr.wder.m22 += factors[k] * r.m22; wedr.wder.m12 += factors[k] * r.m12;
+                        }
+                        wdr.elementResults.Add(wedr);
+                    }
+                    fdr.wallResults.Add(wdr);
+                }
+                comb.floorResults.Add(fdr);
+            }
+            return comb;
+        }
+
+        /* Designs the slabs and, with walls, the walls of a combination. */
+        protected void CalcCombDimensioning(BuildingDimensioningResults comb, double gamma_c, double gamma_s, bool walls)
+        {
+            foreach (FloorDimensioningResults fdr in comb.floorResults)
+            {
+                CalcSlabDimensioningResults(fdr);
+                if (!walls) continue;
+                foreach (WallDimensioningResults wdr in fdr.wallResults)
+                    CalcWallDimensioningResults(wdr, gamma_c, gamma_s);
+            }
+        }
+
+        /* Takes the element-wise maximum of the design values of res into max (same layout); with rissOnly only the slab crack values. Missing design values leave max as it is. */
+        protected void MergeDimensioningMax(BuildingDimensioningResults res, BuildingDimensioningResults max, bool rissOnly)
+        {
+            for (int floor = 0; floor < max.floorResults.Count && floor < res.floorResults.Count; floor++)
+            {
+                for (int slab = 0; slab < max.floorResults[floor].slabResults.Count && slab < res.floorResults[floor].slabResults.Count; slab++)
+                {
+                    SlabElementDimensioningResult m = max.floorResults[floor].slabResults[slab], r = res.floorResults[floor].slabResults[slab];
+                    if (!rissOnly)
+                    {
+                        MaxInto(m.gztResult, r.gztResult);
+                        MaxInto(m.robustResult, r.robustResult);
+                    }
+                    MaxInto(m.rissResult, r.rissResult);
+                }
+                if (rissOnly) continue;
+                for (int wall = 0; wall < max.floorResults[floor].wallResults.Count && wall < res.floorResults[floor].wallResults.Count; wall++)
+                    for (int e = 0; e < max.floorResults[floor].wallResults[wall].elementResults.Count && e < res.floorResults[floor].wallResults[wall].elementResults.Count; e++)
+                        MaxInto(max.floorResults[floor].wallResults[wall].elementResults[e].gztResult, res.floorResults[floor].wallResults[wall].elementResults[e].gztResult);
+            }
+        }
+
+        private static void MaxInto(double[] max, double[] res)
+        {
+            if (max == null || res == null) return;
+            for (int k = 0; k < max.Length && k < res.Length; k++)
+                max[k] = Math.Max(max[k], res[k]);
+        }
+
         public BuildingWindEvidenceInfo bwei = new BuildingWindEvidenceInfo();
         /* A nested class containing wind evidence information for a building, including lists of FloorWindEvidenceInfo objects. */
 

@@ -2008,5 +2008,105 @@ namespace ZALRINIX
 
             }
         }
+
+        /// <summary>
+        /// Wind (persistent and transient) force combinations for DoWindEvidence: every combination
+        /// of windCombList (CreateWindComb) with the wind once in x and once in y, i.e. indices 0 to
+        /// 191 for the 96 combinations; then from 192 on the 12 rare combinations for the edge
+        /// strain (1,0·G + leading action + psi0·others): leading wind x, wind y, leading live load
+        /// 1 with wind x, y, leading live load 2 with wind x, y, first with positive, then with
+        /// negative wind. Any exception leaves the list partly filled.
+        /// </summary>
+        public void CalcWindComb()
+        {
+            try
+            {
+                Message(Properties.Text_DIN_EN_basics.CalcWindCombMsg_Schnittkraftberechnung);
+                windBuildingForces.Clear();
+                foreach (WindComb wc in windCombList)
+                {
+                    double wind = wc.gamma4 * (wc.psi0_4 ? 1.0 : psi0Wind);
+                    windBuildingForces.Add(GetLinearComb(wc.gamma1, wc.gamma2, wc.psi0_2, wc.gamma3, wc.psi0_3, wind, 0.0, wc.desc + " (x)"));
+                    windBuildingForces.Add(GetLinearComb(wc.gamma1, wc.gamma2, wc.psi0_2, wc.gamma3, wc.psi0_3, 0.0, wind, wc.desc + " (y)"));
+                }
+                string[] rareDesc = {
+                    Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_pos_Wind_1, Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_pos_Wind_2,
+                    Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_pos_Wind_3, Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_pos_Wind_4,
+                    Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_pos_Wind_5, Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_pos_Wind_6,
+                    Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_neg_Wind_1, Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_neg_Wind_2,
+                    Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_neg_Wind_3, Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_neg_Wind_4,
+                    Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_neg_Wind_5, Properties.Text_DIN_EN_basics.CalcWindComb_Descr_Seltene_Komb_neg_Wind_6 };
+                int n = 0;
+                for (int sign = 1; sign >= -1; sign -= 2)
+                    for (int lead = 0; lead < 3; lead++)
+                        for (int dir = 0; dir < 2; dir++)
+                        {
+                            double wind = sign * (lead == 0 ? 1.0 : psi0Wind);
+                            windBuildingForces.Add(GetLinearComb(1.0, 1.0, lead == 1, 1.0, lead == 2, dir == 0 ? wind : 0.0, dir == 1 ? wind : 0.0, rareDesc[n++]));
+                        }
+                Message(Properties.Text_DIN_EN_basics.CalcWindCombMsg_Schnittkraftberechnung_fertig);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>psi0 of wind (DIN EN 1990/NA, table NA.A.1.1), as in the wind evidence of DIN_EN_1998_NA_DE_basics.</summary>
+        protected const double psi0Wind = 0.6;
+
+        /// <summary>
+        /// Combination of the linear load cases: gammaG·(cases 1 + 2) + gammaV1·(1 or psi0 of the
+        /// floor)·(live load 1 of floor i, case 9 + i) + gammaV2·(1 or psi0)·(live load 2, case 4)
+        /// + windX·(wind x, case 5) + windY·(wind y, case 6); a negative wind factor takes the
+        /// reverse wind case (7, 8) with its amount. lead marks the leading action (factor 1 instead
+        /// of psi0).
+        /// </summary>
+        protected BuildingForces GetLinearComb(double gammaG, double gammaV1, bool leadV1, double gammaV2, bool leadV2, double windX, double windY, string desc)
+        {
+            BuildingForces bf = gammaG * (linearForces[0] + linearForces[1]);
+            bf = bf + gammaV2 * (leadV2 ? 1.0 : GetPsi0Roof()) * linearForces[3];
+            for (int i = 0; i < pm.preparedBuilding.floors.Count; i++)
+                bf = bf + gammaV1 * (leadV1 ? 1.0 : GetPsi0Slab(i)) * linearForces[8 + i];
+            bf = bf + Math.Abs(windX) * linearForces[windX < 0 ? 6 : 4] + Math.Abs(windY) * linearForces[windY < 0 ? 7 : 5];
+            bf.desc = desc;
+            return bf;
+        }
+
+        /// <summary>
+        /// psi0 of live load 1 of the slab (or roof) of the given floor from its material, found as
+        /// in GetPsi2PhiSlab; 0 without a matching material.
+        /// </summary>
+        protected double GetPsi0Slab(int floor)
+        {
+            double psi0 = 0.0;
+            int id = pm.preparedBuilding.floors[floor].slab.material_id;
+            foreach (Material m in pm.preparedBuilding.floors[floor].slab.isRoof ? Basics.matLists.materialsRoof : Basics.matLists.materialsSlab)
+            {
+                if (m.Id == id && m is MaterialSlab)
+                    psi0 = ((MaterialSlab)m).psi_0_1;
+            }
+            return psi0;
+        }
+
+        /// <summary>
+        /// psi0 of live load 2 (case 4) of the first roof slab, as GetPsi2PhiRoof takes its psi2;
+        /// 0 without a roof.
+        /// </summary>
+        protected double GetPsi0Roof()
+        {
+            foreach (PrepareMesh_v2._floor item in pm.preparedBuilding.floors)
+            {
+                if (item.slab.isRoof)
+                {
+                    foreach (Material m in Basics.matLists.materialsRoof)
+                    {
+                        if (m.Id == item.slab.material_id && m is MaterialSlab)
+                            return ((MaterialSlab)m).psi_0_2;
+                    }
+                    return 0.0;
+                }
+            }
+            return 0.0;
+        }
     }
 }

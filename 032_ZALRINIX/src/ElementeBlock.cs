@@ -3,7 +3,7 @@ using System.Linq;
 using System.IO;
 using reportGeneration;
 using EasyFEMCalc;
-using static ZALRINIX.GenerateMesh_v2;
+using static ZALRINIX.GenerateMesh;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 
@@ -14,9 +14,9 @@ namespace ZALRINIX
     /// </summary>
     public class ElementeBlock : BlockWriter
     {
-        protected InfoCadMatInfo_032 matInfo;
+        protected InfoCadMatInfo matInfo;
 
-        public ElementeBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo)
+        public ElementeBlock(BuildingDINfe building, BinaryWriter bw, InfoCadMatInfo matInfo)
             : base(building, bw)
         {
             try

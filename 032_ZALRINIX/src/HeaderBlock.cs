@@ -13,7 +13,7 @@ namespace ZALRINIX
     /// </summary>
     public class HeaderBlock : BlockWriter
     {
-        public HeaderBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw) : base(building, bw) { }
+        public HeaderBlock(BuildingDINfe building, BinaryWriter bw) : base(building, bw) { }
 
         public override string Desc
         {

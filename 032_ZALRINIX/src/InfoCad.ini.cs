@@ -13,7 +13,7 @@ namespace ZALRINIX
     public class IniBlock : BlockWriter
     {
 
-        public IniBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw) : base(building, bw) { }
+        public IniBlock(BuildingDINfe building, BinaryWriter bw) : base(building, bw) { }
 
         public override string Desc
         {

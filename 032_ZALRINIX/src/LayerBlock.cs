@@ -12,7 +12,7 @@ namespace ZALRINIX
     /// </summary>
     public class LayerBlock : BlockWriter
     {
-        public LayerBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw) : base(building, bw) { }
+        public LayerBlock(BuildingDINfe building, BinaryWriter bw) : base(building, bw) { }
 
         public override string Desc
         {

@@ -12,9 +12,9 @@ namespace ZALRINIX
     /// </summary>
     public class Mat2Block : BlockWriter
     {
-        private InfoCadMatInfo_032 matInfo;
+        private InfoCadMatInfo matInfo;
 
-        public Mat2Block(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo) : base(building, bw) { try { this.matInfo = matInfo; } catch (Exception) { } }
+        public Mat2Block(BuildingDINfe building, BinaryWriter bw, InfoCadMatInfo matInfo) : base(building, bw) { try { this.matInfo = matInfo; } catch (Exception) { } }
 
         public override string Desc
         {

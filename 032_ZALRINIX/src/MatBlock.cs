@@ -12,9 +12,9 @@ namespace ZALRINIX
     /// </summary>
     public class MatBlock : BlockWriter
     {
-        private InfoCadMatInfo_032 matInfo;
+        private InfoCadMatInfo matInfo;
 
-        public MatBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo) : base(building, bw) { try { this.matInfo = matInfo; } catch (Exception) { } }
+        public MatBlock(BuildingDINfe building, BinaryWriter bw, InfoCadMatInfo matInfo) : base(building, bw) { try { this.matInfo = matInfo; } catch (Exception) { } }
 
         public override string Desc
         {

@@ -12,7 +12,7 @@ namespace ZALRINIX
     /// </summary>
     public class EmptyQuGuidBlock : BlockWriter
     {
-        public EmptyQuGuidBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw) : base(building, bw) { }
+        public EmptyQuGuidBlock(BuildingDINfe building, BinaryWriter bw) : base(building, bw) { }
 
         public override string Desc
         {
@@ -50,9 +50,9 @@ namespace ZALRINIX
     /// </summary>
     public class QuGuidBlock : BlockWriter
     {
-        private InfoCadMatInfo_032 matInfo;
+        private InfoCadMatInfo matInfo;
 
-        public QuGuidBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo)
+        public QuGuidBlock(BuildingDINfe building, BinaryWriter bw, InfoCadMatInfo matInfo)
             : base(building, bw)
         {
             try

@@ -13,9 +13,9 @@ namespace ZALRINIX
     /// </summary>
     public class QuerSwBlock : BlockWriter
     {
-        protected InfoCadMatInfo_032 matInfo;
+        protected InfoCadMatInfo matInfo;
 
-        public QuerSwBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo) : base(building, bw) { try { this.matInfo = matInfo; } catch (Exception) { } }
+        public QuerSwBlock(BuildingDINfe building, BinaryWriter bw, InfoCadMatInfo matInfo) : base(building, bw) { try { this.matInfo = matInfo; } catch (Exception) { } }
 
         public override string Desc
         {

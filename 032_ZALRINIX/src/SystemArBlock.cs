@@ -4,7 +4,7 @@ using System.Text;
 using System.IO;
 using reportGeneration;
 using EasyFEMCalc;
-using static ZALRINIX.GenerateMesh_v2;
+using static ZALRINIX.GenerateMesh;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 
@@ -15,7 +15,7 @@ namespace ZALRINIX
     /// </summary>
     public class EmptySystemArBlock : BlockWriter
     {
-        public EmptySystemArBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw) : base(building, bw) { }
+        public EmptySystemArBlock(BuildingDINfe building, BinaryWriter bw) : base(building, bw) { }
 
         public override string Desc
         {
@@ -55,10 +55,10 @@ namespace ZALRINIX
     /// </summary>
     public class SystemArBlock : BlockWriter
     {
-        private InfoCadMatInfo_032 matInfo;
+        private InfoCadMatInfo matInfo;
 
 
-        public SystemArBlock(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, BinaryWriter bw, InfoCadMatInfo_032 matInfo)
+        public SystemArBlock(BuildingDINfe building, BinaryWriter bw, InfoCadMatInfo matInfo)
             : base(building, bw)
         {
             try

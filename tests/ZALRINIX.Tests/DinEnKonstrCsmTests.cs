@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace ZALRINIX.Tests
@@ -7,8 +13,9 @@ namespace ZALRINIX.Tests
 	/// <summary>
 	/// The 2020 simplified-evidence module DIN EN 1998-1/NA-DE konstruktiv (010) and the pushover
 	/// module DIN EN 1998-1 - DIN EN 1996-1-1 (008 with its engine 016): the norms and their
-	/// buildings, and the rules the evidences rest on. 010's doCalc opens the evidence dialog
-	/// modally, so its evidence is tested through the items and their calculation methods.
+	/// buildings, their calculation, result control and report, and the rules the evidences rest
+	/// on. The demo licence activates no module; doCalc does not ask the licence (the main form
+	/// does). 010's doCalc ends in its modal evidence dialog, which a timer leaves as the user does.
 	/// </summary>
 	public class DinEnKonstrCsmTests
 	{
@@ -49,11 +56,12 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void PushoverBatchCalculationRefusesWallsWithoutPushoverMaterial()
 		{
-			// The walls keep the plain masonry of a new wall, which the pushover material check
+			// The walls keep plain DIN EN masonry, which the pushover material check
 			// (MasonryDBTest) does not accept: a batch run stops there without a result.
 			DIN1998_DIN1996_CSM norm = new DIN1998_DIN1996_CSM();
-			BuildingDIN1998_DIN1996_CSM b = TwoStoreys((BuildingDIN1998_DIN1996_CSM)norm.GiveInitBuilding());
-			Global.form = Global.form ?? new Form();
+			Global.norm = norm;
+			BuildingDIN1998_DIN1996_CSM b = Calculable((BuildingDIN1998_DIN1996_CSM)norm.GiveInitBuilding(), Masonry(new MaterialCommonMasonryDIN_EN(1, "KS 12 DM")));
+			if (Global.form == null || Global.form.IsDisposed) Global.form = new Form();
 			Assert.False(norm.doBatchCalc(b, new Options()));
 			Assert.False(norm.resultsAvailable);
 		}
@@ -126,5 +134,147 @@ namespace ZALRINIX.Tests
 			Assert.Equal(8.0, v.d2, 10);
 		}
 
+		/// <summary>
+		/// The norm's own building of two 2.75 m storeys on one floor plan: a 5 m x 4 m slab on
+		/// four 240 mm walls of the given material along its edges, the roof on top.
+		/// </summary>
+		static T Calculable<T>(T b, MaterialWall mat) where T : Building
+		{
+			Directory.CreateDirectory(Basics.UserPath);
+			Basics.matLists.materials.Clear();
+			Basics.matLists.materials.Add(mat);
+			b.floors.Add(new Floor());
+			PointF[] edge = { new PointF(0, 0), new PointF(500, 0), new PointF(500, 400), new PointF(0, 400) };
+			foreach (Floor f in b.floors)
+			{
+				f.Height = 275;
+				for (int k = 0; k < 4; k++)
+				{
+					Wall w = new Wall(edge[k].X, edge[k].Y, edge[(k + 1) % 4].X, edge[(k + 1) % 4].Y, 240, mat.Id, 0, k + 1);
+					w.Material = mat;
+					f.walls.Add(w);
+				}
+				f.slab.edgePolygon.AddRange(edge);
+			}
+			b.floors[0].slab.Material = new MaterialSlab_intermediate(2, "Decke", 200, 5.0, 0, false, 2.0, 0.5, 0, 0, 0.7, 0.7);
+			b.floors[1].slab.Material = new MaterialSlab_roof(3, "Dach", 200, 5.0, 0, false, 2.0, 0.5, 1.0, 0.5, 0.7, 0.7, 1.5);
+			return b;
+		}
+
+		/// <summary>Masonry values of DIN EN 1996-1-1/NA, 240 mm (MPa, kg/m³).</summary>
+		static T Masonry<T>(T mat) where T : MaterialWall
+		{
+			mat.Width = 240;
+			mat[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] = 5000.0;
+			mat[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rohdichte] = 1800.0;
+			mat[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit] = 5.0;
+			mat[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit] = 0.22;
+			mat[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit] = 0.35;
+			return mat;
+		}
+
+		/// <summary>Shows the norm's result control on a page as ResultReportForm does.</summary>
+		static XtraUserControl ShowResults(Norm norm, Building b)
+		{
+			using (Form page = new Form())
+			{
+				XtraUserControl rc = norm.giveResultControl(b, new Options(), -1, new List<int>(), new List<int>(), false);
+				page.Controls.Add(rc);
+				rc.Dock = DockStyle.Fill;
+				page.Show();
+				Application.DoEvents();
+				return rc;
+			}
+		}
+
+		static string PdfText(Norm norm, Building b, string name)
+		{
+			string pdf = Path.Combine(Path.GetTempPath(), name);
+			File.Delete(pdf);
+			Basics.extendedBuildingData.reportSettings.Clear();    // the standard chapters
+			norm.generateCustomReportBatch(b, new Options(), pdf);
+			string text = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdf));
+			File.Delete(pdf);
+			return text;
+		}
+
+		[Fact]
+		public void SimplifiedEvidenceCalculatesThroughItsDialogAndReports()
+		{
+			DIN_EN_1998_NA_DE_konstruktiv norm = new DIN_EN_1998_NA_DE_konstruktiv();
+			Global.norm = norm;
+			Assert.False(Global.moduleActivated(norm.Description));
+			MaterialSimpleMasonry_DIN_EN mat = Masonry(new MaterialSimpleMasonry_DIN_EN(1, "KS 12 DM"));
+			mat.Stonestrength = 12;
+			BuildingDINEN1998_konstr b = Calculable((BuildingDINEN1998_konstr)norm.GiveInitBuilding(), mat);
+			Global.building = b;
+			b.UseType = 1;
+			b.UgIndex = 0;
+			b.BedrockClass = 'R';
+			b.SubSoilClass = 'A';
+			b.Sapr = 1.2;
+
+			// doCalc ends in the modal evidence dialog; the user goes through its pages (Weiter,
+			// Weiter) and leaves it by "Ergebnisse und Bericht", which gives No.
+			Timer t = new Timer { Interval = 200 };
+			t.Tick += (s, e) =>
+			{
+				foreach (SimpleEvidenceDialog_v2 d in Application.OpenForms.OfType<SimpleEvidenceDialog_v2>().ToList())
+				{
+					t.Stop();
+					foreach (string button in new[] { "simpleButtonUserInputNext", "simpleButtonSimpleNext", "simpleButtonPrint" })
+						((Button)d.Controls.Find(button, true)[0]).PerformClick();
+				}
+			};
+			t.Start();
+			bool ok = norm.doCalc(b, new Options());
+			t.Dispose();
+			Assert.True(ok);
+			Assert.True(norm.resultsAvailable);
+
+			Assert.IsType<DIN_EN_SE_2020_ResultControl>(ShowResults(norm, b));
+			// The result control evaluates the checklist: the box meets every calculated item, the
+			// wall areas of strength class 12 among them (their table values found).
+			Assert.All(b.se.CalcList, i => Assert.True(i.conditionResult, i.id));
+			Assert.Equal(DIN_EN_1998_NA_DE_konstruktiv.WallAreaFailType.KeinVersagen, b.se.GetById("wallArea").advancedStatusObject);
+
+			string text = PdfText(norm, b, "DinEnKonstr.pdf");
+			Assert.Contains("(" + ZALRINIX.Properties.SE_DIN_EN_2020.Reportheader_Vorgaben + ") Tj", text);
+			Assert.Contains("(" + ZALRINIX.Properties.SE_DIN_EN_2020.Reportheader_Calc + ") Tj", text);
+		}
+
+		[Fact]
+		public void PushoverCalculatesAndReportsItsPerformancePoint()
+		{
+			DIN1998_DIN1996_CSM norm = new DIN1998_DIN1996_CSM();
+			Global.norm = norm;
+			if (Global.form == null || Global.form.IsDisposed) Global.form = new Form();
+			Assert.False(Global.moduleActivated(norm.Description));
+			// The module's standard wall material (getStandardMaterialType) with its pushover values.
+			MaterialCommonMasonryDIN_EN_CSM_ext mat = Masonry(new MaterialCommonMasonryDIN_EN_CSM_ext(1, "KS 12 DM"));
+			mat[ZALRINIX.Properties.Text_NoTranslation.MaterialProperty_DruckfestigkeitStein] = 12.0;
+			BuildingDIN1998_DIN1996_CSM b = Calculable((BuildingDIN1998_DIN1996_CSM)norm.GiveInitBuilding(), mat);
+			Global.building = b;
+			b.UgIndex = 0;
+			b.BedrockClass = 'R';
+			b.SubSoilClass = 'A';
+			b.Sapr = 1.2;
+
+			// The calculation runs on its worker thread behind the output window.
+			Assert.True(norm.doCalc(b, new Options()));
+			Assert.True(norm.resultsAvailable);
+			// Both directions reach a performance point on the capacity curve; the governing one
+			// is the larger spectral displacement.
+			Assert.Equal(2, norm.csm.perfPoint.Count);
+			Assert.All(norm.csm.perfPoint, p => Assert.True(p.pp_x > 0));
+			Assert.Equal(norm.csm.perfPoint.Max(p => p.pp_x), norm.csm.relevantResult.perfPoint.X);
+
+			Assert.IsType<CSM_ResultControl>(ShowResults(norm, b));
+
+			string text = PdfText(norm, b, "DinEnCsm.pdf");
+			Assert.Contains("(" + ZALRINIX.Properties.ReportContent.PerformancePoint + ") Tj", text);
+			Assert.Contains("(S_d,PP,CSM) Tj", text);
+			Assert.Contains("(" + ZALRINIX.Properties.Text_CSM_basics.CR_PerfPoint_Text_evidence_success + ") Tj", text);
+		}
 	}
 }

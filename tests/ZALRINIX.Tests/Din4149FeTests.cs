@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZALRINIX.Tests
+{
+	/// <summary>
+	/// The 3D finite-element module DIN 4149 - DIN 1053-100 (009): its calculation through the batch
+	/// path and the settings of an optimisation. The demo licence activates no module; doBatchCalc
+	/// does not ask the licence itself. The native mesher and solver are the stand-ins of
+	/// stubs/native, which answer every call "not available", so the calculation ends in the code's
+	/// own failure path and leaves no results.
+	/// </summary>
+	public class Din4149FeTests
+	{
+		// DINParams.xml beside the program (the use-type factors of the mesh) and the user folder.
+		static void Install()
+		{
+			string bin = AppDomain.CurrentDomain.BaseDirectory;
+			string param = Path.Combine(Application.StartupPath, "DINParams.xml");
+			if (!File.Exists(param))
+				File.Copy(Path.Combine(bin, "files", "DINParams.xml"), param);
+			Directory.CreateDirectory(Basics.UserPath);
+		}
+
+		// Two storeys of 2.75 m on one floor plan: a 6 m x 4 m slab on four 240 mm walls along its edges.
+		static BuildingDINfe TwoStoreys(DIN4149_fe norm)
+		{
+			norm.SingleFloorPlan = true;
+			BuildingDINfe b = (BuildingDINfe)norm.GiveInitBuilding();
+			MaterialDIN1053_100 mat = new MaterialDIN1053_100(1, "KS 12");
+			mat.Width = 240;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] = 3000.0;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] = 1800.0;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung] = 1.2;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit] = 0.09;
+			Basics.matLists.materials.Clear();
+			Basics.matLists.materials.Add(mat);
+			Floor f = b.floors[0];
+			f.Height = 275;
+			f.walls.Add(new Wall(0, 0, 600, 0, 240, mat.Id, 12, 1));
+			f.walls.Add(new Wall(600, 0, 600, 400, 240, mat.Id, 12, 2));
+			f.walls.Add(new Wall(600, 400, 0, 400, 240, mat.Id, 12, 3));
+			f.walls.Add(new Wall(0, 400, 0, 0, 240, mat.Id, 12, 4));
+			foreach (PointF p in new[] { new PointF(0, 0), new PointF(600, 0), new PointF(600, 400), new PointF(0, 400) })
+				f.slab.edgePolygon.Add(p);
+			Floor top = new Floor();
+			top.Height = 275;
+			b.floors.Add(top);
+			f.slab.Material = new MaterialSlab_intermediate(3, "Decke", 200, 5.0, 0, false, 2.0, 0.5, 0, 0, 0.7, 0.7);
+			top.slab.Material = new MaterialSlab_roof(2, "Dach", 200, 5.0, 0, false, 2.0, 0.5, 1.0, 0.5, 0.7, 0.7, 1.5);
+			b.UseType = 1;
+			b.EQZone = 3;
+			b.SubSoilClass = 'A';
+			b.BedrockClass = 'R';
+			return b;
+		}
+
+		[Fact]
+		public void CalculationEndsInItsOwnFailureWithTheNativeStandIns()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			Assert.False(Global.moduleActivated(norm.Description));
+			BuildingDINfe b = TwoStoreys(norm);
+			// The calculation folder must exist and hold no dot (PermissionCheck).
+			string dir = Path.Combine(Path.GetTempPath(), "fe009" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			norm.Globals.calcPath = dir;
+			try
+			{
+				Assert.False(norm.doBatchCalc(b, new Options()));
+				// The mesher stand-in meshes nothing, so the run stops at the mesh: the prepared
+				// model is kept, no mesh, no solver input, no results, no evidence.
+				Assert.NotNull(b.pm);
+				Assert.Null(b.gm);
+				Assert.Null(b.mr);
+				Assert.Null(b.me);
+				Assert.False(File.Exists(Path.Combine(dir, "fe.ein")));
+				Assert.False(norm.ComputationalEvidenceDone);
+				// Without an evidence run the module offers no result control.
+				Assert.Null(norm.giveResultControl(b, new Options(), 0, new List<int>(), new List<int>(), true));
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
+		public void OptimisationSettingsAreSavedAndLoadedAgain()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			string file = Path.Combine(Basics.UserPath, "DIN4149_100_3D_bevelWalls.xml");
+			File.Delete(file);
+			try
+			{
+				DIN4149_fe.OptimizationBevelWalls opt = new DIN4149_fe.OptimizationBevelWalls(b);
+				Assert.Equal(150, opt.MaxDist);   // the settings class's default without a file
+				opt.MaxDist = 123;
+				opt.WallLengthChange = true;
+				opt.SaveSettings();
+				Assert.True(File.Exists(file));
+
+				DIN4149_fe.OptimizationBevelWalls again = new DIN4149_fe.OptimizationBevelWalls(b);
+				Assert.Equal(123, again.MaxDist);
+				Assert.True(again.WallLengthChange);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+	}
+}

@@ -1,0 +1,267 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZALRINIX.Tests
+{
+	/// <summary>
+	/// The 3D module DIN EN 1998-1/NA-DE - DIN EN 1996-1-1/NA-DE with EasyFEM (032, on the mesh and
+	/// driver of 017): its calculation through doCalc, the wind combinations and wall resistances its
+	/// evidence rests on, and the settings of an optimisation. The demo
+	/// licence activates no module; doCalc does not ask the licence itself. The native mesher and
+	/// solver are the stand-ins of stubs/native, which answer every call "not available", so the
+	/// calculation ends in the calculation dialog's own failure status.
+	/// </summary>
+	public class FeEasyFemModuleTests
+	{
+		static void Install()
+		{
+			Directory.CreateDirectory(Basics.UserPath);
+		}
+
+		/// <summary>The module's own building: two 2.75 m storeys, a 5 m x 4 m slab on four 240 mm masonry walls.</summary>
+		static Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM Building(DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
+		{
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = (Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)norm.GiveInitBuilding();
+			MaterialCommonMasonryDIN_EN mat = new MaterialCommonMasonryDIN_EN(1, "KS 12 DM");
+			mat.Width = 240;
+			mat.ButtJointMortared = true;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] = 5000.0;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Rohdichte] = 1800.0;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit] = 5.0;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Haftscherfestigkeit] = 0.22;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit] = 0.35;
+			mat[Properties.Text_NoTranslation.MaterialProperty_Endkriechwert] = 1.0;
+			Basics.matLists.materials.Clear();
+			Basics.matLists.materials.Add(mat);
+			while (b.floors.Count < 2)
+				b.floors.Add(new Floor());
+			PointF[] edge = { new PointF(0, 0), new PointF(500, 0), new PointF(500, 400), new PointF(0, 400) };
+			foreach (Floor f in b.floors)
+			{
+				f.Height = 275;
+				for (int k = 0; k < 4; k++)
+				{
+					Wall w = new Wall(edge[k].X, edge[k].Y, edge[(k + 1) % 4].X, edge[(k + 1) % 4].Y, 240, mat.Id, 0, k + 1);
+					w.Material = mat;
+					f.walls.Add(w);
+				}
+				f.slab.edgePolygon.AddRange(edge);
+			}
+			b.floors[0].slab.Material = new MaterialSlab_intermediate(2, "Decke", 200, 5.0, 0, false, 2.0, 0.5, 0, 0, 0.7, 0.7);
+			b.floors[1].slab.Material = new MaterialSlab_roof(3, "Dach", 200, 5.0, 0, false, 2.0, 0.5, 1.0, 0.5, 0.7, 0.7, 1.5);
+			b.UseType = 1;
+			b.BedrockClass = 'R';
+			b.SubSoilClass = 'A';
+			b.Sapr = 1.2;
+			return b;
+		}
+
+		[Fact]
+		public void CalculationEndsInTheCalcDialogsOwnFailureWithTheNativeStandIns()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Assert.False(Global.moduleActivated(norm.Description));
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			Global.building = b;
+			// The calculation folder must exist and hold no dot (PermissionCheck).
+			string dir = Path.Combine(Path.GetTempPath(), "easyfem032" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			norm.Globals.calcPath = dir;
+
+			// The calculation runs when the dialog is shown; like the user, close it once its status
+			// line shows where it stopped.
+			string[] failures = {
+				Properties.Text_DIN_EN_1998_NA_DE_DIN_1996_3D.CalcForm_Status_Pruefung_Fehler,
+				Properties.Text_DIN_EN_1998_NA_DE_DIN_1996_3D.CalcForm_Status_Vernetzung_Fehler,
+				Properties.Text_DIN_EN_1998_NA_DE_DIN_1996_3D.CalcForm_Status_FE_Fehler };
+			string status = null;
+			EventHandler idle = (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					CalcForm_032 cf = f as CalcForm_032;
+					if (cf != null && Array.IndexOf(failures, cf.Status) >= 0)
+					{
+						status = cf.Status;
+						cf.DialogResult = DialogResult.Cancel;
+					}
+				}
+			};
+			Application.Idle += idle;
+			try
+			{
+				Assert.False(norm.doCalc(b, new Options()));
+			}
+			finally
+			{
+				Application.Idle -= idle;
+			}
+			// The quad mesher stand-in (MeshHelper) meshes nothing, so the dialog stops at the mesh,
+			// before the solver, and no load case result is written.
+			Assert.Equal(Properties.Text_DIN_EN_1998_NA_DE_DIN_1996_3D.CalcForm_Status_Vernetzung_Fehler, status);
+			Assert.False(File.Exists(Path.Combine(dir, "lc1.bin")));
+			Directory.Delete(dir, true);
+			Assert.False(norm.ComputationalEvidenceDone);
+			Assert.Null(b.me);
+		}
+
+		/// <summary>The driver of one storey under a roof slab (ψ0 0.7 of live load 1, 0.5 of live load 2).</summary>
+		static EasyFEMCalc_gallebex OneStorey()
+		{
+			MaterialSlab_roof roof = new MaterialSlab_roof(3, "Dach");
+			roof.psi_0_1 = 0.7;
+			roof.psi_0_2 = 0.5;
+			Basics.matLists.materialsRoof.Clear();
+			Basics.matLists.materialsRoof.Add(roof);
+			EasyFEMCalc_gallebex calc = new EasyFEMCalc_gallebex();
+			calc.pm = new PrepareMesh_v2();
+			PrepareMesh_v2._floor floor = new PrepareMesh_v2._floor();
+			floor.slab.material_id = 3;
+			floor.slab.isRoof = true;
+			calc.pm.preparedBuilding.floors.Add(floor);
+			return calc;
+		}
+
+		/// <summary>One storey with one wall; the normal force at the foot of linear case i is 2^i.</summary>
+		static DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence OneWallEvidence(DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
+		{
+			DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = new DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence(OneStorey(), Path.GetTempPath(), norm, Building(norm), false, null);
+			for (int lc = 0; lc < 9; lc++)
+			{
+				BuildingForces bf = new BuildingForces();
+				FloorForces ff = new FloorForces();
+				ff.wallForces.Add(new WallForcesBase() { F_bottom = Math.Pow(2, lc) });
+				bf.floorForces.Add(ff);
+				me.linearForces.Add(bf);
+			}
+			return me;
+		}
+
+		[Fact]
+		public void WindCombinationsFollowDinEn1990()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = OneWallEvidence(new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM());
+			me.CreateWindComb();
+			me.CalcWindComb();
+			// 96 combinations 6.10, each with the wind in x and in y, then 12 rare ones.
+			Assert.Equal(96, me.windCombList.Count);
+			Assert.Equal(204, me.windBuildingForces.Count);
+			Func<int, double> n = i => me.windBuildingForces[i].floorForces[0].wallForces[0].F_bottom;
+			// 1.35·G + 1.5·Q1 (leading) + 1.5·ψ0·Q2 + 1.5·0.6·W: G = cases 1 + 2, Q1 = case 9 (the
+			// storey), Q2 = case 4, wind x = case 5, wind y = case 6, the mirrored wind x = case 7.
+			Assert.Equal(1.35 * 3 + 1.5 * 256 + 1.5 * 0.5 * 8 + 1.5 * 0.6 * 16, n(0), 9);
+			Assert.Equal(1.35 * 3 + 1.5 * 256 + 1.5 * 0.5 * 8 + 1.5 * 0.6 * 32, n(1), 9);
+			Assert.Equal(1.35 * 3 + 1.5 * 256 + 1.5 * 0.5 * 8 + 1.5 * 0.6 * 64, n(2), 9);
+			// Rare, wind leading: G + ψ0·Q1 + ψ0·Q2 + W; then the same with the reverse wind.
+			Assert.Equal(3 + 0.7 * 256 + 0.5 * 8 + 16, n(192), 9);
+			Assert.Equal(3 + 0.7 * 256 + 0.5 * 8 + 64, n(198), 9);
+		}
+
+		/// <summary>Opens the combination of the linear dimensioning results.</summary>
+		class Combination : DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence
+		{
+			public Combination(DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm) : base(OneStorey(), Path.GetTempPath(), norm, Building(norm), false, null) { }
+			public BuildingDimensioningResults Linear(double gammaG, double windX) { return GetLinearDimensioningComb(gammaG, 1.5, true, 1.5, false, windX, 0); }
+		}
+
+		[Fact]
+		public void DimensioningCombinationsTakeTheSameFactorsAsTheForces()
+		{
+			Install();
+			Combination c = new Combination(new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM());
+			// Linear result i: one slab element with m11 = 2^i, one wall element with n11 = 2^i.
+			for (int lc = 0; lc < 9; lc++)
+			{
+				FloorDimensioningResults fdr = new FloorDimensioningResults() { floor = 0 };
+				fdr.slabResults.Add(new SlabElementDimensioningResult() { sder = new SlabDimElementResult() { m11 = Math.Pow(2, lc) } });
+				WallDimensioningResults wdr = new WallDimensioningResults() { floor = 0, wall = 0 };
+				wdr.elementResults.Add(new WallElementDimensioningResult() { wder = new WallDimElementResult() { n11 = Math.Pow(2, lc) } });
+				fdr.wallResults.Add(wdr);
+				BuildingDimensioningResults bdr = new BuildingDimensioningResults();
+				bdr.floorResults.Add(fdr);
+				c.linearDimensioningResults.Add(bdr);
+			}
+			// 1.35·G + 1.5·Q1 (leading) + 1.5·ψ0·Q2 + 0.9·W; a negative wind factor takes the reverse wind.
+			BuildingDimensioningResults comb = c.Linear(1.35, 0.9);
+			Assert.Equal(1.35 * 3 + 1.5 * 256 + 1.5 * 0.5 * 8 + 0.9 * 16, comb.floorResults[0].slabResults[0].sder.m11, 9);
+			Assert.Equal(1.35 * 3 + 1.5 * 256 + 1.5 * 0.5 * 8 + 0.9 * 16, comb.floorResults[0].wallResults[0].elementResults[0].wder.n11, 9);
+			comb = c.Linear(1.0, -0.9);
+			Assert.Equal(3 + 1.5 * 256 + 1.5 * 0.5 * 8 + 0.9 * 64, comb.floorResults[0].slabResults[0].sder.m11, 9);
+		}
+
+		/// <summary>A 5 m DIN EN masonry wall of the module (h_k 2.5 m).</summary>
+		static Wall MasonryWall(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b)
+		{
+			Wall w = b.floors[0].walls[0];
+			DIN_EN_CompSpecifics_Wall cv = new DIN_EN_CompSpecifics_Wall();
+			cv.h_k = 2.5;
+			w.CalcVals = cv;
+			w.NormVals = new BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_base_WallData();
+			return w;
+		}
+
+		[Fact]
+		public void ShearResistanceIsTheSmallerOfFrictionAndBrickTension()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			Wall w = MasonryWall(b);
+			StressResultants_Wall s = new StressResultants_Wall();
+			s.NormalForceFoot = s.NormalForceMiddle = s.NormalForceHead = 300;
+			s.MomentumFoot = 150;
+			s.MomentumMiddle = 75;
+			s.ShearForceFoot = s.ShearForceMiddle = 60;
+			Resistances_Wall r = new Resistances_Wall();
+			norm.CalcMaxShearForces(b, b.floors[0], w, 1.5, s, r, true, false);
+			norm.CalcMaxNormalForces(b, b.floors[0], w, 1.5, 1.0, s, r);
+			// Earthquake: l_cal = l_c,lin = 5 m, σ_Dd = 250 kN/m², c = 1: f_vlt1 = 320, f_vlt2 = 0.45·350·√(1 + 250/350).
+			double f_vlt2 = 0.45 * 350 * Math.Sqrt(1 + 250.0 / 350);
+			Assert.Equal(5.0, r.l_cal_Foot, 10);
+			Assert.Equal(250, r.sigma_Dd_Foot, 9);
+			Assert.Equal(5.0 * 320 / 1.5 * 0.24, r.V_Rdlt_NA19, 9);
+			Assert.Equal(5.0 * f_vlt2 / 1.5 * 0.24, r.V_Rdlt_NA21, 9);
+			Assert.Equal(Math.Min(r.V_Rdlt_NA19, r.V_Rdlt_NA21), r.MaxShearForceFoot, 9);
+			// Mid-height: e = 0.25 m, the section stays overpressed over the whole length.
+			Assert.Equal(5.0, r.l_cal_Middle, 10);
+			Assert.Equal(f_vlt2 / 1.5, r.f_vd_Middle, 9);
+			Assert.Equal(Math.Min(r.V_Rdlt_NA19_Middle, r.V_Rdlt_NA21_Middle), r.MaxShearForceMiddle, 9);
+			// The wind check reduces the compressive strength with zeta = 0.85.
+			double nRd = r.MaxNormalForceFoot;
+			norm.CalcMaxNormalForces(b, b.floors[0], w, 1.5, 0.85, s, r);
+			Assert.Equal(0.85 * nRd, r.MaxNormalForceFoot, 9);
+		}
+
+		[Fact]
+		public void OptimisationSettingsAreSavedAndLoadedAgain()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			string file = Path.Combine(Basics.UserPath, "DIN_EN_3D_bevelWalls.xml");
+			File.Delete(file);
+			try
+			{
+				DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.OptimizationBevelWalls opt = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.OptimizationBevelWalls(b);
+				Assert.Equal(150, opt.MaxDist);   // the settings class's default without a file
+				opt.MaxDist = 123;
+				opt.SaveSettings();
+				Assert.True(File.Exists(file));
+
+				DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.OptimizationBevelWalls again = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.OptimizationBevelWalls(b);
+				Assert.Equal(123, again.MaxDist);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+	}
+}
