@@ -453,7 +453,7 @@ namespace ZALRINIX
 
                     // Both branches fill the same damping and damped-spectrum data. They differ
                     // only in the label texts for the spectrum.
-                    if (eb.SpectrumType != SpectType.Type1)
+                    if (eb.SpectrumType != SpectType.Manual)
                     {
                         s3.LegendText = "Elast. Spektrum";
                         checkEditElasticSpectrum.Text = "Elastisches Spektrum";

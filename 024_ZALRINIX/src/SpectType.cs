@@ -15,6 +15,7 @@ namespace ZALRINIX
         DIN_4149 = Din4149, DIN_EN_1998_DE = Din4149,
         Manual = Custom, UserDefined = Custom, userdefined = Custom, Benutzerdefiniert = Custom, FreeDesignSpect = Custom,
         custom = Custom, customMinMax = Custom,
-        Standard, NAb, Budapest4149, DIN4149_V2_2024, Define, SapR, Type0, Type1, Type2, DIN_EN_1998_NA_DE_2010, Spring
+        Type0 = DinEn, Type1 = Din4149, Type2 = Custom,
+        Standard, NAb, Budapest4149, DIN4149_V2_2024, Define, SapR, DIN_EN_1998_NA_DE_2010, Spring
     }
 }

@@ -222,6 +222,8 @@ namespace ZALRINIX
                 return new SigniLantatraDialog(bd.SignificanceCategory);
             if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungsbeiwert)
                 return new SigniFactorDialog(bd.SignificanceFactor);
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten)
+                return new UseTypeDialog(bd.UseType);
             return null;
         }
 
@@ -231,6 +233,8 @@ namespace ZALRINIX
                 return signiLantatra2Roman(((SigniLantatraDialog)dlg).SigniLantatra);
             if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_Bedeutungsbeiwert)
                 return ((SigniFactorDialog)dlg).SigniFactor;
+            if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten && ((UseTypeDialog)dlg).UseType != 0)
+                return ((UseTypeDialog)dlg).UseType;
             return null;
         }
 
@@ -252,6 +256,8 @@ namespace ZALRINIX
                 bd.SignificanceFactor = ((SigniFactorDialog)dlg).SigniFactor;
                 bd.SignificanceCategory = 0;
             }
+            else if (descr == Properties.Text_DIN_EN_1998_common.BuildingTreeEntry_ArtDerVerkehrslasten)
+                bd.UseType = ((UseTypeDialog)dlg).UseType;
         }
 
         public override object GiveBuildingVal(string descr, Building b)

@@ -622,7 +622,8 @@ namespace ZALRINIX
 
         public List<SeriesPoint> CustomSpectrum
         {
-            get { return customSpectrum; }
+            // null unless the custom page is chosen: the modules read null as "norm spectrum" (as EQZoneDialog_Reduced.CustomSpectrum).
+            get { return this.spectType == SpectType.Custom ? customSpectrum : null; }
         }
 
         /// <summary>

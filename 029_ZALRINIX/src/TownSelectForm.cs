@@ -130,7 +130,7 @@ namespace ZALRINIX
 		private void SearchAsync ()
 		{
 			try {
-				this.EndInvoke (asyncResult);
+				// No EndInvoke of this very call here: on the UI thread .NET returns at once, Mono waits forever.
 
 				// Example: town "Köln" and an empty street give "Deutschland, Köln,".
 				searchProvider.Search ("Deutschland, " + textEditTown.Text + "," + this.textEditStreet.Text);
