@@ -42,7 +42,6 @@ namespace ZALRINIX
 				Norm n = (Norm)Activator.CreateInstance(t);
 				normTypes[n.Description] = t;
 				comboBoxNorm.Properties.Items.Add(n.Description);
-				n.FillOptimizationList(ref optimizationList);
 			}
 		}
 
@@ -53,6 +52,7 @@ namespace ZALRINIX
 		{
 			norm = (Norm)Activator.CreateInstance(normTypes[desc]);
 			Global.norm = norm;
+			norm.FillOptimizationList(ref optimizationList);
 			ReadStdMatLists();
 			if (norm.singleFloorPlanOnly)
 				singleFloorPlanCheck.Checked = true;

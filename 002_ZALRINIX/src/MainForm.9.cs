@@ -427,9 +427,22 @@ namespace ZALRINIX
 			foreach (KeyValuePair<string, Type> kv in optimizationList)
 			{
 				Type t = kv.Value;
-				menu.Items.Add(kv.Key, null, (s, a) => runOptimization(t));
+				ToolStripMenuItem item = new ToolStripMenuItem(kv.Key);
+				item.DropDownItems.Add(kv.Key, null, (s, a) => runOptimization(t));
+				item.DropDownItems.Add("Optionen", null, (s, a) => optimizationOptions(t));
+				item.DropDownItems.Add("Hilfe", null, (s, a) => ((SystemOptimizationBase)Activator.CreateInstance(t, building)).ShowHelp());
+				menu.Items.Add(item);
 			}
 			menu.Show(Cursor.Position);
+		}
+
+		private void optimizationOptions(Type t)
+		{
+			SystemOptimizationBase opt = (SystemOptimizationBase)Activator.CreateInstance(t, building);
+			if (!opt.HasSettings)
+				XtraMessageBox.Show(opt.Name + " " + Text_MINEA_Main.OptimizationFormMsg_hat_keine_Optionen, Text_MINEA_Main.OptimizationFormMsgHeader_hat_keine_Optionen, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			else
+				opt.EditSettings();
 		}
 
 		private void runOptimization(Type t)

@@ -35,6 +35,14 @@ namespace ZALRINIX
         /// <summary>Shows the settings form; true if closed with OK.</summary>
         protected virtual bool ShowSettings() { return false; }
 
+        /// <summary>The settings form for the main form's menu; confirmed settings are saved.</summary>
+        public bool EditSettings()
+        {
+            if (!ShowSettings()) return false;
+            SaveSettings();
+            return true;
+        }
+
         /// <summary>Copies settings into the routine's fields.</summary>
         protected virtual void ApplySettings() { }
 

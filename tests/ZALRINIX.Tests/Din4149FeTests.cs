@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -115,6 +116,27 @@ namespace ZALRINIX.Tests
 			{
 				File.Delete(file);
 			}
+		}
+
+		[Fact]
+		public void ReportOfTheUncalculatedBuildingExportsItsInputChapters()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			Global.norm = norm;
+			BuildingDINfe b = TwoStoreys(norm);
+			string pdf = Path.Combine(Path.GetTempPath(), "Din4149Fe.pdf");
+			File.Delete(pdf);
+			Basics.extendedBuildingData.reportSettings.Clear();    // the standard chapters
+			norm.generateCustomReportBatch(b, new Options(), pdf);
+			string text = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdf));
+			File.Delete(pdf);
+			// The earthquake data (ground A-R) and the floor plan with its walls; the module offers
+			// its mass, load and load case chapters only once the evidence is done.
+			Assert.Contains("(" + Properties.ReportCaption.Erdbebendaten + ") Tj", text);
+			Assert.Contains("(A-R) Tj", text);
+			Assert.Contains("(KS 12) Tj", text);
+			Assert.DoesNotContain(Basics.extendedBuildingData.availableReportSettings, r => r.id == "FloorMass" || r.id == "RootLoads");
 		}
 	}
 }

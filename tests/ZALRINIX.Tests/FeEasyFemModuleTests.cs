@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -261,6 +262,76 @@ namespace ZALRINIX.Tests
 			finally
 			{
 				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void ReportOfTheUncalculatedBuildingExportsItsInputChapters()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			b.UgIndex = 0;    // the site's ground, as the earthquake dialog sets it
+			string pdf = Path.Combine(Path.GetTempPath(), "EasyFem3D.pdf");
+			File.Delete(pdf);
+			Basics.extendedBuildingData.reportSettings.Clear();    // the standard chapters
+			norm.generateCustomReportBatch(b, new Options(), pdf);
+			string text = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdf));
+			File.Delete(pdf);
+			// The earthquake data (S_aP,R 1.2 m/s², ground A-R) and the floor plan with its walls; the
+			// module offers its mass, load and load case chapters only once the evidence is done.
+			Assert.Contains("(" + Properties.ReportCaption.Erdbebendaten_single + ") Tj", text);
+			Assert.Contains("(" + Properties.ReportContent.SapR_unit + ") Tj", text);
+			Assert.Contains("(1.200) Tj", text);
+			Assert.Contains("(A-R) Tj", text);
+			Assert.Contains("(KS 12 DM) Tj", text);
+			Assert.DoesNotContain(Basics.extendedBuildingData.availableReportSettings, r => r.id == "FloorMass");
+		}
+
+		[Fact]
+		public void CameraDialogOfTheReportShowsTheEigenformViewInsideItsViewer()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			norm.FillReportAvailableSettings(b, new Options());
+			ReportGenerationSetting rgs = new ReportGenerationSetting { id = "Eigenform\\Lc0" };
+			// As the report settings open it (ReportContentControl); without results the viewer is empty.
+			Rectangle view = Rectangle.Empty, viewer = Rectangle.Empty;
+			EventHandler idle = (s, e) =>
+			{
+				foreach (CameraPositionForm f in Application.OpenForms.OfType<CameraPositionForm>().ToArray())
+				{
+					EigenformViewer_v2 ev = FindAll(f).OfType<EigenformViewer_v2>().Single();
+					OpenTK.GLControl gl = FindAll(ev).OfType<OpenTK.GLControl>().Single();
+					viewer = ev.ClientRectangle;
+					view = ev.RectangleToClient(gl.RectangleToScreen(gl.ClientRectangle));
+					FindAll(f).OfType<IButtonControl>().First(k => k.DialogResult == DialogResult.OK).PerformClick();
+				}
+			};
+			Application.Idle += idle;
+			try
+			{
+				Assert.True(norm.editSubDict["Eigenform"](b, new Options(), rgs));
+			}
+			finally
+			{
+				Application.Idle -= idle;
+			}
+			// The 3D view lies inside the viewer and takes the greater part of its width.
+			Assert.True(viewer.Contains(view) && view.Width > viewer.Width / 2, view + " in " + viewer);
+			Assert.Contains(rgs.options, o => o.description == "cpi" && o.value != "");
+		}
+
+		static System.Collections.Generic.IEnumerable<Control> FindAll(Control c)
+		{
+			foreach (Control x in c.Controls)
+			{
+				yield return x;
+				foreach (Control y in FindAll(x))
+					yield return y;
 			}
 		}
 	}
