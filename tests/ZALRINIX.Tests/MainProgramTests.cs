@@ -174,6 +174,19 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void EveryModuleOfTheNormBoxCanBePicked()
+		{
+			using (MainForm mf = OpenMainForm())
+			using (AnswerMissingDinParams())
+				foreach (Type t in (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null))
+				{
+					mf.NeedSave = false;
+					Call(mf, "setNorm", ((Norm)Activator.CreateInstance(t)).Description);
+					Assert.IsType(t, Global.norm);
+				}
+		}
+
+		[Fact]
 		public void MainProgramWithTheDemoKeyFileActivatesNoModuleAndBatchModeRefuses()
 		{
 			string dir = TempDir();
