@@ -767,18 +767,20 @@ namespace ZALRINIX
 		{
 			if (e.Column.AbsoluteIndex != 2)
 				return;
-			if (e.Node.ParentNode == null)
+			// a group of norm data (earthquake, wind, ...) opens its dialog from its own row
+			if (e.Node.ParentNode == null && (e.Node == buildingTree.Nodes[0] || e.Node.Nodes.Count == 0))
 			{
 				e.RepositoryItem = reposNoEdit;
 				return;
 			}
-			string text = e.Node.GetDisplayText(1);
-			int idx = Convert.ToInt32(e.Node.GetValue(0));
+			TreeListNode row = e.Node.ParentNode == null ? e.Node.Nodes[0] : e.Node;
+			string text = row.GetDisplayText(1);
+			int idx = Convert.ToInt32(row.GetValue(0));
 			if (text == Text_MINEA_Main.MF_BuildingTreeEntry_Projektdaten)
 				e.RepositoryItem = reposBuilding;
 			else if (text == Text_MINEA_Main.MF_BuildingTreeEntry_Stockwerke)
 				e.RepositoryItem = reposNrOfFloors;
-			else if (idx < 0 || !norm.BuildingTreeElems[idx].ShowEditor)
+			else if (idx < 0 || row == e.Node && !norm.BuildingTreeElems[idx].ShowEditor)
 				e.RepositoryItem = reposNoEdit;
 			else
 			{
@@ -795,8 +797,10 @@ namespace ZALRINIX
 			try
 			{
 				TreeListNode node = buildingTree.FocusedNode;
-				if (node == null || node.ParentNode == null)
+				if (node == null || node.ParentNode == null && (node == buildingTree.Nodes[0] || node.Nodes.Count == 0))
 					return;
+				if (node.ParentNode == null)
+					node = node.Nodes[0];
 				string text = node.GetDisplayText(1);
 				if (text == Text_MINEA_Main.MF_BuildingTreeEntry_Projektdaten)
 					editProjectData();

@@ -378,7 +378,7 @@ namespace ZALRINIX
 
 		private void menuCalcItemShowResults_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if (norm.newCalculationNeeded)
+			if (!norm.resultsAvailable || !norm.resultAfterChange && norm.newCalculationNeeded)
 				XtraMessageBox.Show(Text_MINEA_Main.MF_InfoMsg_Noch_keine_Ergebnisse, Text_MINEA_Main.MF_InfoMsgHeader_Noch_keine_Ergebnisse, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			else
 				showResults();
@@ -419,7 +419,8 @@ namespace ZALRINIX
 		}
 
 		/// <summary>
-		/// Offers the optimizations of the norm in a menu; the chosen one runs on the building.
+		/// Offers the optimizations of the norm in a menu, each with its options and help; the
+		/// chosen one runs on the building.
 		/// </summary>
 		private void menuCalcItemOptimize_ItemClick(object sender, ItemClickEventArgs e)
 		{

@@ -633,12 +633,14 @@ namespace ZALRINIX
             // 
             this.reposBuilding.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.reposBuilding.Name = "reposBuilding";
+            this.reposBuilding.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.reposBuilding.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.reposBuilding_ButtonClick);
             // 
             // reposEQZone
             // 
             this.reposEQZone.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.reposEQZone.Name = "reposEQZone";
+            this.reposEQZone.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.reposEQZone.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.reposBuilding_ButtonClick);
             // 
             // reposFloorHeight
@@ -799,6 +801,7 @@ namespace ZALRINIX
             // 
             this.reposNrOfFloors.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.reposNrOfFloors.Name = "reposNrOfFloors";
+            this.reposNrOfFloors.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.reposNrOfFloors.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.reposBuilding_ButtonClick);
             // 
             // menuView
@@ -834,6 +837,7 @@ namespace ZALRINIX
             // 
             this.reposNormDependent.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.reposNormDependent.Name = "reposNormDependent";
+            this.reposNormDependent.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.reposNormDependent.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.reposBuilding_ButtonClick);
             // 
             // btElemsIndex
@@ -1045,6 +1049,7 @@ namespace ZALRINIX
             // 
             this.reposWind.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.reposWind.Name = "reposWind";
+            this.reposWind.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.reposWind.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.reposBuilding_ButtonClick);
             // 
             // contextMenuStripPanelDraw
@@ -1160,6 +1165,7 @@ namespace ZALRINIX
             // 
             this.reposGridParams.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.reposGridParams.Name = "reposGridParams";
+            this.reposGridParams.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.reposGridParams.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.reposBuilding_ButtonClick);
             // 
             // menuDebug
@@ -2182,6 +2188,7 @@ namespace ZALRINIX
             // 
             this.reposCalcParams.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.reposCalcParams.Name = "reposCalcParams";
+            this.reposCalcParams.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.reposCalcParams.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.reposBuilding_ButtonClick);
             // 
             // checkIsSupporting

@@ -2788,7 +2788,7 @@ namespace ZALRINIX
 		#region Wandparameter
 		public override NormWallData_EditControl_Base GiveNormWallDataControl()
 		{
-			return new DIN_EN_1998_NA_DE_2020_WallData_EditControl();
+			return new DIN_EN_1998_NA_DE_2020_WallData_EditControl_008();
 		}
 		#endregion
 

@@ -3,13 +3,12 @@ namespace ZALRINIX
     using System;
     using System.Collections.Generic;
     using System.Drawing;
-    using BuildingDIN_EN_1998_NA_DE_base;
+    using static BuildingDIN_EN_1998_NA_DE_base;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;
-    using ZALRINIX.forms;
 
-    public class DIN_EN_1998_NA_DE_2020_WallData_EditControl : DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_basics_WallData_EditControl
+    public class DIN_EN_1998_NA_DE_2020_WallData_EditControl_008 : DIN_EN_1998_NA_DE_basics_WallData_EditControl
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SpinEdit spinEditPsi;
@@ -26,7 +25,7 @@ namespace ZALRINIX
         public DevExpress.XtraEditors.LabelControl labelControlAuflagertiefeUnit;
         public DevExpress.XtraEditors.LabelControl labelControlAuflagertiefe;
 
-        public DIN_EN_1998_NA_DE_2020_WallData_EditControl()
+        public DIN_EN_1998_NA_DE_2020_WallData_EditControl_008()
         {
             this.InitializeComponent();
         }
@@ -35,7 +34,7 @@ namespace ZALRINIX
         /// isSE hides the middle and foot eccentricity inputs. The general regular eccentricity
         /// stays visible in both cases.
         /// </summary>
-        public DIN_EN_1998_NA_DE_2020_WallData_EditControl(bool isSE)
+        public DIN_EN_1998_NA_DE_2020_WallData_EditControl_008(bool isSE)
             : this()
         {
             Global.SetScale(this);
@@ -297,7 +296,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DIN_EN_1998_NA_DE_2020_WallData_EditControl));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DIN_EN_1998_NA_DE_2020_WallData_EditControl_008));
             this.labelControlPsi = new DevExpress.XtraEditors.LabelControl();
             this.spinEditPsi = new DevExpress.XtraEditors.SpinEdit();
             this.labelControlPsiUnit = new DevExpress.XtraEditors.LabelControl();

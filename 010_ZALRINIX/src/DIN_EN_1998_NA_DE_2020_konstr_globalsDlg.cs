@@ -52,8 +52,8 @@ namespace ZALRINIX
 				// masonry back to the globals.
 				comboBoxEditMasonryType.SelectedIndex = 0;
 			}
-			// Maps the enum to a combo box index, so the enum order must match the item order.
-			comboBoxEditMasonryType.SelectedIndex = (int)_norm.Globals.masonryType;
+			// The index of the masonry type as the SelectedIndexChanged handler maps them.
+			comboBoxEditMasonryType.SelectedIndex = _norm.Globals.masonryType == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.MasonryType.GermanCalcSheet ? 1 : 0;
 
 			// Swaps the base OK handler for this one so the 2020 globals type is the one saved.
 			ok.Click -= new EventHandler(base.ok_Click);

@@ -101,6 +101,10 @@ namespace ZALRINIX.Tests
 					Assert.NotNull(cv.lcnf);
 				}
 
+			// The result control reads its layout from its own resources.
+			using (Control rc = norm.giveResultControl(b, opts, -1, new List<int>(), new List<int>(), false))
+				Assert.IsType<DIN_EN_EvidenceResultControl>(rc);
+
 			string pdf = Path.Combine(Path.GetTempPath(), "DinEn2D.pdf");
 			File.Delete(pdf);
 			Basics.extendedBuildingData.reportSettings.Clear();    // the standard chapters
