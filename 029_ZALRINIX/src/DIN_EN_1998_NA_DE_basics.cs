@@ -215,6 +215,12 @@ namespace ZALRINIX
             }
         }
 
+        /// <summary>The DIN EN wall data (eccentricities) on the extended wall page.</summary>
+        public override NormWallData_EditControl_Base GiveNormWallDataControl()
+        {
+            return new DIN_EN_1998_NA_DE_basics_WallData_EditControl();
+        }
+
         public override Form GiveForm(string descr, Building b)
         {
             BuildingDIN_EN_1998_base bd = (BuildingDIN_EN_1998_base)b;
