@@ -413,7 +413,7 @@ namespace ZALRINIX
                 switch (Convert.ToInt32(this.radioGroupPictureType.EditValue)) {
                     case 0:
                         Basics.drawFloor(g, _options.wallColors, _b, nonSupWallIds, new List<int>(), failedWallIds, concreteWallIds, new List<int>(), new List<int>(), _curFloor, false);
-                        DINCompSpecifics_Floor calcVals = (DINCompSpecifics_Floor)_b.floors[_curFloor].CalcVals;
+                        dynamic calcVals = _b.floors[_curFloor].CalcVals; // DINCompSpecifics_Floor or, in the DIN EN modules, DIN_EN_CompSpecifics_Floor
                         Pen bluePen = new Pen(System.Drawing.Color.Blue);
                         Pen redPen = new Pen(System.Drawing.Color.Red);
                         Font legendFont = new Font("Arial", 11f);

@@ -101,9 +101,15 @@ namespace ZALRINIX.Tests
 					Assert.NotNull(cv.lcnf);
 				}
 
-			// The result control reads its layout from its own resources.
+			// The result control reads its layout from its own resources; its failed-walls picture
+			// draws the floor's centres from the DIN EN floor values.
 			using (Control rc = norm.giveResultControl(b, opts, -1, new List<int>(), new List<int>(), false))
+			{
 				Assert.IsType<DIN_EN_EvidenceResultControl>(rc);
+				Control panel = Assert.Single(rc.Controls.Find("panelDraw", true));
+				using (var bmp = new Bitmap(panel.Width, panel.Height))
+					panel.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+			}
 
 			string pdf = Path.Combine(Path.GetTempPath(), "DinEn2D.pdf");
 			File.Delete(pdf);
