@@ -110,11 +110,11 @@ namespace ZALRINIX {
 			buildingTreeElems[6].InitialValue = "1,5; 1,5";
 		}
 		/// <summary>
-		/// Returns null under a 64-bit process after showing a message, so callers must accept a
-		/// null form.
+		/// Returns null under a 64-bit Windows process after showing a message (as the calculation
+		/// refuses there), so callers must accept a null form.
 		/// </summary>
 		public override Form GiveEQForm(Building b) {
-			if (Environment.Is64BitProcess) {
+			if (Environment.Is64BitProcess && Environment.OSVersion.Platform == PlatformID.Win32NT) {
 				XtraMessageBox.Show(Properties.CommonText.Not_64bit_compatible, Properties.CommonText.Info, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return null;
 			}
@@ -177,7 +177,7 @@ namespace ZALRINIX {
 		/// index i is floor i.
 		/// </summary>
 		public override Form GiveWindForm(Building b) {
-			if (Environment.Is64BitProcess) {
+			if (Environment.Is64BitProcess && Environment.OSVersion.Platform == PlatformID.Win32NT) {
 				XtraMessageBox.Show(Properties.CommonText.Not_64bit_compatible, Properties.CommonText.Info, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return null;
 			}
