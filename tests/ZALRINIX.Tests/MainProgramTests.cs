@@ -98,7 +98,7 @@ namespace ZALRINIX.Tests
 		/// <summary>
 		/// Each DIN 4149 module reads DINParams.xml beside the program (Application.StartupPath), which
 		/// in a test host is the SDK's folder; where it is missing there, the module shows its error box
-		/// with OK, and this OK is given for the user. Neither test uses a DIN 4149 module.
+		/// with OK, and this OK is given for the user. The save and batch tests use no DIN 4149 module.
 		/// </summary>
 		static IDisposable AnswerMissingDinParams()
 		{
@@ -176,6 +176,10 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void EveryModuleOfTheNormBoxCanBePicked()
 		{
+			// The DIN 4149 modules need their DINParams.xml beside the program, where the build puts it.
+			string param = Path.Combine(Application.StartupPath, "DINParams.xml");
+			if (!File.Exists(param))
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "DINParams.xml"), param);
 			using (MainForm mf = OpenMainForm())
 			using (AnswerMissingDinParams())
 				foreach (Type t in (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null))
