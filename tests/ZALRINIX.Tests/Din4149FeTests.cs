@@ -20,10 +20,7 @@ namespace ZALRINIX.Tests
 		// DINParams.xml beside the program (the use-type factors of the mesh) and the user folder.
 		static void Install()
 		{
-			string bin = AppDomain.CurrentDomain.BaseDirectory;
-			string param = Path.Combine(Application.StartupPath, "DINParams.xml");
-			if (!File.Exists(param))
-				File.Copy(Path.Combine(bin, "files", "DINParams.xml"), param);
+			Din4149Tests.InstallDinParams();
 			Directory.CreateDirectory(Basics.UserPath);
 		}
 

@@ -14,14 +14,20 @@ namespace ZALRINIX.Tests
 	/// </summary>
 	public class Din4149Tests
 	{
+		/// <summary>DINParams.xml beside the program (Application.StartupPath), where the build puts it.</summary>
+		internal static void InstallDinParams()
+		{
+			string param = Path.Combine(Application.StartupPath, "DINParams.xml");
+			if (!File.Exists(param))
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "DINParams.xml"), param);
+		}
+
 		// What Program.checkApplicationData installs: DINParams.xml beside the program, the two
 		// outside programs in UserPath\din_na with its input and massdata folders.
 		static void Install()
 		{
 			string bin = AppDomain.CurrentDomain.BaseDirectory;
-			string param = Path.Combine(Application.StartupPath, "DINParams.xml");
-			if (!File.Exists(param))
-				File.Copy(Path.Combine(bin, "files", "DINParams.xml"), param);
+			InstallDinParams();
 			string dinNa = Basics.UserPath + @"\din_na";
 			Directory.CreateDirectory(dinNa + @"\input");
 			Directory.CreateDirectory(dinNa + @"\massdata");

@@ -176,10 +176,7 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void EveryModuleOfTheNormBoxCanBePicked()
 		{
-			// The DIN 4149 modules need their DINParams.xml beside the program, where the build puts it.
-			string param = Path.Combine(Application.StartupPath, "DINParams.xml");
-			if (!File.Exists(param))
-				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "DINParams.xml"), param);
+			Din4149Tests.InstallDinParams();   // the DIN 4149 modules read it when picked
 			using (MainForm mf = OpenMainForm())
 			using (AnswerMissingDinParams())
 				foreach (Type t in (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null))
