@@ -20,8 +20,7 @@ namespace ZALRINIX.Tests
 		// DINParams.xml beside the program (the use-type factors of the mesh) and the user folder.
 		static void Install()
 		{
-			Din4149Tests.InstallDinParams();
-			Directory.CreateDirectory(Basics.UserPath);
+			ProgramStart.CheckApplicationData();
 		}
 
 		// Two storeys of 2.75 m on one floor plan: a 6 m x 4 m slab on four 240 mm walls along its edges.

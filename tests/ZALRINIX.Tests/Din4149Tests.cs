@@ -14,25 +14,12 @@ namespace ZALRINIX.Tests
 	/// </summary>
 	public class Din4149Tests
 	{
-		/// <summary>DINParams.xml beside the program (Application.StartupPath), where the build puts it.</summary>
-		internal static void InstallDinParams()
-		{
-			string param = Path.Combine(Application.StartupPath, "DINParams.xml");
-			if (!File.Exists(param))
-				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "DINParams.xml"), param);
-		}
-
-		// What Program.checkApplicationData installs: DINParams.xml beside the program, the two
-		// outside programs in UserPath\din_na with its input and massdata folders.
+		// What the program's start installs: DINParams.xml beside the program, the two outside
+		// programs in UserPath\din_na with its input and massdata folders.
 		static void Install()
 		{
 			string bin = AppDomain.CurrentDomain.BaseDirectory;
-			InstallDinParams();
-			string dinNa = Basics.UserPath + @"\din_na";
-			Directory.CreateDirectory(dinNa + @"\input");
-			Directory.CreateDirectory(dinNa + @"\massdata");
-			foreach (string exe in new[] { "JACOBI.exe", "Massenverteilung.exe" })
-				File.Copy(Path.Combine(bin, exe), dinNa + @"\" + exe, true);
+			ProgramStart.CheckApplicationData();
 			// The spectrum (029 ElasticSpectrum) reads the DIN EN parameters, which the program loads
 			// at its start when initNormTypes creates every registered norm, the DIN EN ones among them.
 			if (DIN_EN_1998_NA_DE_basics.ec8nadeParams == null)

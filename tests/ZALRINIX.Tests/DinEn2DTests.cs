@@ -20,7 +20,7 @@ namespace ZALRINIX.Tests
 		// The user folder for the norm's settings file, as Program.checkApplicationData makes it.
 		static void Install()
 		{
-			Directory.CreateDirectory(Basics.UserPath);
+			ProgramStart.CheckApplicationData();
 		}
 
 		/// <summary>Unreinforced masonry of DIN EN 1996-1-1/NA, 240 mm (MPa, kg/m³).</summary>

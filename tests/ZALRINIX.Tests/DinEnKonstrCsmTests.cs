@@ -140,7 +140,7 @@ namespace ZALRINIX.Tests
 		/// </summary>
 		static T Calculable<T>(T b, MaterialWall mat) where T : Building
 		{
-			Directory.CreateDirectory(Basics.UserPath);
+			ProgramStart.CheckApplicationData();
 			Basics.matLists.materials.Clear();
 			Basics.matLists.materials.Add(mat);
 			b.floors.Add(new Floor());

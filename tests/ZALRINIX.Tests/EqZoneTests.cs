@@ -79,7 +79,7 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void DinEn2DEarthquakeDialogReturnsSiteGroundAndFactorsIntoTheBuilding()
 		{
-			Directory.CreateDirectory(Basics.UserPath);
+			ProgramStart.CheckApplicationData();
 			var norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
 			Global.norm = norm;   // as MainForm.setNorm leaves it; the dialog asks it
 			var b = (BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)norm.GiveInitBuilding();

@@ -20,7 +20,7 @@ namespace ZALRINIX.Tests
 	{
 		static void Install()
 		{
-			Directory.CreateDirectory(Basics.UserPath);
+			ProgramStart.CheckApplicationData();
 		}
 
 		/// <summary>The module's own building: two 2.75 m storeys, a 5 m x 4 m slab on four 240 mm masonry walls.</summary>

@@ -73,47 +73,19 @@ namespace ZALRINIX.Tests
 		}
 
 		/// <summary>
-		/// A main window with the test norm: the norm is registered like a module of the build, the
-		/// ini file is in place (else start-up asks), and the window is loaded.
+		/// A main window with the test norm: the norm is registered like a module of the build, what the
+		/// program's start installs is in place (else start-up asks), and the window is loaded.
 		/// </summary>
 		static MainForm OpenMainForm()
 		{
 			List<Type> types = (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null);
 			if (!types.Contains(typeof(MainProgramTestNorm)))
 				types.Add(typeof(MainProgramTestNorm));
-			Directory.CreateDirectory(Basics.UserPath);
-			string ini = Path.Combine(Basics.UserPath, "minea.ini.xml");
-			if (!File.Exists(ini))
-				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files", "minea.ini.xml"), ini);
-			MainForm mf;
-			using (AnswerMissingDinParams())
-			{
-				mf = new MainForm("");
-				Call(mf, "MainForm_Load", mf, EventArgs.Empty);
-			}
+			ProgramStart.CheckApplicationData();
+			MainForm mf = new MainForm("");
+			Call(mf, "MainForm_Load", mf, EventArgs.Empty);
 			Get<ComboBoxEdit>(mf, "comboBoxNorm").SelectedItem = "MainProgramTestNorm";
 			return mf;
-		}
-
-		/// <summary>
-		/// Each DIN 4149 module reads DINParams.xml beside the program (Application.StartupPath), which
-		/// in a test host is the SDK's folder; where it is missing there, the module shows its error box
-		/// with OK, and this OK is given for the user. The save and batch tests use no DIN 4149 module.
-		/// </summary>
-		static IDisposable AnswerMissingDinParams()
-		{
-			Timer t = new Timer { Interval = 200 };
-			if (!File.Exists(Path.Combine(Application.StartupPath, "DINParams.xml")))
-			{
-				t.Tick += (s, e) =>
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-						if (f.GetType().Name == "MessageBoxForm" && f.Text == ZALRINIX.Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler)
-							f.Close();
-				};
-				t.Start();
-			}
-			return t;
 		}
 
 		/// <summary>Draws one wall of the first material through the inputs and the New button.</summary>
@@ -176,9 +148,7 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void EveryModuleOfTheNormBoxCanBePicked()
 		{
-			Din4149Tests.InstallDinParams();   // the DIN 4149 modules read it when picked
 			using (MainForm mf = OpenMainForm())
-			using (AnswerMissingDinParams())
 				foreach (Type t in (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null))
 				{
 					mf.NeedSave = false;
@@ -195,9 +165,8 @@ namespace ZALRINIX.Tests
 			Directory.CreateDirectory(outDir);
 			using (MainForm mf = OpenMainForm())
 			{
-				using (AnswerMissingDinParams())
-					foreach (Type t in (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null))
-						Assert.False(Global.moduleActivated(((Norm)Activator.CreateInstance(t)).Description));
+				foreach (Type t in (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null))
+					Assert.False(Global.moduleActivated(((Norm)Activator.CreateInstance(t)).Description));
 
 				DrawWall(mf, 0, 0, 500, 0);
 				mf.GetType().GetField("dataFile", Any).SetValue(mf, Path.Combine(dir, "haus.bd"));
