@@ -40,8 +40,10 @@ namespace ZALRINIX
                         mx = Math.Max(mx, backLayer[curFloor].Bounds.Right);
                         my = Math.Max(my, backLayer[curFloor].Bounds.Bottom);
 
-                        // The background layer paints before the draw matrix is set, so it draws
-                        // with whatever transform the Graphics already has.
+                        // The background layer paints before the draw matrix is set, so it gets the
+                        // current zoom and offset first (a layer copied back by undo or on another
+                        // floor holds older ones).
+                        panelDraw_Resize(panelDraw, EventArgs.Empty);
                         backLayer[curFloor].PaintLayer(e.Graphics);
                     }
 

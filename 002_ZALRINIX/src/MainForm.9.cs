@@ -175,6 +175,33 @@ namespace ZALRINIX
 			Restore_Redo();
 		}
 
+		private void barButtonImportDXF_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			using (OpenFileDialog ofd = new OpenFileDialog())
+			{
+				ofd.Filter = Text_MINEA_Main.FileDialogFilter_dxf_Dateien;
+				if (ofd.ShowDialog(this) == DialogResult.OK)
+					importDXF(ofd.FileName);
+			}
+		}
+
+		/// <summary>
+		/// Reads a DXF file as the visible background layer of the current floor.
+		/// </summary>
+		private void importDXF(string file)
+		{
+			DXFBackLayer layer = new DXFBackLayer(file);
+			if (!layer.Init(curFloor, building.floors[curFloor]))
+			{
+				XtraMessageBox.Show(Text_Common.ErrorMsg_Fehler_Einlesen_Datei + file, Text_Common.ErrMsgHeader_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			backLayer[curFloor] = layer;
+			barCheckDXF_Visible.Checked = layer.Visible = true;
+			panelDraw_Resize(panelDraw, EventArgs.Empty);
+			panelDraw.Invalidate();
+		}
+
 		private void barButtonDXF_Options_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			if (backLayer[curFloor] != null && backLayer[curFloor].ShowLayerOptions() == DialogResult.OK)

@@ -2620,7 +2620,7 @@ namespace ZALRINIX
             this.barButtonImportDXF.Caption = "Import DXF";
             this.barButtonImportDXF.Id = 45;
             this.barButtonImportDXF.Name = "barButtonImportDXF";
-            this.barButtonImportDXF.Enabled = false;
+            this.barButtonImportDXF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonImportDXF_ItemClick);
             // 
             // barButtonDXF_Options
             // 

@@ -124,11 +124,12 @@ namespace ZALRINIX
             try
             {
                 // The back layer may not exist yet when the panel is resized during start-up, so
-                // the paint options are only passed on once it does.
+                // the paint options are only passed on once it does. The offset holds the border,
+                // as givePanelDrawMatrix adds both.
                 if (backLayer != null && backLayer[curFloor] != null)
                 {
                     backLayer[curFloor]
-                        .SetPaintOptions(zoom, paintOffset, panelDraw.Size);
+                        .SetPaintOptions(zoom, new PointF(paintOffset.X + xBorder, paintOffset.Y + yBorder), panelDraw.Size);
                 }
             }
             catch (Exception)

@@ -59,7 +59,7 @@ namespace ZALRINIX.Tests
 
 		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-		static object Call(object o, string name, params object[] args)
+		internal static object Call(object o, string name, params object[] args)
 		{
 			foreach (MethodInfo m in o.GetType().GetMethods(Any))
 				if (m.Name == name && m.GetParameters().Length == args.Length)
@@ -67,7 +67,7 @@ namespace ZALRINIX.Tests
 			throw new MissingMethodException(name);
 		}
 
-		static T Get<T>(object o, string name)
+		internal static T Get<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, Any).GetValue(o);
 		}
@@ -76,7 +76,7 @@ namespace ZALRINIX.Tests
 		/// A main window with the test norm: the norm is registered like a module of the build, the
 		/// ini file is in place (else start-up asks), and the window is loaded.
 		/// </summary>
-		static MainForm OpenMainForm()
+		internal static MainForm OpenMainForm()
 		{
 			List<Type> types = (List<Type>)typeof(MainForm).GetField("builtNormTypes", Any).GetValue(null);
 			if (!types.Contains(typeof(MainProgramTestNorm)))
