@@ -548,6 +548,9 @@ namespace ZALRINIX
 
                                     // Nachweis Wandfuß, Normalkräfte
                                     DIN1053_1_Specifics_Wall.EvidVals ev = cv.EvidNormalForceFoot;
+                                    ev.NormalForce = cv.NormalForceFoot;
+                                    ev.Momentum_WallDir = cv.MomentumFoot;
+                                    calcStressVals_NF(wall, ev);
 
                                     EvidenceStatus es = new EvidenceStatus("NormalForceFoot", true, true, Text_DIN1053_1_2D.EvidenceStatusResText_NormalForceFoot);
                                     // The limit is one eighteenth of the wall length in metres,
@@ -761,10 +764,10 @@ namespace ZALRINIX
             // wall length in metres below.
             for (int i = building.floors.Count - 1; i >= floorIndex; i--)
             {
-                cv.NormalForceFootFromWalls += (w.Width / 1000) * (building.floors[i].Height / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
+                cv.NormalForceFootFromWalls += (w.Width / 1000.0) * (building.floors[i].Height / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
                 // The wind combination uses the identical wall weight. Only roof and slab loads
                 // differ between the two combinations.
-                cv.NormalForceFootFromWallsWind += (w.Width / 1000) * (building.floors[i].Height / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
+                cv.NormalForceFootFromWallsWind += (w.Width / 1000.0) * (building.floors[i].Height / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
             }
 
             cv.NormalForceFootFromWalls *= ((double)w.Length / 100);
@@ -811,8 +814,8 @@ namespace ZALRINIX
             // Mid-height force removes half of this storey's own wall weight from the foot force.
             // With 11.65 per metre at foot level from this storey alone, 5.83 per metre is
             // removed.
-            cv.NormalForceMiddle = cv.NormalForceFoot - (w.Width / 1000) * (f.Height / 100) / 2 * (w.Length / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
-            cv.NormalForceMiddleWind = cv.NormalForceFootWind - (w.Width / 1000) * (f.Height / 100) / 2 * (w.Length / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
+            cv.NormalForceMiddle = cv.NormalForceFoot - (w.Width / 1000.0) * (f.Height / 100) / 2 * (w.Length / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
+            cv.NormalForceMiddleWind = cv.NormalForceFootWind - (w.Width / 1000.0) * (f.Height / 100) / 2 * (w.Length / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000;
             #endregion
 
         }

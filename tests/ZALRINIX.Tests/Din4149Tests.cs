@@ -154,5 +154,27 @@ namespace ZALRINIX.Tests
 			Assert.Equal(750, rule.Stress(300, 240, 360, 90), 6);
 			Assert.Equal(2000, rule.Stress(300, 240, 360, 360), 6);
 		}
+
+		[Fact]
+		public void Din1053_1_WallFootCarriesTheStoreyLoadsAboveIt()
+		{
+			Install();
+			var norm = new DIN4149_DIN1053_1_2D();
+			var mat = new MaterialDIN1053_1(1, "KS 12/II", Masonry_Definitions.BuildingBrickType.Kalksandsteine, 12, Masonry_Definitions.MortarGroup.II, true, "1.8");
+			BuildingDIN1053_1 b = TwoStoreys<BuildingDIN1053_1>(norm, mat);
+			Assert.False(Global.moduleActivated(norm.Description));
+			Assert.True(norm.doBatchCalc(b, new Options()));
+			// Ground-floor wall 1 (6 m): its 8 m² load area (the trapezoid up to the slab's mid-line)
+			// under 14 kN/m² (the slab materials 5 + 5, live loads 0.5·2 + 0.5·2, roof 1.5 + 0.5·1), and
+			// two storeys of wall, 0.24 m · 2.75 m · 1800 kg/m³ · 9.81 m/s² a metre.
+			var cv = (DIN1053_1_Specifics_Wall)b.floors[0].walls[0].CalcVals;
+			double n = 8 * 14 + 2 * 0.24 * 2.75 * 1800 * 9.81 / 1000 * 6;
+			Assert.Equal(n, cv.NormalForceFoot, 6);
+			// The foot evidence takes this force with the wall's moment: e = M / N, σ at least N / A.
+			Assert.Equal(n, cv.EvidNormalForceFoot.NormalForce, 6);
+			Assert.True(cv.MomentumFoot > 0);
+			Assert.Equal(cv.MomentumFoot / n, cv.EvidNormalForceFoot.Excentricity_WallDir, 6);
+			Assert.True(cv.EvidNormalForceFoot.Stress_Total_NF_Evid >= n / (6 * 0.24));
+		}
 	}
 }
