@@ -50,9 +50,10 @@ namespace ZALRINIX
             spinEditEqDirection.Value = (this._norm.Globals as DIN1998_DIN1996_CSM.DIN_1998_DIN_1996_CSM_globals).FixedDirAngle;
             spinEditEqStep.Value = (this._norm.Globals as DIN1998_DIN1996_CSM.DIN_1998_DIN_1996_CSM_globals).AngleStep;
             spinEditCharValuesFactor.EditValue = (this._norm.Globals as DIN1998_DIN1996_CSM.DIN_1998_DIN_1996_CSM_globals).CharValueFactor;
-            // The enum is used directly as the list index, so the combo's item order must follow
-            // the enum's numeric order. The same holds at lines 59, 60 and 63.
-            comboBoxEditEinspanngradCalcType.SelectedIndex = (int)(this._norm.Globals as DIN1998_DIN1996_CSM.DIN_1998_DIN_1996_CSM_globals).einspanngradCalcType;
+            // The two items are SingleIteration and OptIteration, as the change handler maps them;
+            // any other stored type leaves the combo blank and the value unchanged.
+            EinspanngradCalcType einspanngrad = (this._norm.Globals as DIN1998_DIN1996_CSM.DIN_1998_DIN_1996_CSM_globals).einspanngradCalcType;
+            comboBoxEditEinspanngradCalcType.SelectedIndex = einspanngrad == EinspanngradCalcType.SingleIteration ? 0 : einspanngrad == EinspanngradCalcType.OptIteration ? 1 : -1;
 
             // Inherited base controls that this norm does not use are hidden.
             checkWriteMquick.Visible = false;

@@ -276,5 +276,37 @@ namespace ZALRINIX.Tests
 			Assert.Contains("(S_d,PP,CSM) Tj", text);
 			Assert.Contains("(" + ZALRINIX.Properties.Text_CSM_basics.CR_PerfPoint_Text_evidence_success + ") Tj", text);
 		}
+
+		[Fact]
+		public void PushoverGlobalsDialogShowsAndKeepsTheStoredEinspanngradType()
+		{
+			Directory.CreateDirectory(Basics.UserPath);
+			DIN1998_DIN1996_CSM norm = new DIN1998_DIN1996_CSM();
+			string file = Basics.UserPath + "\\DIN1998_DIN1996_CSM.ini.xml";
+			byte[] stored = File.Exists(file) ? File.ReadAllBytes(file) : null;
+			try
+			{
+				// The combo's items are SingleIteration and OptIteration; Manual (the default) has none.
+				var types = new[] { DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.EinspanngradCalcType.Manual,
+					DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.EinspanngradCalcType.SingleIteration,
+					DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.EinspanngradCalcType.OptIteration };
+				for (int i = 0; i < types.Length; i++)
+				{
+					norm.Globals.einspanngradCalcType = types[i];
+					using (Form dlg = norm.giveGlobalSettingsDlg())
+					{
+						dlg.Show();
+						Assert.Equal(i - 1, ((ComboBoxEdit)dlg.Controls.Find("comboBoxEditEinspanngradCalcType", true)[0]).SelectedIndex);
+						((Button)dlg.Controls.Find("ok", true)[0]).PerformClick();
+						Assert.Equal(DialogResult.OK, dlg.DialogResult);
+					}
+					Assert.Equal(types[i], norm.Globals.einspanngradCalcType);
+				}
+			}
+			finally
+			{
+				if (stored != null) File.WriteAllBytes(file, stored); else File.Delete(file);
+			}
+		}
 	}
 }
