@@ -135,5 +135,19 @@ namespace ZALRINIX.Tests
 			Assert.Contains("(KS 12) Tj", text);
 			Assert.DoesNotContain(Basics.extendedBuildingData.availableReportSettings, r => r.id == "FloorMass" || r.id == "RootLoads");
 		}
+
+		[Fact]
+		public void ExportFormHidesTheInfoCadButtonOutsideDebugMode()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			Assert.False(Global.IsDebug);
+			using (ExportForm_009 dlg = new ExportForm_009(TwoStoreys(norm), norm))
+			{
+				dlg.Show();
+				Assert.True(dlg.Controls.Find("simpleButtonOk", true)[0].Visible);
+				Assert.False(dlg.Controls.Find("simpleButtonInfoCad", true)[0].Visible);
+			}
+		}
 	}
 }
