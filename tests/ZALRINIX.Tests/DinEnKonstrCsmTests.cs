@@ -280,7 +280,7 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void PushoverGlobalsDialogShowsAndKeepsTheStoredEinspanngradType()
 		{
-			Directory.CreateDirectory(Basics.UserPath);
+			ProgramStart.CheckApplicationData();
 			DIN1998_DIN1996_CSM norm = new DIN1998_DIN1996_CSM();
 			string file = Basics.UserPath + "\\DIN1998_DIN1996_CSM.ini.xml";
 			byte[] stored = File.Exists(file) ? File.ReadAllBytes(file) : null;
