@@ -524,8 +524,8 @@ namespace ZALRINIX
             {
                 // Only a close by the user (title bar close) restores the copies; closes from the
                 // OK and Cancel buttons are handled elsewhere, with Cancel already restoring in
-                // cancel_Click.
-                if (e.CloseReason != CloseReason.UserClosing)
+                // cancel_Click. Mono reports a close by the OK button as UserClosing too.
+                if (e.CloseReason != CloseReason.UserClosing || this.DialogResult == DialogResult.OK)
                     return;
                 this.materials.Clear();
                 foreach (Material mat in this.matCopy)

@@ -376,6 +376,20 @@ namespace DevExpress.XtraEditors
     public class BaseListBoxControl : ListBox, ISupportInitialize
     {
         public int ItemCount => Items.Count;
+        bool refreshing;
+
+        /// <summary>Re-reads a bound list (its items may have been added or removed) and keeps the selected index where it still exists, raising no change in between.</summary>
+        public override void Refresh()
+        {
+            int i = SelectedIndex;
+            refreshing = true;
+            try { DataManager?.Refresh(); SelectedIndex = Math.Min(i, ItemCount - 1); }
+            finally { refreshing = false; }
+            if (SelectedIndex != i) OnSelectedIndexChanged(EventArgs.Empty);
+            base.Refresh();
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e) { if (!refreshing) base.OnSelectedIndexChanged(e); }
         public object StyleController { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
