@@ -469,12 +469,12 @@ namespace ZALRINIX
 
 		private void editMaterialsSlab_Click(object sender, EventArgs e)
 		{
-			editMaterialList(Basics.matLists.materialsSlab, Basics.matListsStd.materialsSlab, typeof(MaterialSlab), listBoxSlabMaterial);
+			editMaterialList(Basics.matLists.materialsSlab, Basics.matListsStd.materialsSlab, typeof(MaterialSlab_intermediate), listBoxSlabMaterial);
 		}
 
 		private void editMaterialsRoof_Click(object sender, EventArgs e)
 		{
-			editMaterialList(Basics.matLists.materialsRoof, Basics.matListsStd.materialsRoof, typeof(MaterialSlab), listBoxRoofMaterial);
+			editMaterialList(Basics.matLists.materialsRoof, Basics.matListsStd.materialsRoof, typeof(MaterialSlab_roof), listBoxRoofMaterial);
 		}
 
 		#endregion
