@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace ZALRINIX.Tests
+{
+	/// <summary>
+	/// Materials made with the materials dialog, opened by the main window's Edit materials buttons;
+	/// the dialog's buttons are pressed while it is shown.
+	/// </summary>
+	[Collection("MainProgram")]
+	public class MaterialsDialogTests
+	{
+		/// <summary>Caption of the first message box or text of the first fault, null without one.</summary>
+		string shown;
+
+		/// <summary>
+		/// Runs open, which shows a modal T, and acts on that T; message boxes are closed (their
+		/// caption kept), and a fault of act closes the T, so a broken job fails instead of hanging.
+		/// </summary>
+		void Answer<T>(Action open, Action<T> act) where T : Form
+		{
+			bool acted = false;
+			using (Timer t = new Timer { Interval = 100 })
+			{
+				t.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+						if (f.GetType().Name == "MessageBoxForm")
+						{
+							shown = shown ?? f.Text;
+							f.Close();
+						}
+						else if (act != null && !acted && f is T d && d.Visible)
+						{
+							acted = true;
+							try { act(d); }
+							catch (Exception ex) { shown = shown ?? ex.Message; d.Close(); }
+						}
+				};
+				t.Start();
+				open();
+			}
+		}
+
+		/// <summary>Edit materials: New Material, then edit, then the button named (ok or cancel).</summary>
+		void NewMaterial(MainForm mf, string handler, string button, Action<SimpleMaterialsDialog> edit = null)
+		{
+			Answer<SimpleMaterialsDialog>(() => MainProgramTests.Call(mf, handler, mf, EventArgs.Empty), d =>
+			{
+				Answer<Form>(() => MainProgramTests.Get<SimpleButton>(d, "newMaterial").PerformClick(), null);
+				edit?.Invoke(d);
+				MainProgramTests.Get<SimpleButton>(d, button).PerformClick();
+			});
+		}
+
+		[Fact]
+		public void ANewWallMaterialIsKeptOnOkAndDroppedOnCancel()
+		{
+			using (MainForm mf = MainProgramTests.OpenMainForm())
+			{
+				List<Material> mats = Basics.matLists.materials;
+				int n = mats.Count;
+				NewMaterial(mf, "editMaterials_Click", "ok");
+				Assert.Null(shown);
+				Assert.Equal(n + 1, mats.Count);
+				Assert.Same(mats[n], MainProgramTests.Get<ListBoxControl>(mf, "listBoxMaterial").SelectedItem);
+				NewMaterial(mf, "editMaterials_Click", "cancel");
+				Assert.Null(shown);
+				Assert.Equal(n + 1, mats.Count);
+				mf.NeedSave = false;
+			}
+		}
+
+		[Fact]
+		public void SlabAndRoofMaterialsOfThe2DModuleKeepTheLiveLoadOfTheirDialog()
+		{
+			using (MainForm mf = MainProgramTests.OpenMainForm())
+			{
+				MainProgramTests.Call(mf, "setNorm", new DIN_EN_1998_NA_DE_DIN_1996_2D().Description);
+				foreach (string handler in new[] { "editMaterialsSlab_Click", "editMaterialsRoof_Click" })
+				{
+					List<Material> mats = handler.Contains("Slab") ? Basics.matLists.materialsSlab : Basics.matLists.materialsRoof;
+					NewMaterial(mf, handler, "ok", d =>
+					{
+						ButtonEdit liveLoad = MainProgramTests.Get<ButtonEdit>(MainProgramTests.Get<MTypeEditControlBase>(d, "editControl"), "liveLoad1");
+						Answer<LiveLoadDialog>(() => ((Button)liveLoad.Controls["dxButton"]).PerformClick(), l =>
+						{
+							MainProgramTests.Get<CheckEdit>(l, "liveLoad3check").Checked = true;
+							MainProgramTests.Get<SimpleButton>(l, "ok").PerformClick();
+						});
+					});
+					Assert.Null(shown);
+					Assert.Equal(2.00001, ((MaterialSlab)mats.Last()).LiveLoad1);
+				}
+				Assert.IsType<MaterialSlabConcreteDIN_EN_NA_DE>(Basics.matLists.materialsSlab.Last());
+				Assert.IsType<MaterialRoofConcreteDIN_EN_NA_DE>(Basics.matLists.materialsRoof.Last());
+				mf.NeedSave = false;
+			}
+		}
+	}
+}
