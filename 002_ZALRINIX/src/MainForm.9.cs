@@ -50,6 +50,7 @@ namespace ZALRINIX
 				{
 					if (dlg.ShowDialog(this) != DialogResult.OK)
 						return;
+					options = dlg.Opts;
 				}
 				WriteIniFile();
 				panelDraw.BackColor = Color.FromArgb(options.wallBackground);
@@ -134,10 +135,12 @@ namespace ZALRINIX
 		}
 
 		/// <summary>
-		/// Ends a wall or joist being drawn and frees the cursor.
+		/// Ends a wall or joist being drawn, frees the cursor and gives back the New groups that
+		/// drawing disables.
 		/// </summary>
 		private void cancelDrawing()
 		{
+			newWallGroup.Enabled = newJoistGroup.Enabled = newSupportGroup.Enabled = newPointSlabGroup.Enabled = true;
 			addingWall = false;
 			addingJoist = false;
 			Cursor.Clip = orgClip;
