@@ -597,6 +597,7 @@ namespace ZALRINIX
                         // node Id as before.
                         floorTree.FocusedNode = floorTree.FindNodeByID(selectedFloor);
                         }
+                    showFloor();
                     
                     internalUpdate = false;
                     }
@@ -684,6 +685,7 @@ namespace ZALRINIX
                         {
                         floorTree.FocusedNode = floorTree.FindNodeByID(selectedFloor);
                         }
+                    showFloor();
                     internalUpdate = false;
                     }
                 if (redo_list.Count == 0)

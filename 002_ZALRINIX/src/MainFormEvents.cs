@@ -31,7 +31,7 @@ namespace ZALRINIX
             {
                 // The indeterminate state shows walls with mixed values, so it is never written
                 // back to them.
-                if (SelectedWallIds.Count > 0 && checkIsSupporting.CheckState != CheckState.Indeterminate)
+                if (!internalWallTreeUpdate && SelectedWallIds.Count > 0 && checkIsSupporting.CheckState != CheckState.Indeterminate)
                 {
                     Save_undo();
 
