@@ -245,10 +245,7 @@ namespace ZALRINIX
 				Norm n = (Norm)Activator.CreateInstance(t);
 				if (norm == null || norm.GetType() != t)
 				{
-					norm = n;
-					Global.norm = norm;
-					ReadStdMatLists();
-					setNormControls();
+					setNorm(n.Description);
 					comboBoxNorm.SelectedItem = norm.Description;
 				}
 				Building b = norm.GiveInitBuilding();
@@ -652,6 +649,7 @@ namespace ZALRINIX
 				if (b == null)
 					return;
 				building = b;
+				singleFloorPlanCheck.Checked = building.SingleFloorPlan;
 				dataFile = null;
 				bindMaterials();
 				showBuilding();
