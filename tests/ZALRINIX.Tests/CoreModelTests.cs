@@ -124,13 +124,13 @@ namespace ZALRINIX.Tests
 			Assert.Equal(new[] { 240, 240, 175 }, floor.walls.Select(w => ((MaterialWall)w.Material).Width));
 		}
 
-		static object[] Surface(string name, string material, int thickness, string nodes)
+		internal static object[] Surface(string name, string material, int thickness, string nodes)
 		{
 			return new object[] { name, material, thickness, nodes, "Line;Line;Line;Line", "x by vector", 0, 0, 0, "Flat" };
 		}
 
 		/// <summary>A worksheet with one table "tbl" + name: the header row and the rows.</summary>
-		static void Sheet(XLWorkbook wb, string name, string[] headers, params object[][] rows)
+		internal static void Sheet(XLWorkbook wb, string name, string[] headers, params object[][] rows)
 		{
 			IXLWorksheet ws = wb.AddWorksheet(name);
 			for (int c = 0; c < headers.Length; c++)

@@ -216,5 +216,141 @@ namespace ZALRINIX.Tests
 			}
 			Directory.Delete(dir, true);
 		}
+
+		// Issue 19, items 3 to 7.
+
+		[Fact]
+		public void SettingsChangedInTheDialogAreKeptAndWrittenToTheIniFile()
+		{
+			string dir = TempDir();
+			string ini = Path.Combine(dir, "minea.ini.xml");
+			using (MainForm mf = OpenMainForm())
+			using (Timer t = new Timer { Interval = 200 })
+			{
+				mf.GetType().GetField("IniFile", Any).SetValue(mf, ini);
+				t.Tick += (s, e) =>
+				{
+					foreach (OptionsDialog d in Application.OpenForms.OfType<OptionsDialog>().ToList())
+					{
+						Get<TextEdit>(d, "textEditMail").Text = "buero@example.org";
+						d.DialogResult = DialogResult.OK;
+					}
+				};
+				t.Start();
+				Call(mf, "menuDateiItemEinstellungen_ItemClick", mf, null);
+				Assert.Equal("buero@example.org", mf.options.reportOptions.CompanyMail);
+				Assert.Contains("buero@example.org", File.ReadAllText(ini));
+			}
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void MarkAndMoveToolsGiveBackTheNewGroupsThatDrawingDisables()
+		{
+			using (MainForm mf = OpenMainForm())
+			{
+				DrawWall(mf, 0, 0, 500, 0);   // a material is picked, so a drawn wall asks nothing
+				GroupControl group = Get<GroupControl>(mf, "newWallGroup");
+				foreach (string tool in new[] { "auswahlmodusToolStripMenuItem_Click", "verschiebemodusToolStripMenuItem_Click" })
+				{
+					Call(mf, "zeichenmodusToolStripMenuItem_Click", mf, EventArgs.Empty);
+					Call(mf, "panelDraw_MouseClick", mf, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
+					Call(mf, "panelDraw_MouseClick", mf, new MouseEventArgs(MouseButtons.Left, 1, 200, 100, 0));
+					Assert.False(group.Enabled);
+					Call(mf, tool, mf, EventArgs.Empty);
+					Assert.True(group.Enabled);
+				}
+				mf.NeedSave = false;
+			}
+		}
+
+		[Fact]
+		public void UndoAndRedoOfANewWallShowTheWallsInTheTreeAndTheWallDialog()
+		{
+			using (MainForm mf = OpenMainForm())
+			{
+				DrawWall(mf, 0, 0, 500, 0);
+				DevExpress.XtraTreeList.TreeList tree = Get<DevExpress.XtraTreeList.TreeList>(mf, "wallTree");
+				for (int y = 100; y <= 200; y += 100)
+				{
+					tree.Selection.Clear();
+					Get<ListBoxControl>(mf, "listBoxMaterial").SelectedIndex = 0;
+					Get<TextEdit>(mf, "newWallY1").EditValue = Get<TextEdit>(mf, "newWallY2").EditValue = (double)y;
+					Call(mf, "newWall_Click", mf, EventArgs.Empty);
+				}
+				DevExpress.XtraTreeList.TreeList dlgList = Get<WallDialog>(mf, "wallDlg").wallList;
+				Call(mf, "barButtonItemUndo_ItemClick", mf, null);
+				Assert.Equal(new[] { 2, 2, 2 }, new[] { Get<Building>(mf, "building").floors[0].walls.Count, tree.Nodes.Count, dlgList.Nodes.Count });
+				Call(mf, "barButtonItemRedo_ItemClick", mf, null);
+				Assert.Equal(new[] { 3, 3, 3 }, new[] { Get<Building>(mf, "building").floors[0].walls.Count, tree.Nodes.Count, dlgList.Nodes.Count });
+				mf.NeedSave = false;
+			}
+		}
+
+		[Fact]
+		public void OpeningABuildingOfAnotherModuleTakesThatModulesMenusAndTabs()
+		{
+			Din4149Tests.InstallDinParams();
+			string dir = TempDir();
+			string file = Path.Combine(dir, "haus.bd");
+			using (MainForm mf = OpenMainForm())
+			using (AnswerMissingDinParams())
+			{
+				DrawWall(mf, 0, 0, 500, 0);
+				mf.GetType().GetField("dataFile", Any).SetValue(mf, file);
+				Call(mf, "menuDateiItemSave_ItemClick", mf, null);
+				Call(mf, "setNorm", new DIN4149_fe().Description);
+				Assert.True(Get<DevExpress.XtraBars.BarButtonItem>(mf, "menuCalcItemOptimize").Enabled);
+
+				Call(mf, "loadBuilding", file);
+				Assert.IsType<MainProgramTestNorm>(Global.norm);
+				Assert.False(Get<DevExpress.XtraBars.BarButtonItem>(mf, "menuCalcItemOptimize").Enabled);
+				Assert.False(Get<DevExpress.XtraBars.BarButtonItem>(mf, "menuCalcItemImport").Enabled);
+				Assert.False(Get<DevExpress.XtraTab.XtraTabPage>(mf, "tabPageJoists").PageVisible);
+				mf.NeedSave = false;
+			}
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void SafImportTakesTheBuildingsFloorPlanFlagSoStorey2ShowsItsOwnWalls()
+		{
+			string dir = TempDir();
+			string path = Path.Combine(dir, "haus.xlsx");
+			using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+			{
+				ClosedXML.Excel.IXLWorksheet model = wb.AddWorksheet("Model");
+				model.Cell(1, 1).Value = "SAF Version";
+				model.Cell(1, 2).Value = SAF.Data.SafVersionString;
+				model.Cell(2, 1).Value = "LCS of cross-section";
+				model.Cell(2, 2).Value = "ZYX";
+				List<object[]> nodes = new List<object[]>();
+				for (int z = 0; z <= 6; z += 3)
+					nodes.AddRange(new[] { new object[] { "A" + z, 0, 0, z }, new object[] { "B" + z, 5, 0, z }, new object[] { "C" + z, 5, 4, z }, new object[] { "D" + z, 0, 4, z } });
+				CoreModelTests.Sheet(wb, "StructuralPointConnection", new[] { "Name", "Coordinate X [m]", "Coordinate Y [m]", "Coordinate Z [m]" }, nodes.ToArray());
+				CoreModelTests.Sheet(wb, "StructuralMaterial", new[] { "Name", "Type", "Quality" },
+					new object[] { "MW", "Masonry", "MW" }, new object[] { "C30/37", "Concrete", "C30/37" });
+				CoreModelTests.Sheet(wb, "StructuralSurfaceMember", new[] { "Name", "Material", "Thickness [mm]", "Nodes", "Edges", "LCS Type", "Coordinate X [m]", "Coordinate Y [m]", "Coordinate Z [m]", "Shape" },
+					CoreModelTests.Surface("Plate", "C30/37", 200, "A0;B0;C0;D0"),
+					CoreModelTests.Surface("Slab", "C30/37", 200, "A3;B3;C3;D3"),
+					CoreModelTests.Surface("Roof", "C30/37", 200, "A6;B6;C6;D6"),
+					CoreModelTests.Surface("W1", "MW", 240, "A0;B0;B3;A3"),
+					CoreModelTests.Surface("W2", "MW", 240, "B0;C0;C3;B3"),
+					CoreModelTests.Surface("W3", "MW", 240, "A3;B3;B6;A6"));
+				wb.SaveAs(path);
+			}
+			using (MainForm mf = OpenMainForm())
+			{
+				DevExpress.XtraBars.BarCheckItem check = Get<DevExpress.XtraBars.BarCheckItem>(mf, "singleFloorPlanCheck");
+				check.Checked = true;
+				Call(mf, "BatchImport_SAFFile", path);
+				Assert.False(check.Checked);
+				DevExpress.XtraTreeList.TreeList floors = Get<DevExpress.XtraTreeList.TreeList>(mf, "floorTree");
+				floors.FocusedNode = floors.Nodes[1];
+				Assert.Equal(1, Get<DevExpress.XtraTreeList.TreeList>(mf, "wallTree").Nodes.Count);
+				mf.NeedSave = false;
+			}
+			Directory.Delete(dir, true);
+		}
 	}
 }
