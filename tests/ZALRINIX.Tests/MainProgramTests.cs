@@ -186,8 +186,6 @@ namespace ZALRINIX.Tests
 			Directory.Delete(dir, true);
 		}
 
-		// Issue 19, items 3 to 7.
-
 		[Fact]
 		public void SettingsChangedInTheDialogAreKeptAndWrittenToTheIniFile()
 		{
@@ -259,11 +257,9 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void OpeningABuildingOfAnotherModuleTakesThatModulesMenusAndTabs()
 		{
-			Din4149Tests.InstallDinParams();
 			string dir = TempDir();
 			string file = Path.Combine(dir, "haus.bd");
 			using (MainForm mf = OpenMainForm())
-			using (AnswerMissingDinParams())
 			{
 				DrawWall(mf, 0, 0, 500, 0);
 				mf.GetType().GetField("dataFile", Any).SetValue(mf, file);
