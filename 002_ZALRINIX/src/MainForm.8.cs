@@ -229,10 +229,14 @@ namespace ZALRINIX
 		private void loadBuilding(string filename, bool batch, ref bool success, ref string msg)
 		{
 			Type t = null;
+			string desc = null;
 			string className = batchGetNormName(filename);
 			foreach (KeyValuePair<string, Type> kv in normTypes)
 				if (kv.Value.Name == className)
+				{
 					t = kv.Value;
+					desc = kv.Key;
+				}
 			if (t == null)
 			{
 				success = false;
@@ -242,10 +246,9 @@ namespace ZALRINIX
 			fileLoadMode = true;
 			try
 			{
-				Norm n = (Norm)Activator.CreateInstance(t);
 				if (norm == null || norm.GetType() != t)
 				{
-					setNorm(n.Description);
+					setNorm(desc);
 					comboBoxNorm.SelectedItem = norm.Description;
 				}
 				Building b = norm.GiveInitBuilding();
