@@ -255,6 +255,96 @@ namespace ZALRINIX
             return effectiveWallLength;
         }
 
+        /// <summary>
+        /// DIN 1053-1 (accurate method, 7.9) values of the wall evidences: the resistances, the
+        /// stresses at the wall foot and at mid-height with the second-order eccentricity, and the
+        /// shear stress at the foot, for earthquake and, when given, wind. The evidence states are
+        /// judged by the caller.
+        /// </summary>
+        protected override void CalcEvidence(BuildingDINcomp_base building, Floor f, double lever, Wall w)
+        {
+            DIN1053_1_Specifics_Wall cv = (DIN1053_1_Specifics_Wall)w.CalcVals;
+
+            // Resistances in kN/m² from the material's N/mm²: β_R = 2.67·σ0, β_RHS = 2·σ0HS.
+            cv.beta_R = 2.67 * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Zul_Druckspannung]) * 1000;
+            cv.beta_RHS = 2 * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit]) * 1000;
+            cv.beta_RZ = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit]) * 1000;
+
+            // Nachweis Wandfuß, Normalkräfte
+            DIN1053_1_Specifics_Wall.EvidVals ev = cv.EvidNormalForceFoot;
+            ev.NormalForce = cv.NormalForceFoot;
+            ev.Momentum_WallDir = cv.MomentumFoot;
+            calcStressVals_NF(w, ev);
+
+            // Clear height: storey height in m minus the slab thickness in mm converted to m.
+            cv.clearHeight = (f.Height / 100) - (f.slab.Material.Thickness / 1000.0);
+            //Effektive Knicklaenge
+            cv.h_k = calcDIN1053_1_EffectiveLength(building, f, w, cv.clearHeight);
+            // λ = h_k / d, m = 6·e / d with the regular eccentricity e (mm) at mid-height, and
+            // the extra eccentricity f = λ·(1 + m) / 1800 · h_k.
+            double wallWidth = w.Width / 1000.0;
+            double excMiddle = ((BuildingDINcomp_base.DINcomp_base_WallData)w.NormVals).RegularExcMiddle / 1000.0;
+            cv.slenderness = cv.h_k / wallWidth;
+            cv.exc_Factor_m = 6 * excMiddle / wallWidth;
+            cv.extra_Exc = cv.slenderness * (1 + cv.exc_Factor_m) / 1800 * cv.h_k;
+
+            // Nachweis Wandmitte, Normalkräfte
+            ev = cv.EvidNormalForceMiddle;
+            ev.NormalForce = cv.NormalForceMiddle;
+            ev.Momentum_WallDir = cv.MomentumMiddle;
+            ev.Excentricity_OutDir = excMiddle + cv.extra_Exc;
+            calcStressVals_NF(w, ev);
+
+            // Shear distribution factor c: 1 for h/l ≤ 1, 1.5 for h/l ≥ 2, linear in between.
+            double lever2LengthRatio = lever / (w.Length / 100);
+            double c = 1;
+            if (lever2LengthRatio >= 2)
+                c = 1.5;
+            else if (lever2LengthRatio > 1)
+                c = 0.5 * (lever2LengthRatio - 1) + 1;
+
+            // Nachweis Wand, Schubkräfte: τ = c·V / A on the pressed foot area A, max τ the smaller
+            // of friction failure (β_RHS + 0.6·σ) and brick tensile failure.
+            double area = cv.EvidNormalForceFoot.pLength * cv.EvidNormalForceFoot.pWidth;
+            double sigma = cv.NormalForceFoot / area;
+            cv.EvidShearForceFoot.Stress_ShearForce = c * cv.ShearForceFoot / area;
+            cv.EvidShearForceFoot.MaxStress_ShearForce = Math.Min(cv.beta_RHS + 0.6 * sigma, 0.45 * cv.beta_RZ * Math.Sqrt(1 + sigma / cv.beta_RZ));
+
+            if (building.WindGiven)
+            {
+                // With negative wind loads the larger in magnitude of each value and its Neg twin
+                // counts.
+                double shearForceWind = cv.ShearForceWindFoot;
+                double momentumWindFoot = cv.MomentumWindFoot;
+                double momentumWindMiddle = cv.MomentumWindMiddle;
+                if (building.UseNegativeWindLoads)
+                {
+                    if (Math.Abs(cv.ShearForceWindFootNeg) > Math.Abs(shearForceWind))
+                        shearForceWind = cv.ShearForceWindFootNeg;
+                    if (Math.Abs(cv.MomentumWindFootNeg) > Math.Abs(momentumWindFoot))
+                        momentumWindFoot = cv.MomentumWindFootNeg;
+                    if (Math.Abs(cv.MomentumWindMiddleNeg) > Math.Abs(momentumWindMiddle))
+                        momentumWindMiddle = cv.MomentumWindMiddleNeg;
+                }
+
+                ev = cv.EvidNormalForceFoot_Wind;
+                ev.NormalForce = cv.NormalForceFootWind;
+                ev.Momentum_WallDir = momentumWindFoot;
+                calcStressVals_NF(w, ev);
+
+                ev = cv.EvidNormalForceMiddle_Wind;
+                ev.NormalForce = cv.NormalForceMiddleWind;
+                ev.Momentum_WallDir = momentumWindMiddle;
+                ev.Excentricity_OutDir = excMiddle + cv.extra_Exc;
+                calcStressVals_NF(w, ev);
+
+                area = cv.EvidNormalForceFoot_Wind.pLength * cv.EvidNormalForceFoot_Wind.pWidth;
+                sigma = cv.NormalForceFootWind / area;
+                cv.EvidShearForceFoot_Wind.Stress_ShearForce = c * shearForceWind / area;
+                cv.EvidShearForceFoot_Wind.MaxStress_ShearForce = Math.Min(cv.beta_RHS + 0.6 * sigma, 0.45 * cv.beta_RZ * Math.Sqrt(1 + sigma / cv.beta_RZ));
+            }
+        }
+
 
 
         /// <summary>

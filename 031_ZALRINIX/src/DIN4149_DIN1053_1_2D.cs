@@ -548,9 +548,6 @@ namespace ZALRINIX
 
                                     // Nachweis Wandfuß, Normalkräfte
                                     DIN1053_1_Specifics_Wall.EvidVals ev = cv.EvidNormalForceFoot;
-                                    ev.NormalForce = cv.NormalForceFoot;
-                                    ev.Momentum_WallDir = cv.MomentumFoot;
-                                    calcStressVals_NF(wall, ev);
 
                                     EvidenceStatus es = new EvidenceStatus("NormalForceFoot", true, true, Text_DIN1053_1_2D.EvidenceStatusResText_NormalForceFoot);
                                     // The limit is one eighteenth of the wall length in metres,

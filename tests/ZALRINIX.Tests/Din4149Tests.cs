@@ -163,5 +163,37 @@ namespace ZALRINIX.Tests
 			Assert.Equal(cv.MomentumFoot / n, cv.EvidNormalForceFoot.Excentricity_WallDir, 6);
 			Assert.True(cv.EvidNormalForceFoot.Stress_Total_NF_Evid >= n / (6 * 0.24));
 		}
+
+		[Fact]
+		public void Din1053_1_WallEvidenceValuesFollowTheAccurateMethod()
+		{
+			Install();
+			var norm = new DIN4149_DIN1053_1_2D();
+			var mat = new MaterialDIN1053_1(1, "KS 12/II", Masonry_Definitions.BuildingBrickType.Kalksandsteine, 12, Masonry_Definitions.MortarGroup.II, true, "1.8");
+			BuildingDIN1053_1 b = TwoStoreys<BuildingDIN1053_1>(norm, mat);
+			mat[Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit] = 0.33;
+			Wall w = b.floors[0].walls[1];
+			w.NormVals = new Building_DIN1053_1_base.DIN4149_DIN1053_1_WallData { RegularExcMiddle = 20 };
+			Assert.False(Global.moduleActivated(norm.Description));
+			Assert.True(norm.doBatchCalc(b, new Options()));
+			var cv = (DIN1053_1_Specifics_Wall)w.CalcVals;
+			// β_R = 2.67·1.2, β_RHS = 2·0.09, β_RZ = 0.33 N/mm², in kN/m².
+			Assert.Equal(3204, cv.beta_R, 6);
+			Assert.Equal(180, cv.beta_RHS, 6);
+			Assert.Equal(330, cv.beta_RZ, 6);
+			// h_s = 2.75 - 0.20 m; no bracing walls and d = 0.24 m > 0.175 m: h_k = h_s. λ = h_k / d,
+			// m = 6·0.02 / 0.24 = 0.5, f = λ·(1 + m) / 1800·h_k; out of plane at mid-height e + f.
+			double hk = 2.55, lambda = hk / 0.24, f = lambda * 1.5 / 1800 * hk;
+			Assert.Equal(hk, cv.clearHeight, 6);
+			Assert.Equal(hk, cv.h_k, 6);
+			Assert.Equal(lambda, cv.slenderness, 6);
+			Assert.Equal(f, cv.extra_Exc, 6);
+			Assert.Equal(0.02 + f, cv.EvidNormalForceMiddle.Excentricity_OutDir, 6);
+			// Shear on the foot area A: h/l = 5.5 / 4 gives c = 1 + 0.5·0.375; σ = N / A.
+			double a = cv.EvidNormalForceFoot.pLength * cv.EvidNormalForceFoot.pWidth, sigma = cv.NormalForceFoot / a;
+			Assert.True(cv.ShearForceFoot > 0);
+			Assert.Equal(1.1875 * cv.ShearForceFoot / a, cv.EvidShearForceFoot.Stress_ShearForce, 6);
+			Assert.Equal(Math.Min(180 + 0.6 * sigma, 0.45 * 330 * Math.Sqrt(1 + sigma / 330)), cv.EvidShearForceFoot.MaxStress_ShearForce, 6);
+		}
 	}
 }
