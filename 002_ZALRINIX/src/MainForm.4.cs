@@ -797,6 +797,13 @@ namespace ZALRINIX
 			{
 				BatchImport_SAFFile(filePara);
 			}
+
+			// messages of the licence system collected at start; batch mode may not wait
+			if (!Global.singleBatchMode && Global.licenseInfos.Count > 0)
+			{
+				using (LicenseMessageForm f = new LicenseMessageForm())
+					f.ShowDialog(this);
+			}
 		}
 		#endregion
 

@@ -317,5 +317,33 @@ namespace ZALRINIX.Tests
 			}
 			Directory.Delete(dir, true);
 		}
+
+		[Fact]
+		public void AnInvalidOnlineLicenceIsReportedInTheLicenceMessagesWhenTheMainWindowIsShown()
+		{
+			string dir = TempDir(), shown = null;
+			Global.licenseFilePath = Path.Combine(dir, "minea.ol");
+			File.WriteAllText(Global.licenseFilePath, "{}");
+			Assert.False(Global.ReadOnlineLicense());
+			using (MainForm mf = OpenMainForm())
+			using (Timer t = new Timer { Interval = 200 })
+			{
+				t.Tick += (s, e) =>
+				{
+					foreach (LicenseMessageForm f in Application.OpenForms.OfType<LicenseMessageForm>().ToList())
+					{
+						shown = string.Join("|", Get<ListBoxControl>(f, "listBoxControlMessages").Items.Cast<object>());
+						f.DialogResult = DialogResult.OK;
+					}
+				};
+				t.Start();
+				Call(mf, "MainForm_Shown", mf, EventArgs.Empty);
+				mf.NeedSave = false;
+			}
+			Global.licenseInfos.Clear();
+			Global.licenseFilePath = "";
+			Directory.Delete(dir, true);
+			Assert.Equal("Die Online-Lizenz ist ungültig.", shown);
+		}
 	}
 }
