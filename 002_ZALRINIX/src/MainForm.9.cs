@@ -292,6 +292,8 @@ namespace ZALRINIX
 
 		private void menuViewItemDrawingOptions_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
+			if (DrawingOptionstVisible)
+				dof.Init();
 			showToolWindow(dof, DrawingOptionstVisible);
 		}
 

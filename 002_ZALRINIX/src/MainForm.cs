@@ -189,6 +189,16 @@ namespace ZALRINIX
             this.panelDraw.Refresh();
         }
 
+        /// <summary>
+        /// Mono's Refresh invalidates only the form's direct children, so the drawing panel, nested
+        /// in the split container, is repainted here too (Windows repaints every descendant).
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            this.panelDraw.Refresh();
+        }
+
         // gibt die Basis-Matrix zur?qck, die alle Transformationen für die Bilderzeugung enth?lt
         private Matrix givePanelDrawMatrix(bool zoomed = true)
         {

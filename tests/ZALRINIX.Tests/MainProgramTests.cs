@@ -146,6 +146,27 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void DrawingOptionsShowTheCurrentFlagsAndATickRepaintsTheDrawing()
+		{
+			using (MainForm mf = OpenMainForm())
+			{
+				mf.Show();
+				Application.DoEvents();
+				mf.OptionDrawWallAxis = false;
+				mf.OptionDrawWallPoint = true;
+				Get<DevExpress.XtraBars.BarCheckItem>(mf, "menuViewItemDrawingOptions").Checked = true;
+				DrawingOptionsForm dof = Get<DrawingOptionsForm>(mf, "dof");
+				Assert.Equal(new[] { false, true, false }, new[] { Get<CheckEdit>(dof, "checkEditWallAxis").Checked,
+					Get<CheckEdit>(dof, "checkEditWallPoints").Checked, Get<CheckEdit>(dof, "checkEditJoistAxis").Visible });
+				int paints = 0;
+				Get<PanelControl>(mf, "panelDraw").Paint += (s, e) => paints++;
+				Get<CheckEdit>(dof, "checkEditWallPoints").Checked = false;
+				Assert.False(mf.OptionDrawWallPoint);
+				Assert.True(paints > 0);
+			}
+		}
+
+		[Fact]
 		public void EveryModuleOfTheNormBoxCanBePicked()
 		{
 			using (MainForm mf = OpenMainForm())
