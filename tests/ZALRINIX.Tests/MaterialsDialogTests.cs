@@ -101,5 +101,32 @@ namespace ZALRINIX.Tests
 				mf.NeedSave = false;
 			}
 		}
+
+		[Fact]
+		public void AMasonryMaterialTakesWidthStoneStrengthAndDensityClassFromItsListsAndShowsThemAgain()
+		{
+			using (MainForm mf = MainProgramTests.OpenMainForm())
+			{
+				MainProgramTests.Call(mf, "setNorm", new DIN4149_computational().Description);
+				string[] lists = { "masonryWidth", "comboBoxStoneStrength", "comboBoxBulkDensitiyClass" }, picks = { "240", "12", "1,4" };
+				NewMaterial(mf, "editMaterials_Click", "ok", d =>
+				{
+					MTypeEditControlBase c = MainProgramTests.Get<MTypeEditControlBase>(d, "editControl");
+					MainProgramTests.Get<ComboBoxEdit>(c, "comboBoxMortar").SelectedIndex = 2;
+					for (int i = 0; i < 3; i++)
+					{
+						ComboBoxEdit l = MainProgramTests.Get<ComboBoxEdit>(c, lists[i]);
+						l.SelectedIndex = l.Properties.Items.IndexOf(picks[i]);
+					}
+				});
+				Assert.Null(shown);
+				MaterialDIN1053_100 m = (MaterialDIN1053_100)Basics.matLists.materials.Last();
+				Assert.Equal(new object[] { 240, 12, "1,4", 1600.0, 5.0 }, new[] { m.Width, m.Stonestrength, m.BulkDensityClass,
+					m[Properties.Text_NoTranslation.MaterialProperty_Rohdichte], m[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit] });
+				Material_EditControl again = m.GetEditControl(Global.norm);
+				Assert.Equal(picks, lists.Select(n => MainProgramTests.Get<ComboBoxEdit>(again, n).Text));
+				mf.NeedSave = false;
+			}
+		}
 	}
 }
