@@ -303,12 +303,17 @@ namespace ZALRINIX
             else if (lever2LengthRatio > 1)
                 c = 0.5 * (lever2LengthRatio - 1) + 1;
 
-            // Nachweis Wand, Schubkräfte: τ = c·V / A on the pressed foot area A, max τ the smaller
-            // of friction failure (β_RHS + 0.6·σ) and brick tensile failure.
-            double area = cv.EvidNormalForceFoot.pLength * cv.EvidNormalForceFoot.pWidth;
-            double sigma = cv.NormalForceFoot / area;
-            cv.EvidShearForceFoot.Stress_ShearForce = c * cv.ShearForceFoot / area;
-            cv.EvidShearForceFoot.MaxStress_ShearForce = Math.Min(cv.beta_RHS + 0.6 * sigma, 0.45 * cv.beta_RZ * Math.Sqrt(1 + sigma / cv.beta_RZ));
+            // Nachweis Wand, Schubkräfte: τ = c·V / A on the pressed area A of the foot evidence,
+            // σ = N / A, max τ the smaller of friction failure (β_RHS + 0.6·σ) and brick tensile
+            // failure.
+            void calcShear(DIN1053_1_Specifics_Wall.EvidVals foot, double shearForce, DIN1053_1_Specifics_Wall.EvidVals shear)
+            {
+                double area = foot.pLength * foot.pWidth;
+                double sigma = foot.NormalForce / area;
+                shear.Stress_ShearForce = c * shearForce / area;
+                shear.MaxStress_ShearForce = Math.Min(cv.beta_RHS + 0.6 * sigma, 0.45 * cv.beta_RZ * Math.Sqrt(1 + sigma / cv.beta_RZ));
+            }
+            calcShear(cv.EvidNormalForceFoot, cv.ShearForceFoot, cv.EvidShearForceFoot);
 
             if (building.WindGiven)
             {
@@ -338,10 +343,7 @@ namespace ZALRINIX
                 ev.Excentricity_OutDir = excMiddle + cv.extra_Exc;
                 calcStressVals_NF(w, ev);
 
-                area = cv.EvidNormalForceFoot_Wind.pLength * cv.EvidNormalForceFoot_Wind.pWidth;
-                sigma = cv.NormalForceFootWind / area;
-                cv.EvidShearForceFoot_Wind.Stress_ShearForce = c * shearForceWind / area;
-                cv.EvidShearForceFoot_Wind.MaxStress_ShearForce = Math.Min(cv.beta_RHS + 0.6 * sigma, 0.45 * cv.beta_RZ * Math.Sqrt(1 + sigma / cv.beta_RZ));
+                calcShear(cv.EvidNormalForceFoot_Wind, shearForceWind, cv.EvidShearForceFoot_Wind);
             }
         }
 
