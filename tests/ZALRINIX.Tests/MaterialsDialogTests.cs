@@ -128,5 +128,28 @@ namespace ZALRINIX.Tests
 				mf.NeedSave = false;
 			}
 		}
+
+		[Fact]
+		public void TheTableBasedDinEnMasonryMaterialGetsFkAndEFromItsBrickStoneStrengthDensityAndMortarLists()
+		{
+			using (MainForm mf = MainProgramTests.OpenMainForm())
+			{
+				MainProgramTests.Call(mf, "setNorm", new DIN_EN_1998_NA_DE_DIN_1996_2D().Description);
+				string[] lists = { "comboBoxBrickType", "comboBoxStoneType", "comboBoxStoneType2", "comboBoxStoneStrength", "comboBoxEditBulkDensityClass", "comboBoxMortar" };
+				object[] picks = { Global.E2d(Masonry_DefinitionsDIN_EN_v2.MaterialType_v2.Kalksandsteine), Global.E2d(Masonry_DefinitionsDIN_EN_v2.StoneType_v2.Vollsteine),
+					Global.E2d(Masonry_DefinitionsDIN_EN_v2.StoneType2_v2.KS_KS_R), 12, 1.8, Masonry_DefinitionsDIN_EN_v2.MortarType_v2.IIa };
+				NewMaterial(mf, "editMaterials_Click", "ok", d =>
+				{
+					MTypeEditControlBase c = MainProgramTests.Get<MTypeEditControlBase>(d, "editControl");
+					for (int i = 0; i < lists.Length; i++)
+						MainProgramTests.Get<ComboBoxEdit>(c, lists[i]).SelectedItem = picks[i];
+				});
+				Assert.Null(shown);
+				MaterialDIN_EN_1996_NA_DE_v2 m = (MaterialDIN_EN_1996_NA_DE_v2)Basics.matLists.materials.Last();
+				Assert.Equal(6.01, Convert.ToDouble(m[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit]), 2);
+				Assert.Equal(5711, Convert.ToDouble(m[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul]), 0);
+				mf.NeedSave = false;
+			}
+		}
 	}
 }
