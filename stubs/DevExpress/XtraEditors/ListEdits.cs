@@ -69,11 +69,11 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
-        /// <summary>The index of the selected item; an index outside the list selects nothing.</summary>
+        /// <summary>The index of the selected item; an index outside the list selects nothing and clears the edit value.</summary>
         public new int SelectedIndex
         {
             get => base.SelectedIndex;
-            set => base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1;
+            set { if (value >= 0 && value < Items.Count) base.SelectedIndex = value; else EditValue = null; }
         }
 
         [Bindable(true)]
@@ -155,7 +155,8 @@ namespace DevExpress.XtraEditors
             foreach (object o in p.Items) Items.Add(o);
         }
 
-        public new object SelectedItem { get => EditValue; set => EditValue = value; }
+        /// <summary>The edit value; only null or an item of the list can be set, another value leaves the selection as it is.</summary>
+        public new object SelectedItem { get => EditValue; set { if (value == null || IndexOfValue(value) >= 0) EditValue = value; } }
     }
 
     /// <summary>A combo box of ImageComboBoxItems; EditValue is the Value of the selected item.</summary>
