@@ -205,7 +205,7 @@ namespace ZALRINIX
                 return null;
 
             BuildingDIN_EN_1998_NA_DE_DIN_1996_2D bdena = (BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)b;
-            return new EQZoneDialog_2020(bdena.SpectrumType, bdena.SignificanceCategory, bdena.SignificanceFactor, (float)bdena.ViscousDamping, bdena.BedrockClass, bdena.SubSoilClass, bdena.LongVal,
+            return new EQZoneDialog_2020(this.CanCustomSpectrum && bdena.CustomSpectrum != null ? SpectType.Custom : SpectType.DinEn, bdena.SignificanceCategory, bdena.SignificanceFactor, (float)bdena.ViscousDamping, bdena.BedrockClass, bdena.SubSoilClass, bdena.LongVal,
                             bdena.LatVal, bdena.Town, bdena.Street, bdena.Sapr,
                             bdena.Factor_q_x, bdena.Factor_q_y, true, true, true, bdena.Spectrum_expandedPlateau, CanCustomSpectrum, bdena.CustomSpectrum, bdena.EQZone, (float)bdena.ViscousDamping4149, bdena.BedrockClass4149, bdena.SubSoilClass4149, bdena.Factor_q_x4149, bdena.Factor_q_y4149, bdena.Spectrum_expandedPlateau4149, false);
         }

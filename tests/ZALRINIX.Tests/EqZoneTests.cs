@@ -85,7 +85,7 @@ namespace ZALRINIX.Tests
 			var b = (BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)norm.GiveInitBuilding();
 			// With the demo key file the module's GiveEQForm refuses (hasValidLicense), so the dialog
 			// is made with the arguments GiveEQForm passes.
-			Form dlg = new EQZoneDialog_2020(b.SpectrumType, b.SignificanceCategory, b.SignificanceFactor, (float)b.ViscousDamping, b.BedrockClass, b.SubSoilClass, b.LongVal,
+			Form dlg = new EQZoneDialog_2020(norm.CanCustomSpectrum && b.CustomSpectrum != null ? SpectType.Custom : SpectType.DinEn, b.SignificanceCategory, b.SignificanceFactor, (float)b.ViscousDamping, b.BedrockClass, b.SubSoilClass, b.LongVal,
 				b.LatVal, b.Town, b.Street, b.Sapr, b.Factor_q_x, b.Factor_q_y, true, true, true, b.Spectrum_expandedPlateau, norm.CanCustomSpectrum, b.CustomSpectrum, b.EQZone,
 				(float)b.ViscousDamping4149, b.BedrockClass4149, b.SubSoilClass4149, b.Factor_q_x4149, b.Factor_q_y4149, b.Spectrum_expandedPlateau4149, false);
 			// The user types S_aP,R = 2.0 m/s², picks ground A-R and q_x = 1.8 on the norm spectrum page
