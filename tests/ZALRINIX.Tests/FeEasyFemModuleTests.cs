@@ -272,8 +272,7 @@ namespace ZALRINIX.Tests
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
 			using (Form dlg = norm.giveGlobalSettingsDlg())
 			{
-				DevExpress.XtraEditors.ComboBoxEdit masonry = (DevExpress.XtraEditors.ComboBoxEdit)dlg.GetType()
-					.GetField("comboBoxEditMasonryType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dlg);
+				DevExpress.XtraEditors.ComboBoxEdit masonry = MainProgramTests.Get<DevExpress.XtraEditors.ComboBoxEdit>(dlg, "comboBoxEditMasonryType");
 				Assert.Equal(1, masonry.Properties.Items.Count);
 				Assert.Equal(0, masonry.SelectedIndex);
 				Assert.Equal(DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.MasonryType.clay_and_calc_silicone_block, norm.Globals.masonryType);
