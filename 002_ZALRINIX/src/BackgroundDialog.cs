@@ -576,6 +576,48 @@ namespace ZALRINIX
     //##################################################################################
 
     /// <summary>
+    /// Ereignisbehandlungsroutine beim Klick auf den Button: Maßstab Y vergrößern
+    /// </summary>
+    /// <param name="sender">Auslöser des Ereignisses</param>
+    /// <param name="e">Detaillierte Informationen</param>
+    private void buttonEditScaleUpY_Click(object sender, EventArgs e)
+    {
+      try
+      {
+        int scale = Convert.ToInt32(textEditScaleY.Text);
+        scale++;
+        textEditScaleY.Text = scale.ToString();
+        this.simpleButtonCalcSkale_Click(null, null);
+      }
+      catch (Exception ex)
+      {
+      }
+    }
+
+    //##################################################################################
+
+    /// <summary>
+    /// Ereignisbehandlungsroutine beim Klick auf den Button: Maßstab Y verkleinern
+    /// </summary>
+    /// <param name="sender">Auslöser des Ereignisses</param>
+    /// <param name="e">Detaillierte Informationen</param>
+    private void buttonEditScaleDownY_Click(object sender, EventArgs e)
+    {
+      try
+      {
+        int scale = Convert.ToInt32(textEditScaleY.Text);
+        scale--;
+        textEditScaleY.Text = scale.ToString();
+        this.simpleButtonCalcSkale_Click(null, null);
+      }
+      catch (Exception ex)
+      {
+      }
+    }
+
+    //##################################################################################
+
+    /// <summary>
     /// Ereignisbehandlungsroutine beim CheckedChanged-Ereignis auf checkEditTransparent
     /// </summary>
     /// <param name="sender">Auslöser des Ereignisses</param>
@@ -1181,6 +1223,7 @@ namespace ZALRINIX
       this.buttonEditScaleDownY.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("buttonEditScaleDownY.Properties.Buttons"))))});
       this.buttonEditScaleDownY.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+      this.buttonEditScaleDownY.Click += new System.EventHandler(this.buttonEditScaleDownY_Click);
       // 
       // checkEditAxisLock
       // 
@@ -1196,6 +1239,7 @@ namespace ZALRINIX
       this.buttonEditScaleUpY.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("buttonEditScaleUpY.Properties.Buttons"))))});
       this.buttonEditScaleUpY.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+      this.buttonEditScaleUpY.Click += new System.EventHandler(this.buttonEditScaleUpY_Click);
       // 
       // labelControlScaleX
       // 
