@@ -47,7 +47,7 @@ namespace ZALRINIX
 				listBoxFloors.SetSelected(i, true);
 
 			// Dachlast ist nicht verfuegbar, solange nicht das letzte Stockwerk geloescht wird!
-			checkKeepRoofMat.Enabled = false;
+			checkKeepRoofMat.Enabled = listBoxFloors.SelectedIndices.Contains(listBoxFloors.ItemCount - 1);
 		}
 
 		public DevExpress.XtraEditors.BaseListBoxControl.SelectedIndexCollection FloorNrs
@@ -226,8 +226,8 @@ namespace ZALRINIX
 			// floorCount is 0, this removes the "none" entry instead and the list is empty.
 			comboBoxSlabNr.Properties.Items.RemoveAt(comboBoxSlabNr.Properties.Items.Count - 1);
 			// Preselects slab 1 when it exists. With floorCount 1 the list holds only "none" after
-			// the removal, so index 1 is out of range.
-			if (floorCount >= 1)
+			// the removal, so "none" is preselected.
+			if (floorCount >= 2)
 				comboBoxSlabNr.SelectedIndex = 1;
 			else
 				comboBoxSlabNr.SelectedIndex = 0;
