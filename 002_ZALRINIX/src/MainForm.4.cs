@@ -613,8 +613,8 @@ namespace ZALRINIX
 			InitializeComponent();
 			// Scale GUI before doing anything else
 			Global.SetScale(this);
-			// Any failure in the rest of the setup is swallowed, so the form can still open in a
-			// partly initialized state.
+			// Any failure in the rest of the setup is passed on to Program.Main, which shows it, so
+			// the form does not open in a partly initialized state.
 			try
 			{
 				common.VersionControl.InitForm(this, null);
@@ -671,6 +671,7 @@ namespace ZALRINIX
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 
