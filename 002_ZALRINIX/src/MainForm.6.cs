@@ -278,7 +278,7 @@ namespace ZALRINIX
 				}
 				else
 				{
-					needSave = false;
+					needSave = true;
 				}
 			}
 		}

@@ -120,6 +120,14 @@ namespace ZALRINIX.Tests
 				Building drawn = Get<Building>(mf, "building");
 				Assert.Single(drawn.floors[0].walls);
 				Assert.True(mf.NeedSave);
+				// A bad number left in an input while the mouse is outside the window, as on the way
+				// to close it, leaves the drawn wall still to be saved.
+				TextEdit x1 = Get<TextEdit>(mf, "newWallX1");
+				x1.EditValue = "abc";
+				mf.Location = new System.Drawing.Point(100, 100);
+				Cursor.Position = new System.Drawing.Point(0, 0);
+				Assert.True(x1.DoValidate());
+				Assert.True(mf.NeedSave);
 
 				mf.GetType().GetField("dataFile", Any).SetValue(mf, file);
 				Call(mf, "menuDateiItemSave_ItemClick", mf, null);
