@@ -103,10 +103,14 @@ namespace ZALRINIX
                 if (!batchLoad(Global.singleBatchPath, ref normStringName))
                 {
                     Close();
+                    return;
                 }
 
                 if (Global.singleBatchSkipExisting && ResultExists(Path.GetDirectoryName(Global.singleBatchPath), Global.singleBatchPath, Global.singleBatchNoDate))
+                {
                     Close();
+                    return;
+                }
 
                 if (batchCalc(Path.GetDirectoryName(Global.singleBatchPath), Global.singleBatchPath, Global.singleBatchNoDate) == BatchCalcState.Ok)
                 {
@@ -116,6 +120,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                Close();
             }
         }
 
