@@ -307,7 +307,7 @@ namespace ZALRINIX
                 }
 
                 //Set color of background in viewer window to default color
-                this.colorEditBackground.EditValue = SystemColors.Control;
+                this.colorEditBackground.EditValue = SystemColors.Control.ToArgb();
             }
             catch (Exception ex)
             {
