@@ -58,9 +58,9 @@ namespace ZALRINIX
             ColorMatrix colorMatrix = new ColorMatrix(
                 new float[][]
                 {
-             new float[] {.5f, .5f, .5f, 0, 0},
-             new float[] {.5f, .5f, .5f, 0, 0},
-             new float[] {.5f, .5f, .5f, 0, 0},
+             new float[] {.30f, .30f, .30f, 0, 0},
+             new float[] {.59f, .59f, .59f, 0, 0},
+             new float[] {.11f, .11f, .11f, 0, 0},
              new float[] {0, 0, 0, 1, 0, 0},
              new float[] {0, 0, 0, 0, 1, 0},
              new float[] {0, 0, 0, 0, 0, 1}
@@ -541,6 +541,10 @@ namespace ZALRINIX
                         // Pixel distance from the origin to the clicked point. A click on the
                         // origin gives 0, which makes scaleX and the angle not finite.
                         unitLengthX = (float)Math.Sqrt(Math.Pow(mousePos.X - origin.X, 2) + Math.Pow(mousePos.Y - origin.Y, 2));
+                        if (0 == unitLengthX)
+                        {
+                            return;
+                        }
                         tmpScaleFactor = 1.0F;
 
                         curDlg = new FactorDlg(lengthUnits);
@@ -563,6 +567,10 @@ namespace ZALRINIX
                         } // else
 
                         curDlg.Dispose();
+                        if (0 == tmpScaleFactor)
+                        {
+                            return;
+                        }
                         scaleX = tmpScaleFactor / unitLengthX;
                         // Acos alone gives only 0..pi, so the sign is set from the y offset; a
                         // point below the origin on screen gives a negative angle.
@@ -591,6 +599,10 @@ namespace ZALRINIX
                         // Only the perpendicular part of the click counts, so a y point that is
                         // not exactly square to the x-axis still gives the true axis length.
                         unitLengthY = (float)Math.Abs((mousePos.X - origin.X) * Math.Sin(coordAngle) + (mousePos.Y - origin.Y) * Math.Cos(coordAngle));
+                        if (0 == unitLengthY)
+                        {
+                            return;
+                        }
 
                         curDlg = new FactorDlg(lengthUnits);
 
@@ -610,6 +622,10 @@ namespace ZALRINIX
                         } // else
 
                         curDlg.Dispose();
+                        if (0 == tmpScaleFactor)
+                        {
+                            return;
+                        }
 
                         scaleY = tmpScaleFactor / unitLengthY;
 
