@@ -439,9 +439,8 @@ namespace ZALRINIX
 			cr = endColor.R;
 			cg = endColor.G;
 			cb = endColor.B;
-			// Blue runs between 0 and 254; if endColor starts with blue 255 the step stays +1 and
-			// FromArgb throws on 256.
-			if (cb == 254) _colorstep = -1;
+			// Blue runs between 0 and 254; an endColor starting with blue 255 steps down.
+			if (cb >= 254) _colorstep = -1;
 			if (cb == 0) _colorstep = 1;
 			cb += _colorstep;
 			// The endColor setter already rebuilds the frame, so with the call below items move
@@ -458,7 +457,8 @@ namespace ZALRINIX
 		private void Draw_ScrollingBitMap()
 		{
 			// Draws straight to the screen on each tick rather than waiting for Paint.
-			this.CreateGraphics().DrawImage(bitmapTemp, _xmargin, _ymargin, bitmapTemp.Width, bitmapTemp.Height);
+			using (Graphics g = this.CreateGraphics())
+				g.DrawImage(bitmapTemp, _xmargin, _ymargin, bitmapTemp.Width, bitmapTemp.Height);
 		}
 
 		private void ScrollBox_Paint(object sender, PaintEventArgs e)
