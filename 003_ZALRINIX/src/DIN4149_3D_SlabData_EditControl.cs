@@ -34,9 +34,9 @@ namespace ZALRINIX
 					if (building.floors[building.floors.Count-1].slab.NormVals == null) building.floors[building.floors.Count - 1].slab.NormVals = new BuildingDINcomp_base.DIN4149_3D_SlabData();
 					roofData = (BuildingDINcomp_base.DIN4149_3D_SlabData)building.floors[building.floors.Count - 1].slab.NormVals;
 
-					// A one-floor building has only the roof, so the slab group is hidden rather
-					// than showing the same object twice.
-					if (building.floors.Count != 1)
+					// When the current floor is the last floor its object is already the roof data,
+					// so the slab group is hidden rather than showing the same object twice.
+					if (CurFloor != building.floors.Count - 1)
 					{
 						slabData = (BuildingDINcomp_base.DIN4149_3D_SlabData)building.floors[CurFloor].slab.NormVals;
 					}

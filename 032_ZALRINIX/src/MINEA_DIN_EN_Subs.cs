@@ -248,8 +248,9 @@ namespace ZALRINIX
                     // leaves both groups as they were for the previous floor.
                     roofData = (DIN_EN_1998_NA_DE_DIN_1996_base_SlabData)building.floors[building.floors.Count - 1].slab.NormVals;
 
-                    // A building with one floor has only the roof, so the slab group is hidden.
-                    if (building.floors.Count == 1)
+                    // When the current floor is the last floor its object is already the roof
+                    // data, so the slab group is hidden.
+                    if (CurFloor == building.floors.Count - 1)
                         slabData = null;
                     else
                         slabData = (DIN_EN_1998_NA_DE_DIN_1996_base_SlabData)building.floors[CurFloor].slab.NormVals;
