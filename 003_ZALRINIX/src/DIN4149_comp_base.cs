@@ -393,8 +393,8 @@ namespace ZALRINIX {
 			public DIN4149_comp_globals(DIN4149_comp_globals orig)
 				: base(orig) {
 					_alpha_S_attenuated = orig._alpha_S_attenuated;
-					// The copy always turns the torsion factor off instead of taking it from orig.
-					_useTorsionFactor = false;
+					// The torsion factor is taken from orig like the other settings.
+					_useTorsionFactor = orig._useTorsionFactor;
 					_ignoreExcentricities = orig._ignoreExcentricities;
 					_gamma_C_EQ = orig._gamma_C_EQ;
 					_gamma_C_Wind = orig._gamma_C_Wind;
@@ -684,18 +684,18 @@ namespace ZALRINIX {
 			}
 			if (floorIndex < building.floors.Count - 1) {
 				foreach (Wall w in building.floors[floorIndex + 1].walls) {
-					dcsF.WallWeightSum += w.Length / 100 * (w.Width / 1000.0) * (0.5 * f.Height / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+					dcsF.WallWeightSum += w.Length / 100 * (w.Width / 1000.0) * (0.5 * building.floors[floorIndex + 1].Height / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
 				}
                 foreach (Wall w in building.floors[floorIndex + 1].walls)
                 {
                     double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
-                    double volPerM = (0.5 * f.Height / 100) * ausb; //[kN/m]
+                    double volPerM = (0.5 * building.floors[floorIndex + 1].Height / 100) * ausb; //[kN/m]
                     double volPerMPerTon = volPerM * (1000 / 9.81); //[t/m]
                     double volTotal = volPerMPerTon * (w.Length / 100); //[t]
                     dcsF.WallWeightSum += volTotal;
                 }
 				foreach (Support s in building.floors[floorIndex + 1].supports) {
-					supportMass += s.Area / 1000000.0 * (0.5 * f.Height / 100) * Convert.ToDouble(s.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+					supportMass += s.Area / 1000000.0 * (0.5 * building.floors[floorIndex + 1].Height / 100) * Convert.ToDouble(s.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
 				}
 				// UseType is 1-based; 0 would index -1 and throw.
 				equConstant = DIN4149_base.dinParams.useTypeParams[building.UseType - 1].value2;
@@ -955,6 +955,7 @@ namespace ZALRINIX {
 						double SdVal = 0;
 						if (!ElasticSpectrum.InterpolateSdVal(building.CustomSpectrum, building.PeriodX, ref SdVal)) {
 							XtraMessageBox.Show(Properties.Text_DIN_comp_basics.JacobiErrorMsg_Periode_nicht_in_Spektrum_X, Properties.Text_DIN_comp_basics.JacobiErrorMsgHeader_Periode_nicht_in_Spektrum_X, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return false;
 						}
 						building.GroundAccelerationX = SdVal * building.SignificanceFactor;
 						building.lambdaX = 1;
@@ -1006,6 +1007,7 @@ namespace ZALRINIX {
 						double SdVal = 0;
 						if (!ElasticSpectrum.InterpolateSdVal(building.CustomSpectrum, building.PeriodY, ref SdVal)) {
 							XtraMessageBox.Show(Properties.Text_DIN_comp_basics.JacobiErrorMsg_Periode_nicht_in_Spektrum_Y, Properties.Text_DIN_comp_basics.JacobiErrorMsgHeader_Periode_nicht_in_Spektrum_Y, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return false;
 						}
 						building.GroundAccelerationY = SdVal * building.SignificanceFactor;
 						building.lambdaY = 1;
@@ -1232,10 +1234,9 @@ namespace ZALRINIX {
 			foreach (Support siter in f.supports) {
 				siter.Surcharge = (dcs.SlabWeightSum + dcs.LiveLoadSum) * siter.UnitLoad * loadFactor;
 				if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad) {
-					// Assumes the top slab material is a MaterialSlab_roof; any other type gives
-					// null and throws on the next access.
+					// A top slab material that is not a MaterialSlab_roof adds no roof load.
 					MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
-					siter.SurchargeFromRoof = (topMat.RoofSelfWeight
+					siter.SurchargeFromRoof = topMat == null ? 0 : (topMat.RoofSelfWeight
 						+ topMat.CombinationCoefficient2 * topMat.LiveLoad2)
 						* siter.UnitLoad * loadFactor;
 				} else {
@@ -1259,16 +1260,15 @@ namespace ZALRINIX {
 			    dcsW.NormalForceFootFromWalls += w.Width / 1000.0 * (building.floors[fIt].Height / 100 * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000);
                 //Ausbaulast above top of floor (right)
                 double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
-                // Uses the height of this floor f for every floor above, not the height of floor
-                // fIt.
-                double volPerM = f.Height / 100 * ausb; //[kN/m]
+                // Uses the height of floor fIt for the finishing load of that floor.
+                double volPerM = building.floors[fIt].Height / 100 * ausb; //[kN/m]
                 dcsW.NormalForceFootFromWalls += volPerM;
 			}
             dcsW.NormalForceFootFromWalls *= w.Length/100;
 
 			MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
 			double coefficient = 1;
-			dcsW.NormalForceFootFromRoof = topMat.RoofSelfWeight + 
+			dcsW.NormalForceFootFromRoof = topMat == null ? 0 : topMat.RoofSelfWeight + 
 				coefficient * topMat.CombinationCoefficient2 * topMat.LiveLoad2;
 			// In non-translatory mode the roof load is spread by the wall's share of the ground
 			// floor area, in cm² converted to m².
@@ -1880,20 +1880,19 @@ namespace ZALRINIX {
 			lcSet.ActualDeadLoad = new Load(Load.LoadType.deadLoad, 1);
 			StressResultants_Wall actDeadLoadCharacValues = lcSet.ActualDeadLoad.CharacteristicVals;
 			double normalForceFootDeadLoad = 0, totalEquVolume = 0;
-			// Same dead load sum as in CalcWallNormalForces, including the use of the height of f
-			// for the finishing load.
+			// Same dead load sum as in CalcWallNormalForces.
 			for (int i = building.floors.Count - 1; i >= floorIndex; i--) {
 				normalForceFootDeadLoad += w.Width / 1000.0 * (building.floors[i].Height / 100 * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000);
 				//Ausbaulast above top of floor (right)
 				double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
-				double volPerM = f.Height / 100 * ausb; //[kN/m]
+				double volPerM = building.floors[i].Height / 100 * ausb; //[kN/m]
 				normalForceFootDeadLoad += volPerM;
 			}
 			normalForceFootDeadLoad *= w.Length/100;
 
 			MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
 			// The name psi holds the roof self weight, not a combination factor.
-			double psi = topMat.RoofSelfWeight;
+			double psi = topMat != null ? topMat.RoofSelfWeight : 0;
 			if (building.RoofLoadDistrMode != Building.RoofLoadDistributionMode.unitLoad) {
 				psi *= w.RoofLoadDistrFactor;
 				psi *= building.floors[0].slab.edgePolygon.Area() / 10000; //m²

@@ -1927,12 +1927,12 @@ namespace ZALRINIX
             {
                 foreach (Wall w in building.floors[floorIndex + 1].walls)
                 {
-                    S_f.WallWeightSum += w.Length / 100 * (w.Width / 1000) * (0.5 * f.Height / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]);
+                    S_f.WallWeightSum += w.Length / 100 * (w.Width / 1000) * (0.5 * building.floors[floorIndex + 1].Height / 100) * Convert.ToDouble(w.Material[Text_NoTranslation.MaterialProperty_Rohdichte]);
                 }
                 //20.11.17 --- supports in Sum einbeziehen.
                 foreach (Support s in building.floors[floorIndex + 1].supports)
                 {
-                    openingSum += s.Area / 1000000 * (0.5 * f.Height / 100) * Convert.ToDouble(s.Material[Text_NoTranslation.MaterialProperty_Rohdichte]);
+                    openingSum += s.Area / 1000000 * (0.5 * building.floors[floorIndex + 1].Height / 100) * Convert.ToDouble(s.Material[Text_NoTranslation.MaterialProperty_Rohdichte]);
                 }
 
                 phiA = phiSlab;
@@ -2604,7 +2604,7 @@ namespace ZALRINIX
                     // Fläche Dachlaster
                     MaterialSlab_roof mat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
 
-                    double roofUnitLoad = mat.RoofSelfWeight + mat.CombinationCoefficient2 * mat.LiveLoad2;
+                    double roofUnitLoad = mat == null ? 0 : mat.RoofSelfWeight + mat.CombinationCoefficient2 * mat.LiveLoad2;
 
                     // Without tributary areas the roof load is spread by each wall's
                     // RoofLoadDistrFactor times the whole slab area in m². With tributary areas it
@@ -2647,7 +2647,7 @@ namespace ZALRINIX
                     // Fläche Dachlaster
                     MaterialSlab_roof mat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
 
-                    double roofUnitLoad = mat.RoofSelfWeight + mat.CombinationCoefficient2 * mat.LiveLoad2;
+                    double roofUnitLoad = mat == null ? 0 : mat.RoofSelfWeight + mat.CombinationCoefficient2 * mat.LiveLoad2;
 
                     // In the non-tributary mode supports get the bare roof load per m², not
                     // multiplied by any area.

@@ -612,18 +612,18 @@ namespace ZALRINIX
 			}
 			if (floorIndex < building.floors.Count - 1) {
 				foreach (Wall w in building.floors[floorIndex + 1].walls) {
-					dcsF.WallWeightSum += w.Length / 100 * (w.Width / 1000.0) * (0.5 * f.Height / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+					dcsF.WallWeightSum += w.Length / 100 * (w.Width / 1000.0) * (0.5 * building.floors[floorIndex + 1].Height / 100) * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
 				}
                 foreach (Wall w in building.floors[floorIndex + 1].walls)
                 {
                     double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
-                    double volPerM = (0.5 * f.Height / 100) * ausb; //[kN/m]
+                    double volPerM = (0.5 * building.floors[floorIndex + 1].Height / 100) * ausb; //[kN/m]
                     double volPerMPerTon = volPerM * (1000 / 9.81); //[t/m]
                     double volTotal = volPerMPerTon * (w.Length / 100); //[t]
                     dcsF.WallWeightSum += volTotal;
                 }
 				foreach (Support s in building.floors[floorIndex + 1].supports) {
-					supportMass += s.Area / 1000000.0 * (0.5 * f.Height / 100) * Convert.ToDouble(s.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
+					supportMass += s.Area / 1000000.0 * (0.5 * building.floors[floorIndex + 1].Height / 100) * Convert.ToDouble(s.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]);
 				}
 				// UseType is 1-based; 0 would index -1 and throw.
 				equConstant = ec8nadeParams.useTypeFactors[building.UseType - 1];
@@ -868,10 +868,9 @@ namespace ZALRINIX
 			foreach (Support siter in f.supports) {
 				siter.Surcharge = (dcs.SlabWeightSum + dcs.LiveLoadSum) * siter.UnitLoad * loadFactor;
 				if (building.RoofLoadDistrMode == Building.RoofLoadDistributionMode.unitLoad) {
-					// Assumes the top slab material is a MaterialSlab_roof; any other type gives
-					// null and throws on the next access.
+					// A top slab material that is not a MaterialSlab_roof adds no roof load.
 					MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
-					siter.SurchargeFromRoof = (topMat.RoofSelfWeight
+					siter.SurchargeFromRoof = topMat == null ? 0 : (topMat.RoofSelfWeight
 						+ topMat.CombinationCoefficient2 * topMat.LiveLoad2)
 						* siter.UnitLoad * loadFactor;
 				} else {
@@ -895,16 +894,14 @@ namespace ZALRINIX
 			    dcsW.NormalForceFootFromWalls += w.Width / 1000.0 * (building.floors[fIt].Height / 100 * Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Rohdichte]) * 9.81 / 1000);
                 //Ausbaulast above top of floor (right)
                 double ausb = Convert.ToDouble(w.Material[Properties.Text_NoTranslation.MaterialProperty_Ausbaulast]); //[kN/m^2]
-                // Uses the height of this floor f for every floor above, not the height of floor
-                // fIt.
-                double volPerM = f.Height / 100 * ausb; //[kN/m]
+                double volPerM = building.floors[fIt].Height / 100 * ausb; //[kN/m]
                 dcsW.NormalForceFootFromWalls += volPerM;
 			}
             dcsW.NormalForceFootFromWalls *= w.Length/100;
 
 			MaterialSlab_roof topMat = building.floors[building.floors.Count - 1].slab.Material as MaterialSlab_roof;
 			double coefficient = 1;
-			dcsW.NormalForceFootFromRoof = topMat.RoofSelfWeight + 
+			dcsW.NormalForceFootFromRoof = topMat == null ? 0 : topMat.RoofSelfWeight + 
 				coefficient * topMat.CombinationCoefficient2 * topMat.LiveLoad2;
 			// In non-translatory mode the roof load is spread by the wall's share of the ground
 			// floor area, in cm² converted to m².
