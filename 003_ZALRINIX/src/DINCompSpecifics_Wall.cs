@@ -205,12 +205,17 @@ namespace ZALRINIX
             _shearForceFoot = orig._shearForceFoot;
             _momentumFoot = orig._momentumFoot;
             _normalForceFoot = orig._normalForceFoot;
+            _normalForceFootFromRoof = orig._normalForceFootFromRoof;
+            _normalForceFootFromSlabs = orig._normalForceFootFromSlabs;
+            _normalForceFootFromWalls = orig._normalForceFootFromWalls;
             _shearForceMiddle = orig._shearForceMiddle;
             _momentumMiddle = orig._momentumMiddle;
             _normalForceMiddle = orig._normalForceMiddle;
             _excentricityFoot = orig._excentricityFoot;
+            _excentricityMiddle = orig._excentricityMiddle;
             _excentricityOK = orig._excentricityOK;
             _phi1Foot = orig._phi1Foot;
+            _phi1Middle = orig._phi1Middle;
             _maxNormalForceFoot = orig._maxNormalForceFoot;
             _maxNormalForceMiddle = orig._maxNormalForceMiddle;
             _normalForceFootOK = orig._normalForceFootOK;
@@ -240,6 +245,7 @@ namespace ZALRINIX
             _centroidX_FCentr = orig._centroidX_FCentr;
             _centroidY_FCentr = orig._centroidY_FCentr;
             h_k = orig.h_k;
+            uw = orig.uw;
             origBracingCount = orig.origBracingCount;
             bracingCount = orig.bracingCount;
             bLength = orig.bLength;

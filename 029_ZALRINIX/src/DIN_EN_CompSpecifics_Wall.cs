@@ -98,10 +98,6 @@ namespace ZALRINIX {
 
 
 
-        /// <summary>
-        /// uw is left out of both constructors, so it starts at 0 and a copied wall loses its
-        /// value.
-        /// </summary>
         public double uw; // subsoil-floor interaction factor
         public double h_k; // Storey height
 
@@ -323,6 +319,7 @@ namespace ZALRINIX {
             _centroidY_FCentr = orig._centroidY_FCentr;
 
             h_k = orig.h_k;
+            uw = orig.uw;
             origBracingCount = orig.origBracingCount;
             bracingCount = orig.bracingCount;
             bLength = orig.bLength;
