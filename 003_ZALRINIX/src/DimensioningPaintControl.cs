@@ -338,8 +338,7 @@ namespace ZALRINIX
 
                 for (int i = 0; i <= 270; i++)
                 {
-                    if (reverse) cb.Colors[i] = Angle2Color(270 - i);
-                    else cb.Colors[i] = Angle2Color(i);
+                    cb.Colors[i] = Angle2Color(270 - i);
                     cb.Positions[i] = 0 + i / 270f;
                 }
             }
@@ -416,6 +415,8 @@ namespace ZALRINIX
                 this.dimensioningDirection = direction;
                 this.dimensioningType = type;
                 floor = pm.preparedBuilding.floors[floorNr];
+                maxX = 0;
+                maxY = 0;
                 foreach (PointF p in floor.slab.poly)
                 {
                     // The fit spans 0..maxX and 0..maxY from the drawing origin, so only the
