@@ -650,6 +650,8 @@ namespace ZALRINIX
             {
                 // The bitmap is created before the initialised check so that Paint, save and copy
                 // always have an image, which is blank before InitWall.
+                if (g != null) g.Dispose();
+                if (bitmap != null) bitmap.Dispose();
                 bitmap = new Bitmap(this.panelControlMain.Width, this.panelControlMain.Height);
                 g = Graphics.FromImage(bitmap);
 
