@@ -95,10 +95,10 @@ namespace ZALRINIX
             // result is written back into lc.Resistances before any check.
             lc.Resistances.excentricityFoot = lc.RatedVals.MomentumFoot / lc.RatedVals.NormalForceFoot / wallLength;
 
-            // Reduction factor phi1 = 1 - 2·e/l. With e/l = 0.05 this gives 0.9. From e/l = 0.5
+            // Reduction factor phi1 = 1 - 2·|e|/l. With e/l = 0.05 this gives 0.9. From |e|/l = 0.5
             // upward the factor would turn negative, so it is held at zero and the foot resistance
             // becomes zero.
-            lc.Resistances.phi1Foot = 1.0 - 2.0 * lc.Resistances.excentricityFoot;
+            lc.Resistances.phi1Foot = 1.0 - 2.0 * Math.Abs(lc.Resistances.excentricityFoot);
             if (lc.Resistances.phi1Foot < 0.0)
                 lc.Resistances.phi1Foot = 0.0;
             // Design strength eta · f_k / gamma. With the default eta = 0.85 and gamma = 1.5, a

@@ -22,7 +22,7 @@ namespace ZALRINIX
         {
             //exzentrizität und reduktionsfaktor phi1foot berechnen   
             lc.Resistances.excentricityFoot = lc.RatedVals.MomentumFoot / lc.RatedVals.NormalForceFoot / wallLength;
-            lc.Resistances.phi1Foot = 1 - 2 * lc.Resistances.excentricityFoot;
+            lc.Resistances.phi1Foot = 1 - 2 * Math.Abs(lc.Resistances.excentricityFoot);
             // Keeps phi1 from going negative when e is above 0.5.
             if (lc.Resistances.phi1Foot < 0) lc.Resistances.phi1Foot = 0;
 
@@ -94,7 +94,7 @@ namespace ZALRINIX
             lc.Resistances.factor_c = c;
             // 1.5 times the compressed length L(1 - 2e); for example, L = 4, e = 0.1 gives 4.8,
             // which is then capped at 4.
-            l_kb = 1.5 *(wallLength - 2 * lc.Resistances.excentricityFoot * wallLength);//1.5 *lef
+            l_kb = 1.5 *(wallLength - 2 * Math.Abs(lc.Resistances.excentricityFoot) * wallLength);//1.5 *lef
             
             if (l_kb>wallLength)
             {
@@ -102,7 +102,7 @@ namespace ZALRINIX
             }
 
             // When e is 0.5 or more, alpha and therefore the shear capacity become zero.
-            if (lc.Resistances.excentricityFoot >= 0.5) //Abfrage ob exzentrizität größer 0.5, wenn ja weil alpha=0 keine Abfrage nötig
+            if (Math.Abs(lc.Resistances.excentricityFoot) >= 0.5) //Abfrage ob exzentrizität größer 0.5, wenn ja weil alpha=0 keine Abfrage nötig
             {
                 alpha = 0;
             }
