@@ -117,7 +117,7 @@ namespace ZALRINIX
             lc.Resistances.factor_alpha = alpha;
             // Capacity is fvk / gamma times alpha times wall thickness in metres, divided by c.
             // Because c lies between 1 and 1.5, tall walls lose up to a third of their capacity.
-            lc.Resistances.MaxShearForceFoot = 1 / c * fvk / gamma * alpha * (w.Width / 1000);
+            lc.Resistances.MaxShearForceFoot = alpha == 0 ? 0 : 1 / c * fvk / gamma * alpha * (w.Width / 1000);
             return true;
         }
     }

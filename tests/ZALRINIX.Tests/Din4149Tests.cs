@@ -100,6 +100,27 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void Din1053_100_ShearCapacityIsZeroFromAFootEccentricityOfHalfTheWall()
+		{
+			Install();
+			var norm = new DIN4149_computational();
+			var mat = new MaterialDIN1053_100(1, "KS 12");
+			BuildingDINcomp b = TwoStoreys<BuildingDINcomp>(norm, mat);
+			mat[Properties.Text_NoTranslation.MaterialProperty_Steinzugfestigkeit] = 0.33;
+			Wall w = b.floors[0].walls[0];
+			// Wall 1 (6 m) under N = 100 kN with a foot moment of 360 kNm either way: |e| / l = 0.6.
+			foreach (double m in new[] { 360.0, -360.0 })
+			{
+				LoadCase lc = new LoadCase();
+				lc.RatedVals = new StressResultants_Wall { NormalForceFoot = 100, MomentumFoot = m, ShearForceFoot = 10 };
+				lc.Resistances = new Resistances_Wall();
+				Assert.True(new ShearForceEvidence().CalcEvidence(b, b.floors[0], w, lc, norm));
+				Assert.Equal(0, lc.Resistances.phi1Foot);
+				Assert.Equal(0, lc.Resistances.MaxShearForceFoot);
+			}
+		}
+
+		[Fact]
 		public void SimpleEvidenceNormAllowsOnlyTheSingleFloorPlan()
 		{
 			Install();
