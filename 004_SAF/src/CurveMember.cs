@@ -52,11 +52,10 @@ namespace SAF
             LCS_X = lcs_x;
             LCS_Y = lcs_y;
             LCS_Z = lcs_Z;
-            // Begin and end nodes come from the first and last entries of allNodes, not from the
-            // nodes list; allNodes must hold at least one entry or First throws, and a null
-            // allNodes throws before any member is set.
-            BeginNode = allNodes.First().Value;
-            EndNode = allNodes.Last().Value;
+            // Begin and end nodes come from the first and last entries of the nodes list; the
+            // list must hold at least one entry or First throws.
+            BeginNode = Nodes.First();
+            EndNode = Nodes.Last();
             // More than one segment always gives POLYLINE; with exactly one, the shape is
             // converted from that segment; an empty segment list throws here when indexing element
             // zero.
@@ -135,9 +134,8 @@ namespace SAF
         }
 
         /// <summary>
-        /// Built from the same fields as Equals; list properties are hashed by reference through
-        /// the default comparer, so equal lists held in different instances can give different hash
-        /// codes.
+        /// Built from the same fields as Equals; list properties are hashed by their elements, so
+        /// equal lists held in different instances give the same hash code.
         /// </summary>
         public override int GetHashCode()
         {
@@ -146,11 +144,11 @@ namespace SAF
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Type);
             hashCode = hashCode * -1521134295 + EqualityComparer<CrossSection>.Default.GetHashCode(CrossSection);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ArbitraryDefinition);
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<Node>>.Default.GetHashCode(Nodes);
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<Segment>>.Default.GetHashCode(Segments);
+            hashCode = hashCode * -1521134295 + ListHash(Nodes);
+            hashCode = hashCode * -1521134295 + ListHash(Segments);
             hashCode = hashCode * -1521134295 + EqualityComparer<Node>.Default.GetHashCode(BeginNode);
             hashCode = hashCode * -1521134295 + EqualityComparer<Node>.Default.GetHashCode(EndNode);
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<Node>>.Default.GetHashCode(InternalNodes);
+            hashCode = hashCode * -1521134295 + ListHash(InternalNodes);
             hashCode = hashCode * -1521134295 + Length.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<GeometricalShape>.Default.GetHashCode(GeometricalShape);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ParentID);
@@ -167,6 +165,17 @@ namespace SAF
             hashCode = hashCode * -1521134295 + Color.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Id);
             return hashCode;
+        }
+
+        private static int ListHash<T>(List<T> list)
+        {
+            if (list == null) return 0;
+            int hash = 0;
+            foreach (T item in list)
+            {
+                hash = unchecked(hash + EqualityComparer<T>.Default.GetHashCode(item));
+            }
+            return hash;
         }
 
         // Equality operators
