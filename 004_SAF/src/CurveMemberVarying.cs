@@ -56,9 +56,9 @@ namespace SAF
         {
             int hashCode = -594704847;
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Name);
-            // Lists are hashed by reference, unlike Equals, which compares their contents.
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<CrossSection>>.Default.GetHashCode(CrossSections);
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<double>>.Default.GetHashCode(Spans);
+            // Lists are hashed by their element count, which agrees with Equals comparing their contents.
+            hashCode = hashCode * -1521134295 + (CrossSections?.Count ?? 0);
+            hashCode = hashCode * -1521134295 + (Spans?.Count ?? 0);
             hashCode = hashCode * -1521134295 + EqualityComparer<Alignment>.Default.GetHashCode(Alignment);
             return hashCode;
         }
