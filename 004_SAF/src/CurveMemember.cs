@@ -19,7 +19,7 @@ namespace SAF {
       #region SHAPE LIST
       public static readonly GeometricalShape LINE = new GeometricalShape("Line");
       public static readonly GeometricalShape CIRCULAR_ARC = new GeometricalShape("Circular Arc");
-      public static readonly GeometricalShape PARABOLIC_ARC = new GeometricalShape("Parbolic Arc");
+      public static readonly GeometricalShape PARABOLIC_ARC = new GeometricalShape("Parabolic Arc");
       public static readonly GeometricalShape BEZIER = new GeometricalShape("Bezier");
       public static readonly GeometricalShape SPLINE = new GeometricalShape("Spline");
       public static readonly GeometricalShape POLYLINE = new GeometricalShape("Polyline");
