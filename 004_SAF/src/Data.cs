@@ -66,7 +66,7 @@ namespace SAF
                 // dictionaries built earlier and add placeholders to them. Nodes and materials
                 // must exist before members, and surface members must exist before openings and
                 // edges.
-                result.Nodes = LoadStructuralPointConnections(workbook);
+                result.Nodes = LoadStructuralPointConnections(workbook) ?? new Dictionary<string, Node>();
                 result.Materials = LoadStructuralMaterials(workbook);
                 // Cross-sections can add placeholder materials to result.Materials, so the
                 // material dictionary passed on below may already have grown.
@@ -395,7 +395,7 @@ namespace SAF
                         Type = row.Get<string>("Type", headerIndices)?.Trim(),
                         ThicknessType = (ThicknessType)row.Get<string>("Thickness type", headerIndices)?.Trim(),
                         SystemPlaneAt = (PlanePosition)row.Get<string>("System plane at", headerIndices)?.Trim(),
-                        InternalNodes = row.GetList("Internal nodes", headerIndices, s => allNodes[s.Trim()]),
+                        InternalNodes = row.GetList("Internal nodes", headerIndices, s => (allNodes.ContainsKey(s.Trim()) ? allNodes[s.Trim()] : AddDummyNode(allNodes, s.Trim()))),
                         ParentID = row.Get<string>("Parent ID", headerIndices)?.Trim(),
                         Layer = row.Get<string>("Layer", headerIndices)?.Trim(),
                         LCS_Rot = row.Get("LCS Rotation [deg]", headerIndices, 0d),
@@ -899,7 +899,7 @@ namespace SAF
                 return null;
             }
             var worksheet = workbook.Worksheet(worksheetName);
-            if (worksheet.RangeUsed().RowCount() < 2)
+            if (worksheet.RangeUsed() == null || worksheet.RangeUsed().RowCount() < 2)
             {
                 Log.Info(string.Format(SAF.Properties.strings.worksheet_no_data, LogPropWS), worksheetName);
 

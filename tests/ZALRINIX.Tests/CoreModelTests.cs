@@ -84,8 +84,10 @@ namespace ZALRINIX.Tests
 			Assert.Equal(5, loaded.floors[1].walls.Single().MaterialType);
 		}
 
-		[Fact]
-		public void SafImportOfWorkbookGivesBuildingWithItsWalls()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void SafImportOfWorkbookGivesBuildingWithItsWalls(bool emptyCurveMemberSheet)
 		{
 			string path = Path.Combine(Path.GetTempPath(), "CoreModelTest.xlsx");
 			using (XLWorkbook wb = new XLWorkbook())
@@ -106,6 +108,9 @@ namespace ZALRINIX.Tests
 					Surface("W1", "MW", 240, "N1;N2;N6;N5"),
 					Surface("W2", "MW", 240, "N2;N3;N7;N6"),
 					Surface("W3", "MW", 175, "N3;N4;N8;N7"));
+				// A sheet that the workbook holds but left wholly empty has no data, as one with only its header.
+				if (emptyCurveMemberSheet)
+					wb.AddWorksheet("StructuralCurveMember");
 				wb.SaveAs(path);
 			}
 
