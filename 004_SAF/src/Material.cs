@@ -25,10 +25,10 @@ namespace SAF
                         MaterialType materialType,
                         string quality)
         {
-            // Trim returns a new string and its result is dropped here, so quality and name keep
-            // their spaces and only a fully empty string is rejected.
-            quality.Trim();
-            name.Trim();
+            // Surrounding spaces are trimmed from quality and name, so blank values are rejected
+            // below.
+            quality = quality.Trim();
+            name = name.Trim();
             // Null quality or name throws NullReferenceException on the Trim calls above, before
             // these checks.
             if (quality == string.Empty)
