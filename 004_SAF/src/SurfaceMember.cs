@@ -701,11 +701,11 @@ namespace SAF
             result = result * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Type);
             result = result * -1521134295 + EqualityComparer<Material>.Default.GetHashCode(this.Material);
             result = result * -1521134295 + EqualityComparer<ThicknessType>.Default.GetHashCode(this.ThicknessType);
-            result = result * -1521134295 + EqualityComparer<List<double>>.Default.GetHashCode(this.Thicknesses);
+            result = result * -1521134295 + (this.Thicknesses?.Count ?? 0);
             result = result * -1521134295 + EqualityComparer<PlanePosition>.Default.GetHashCode(this.SystemPlaneAt);
-            result = result * -1521134295 + EqualityComparer<List<Node>>.Default.GetHashCode(this.Nodes);
-            result = result * -1521134295 + EqualityComparer<List<Node>>.Default.GetHashCode(this.InternalNodes);
-            result = result * -1521134295 + EqualityComparer<List<EdgeType>>.Default.GetHashCode(this.EdgeTypes);
+            result = result * -1521134295 + (this.Nodes?.Count ?? 0);
+            result = result * -1521134295 + (this.InternalNodes?.Count ?? 0);
+            result = result * -1521134295 + (this.EdgeTypes?.Count ?? 0);
             result = result * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.ParentID);
             result = result * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Layer);
             result = result * -1521134295 + EqualityComparer<LCS_Surface>.Default.GetHashCode(this.LCSType);
