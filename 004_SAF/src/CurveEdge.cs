@@ -109,8 +109,8 @@ namespace SAF {
          var hashCode = -1526983356;
          hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Name);
          hashCode = hashCode * -1521134295 + EqualityComparer<SurfaceMember>.Default.GetHashCode(Member2D);
-         hashCode = hashCode * -1521134295 + EqualityComparer<List<Node>>.Default.GetHashCode(Nodes);
-         hashCode = hashCode * -1521134295 + EqualityComparer<List<Segment>>.Default.GetHashCode(Segments);
+         hashCode = hashCode * -1521134295 + (Nodes?.Count ?? 0);
+         hashCode = hashCode * -1521134295 + (Segments?.Count ?? 0);
          hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Id);
          return hashCode;
       }

@@ -68,8 +68,8 @@ namespace SAF
             int result = -300128023;
             result = result * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Name);
             result = result * -1521134295 + EqualityComparer<SurfaceMember>.Default.GetHashCode(this.ParentSurface);
-            result = result * -1521134295 + EqualityComparer<List<Node>>.Default.GetHashCode(this.Nodes);
-            result = result * -1521134295 + EqualityComparer<List<EdgeType>>.Default.GetHashCode(this.Edges);
+            result = result * -1521134295 + (this.Nodes?.Count ?? 0);
+            result = result * -1521134295 + (this.Edges?.Count ?? 0);
             result = result * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Id);
             return result;
         }
