@@ -475,7 +475,7 @@ namespace ZALRINIX
                             }
                         }
 
-                        if (fileVersion < 5)
+                        if (type < 5)
                         {
                             ZenmeRia.NormSpectDIN_EN_2020.GetBedrockSubsoilFromIndex(_ugIndex, ref _bedrockClass, ref _subSoilClass);
                         }
@@ -572,8 +572,8 @@ namespace ZALRINIX
 
         /// <summary>
         /// Builds the mesh with the first mesher. Point moving is always switched off here,
-        /// whatever the movePoints setting is. Any exception is swallowed, so on failure pm and gm
-        /// may be left partly built or unchanged.
+        /// whatever the movePoints setting is. Any exception is caught, and on failure pm and gm
+        /// are both set to null.
         /// </summary>
         public override void Mesh(ref PrepareMesh pm, ref GenerateMesh gm)
         {
@@ -631,13 +631,14 @@ namespace ZALRINIX
                 gm = new GenerateMesh();
                 gm.MeshInit(pm, null, false, ""); // init GenerateMesh
                 // The node distance limit comes from the global norm, so Global.norm must be the
-                // 3D masonry norm at this point, or the cast throws and the exception is
-                // swallowed.
+                // 3D masonry norm at this point, or the cast throws and no mesh is returned.
                 gm.distLimit = ((DIN_EN_1998_NA_DE_DIN_1996_3D)Global.norm).Globals.distLimit;// max. Abstand zwischen den Knoten um sie "Bau" zu nennen
                 gm.MeshBuilding();
             }
             catch (Exception)
             {
+                pm = null;
+                gm = null;
             }
         }
 
