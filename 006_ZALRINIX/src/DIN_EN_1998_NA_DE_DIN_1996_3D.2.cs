@@ -672,16 +672,24 @@ namespace ZALRINIX
                 }
                 #endregion
 
-                // This first PrepareMesh only applies the coupling and mesh flags and loads the
-                // data. The object is then replaced, and the new one is the one checked and
-                // stored.
+                // This first PrepareMesh holds the coupling and mesh flags and loads the
+                // data. The object is then replaced, the flags are carried over, and the new
+                // one is the one checked and stored.
                 pm.LoadData();
+                PrepareMesh pmSettings = pm;
 
                 // prueft die Wandlaengen, sonst nicht berechnen
                 pm = new PrepareMesh(b, new PrepareMesh.MsgHandler(logForm.Message));
                 pm.maxWallSize = (float)tempb.maxWallLength;
                 pm.netWidth = (float)tempb.netWidth;
                 pm.movePoints = tempb.movePoints;
+                pm.simpleWalls = pmSettings.simpleWalls;
+                pm.slabBeam = pmSettings.slabBeam;
+                pm.useAutoElemNr = pmSettings.useAutoElemNr;
+                pm.useAutoHeightElemNr = pmSettings.useAutoHeightElemNr;
+                pm.generateTopDownRow = pmSettings.generateTopDownRow;
+                pm.useFixedBottomTopRowHeight = pmSettings.useFixedBottomTopRowHeight;
+                pm.couplingMethod = pmSettings.couplingMethod;
                 pm.LoadData();
 
                 // The long-running steps run on a worker thread while this thread pumps Windows
