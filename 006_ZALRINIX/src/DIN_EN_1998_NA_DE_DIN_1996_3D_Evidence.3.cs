@@ -239,7 +239,7 @@ namespace ZALRINIX
                 for (int i = 0; i < 8 + this.b.floors.Count + 2; i++)
                 {
                     // The linear results list must have at least 8 + floors + 2 entries, or the
-                    // indexer throws and the method ends silently.
+                    // indexer throws and the method ends with the error in the log.
                     for (int j = 0; j < this.linearDimensioningResults[i].floorResults.Count; j++)
                     {
                         // Only slabs and joists are designed here; walls are not handled in this
@@ -313,7 +313,7 @@ namespace ZALRINIX
                 this.Message(Properties.Text_DIN_EN_3D.MeshEvid_Msg_CalcDimensioningWind_Fertig);
             }
             catch (Exception e)
-            { }
+            { this.Message(e.Message); }
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace ZALRINIX
                 this.Message(Properties.Text_DIN_EN_3D.MeshEvid_Msg_CalcDimensioning_Fertig);
             }
             catch (Exception e)
-            { }
+            { this.Message(e.Message); }
         }
 
         /// <summary>
