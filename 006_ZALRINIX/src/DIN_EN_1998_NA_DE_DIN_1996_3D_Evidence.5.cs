@@ -93,7 +93,7 @@ namespace ZALRINIX
             }
             catch (Exception e)
             {
-
+                throw;
             }
         }
         /// <summary>
@@ -178,13 +178,12 @@ namespace ZALRINIX
                         }
                     }
                 }
-                // Needs buildingForces to hold at least indices 18 to 33, or the envelopes fail
-                // silently.
+                // Needs buildingForces to hold at least indices 18 to 33, or the envelopes fail.
                 this.CalcGradientMinMaxForces();
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
