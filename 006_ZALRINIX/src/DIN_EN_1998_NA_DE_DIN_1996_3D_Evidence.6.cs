@@ -137,7 +137,10 @@ namespace ZALRINIX
                     }
                 }
                 catch (Exception)
-                { }
+                {
+                    floorRes.Clear();
+                    throw;
+                }
             }
         }
 
