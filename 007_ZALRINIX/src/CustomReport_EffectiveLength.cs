@@ -59,7 +59,7 @@ namespace ZALRINIX
                 else if (Globals.EffectiveLengthMethod == DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_effectiveLength_Method.simplified)
                     AddFootnote("Ermittlung der Knicklänge nach DIN EN 1996-1-1/NA NCI zu 5.5.1.2");
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { AddText(ex.Message); }
         }
 
         protected override void Dispose(bool disposing)
