@@ -38,9 +38,10 @@ namespace ZALRINIX
                 List<TableData> spectInfoData = new List<TableData>();
 
                 spectInfoData.Add(new SpectInfoData("Spektralbeschleunigung im Plateaubereich S{_ap,R_} [m/s²]:", b.Sapr.ToString("f3")));
-                // Indexes the ground table directly, so UgIndex must be a valid index there, as
-                // CheckEqZone requires when no custom spectrum is used.
-                spectInfoData.Add(new SpectInfoData(ReportContent.Untergrundverhaeltnisse, ZenmeRia.NormSpectDIN_EN_2020.ugData[b.UgIndex].name));
+                // Indexes the ground table directly, so it is shown only when no custom spectrum is
+                // used, where CheckEqZone requires UgIndex to be a valid index there.
+                if (!(cr.norm.CanCustomSpectrum && b.CustomSpectrum != null))
+                    spectInfoData.Add(new SpectInfoData(ReportContent.Untergrundverhaeltnisse, ZenmeRia.NormSpectDIN_EN_2020.ugData[b.UgIndex].name));
                 // The category is shown only when it is above zero; the factor is always shown.
                 if (b.SignificanceCategory > 0)
                 {
