@@ -121,7 +121,7 @@ namespace ZALRINIX
                 }
 
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { AddText(ex.Message); }
         }
 
         protected override void Dispose(bool disposing)
