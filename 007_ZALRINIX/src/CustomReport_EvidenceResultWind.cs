@@ -182,8 +182,9 @@ namespace ZALRINIX
                     AddSectionHeader(Properties.Text_DIN_EN_1998_DIN_EN_1996_2D.EvidenceWindCompleted_Msg);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
