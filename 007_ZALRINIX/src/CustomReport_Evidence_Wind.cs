@@ -785,9 +785,9 @@ namespace ZALRINIX
                             data.Add(this.d2s(cv.lces.RatedVals.ShearForceFoot));
                             data.Add(this.d2s(cv.lces.RatedVals.MomentumFoot));
                             data.Add(this.d2s(cv.lces.Resistances.excentricityFoot));
-                            // The wall width is converted to metres and divided by 6 to form the
-                            // l_w/6 limit. For example, 3000 gives 0.5 m.
-                            data.Add((wx.Width / 1000.0) / 6);
+                            // The wall length is converted to metres and divided by 6 to form the
+                            // l_w/6 limit. For example, 300 gives 0.5 m.
+                            data.Add((wx.Length / 100.0) / 6);
                             data.Add("Ja");
                             data.Add(this.d2s(cv.lces.Resistances.eps_D));
                             data.Add(this.d2s(cv.lces.Resistances.eps_R));
@@ -815,7 +815,7 @@ namespace ZALRINIX
                             data.Add(this.d2s(cv.lces.RatedVals.ShearForceFoot));
                             data.Add(this.d2s(cv.lces.RatedVals.MomentumFoot));
                             data.Add(this.d2s(cv.lces.Resistances.excentricityFoot));
-                            data.Add((wx.Width / 1000.0) / 6);
+                            data.Add((wx.Length / 100.0) / 6);
                             data.Add("Nein");
                             data.Add("-");
                             data.Add("-");
@@ -895,9 +895,8 @@ namespace ZALRINIX
                             data.Add(this.d2s(cv.lcesm.RatedVals.ShearForceMiddle));
                             data.Add(this.d2s(cv.lcesm.RatedVals.MomentumMiddle));
                             data.Add(this.d2s(cv.lcesm.Resistances.excentricityMiddle));
-                            // Unlike the foot table, this uses Length divided by 100, not Width
-                            // divided by 1000. The two tables therefore derive l_w/6 from
-                            // different quantities and scales.
+                            // Like the foot table, this uses Length divided by 100. The two
+                            // tables therefore derive l_w/6 from the same quantity and scale.
                             data.Add((wx.Length / 100.0) / 6);
                             data.Add("Ja");
                             data.Add(this.d2s(cv.lcesm.Resistances.eps_D_middle));
