@@ -82,7 +82,11 @@ namespace ZALRINIX
                 rx = Math.Sqrt(calcvals.TorsionalStiffness / calcvals.StiffnessY);
                 ry = Math.Sqrt(calcvals.TorsionalStiffness / calcvals.StiffnessX);
             }
-            catch (Exception /*ex*/) { }
+            catch (Exception /*ex*/)
+            {
+                // The floor values that could not be read are marked as NaN so that their checks fail.
+                e0_x = e0_y = ls = rx = ry = double.NaN;
+            }
         }
 
         public void FillRegularTables(Building b, bool CanCustomSpectrum)
