@@ -1042,12 +1042,12 @@ namespace ZALRINIX
             {
                 double y = 0.0;
                 // If the period lies outside the custom spectrum, an error is shown even in silent
-                // mode. The calculation then continues with y still 0, giving zero ground
-                // acceleration in X.
+                // mode. The calculation then ends and returns false.
                 if (!ElasticSpectrum.InterpolateSdVal(building.CustomSpectrum, building.PeriodX, ref y))
                 {
                     XtraMessageBox.Show(Properties.Text_DIN_EN_1998_NA_DE_basics.JacobiErrorMsg_Periode_nicht_in_Spektrum_X,
                                         Properties.Text_DIN_EN_1998_NA_DE_basics.JacobiErrorMsgHeader_Periode_nicht_in_Spektrum_X, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
                 }
 
                 building.GroundAccelerationX = y * building.SignificanceFactor;
@@ -1058,6 +1058,7 @@ namespace ZALRINIX
                 {
                     XtraMessageBox.Show(Properties.Text_DIN_EN_1998_NA_DE_basics.JacobiErrorMsg_Periode_nicht_in_Spektrum_Y,
                                         Properties.Text_DIN_EN_1998_NA_DE_basics.JacobiErrorMsgHeader_Periode_nicht_in_Spektrum_Y, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
                 }
 
                 building.GroundAccelerationY = y2 * building.SignificanceFactor;

@@ -121,6 +121,32 @@ namespace ZALRINIX.Tests
 			Assert.Contains("(Zusammenfassung LF Erdbeben) Tj", text);
 		}
 
+		[Fact]
+		public void CustomSpectrumMissingThePeriodStopsTheCalculation()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_2D norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
+			Global.norm = norm;
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = Calculable(norm);
+			// A free spectrum from 2 s to 4 s: the stiff box's periods lie below it.
+			b.CustomSpectrum = new List<DevExpress.XtraCharts.SeriesPoint> { new DevExpress.XtraCharts.SeriesPoint(2.0, 1.0), new DevExpress.XtraCharts.SeriesPoint(4.0, 0.5) };
+			string shown = null;
+			using (Timer t = new Timer { Interval = 100 })
+			{
+				// The calculation's message box is closed, its caption kept.
+				t.Tick += (s, e) =>
+				{
+					Form[] open = new Form[Application.OpenForms.Count];
+					((System.Collections.ICollection)Application.OpenForms).CopyTo(open, 0);
+					foreach (Form f in open)
+						if (f.GetType().Name == "MessageBoxForm") { shown = shown ?? f.Text; f.Close(); }
+				};
+				t.Start();
+				Assert.False(norm.doBatchCalc(b, new Options()));
+			}
+			Assert.Equal(Properties.Text_DIN_EN_1998_NA_DE_basics.JacobiErrorMsgHeader_Periode_nicht_in_Spektrum_X, shown);
+		}
+
 		/// <summary>Opens the wall resistances of the module's base (DIN EN 1996-1-1/NA).</summary>
 		class WallRule : DIN_EN_1998_NA_DE_DIN_1996_2D
 		{
