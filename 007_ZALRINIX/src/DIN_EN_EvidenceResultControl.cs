@@ -508,8 +508,8 @@ namespace ZALRINIX
                 }
                 else
                 {
-                    this.xtraTabPageRanddehnungBottom.PageVisible = false;
-                    this.xtraTabPageRanddehnungMiddle.PageVisible = false;
+                    this.xtraTabPageRanddehnungBottom.PageVisible = true;
+                    this.xtraTabPageRanddehnungMiddle.PageVisible = true;
                 }
 
 
