@@ -26,6 +26,7 @@ namespace ZALRINIX
 
         protected virtual void FillResults()
         {
+            bool chartsInInit = false;
             try
             {
 
@@ -63,6 +64,7 @@ namespace ZALRINIX
                 chartControlMove.BeginInit();
                 chartControlSaSd.BeginInit();
                 chartControlEigenform.BeginInit();
+                chartsInInit = true;
 
                 ((XYDiagram)chartCtrlCurves.Diagram).AxisX.Title.Text = Properties.Text_CSM_basics.CSM_ResultControl_Curves_XAxis_Title;
                 ((XYDiagram)chartCtrlCurves.Diagram).AxisY.Title.Text = Properties.Text_CSM_basics.CSM_ResultControl_Curves_YAxis_Title;
@@ -333,7 +335,7 @@ namespace ZALRINIX
                 chartControlEigenform.Series.Clear();
 
                 ((XYDiagram)chartControlEigenform.Diagram).AxisY.VisualRange.MaxValue = this.building.floors.Count + 0.5;
-                if (result.moveSectionList.Count > 0 && result.moveSectionList[0].Count > 0)
+                if (result.moveSectionList.Count > 0 && result.moveSectionList[0].Count > 1)
                 {
                     Series seriesEigenform1 = new Series();
                     seriesEigenform1.View = new LineSeriesView();
@@ -393,6 +395,7 @@ namespace ZALRINIX
                 chartCtrlCurves.EndInit();
                 chartControlSaSd.EndInit();
                 chartControlEigenform.EndInit();
+                chartsInInit = false;
 
                 // This runs after all EndInit calls, so the charts are complete before the
                 // dependent views are refreshed.
@@ -413,6 +416,14 @@ namespace ZALRINIX
             }
             catch (Exception ex)
             {
+                if (chartsInInit)
+                {
+                    chartControlMove.EndInit();
+                    chartCtrlCurves.EndInit();
+                    chartControlSaSd.EndInit();
+                    chartControlEigenform.EndInit();
+                }
+                XtraMessageBox.Show(ex.Message);
             }
 
         }
