@@ -188,7 +188,7 @@ namespace ZALRINIX
 
                 AddSubreport(berichtT1);
             }
-            catch (Exception e) { }
+            catch (Exception e) { AddText(e.Message); }
 
         }
 
