@@ -1327,7 +1327,7 @@ namespace ZALRINIX
 					{
 						list2.Add(new SeriesPoint(angleResult.moveSectionList[0][n].Sd, angleResult.moveSectionList[0][n].freq));
 					}
-					angleResult.period_n2 = interpolate(list2, angleResult.perfPoint_n2.X, useLeft: false, useRight: false);
+					angleResult.period_n2 = 1.0 / interpolate(list2, angleResult.perfPoint_n2.X, useLeft: false, useRight: false);
 				}
 				// In single batch mode the per-building custom alpha replaces the global setting.
 				double num7 = Globals.Alpha;

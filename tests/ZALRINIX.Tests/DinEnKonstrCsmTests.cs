@@ -268,6 +268,9 @@ namespace ZALRINIX.Tests
 			Assert.Equal(2, norm.csm.perfPoint.Count);
 			Assert.All(norm.csm.perfPoint, p => Assert.True(p.pp_x > 0));
 			Assert.Equal(norm.csm.perfPoint.Max(p => p.pp_x), norm.csm.relevantResult.perfPoint.X);
+			// Here the N2 performance point is the CSM one, so both give the same period T = 1/f.
+			Assert.Equal(norm.csm.relevantResult.perfPoint.X, norm.csm.relevantResult.perfPoint_n2.X, 9);
+			Assert.Equal(norm.csm.relevantResult.period, norm.csm.relevantResult.period_n2, 9);
 
 			Assert.IsType<CSM_ResultControl>(ShowResults(norm, b));
 
