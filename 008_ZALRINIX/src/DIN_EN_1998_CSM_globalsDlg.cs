@@ -85,11 +85,9 @@ namespace ZALRINIX
             this.ok.Click -= new System.EventHandler(base.ok_Click);
             this.ok.Click += new System.EventHandler(this.ok_Click);
 
-            // Both boxes are cleared after loading. Clearing checkEqDirCombi runs its handler, so
-            // the stored EqDirCombi becomes false every time the dialog opens, whatever was loaded
-            // at line 55.
+            // checkWriteMquick is cleared after loading; checkEqDirCombi keeps the stored
+            // EqDirCombi loaded above.
             checkWriteMquick.Checked = false;
-            checkEqDirCombi.Checked = false;
 
             // The inelastic group holding alpha is shown only when Global.use_CSM_N2 is set. Its
             // value is still loaded and stored either way.

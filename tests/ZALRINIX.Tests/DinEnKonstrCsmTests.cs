@@ -293,6 +293,9 @@ namespace ZALRINIX.Tests
 				var types = new[] { DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.EinspanngradCalcType.Manual,
 					DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.EinspanngradCalcType.SingleIteration,
 					DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.EinspanngradCalcType.OptIteration };
+				// The direction combination stored as ticked stays ticked through every opening.
+				var csmGlobals = (DIN1998_DIN1996_CSM.DIN_1998_DIN_1996_CSM_globals)norm.Globals;
+				csmGlobals.EqDirCombi = true;
 				for (int i = 0; i < types.Length; i++)
 				{
 					norm.Globals.einspanngradCalcType = types[i];
@@ -304,6 +307,7 @@ namespace ZALRINIX.Tests
 						Assert.Equal(DialogResult.OK, dlg.DialogResult);
 					}
 					Assert.Equal(types[i], norm.Globals.einspanngradCalcType);
+					Assert.True(csmGlobals.EqDirCombi);
 				}
 			}
 			finally
