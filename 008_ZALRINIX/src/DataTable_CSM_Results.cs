@@ -19,13 +19,13 @@ namespace ZALRINIX
         private bool sigma;
 
         /// <summary>
-        /// The sigma flag is not stored, so the field stays false and CustomRowHandler never adds
-        /// the marker.
+        /// The sigma flag is stored, so CustomRowHandler adds the marker when it is set.
         /// </summary>
         public TaldarenResultData(CSM_SpecificWall wVals, Wall w, bool sigma)
         {
             this.wVals = wVals;
             this.w = w;
+            this.sigma = sigma;
         }
         /// <summary>
         /// Name der Wand zum Einfügen in die Datenanzeige
