@@ -313,11 +313,12 @@ namespace ZALRINIX
 
                 }
                 // This message appears even when every overwrite prompt was declined. Any
-                // exception before this point returns silently, so no message is shown.
+                // exception before this point skips it and shows an error message instead.
                 XtraMessageBox.Show("Export beendet.", "Fertig");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("Export fehlgeschlagen: " + ex.Message, "Fehler");
             }
         }
 
