@@ -31,6 +31,7 @@ namespace ZALRINIX
         Thread evidenceThread;
 
         bool debug;
+        volatile bool evidenceFailed;
 
 		private System.ComponentModel.IContainer components = null;
 		private DevExpress.XtraTab.XtraTabControl xtraTabControlMain;
@@ -215,6 +216,11 @@ namespace ZALRINIX
             }
             catch( Exception exc )
             {
+                Message(exc.Message);
+                marqueeProgressBarControl1.Visible = false;
+                labelControlStatusCheck.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_Pruefung_Fehler;
+                simpleButtonStartCheck.Enabled = true;
+                simpleButtonCancel.Enabled = true;
             }
         }
 
@@ -230,7 +236,7 @@ namespace ZALRINIX
 
                 gm = new GenerateMesh();
                 // Needs pm from a completed check. If meshing starts before the check has run, pm
-                // is null and the empty catch below hides the failure.
+                // is null and the catch below reports the failure.
                 gm.MeshInit(pm, new GenerateMesh.MsgHandler(Message), false, "");
                 gm.distLimit = _norm.Globals.distLimit;
 
@@ -284,6 +290,13 @@ namespace ZALRINIX
             }
             catch(Exception exc)
             {
+                Message(exc.Message);
+                marqueeProgressBarControl1.Visible = false;
+                labelControlMeshStatus.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_Vernetzung_Fehler;
+                simpleButtonMeshOk.Enabled = false;
+                simpleButtonAbortMesh.Enabled = false;
+                simpleButtonStartMesh.Enabled = true;
+                simpleButtonCancel.Enabled = true;
             }
         }
 
@@ -511,6 +524,13 @@ namespace ZALRINIX
             }
             catch( Exception exc )
             {
+                Message(exc.Message);
+                marqueeProgressBarControl1.Visible = false;
+                labelControlFeStatus.Text = ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Status_FE_Fehler;
+                simpleButtonFeOk.Enabled = false;
+                simpleButtonAbortFe.Enabled = false;
+                simpleButtonStartFe.Enabled = true;
+                simpleButtonCancel.Enabled = true;
             }
         }
 
@@ -549,7 +569,7 @@ namespace ZALRINIX
         /// The evidence sequence must keep this order. Static and dynamic results are read, modal
         /// results are combined by SRSS, and the seismic checks run before the wind combinations
         /// are built and checked. The dimensioning steps then follow the same order, and the total
-        /// maximum comes last. Any exception stops the remaining steps without notice.
+        /// maximum comes last. Any exception stops the remaining steps and is reported in the log.
         /// </summary>
         private void EvidenceThread()
         {
@@ -583,6 +603,8 @@ namespace ZALRINIX
             }
             catch(Exception exc)
             {
+                evidenceFailed = true;
+                Message(exc.Message);
             }
         }
 
@@ -625,6 +647,7 @@ namespace ZALRINIX
                     me.SrssComb = 0;
 
                     Message(ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Msg_Nachweis_Start);
+                    evidenceFailed = false;
                     evidenceThread = new Thread(new ThreadStart(EvidenceThread));
                     evidenceThread.CurrentCulture = Thread.CurrentThread.CurrentCulture;
                     evidenceThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -635,14 +658,17 @@ namespace ZALRINIX
                         Thread.Sleep(10);
                     }
                     evidenceThread = null;
-                    // The calculation is marked done as soon as the evidence thread ends, even if
-                    // it stopped early on an exception.
-                    _norm.setCalculationDone();
-                    Message(ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Msg_Nachweis_beendet);
-                    b.me = me;
-                    simpleButtonResultOk.Enabled = true;
-                    if(checkEditAutomatic.Checked == true)
-                        simpleButtonResultOk_Click(null, null);
+                    // The calculation is marked done only if the evidence thread ran to the end
+                    // without an exception.
+                    if(!evidenceFailed)
+                    {
+                        _norm.setCalculationDone();
+                        Message(ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Msg_Nachweis_beendet);
+                        b.me = me;
+                        simpleButtonResultOk.Enabled = true;
+                        if(checkEditAutomatic.Checked == true)
+                            simpleButtonResultOk_Click(null, null);
+                    }
                 }
                 else
                     Message(ZALRINIX.Properties.Text_DIN4149_fe.CalcForm_Msg_Einlesen_fehlgeschlagen);
