@@ -164,8 +164,9 @@ namespace ZALRINIX
                     AddText(Properties.ReportContent.DIN4149_100_Erdbeben_erfolgreich);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
