@@ -54,8 +54,8 @@ namespace ZALRINIX
         /// <param name="opts"></param>
         public void FillSrssTables(BuildingDINfe building, int floor, int wall, int lc, bool srss, Options opts)
         {
-            // Any exception is swallowed, so a bad lc, wall or floor index leaves the tables
-            // already added and nothing after them.
+            // Any exception is written into the report, so a bad lc, wall or floor index leaves
+            // the tables already added followed by the error text.
             try
             {
                 List<TableData> td = new List<TableData>();
@@ -179,8 +179,10 @@ namespace ZALRINIX
                     AddSubreport(myTable1);
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                AddText(ex.Message);
+            }
         }
 
 
