@@ -143,6 +143,7 @@ namespace ZALRINIX
 			}
 			catch (Exception ex)
 			{
+				AddText(ex.Message);
 			}
         }
 		#endregion
