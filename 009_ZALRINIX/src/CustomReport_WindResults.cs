@@ -656,8 +656,9 @@ namespace ZALRINIX
                     AddText(sb.ToString());
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
