@@ -64,7 +64,7 @@ namespace ZALRINIX
                 if (this.curWalls.Count == 1)
                 {
                     if (this.curWalls[0].Material is MaterialWallConcreteArbitrary)
-                        this.groupControlWallDimensioning.Visible = false;
+                        this.groupControlWallDimensioning.Visible = true;
                     else
                         this.groupControlWallDimensioning.Visible = false;
 
