@@ -155,10 +155,10 @@ namespace ZALRINIX
                             // floor 1.
                             CreateDimensioningSlabResultPage(rgs2, cr, level, lc, direction1, forceList, resType, directionText, Text_DIN4149_fe.rgs_DimensioningSlab_longDescr, chapterHeader, string.Format(CommonText.Stockwerk, level + 1), "", ref currParent, ref currSubParent, ref currSubSubParent, ref currSubSubSubParent);
                         }
-                        // Resetting only the deepest parent makes each floor get its own caption
-                        // node while still sharing the section above it. The floor caption is
-                        // stored in subSubParent, which is never reset, so it is created only once
-                        // for the first floor.
+                        // Resetting the floor-level parents makes each floor get its own caption
+                        // node while still sharing the chapter above it. The floor caption is
+                        // stored in subSubParent, so it is created anew for every floor.
+                        currSubSubParent = null;
                         currSubSubSubParent = null;
                     }
                 }
