@@ -427,12 +427,12 @@ namespace ZALRINIX
                     object[] p = { filename, b };
                     ImportThread.Start(p);
                     wf.Show();
-                    // This is a busy-wait that yields every 5 ms. Application.DoEvents lets the UI
-                    // repaint, but it also lets the user trigger other UI actions while the import
-                    // is still running.
+                    // This is a busy-wait that yields every 5 ms. Only the wait form is repainted,
+                    // so no other UI action can touch the building while the import is still
+                    // running.
                     while (ImportThread.IsAlive)
                     {
-                        Application.DoEvents();
+                        wf.Refresh();
                         Thread.Sleep(5);
                     }
                     //

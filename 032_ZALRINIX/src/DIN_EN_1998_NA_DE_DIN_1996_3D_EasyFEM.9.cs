@@ -787,12 +787,12 @@ namespace ZALRINIX
                 ImportThread.Start(p);
 
                 wf.Show();
-				// Pumps UI messages while waiting so the wait form stays painted. The caller still
-				// blocks until the worker finishes, and importOk is read only after the thread has
-				// ended.
+				// Only the wait form is repainted while waiting, so no other UI action can touch
+				// the building. The caller blocks until the worker finishes, and importOk is read
+				// only after the thread has ended.
 				while (ImportThread.IsAlive)
 				{
-                    Application.DoEvents();
+                    wf.Refresh();
                     System.Threading.Thread.Sleep(5);
 				}
                 if (!importOk)
