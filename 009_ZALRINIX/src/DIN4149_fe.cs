@@ -296,7 +296,7 @@ namespace ZALRINIX
                 prepareMesh = new PrepareMesh(bnd, this.logForm.Message);
                 prepareMesh.maxWallSize = (float)bnd.maxWallLength;
                 prepareMesh.netWidth = (float)bnd.netWidth;
-                prepareMesh.movePoints = false;
+                prepareMesh.movePoints = bnd.movePoints;
                 prepareMesh.simpleWalls = false;
                 prepareMesh.slabBeam = false;
                 prepareMesh.useAutoElemNr = true;
@@ -336,14 +336,6 @@ namespace ZALRINIX
 
                 prepareMesh.LoadData();
 
-                // The mesher is built a second time with only size, net width and movePoints set;
-                // the coupling and row options configured on the first instance are not carried
-                // over, and only this second instance is used from here on.
-                prepareMesh = new PrepareMesh(bnd, this.logForm.Message);
-                prepareMesh.maxWallSize = (float)bnd.maxWallLength;
-                prepareMesh.netWidth = (float)bnd.netWidth;
-                prepareMesh.movePoints = bnd.movePoints;
-                prepareMesh.LoadData();
                 prepareThread = new Thread(new ThreadStart(prepareMesh.CheckFloors));
                 prepareThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
                 prepareThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
