@@ -428,7 +428,7 @@ namespace ZALRINIX
 						rgs_LC.commonEdit = "PageBreak";
 						rgs_LC.pageBreak = PageBreak.BeforeBand;
 						rgs_load.settings.Add(rgs_LC);
-						rgs_LC.parent = rgs;
+						rgs_LC.parent = rgs_load;
 
 						FillLoadCaseAllg(rgs_LC, (BuildingDINfe)b, new Norm.GenerateSubreport(this.CreateEqResultPage));
 
