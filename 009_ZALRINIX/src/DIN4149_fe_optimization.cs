@@ -158,9 +158,9 @@ namespace ZALRINIX
 
                             dist = distance(w2p1, w2p2, testPoint, ref foot, ref ptCut, ref t);
                             dist2 = distance(w2p1, w2p2, cmpPoint, ref foot2, ref ptCut2, ref t2);
-                            // If both ends of w are equally far from w2 (within 0.01), the whole
-                            // search ends with false at once. Walls after w2 are not examined.
-                            if (Math.Abs(dist - dist2) < 0.01) return false;
+                            // If both ends of w are equally far from w2 (within 0.01), w2 is
+                            // skipped and the search goes on with the next wall.
+                            if (Math.Abs(dist - dist2) < 0.01) continue;
                             // Counts only when foot is set for testPoint; foot2 for cmpPoint is
                             // not used.
                             if (foot && dist < maxPointDist / 10.0) return true;
