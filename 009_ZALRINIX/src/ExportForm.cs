@@ -629,9 +629,8 @@ namespace ZALRINIX
 						mi.matType = "Fläche";
 						mi.name = m.Name;
 
-						// The cast to MaterialRoofConcrete throws for any other roof material. The
-						// catch then returns 0 for that element.
-						mi.a = ((MaterialSlab)(MaterialRoofConcrete)m).Thickness / 10.0 / 100.0;
+						// Every roof material is read through its MaterialSlab thickness.
+						mi.a = ((MaterialSlab)m).Thickness / 10.0 / 100.0;
 						mi.emod = (double)m[Text_NoTranslation.MaterialProperty_Elastizitätsmodul];
 						mi.alphat = (double)m[Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
 						mi.q = (double)m[Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
@@ -1151,6 +1150,7 @@ namespace ZALRINIX
 				wallMats.Clear();
 				supMats.Clear();
 				joistMats.Clear();
+				nodePairs.Clear();
 
 				Message("Starte InfoCad Export...");
 
@@ -2789,8 +2789,7 @@ namespace ZALRINIX
 
 		/// <summary>
 		/// Shared across all WriteMiddleCouplingData calls of one export, so a pair found from
-		/// either wall is written only once. It is never cleared in the shown code, so a second
-		/// export from the same dialog skips pairs already written.
+		/// either wall is written only once. It is cleared at the start of each export.
 		/// </summary>
 		List<int[]> nodePairs = new List<int[]>();
 		/// <summary>
