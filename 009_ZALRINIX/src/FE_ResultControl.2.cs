@@ -66,14 +66,13 @@ namespace ZALRINIX
 
                     Fb += forces.F_bottom;
                     Qbx += Math.Cos(rad) * forces.Q_bottom * globalFactor;
-                    // The y part is added as a magnitude, so the y sums are never negative and
-                    // walls with opposite y shears add instead of cancelling. The x part keeps its
-                    // sign.
-                    Qby += Math.Abs(Math.Sin(rad) * forces.Q_bottom * globalFactor);
+                    // Both parts keep their sign, so walls with opposite shears cancel in the
+                    // sums.
+                    Qby += Math.Sin(rad) * forces.Q_bottom * globalFactor;
 
                     Ft += forces.F_top;
                     Qtx += Math.Cos(rad) * forces.Q_top * globalFactor;
-                    Qty += Math.Abs(Math.Sin(rad) * forces.Q_top * globalFactor);
+                    Qty += Math.Sin(rad) * forces.Q_top * globalFactor;
                 }
 
                 double SFb = 0.0,
@@ -401,8 +400,8 @@ namespace ZALRINIX
 
         /// <summary>
         /// Dynamic counterpart of fillWallCharts, reading dynamicForces and the dynamic result
-        /// file. Unlike the static view, it flips no signs, keeps y shears signed, zeroes no curve
-        /// and shows no reaction sums.
+        /// file. Unlike the static view, it flips no signs, zeroes no curve and shows no reaction
+        /// sums.
         /// </summary>
         private void fillDynamicWallCharts()
         {
