@@ -148,8 +148,8 @@ namespace ZALRINIX
 						m.id = matId;
 						m.matType = "Stab";
 						m.name = em.Name;
-						// For example, an area of 40000 becomes 0.4.
-						m.a = (em as MaterialSupport).Area / 100000.0;
+						// For example, an area of 40000 becomes 0.04.
+						m.a = (em as MaterialSupport).Area / 1000000.0;
 						m.emod = (double)em[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000.0;
 						m.alphat = (double)em[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
 						m.q = (double)em[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
@@ -440,8 +440,19 @@ namespace ZALRINIX
 				
 				bw.Close();
 			}
-			catch (Exception)
-			{}
+			catch (Exception ex)
+			{
+				try
+				{
+					string fileName = (bw.BaseStream as FileStream).Name;
+					bw.Close();
+					bw = null;
+					File.Delete(fileName);
+				}
+				catch (Exception)
+				{}
+				MessageBox.Show(ex.Message);
+			}
 		}
 	}
 }

@@ -150,8 +150,8 @@ namespace ZALRINIX
                         // "Fläche".
                         info.matType = "Stab";
                         info.name = mat.Name;
-                        // Support area is divided by 100000, e.g. an Area of 50000 becomes 0.5.
-                        info.a = ((MaterialSupport)mat).Area / 100000;
+                        // Support area is divided by 1000000, e.g. an Area of 50000 becomes 0.05.
+                        info.a = ((MaterialSupport)mat).Area / 1000000;
                         info.emod = (double)mat[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] * 1000;
                         info.alphat = (double)mat[Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff];
                         info.q = (double)mat[Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl];
