@@ -209,8 +209,8 @@ namespace ZALRINIX
 
         /// <summary>
         /// Writes the seismic wall results to a spreadsheet file: one worksheet per floor and one
-        /// row per wall and load case from index 18 onwards. Any exception leaves no file, or a
-        /// partly written one, without notice.
+        /// row per wall and load case from index 18 onwards. Any exception is reported through
+        /// Message.
         /// </summary>
         public void SaveEvidenceResult(string filename)
         {
@@ -455,6 +455,7 @@ namespace ZALRINIX
             }
             catch (Exception ex)
             {
+                this.Message(ex.Message);
             }
             finally
             {
