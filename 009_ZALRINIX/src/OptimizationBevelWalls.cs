@@ -69,9 +69,10 @@ namespace ZALRINIX
                                                 messageList.Add(new OptimizeMessage(OptimizeType.Add, component, floor, opening, polyPoint, polyPoint));
                                                 // Inserting after corner i puts the new corner
                                                 // between pt1 and pt2, so the ring order is kept.
-                                                // The loop rereads poly.Count, so the edge that
-                                                // starts at the inserted corner is visited next.
+                                                // The loop rereads poly.Count; the edge that
+                                                // starts at the inserted corner is skipped.
                                                 poly.Insert(i + 1, polyPoint);
+                                                i++;
                                                 messageList.Add(new OptimizeMessage(OptimizeType.Change, OptimizeComponent.Support, floor, sup.NameText, p, polyPoint));
                                                 sup.X = polyPoint.X;
                                                 sup.Y = polyPoint.Y;
@@ -91,6 +92,7 @@ namespace ZALRINIX
                                             {
                                                 messageList.Add(new OptimizeMessage(OptimizeType.Add, component, floor, opening, polyPoint, polyPoint));
                                                 poly.Insert(i + 1, polyPoint);
+                                                i++;
                                                 messageList.Add(new OptimizeMessage(OptimizeType.Change, OptimizeComponent.Support, floor, sup.NameText, p, polyPoint));
                                                 sup.X = polyPoint.X;
                                                 sup.Y = polyPoint.Y;

@@ -88,6 +88,38 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void BevelWallsPutASupportOnABevelledSlabEdgeOnce()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			Floor f = b.floors[0];
+			f.walls.Clear();
+			f.slab.edgePolygon.Clear();
+			foreach (PointF p in new[] { new PointF(0, 0), new PointF(400, 400), new PointF(0, 400) })
+				f.slab.edgePolygon.Add(p);
+			// 14 cm beside the bevelled edge, far from both its corners.
+			Support sup = new Support(210, 190, 0, 8, 1);
+			f.supports.Add(sup);
+			DIN4149_fe.OptimizationBevelWalls opt = new DIN4149_fe.OptimizationBevelWalls(b);
+			opt.MaxDist = 250;
+			opt.MaxPointDist = 100;
+			bool ok = false;
+			System.Threading.Thread t = new System.Threading.Thread(() => ok = opt.DoOptimize());
+			t.IsBackground = true;
+			t.Start();
+			bool ended = t.Join(5000);
+			if (!ended)
+				t.Abort();
+			Assert.True(ended);
+			Assert.True(ok);
+			// The foot point becomes one new corner of the slab and the support stands on it.
+			Assert.Equal(4, f.slab.edgePolygon.Count);
+			Assert.Equal(200, sup.X, 3);
+			Assert.Equal(200, sup.Y, 3);
+		}
+
+		[Fact]
 		public void OptimisationSettingsAreSavedAndLoadedAgain()
 		{
 			Install();
