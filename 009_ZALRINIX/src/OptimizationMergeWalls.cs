@@ -334,9 +334,9 @@ namespace ZALRINIX
                             dist2 = distance(wl1, wl2, p2, ref isPointInLine, ref dummyP, ref dummyD);
 
                             // If both ends of w are equally far from this line (within 0.01), for
-                            // example with a parallel wall, the whole check ends with false.
+                            // example with a parallel wall, this wall is skipped.
                             if (Math.Abs(dist - dist2) < 0.01)
-                                return false;
+                                continue;
 
                             if (dummy)
                                 if (dist < maxPointDist / 10d)
@@ -377,7 +377,7 @@ namespace ZALRINIX
                         dist2 = distance(pt1, pt2, p2, ref isPointInLine, ref dummyP, ref dummyD);
 
                         if (Math.Abs(dist - dist2) < 0.01)
-                            return false;
+                            continue;
 
 
                         if (dummy)

@@ -139,11 +139,10 @@ namespace ZALRINIX
                             dist2 = distance(wl1, wl2, p2, ref isPointInLine, ref dummyP, ref dummyD);
 
                             // If both ends of w are equally far from this wall's line (within
-                            // 0.01), as for a wall running parallel to it, the whole check ends
-                            // with false. The remaining walls and slab edges are then not
-                            // examined.
+                            // 0.01), as for a wall running parallel to it, this wall is skipped.
+                            // The remaining walls and slab edges are still examined.
                             if (Math.Abs(dist - dist2) < 0.01)
-                                return false;
+                                continue;
 
                             // Otherwise p1 also counts as connected when it is in line with that
                             // wall and within the same limit of it.
@@ -187,7 +186,7 @@ namespace ZALRINIX
                         dist2 = distance(pt1, pt2, p2, ref isPointInLine, ref dummyP, ref dummyD);
 
                         if (Math.Abs(dist - dist2) < 0.01)
-                            return false;
+                            continue;
 
 
                         if (dummy)

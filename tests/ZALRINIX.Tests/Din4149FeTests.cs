@@ -147,6 +147,25 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void WallEndpointsLeaveAWallWhoseOtherEndMeetsAWall()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			// An inner wall 10 cm short of the front wall; its other end meets the back wall. The
+			// side wall before the back wall in the list runs parallel to it.
+			Wall w = new Wall(300, 10, 300, 400, 240, 1, 12, 5);
+			b.floors[0].walls.Add(w);
+			DIN4149_fe.OptimizationWallEndpoints opt = new DIN4149_fe.OptimizationWallEndpoints(b);
+			opt.MaxDist = 250;
+			opt.MaxPointDist = 200;
+			opt.WallLengthChange = false;
+			Assert.True(opt.DoOptimize());
+			Assert.Equal(10, w.Y1, 3);
+			Assert.Equal(400, w.Y2, 3);
+		}
+
+		[Fact]
 		public void ReportOfTheUncalculatedBuildingExportsItsInputChapters()
 		{
 			Install();
