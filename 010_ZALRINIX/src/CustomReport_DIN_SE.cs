@@ -77,6 +77,8 @@ namespace ZALRINIX
                 AddSubreport(table);
 
                 //Zusatztabelle für Mindestanforderung Geschossgrundrissfläche
+                try
+                {
                 var wallAreaItem = se.GetById("wallArea");
                 // The cast fails unless advancedStatusObject is a WallAreaFailType; the resulting
                 // value is not used further.
@@ -110,7 +112,7 @@ namespace ZALRINIX
 
                     // A leading "*" in the first cell of the third row marks a value needing the
                     // 20 percent footnote. This throws if the table has fewer than three rows or
-                    // the cell is null, and the catch below then drops the rest of the report.
+                    // the cell is null, which ends the wall area part early.
                     if (wallAreaItem.data[0][2][0].ToString().StartsWith("*"))
                     {
                         addFooterNotice = true;
@@ -171,6 +173,10 @@ namespace ZALRINIX
                     }
 
                     AddSpacer();
+                }
+                }
+                catch (Exception)
+                {
                 }
 
                 AddText(SE_DIN_EN_2020.CR_SE_Table_Caption);
