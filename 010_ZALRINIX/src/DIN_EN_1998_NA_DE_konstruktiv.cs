@@ -3694,24 +3694,24 @@ namespace ZALRINIX
         {
           tmpRow = new List<object>();
           tmpRow.Add("β{_M,D" + (i + 1) + "_}");
-          if (i < y_md_list.Count)
-            tmpRow.Add(y_md_list[i]);
-          else
-            tmpRow.Add("-");
-          tmpRow.Add("M{_M" + (i + 1) + ",d_}");
-          if (i < y_md_list.Count)
-            tmpRow.Add(y_md_list[i] * sumSx);
-          else
-            tmpRow.Add("-");
-
-          tmpRow.Add("β{_M,D" + (i + 1) + "_}");
           if (i < x_md_list.Count)
             tmpRow.Add(x_md_list[i]);
           else
             tmpRow.Add("-");
           tmpRow.Add("M{_M" + (i + 1) + ",d_}");
           if (i < x_md_list.Count)
-            tmpRow.Add(x_md_list[i] * sumSy);
+            tmpRow.Add(x_md_list[i] * sumSx);
+          else
+            tmpRow.Add("-");
+
+          tmpRow.Add("β{_M,D" + (i + 1) + "_}");
+          if (i < y_md_list.Count)
+            tmpRow.Add(y_md_list[i]);
+          else
+            tmpRow.Add("-");
+          tmpRow.Add("M{_M" + (i + 1) + ",d_}");
+          if (i < y_md_list.Count)
+            tmpRow.Add(y_md_list[i] * sumSy);
           else
             tmpRow.Add("-");
           textAndValues3.Add(tmpRow);
