@@ -859,12 +859,12 @@ namespace ZALRINIX
                 double q_p;
                 double R_Betrag;
 
-                // Only floor 0's height is used here. checkWindLoads uses the total building
-                // height, so the two can pick different table bands.
-                q_p = WindzoneTable.Get_qp(Hoehe, WindzoneIndex + 1, WindzoneLandIndex + 1);
+                // The total building height is used here, as in checkWindLoads, so both pick the
+                // same table band.
+                q_p = WindzoneTable.Get_qp(floors.Count * floors[0].Height / 100.0, WindzoneIndex + 1, WindzoneLandIndex + 1);
 
-                x_Sp = floors[0].minY + tiefe / 2.0;
-                y_Sp = floors[0].minX + breite / 2.0;
+                x_Sp = floors[0].minY / 100.0 + tiefe / 2.0;
+                y_Sp = floors[0].minX / 100.0 + breite / 2.0;
                 x_Sp *= 100; // m--> cm
                 y_Sp *= 100; // m--> cm
 
