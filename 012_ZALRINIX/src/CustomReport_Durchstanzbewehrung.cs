@@ -130,7 +130,7 @@ namespace ZALRINIX
                     //z Kräfteumlagerung: 
                     double Q_Ed_below = 0;
                     // The top floor has nothing below, so Q_Ed_below stays 0 there.
-                    if (anzahl_floor < building.floors.Count-1)
+                    if (anzahl_floor < building.floors.Count-1 && k < building.floors[anzahl_floor + 1].walls.Count)
                     {
                         
                         Q_Ed_below = (building.floors[anzahl_floor + 1].walls[k].CalcVals as DIN_EN_CompSpecifics_Wall).MomentumFoot * 100.0; //kN/m
