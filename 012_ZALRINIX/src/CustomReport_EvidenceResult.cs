@@ -41,7 +41,7 @@ namespace ZALRINIX
                     foreach (Wall wall in floor.walls)
                     {
                         DIN_EN_CompSpecifics_Wall wVals = wall.CalcVals as DIN_EN_CompSpecifics_Wall;
-                        if (wall.IsSupporting && wall.Material is MaterialCommonMasonryDIN_EN)
+                        if (wall.IsSupporting && wall.Material is MaterialCommonMasonryDIN_EN && wVals != null)
                         {
                             string failedEvidences = "";
                             foreach (EvidenceStatus e in wVals.wallEvidences)
