@@ -71,8 +71,9 @@ namespace ZALRINIX
                     double effSlabWidth = wall.Length/ 100d;
                     double thickness = wall.Width/ 1000d;
                     double E = Convert.ToDouble(wall.Material[Text_NoTranslation.MaterialProperty_Elastizitätsmodul]);
-                    double distAdjWall = ((BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_2020_WallData)wall.NormVals).FreieWandlaenge;
-                    double plateWidth = ((BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_2020_WallData)wall.NormVals).MitwPlattenbreite;
+                    BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_2020_WallData normVals2020 = wall.NormVals as BuildingDIN_EN_1998_NA_DE_base.DIN_EN_1998_NA_DE_DIN_1996_2020_WallData;
+                    double distAdjWall = normVals2020 != null ? normVals2020.FreieWandlaenge : 0d;
+                    double plateWidth = normVals2020 != null ? normVals2020.MitwPlattenbreite : 0d;
 
                     // The order must match the ColDesc indices: name, colour, plate width,
                     // distance, then one psi per storey.
