@@ -26,7 +26,7 @@ namespace ZALRINIX
         double totalHeight;
         /// <summary>
         /// Plan and torsion values of the first floor, set by CalcValues and read by
-        /// FillRegularTables; they keep their last values if CalcValues throws part way.
+        /// FillRegularTables; if CalcValues throws, the eccentricities, ls and radii are NaN.
         /// </summary>
         double lx, ly, l, e0_x, e0_y, ls, rx, ry;
         /// <summary>
@@ -64,7 +64,7 @@ namespace ZALRINIX
                 rx = Math.Sqrt(calcVal.TorsionalStiffness / calcVal.StiffnessY);
                 ry = Math.Sqrt(calcVal.TorsionalStiffness / calcVal.StiffnessX); 
             }
-            catch (Exception) { }
+            catch (Exception) { e0_x = e0_y = ls = rx = ry = double.NaN; }
         }
 
        
