@@ -87,10 +87,10 @@ namespace ZALRINIX
                     foreach (Wall wg in b.floors[0].walls)
                     {
                         DIN_EN_CompSpecifics_Wall w = wg.CalcVals as DIN_EN_CompSpecifics_Wall;
-                        // Each wall's bending stiffness is split by the cosine and sine of its
-                        // normal angle less 90°, so walls can add negative parts to a sum.
-                        double EIX = w.BendingStiffness_ * Math.Cos(wg.NormalAngle - Math.PI / 2.0);
-                        double EIY = w.BendingStiffness_ * Math.Sin(wg.NormalAngle - Math.PI / 2.0);
+                        // Each wall's bending stiffness is split by the absolute cosine and sine of its
+                        // normal angle less 90°, so every wall adds a non-negative part to a sum.
+                        double EIX = w.BendingStiffness_ * Math.Abs(Math.Cos(wg.NormalAngle - Math.PI / 2.0));
+                        double EIY = w.BendingStiffness_ * Math.Abs(Math.Sin(wg.NormalAngle - Math.PI / 2.0));
                         EIx_tot += EIX;
                         EIy_tot += EIY;
                         loadCenter1 += w.lcnf.RatedVals.NormalForceFoot;
@@ -124,9 +124,9 @@ namespace ZALRINIX
 
                     // Both directions must meet the limit; the note text is chosen by that result.
                     if (totalWindLimitX <= windTotalLimit && totalWindLimitY <= windTotalLimit)
-                        AddText(ReportContent.EffectsTheorySecondOrderWindConditionNotFullFilled);
-                    else
                         AddText(ReportContent.EffectsTheorySecondOrderWindConditionFullFilled);
+                    else
+                        AddText(ReportContent.EffectsTheorySecondOrderWindConditionNotFullFilled);
                 }
             }
             catch (Exception e) { }
