@@ -216,8 +216,8 @@ namespace ZALRINIX
                 }
                 else
                 {
-                    xtraTabPageRanddehnungBottom.PageVisible = false;
-                    xtraTabPageRanddehnungMiddle.PageVisible = false;
+                    xtraTabPageRanddehnungBottom.PageVisible = true;
+                    xtraTabPageRanddehnungMiddle.PageVisible = true;
                 }
                 if (norm.Globals.ResistenceMethod == DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.gammaMnach1996)
                 {

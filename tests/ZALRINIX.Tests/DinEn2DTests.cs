@@ -106,6 +106,9 @@ namespace ZALRINIX.Tests
 			using (Control rc = norm.giveResultControl(b, opts, -1, new List<int>(), new List<int>(), false))
 			{
 				Assert.IsType<DIN_EN_EvidenceResultControl>(rc);
+				// Forces and capacities, the norm's default method, shows both edge-strain pages.
+				Assert.Single(rc.Controls.Find("xtraTabPageRanddehnungBottom", true));
+				Assert.Single(rc.Controls.Find("xtraTabPageRanddehnungMiddle", true));
 				Control panel = Assert.Single(rc.Controls.Find("panelDraw", true));
 				using (var bmp = new Bitmap(panel.Width, panel.Height))
 					panel.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
