@@ -59,8 +59,8 @@ namespace ZALRINIX
             this._roofFactor = roofFactor;
 
             // Each set of four lists must have equal counts, one entry per storey. A mismatch only
-            // marks the result as Abort. The rows are still filled below, using the forces list's
-            // count as the row count and indexing the other lists with it.
+            // marks the result as Abort. The rows are still filled below, using the smallest count
+            // of the four lists as the row count.
             if (forcesX.Count != forcesY.Count || poAX.Count != poAY.Count || forcesX.Count != poAX.Count)
             {
                 DialogResult = DialogResult.Abort;
@@ -75,13 +75,13 @@ namespace ZALRINIX
             // Rows are appended in list order, so a node's index in Nodes equals its index in the
             // lists. The CellValueChanged handlers rely on this. Column 0 shows the 1-based storey
             // number, for example "1" for list index 0.
-            for (int i = 0; i < forcesX.Count; i++)
+            for (int i = 0; i < Math.Min(Math.Min(forcesX.Count, forcesY.Count), Math.Min(poAX.Count, poAY.Count)); i++)
                 windLoadTree.AppendNode(new object[] { $"{i + 1}", forcesX[i], forcesY[i], poAX[i], poAY[i] }, null);
 
             windLoadTree.EndUnboundLoad();
 
             windLoadTreeNeg.BeginUnboundLoad();
-            for (int i = 0; i < forcesXNeg.Count; i++)
+            for (int i = 0; i < Math.Min(Math.Min(forcesXNeg.Count, forcesYNeg.Count), Math.Min(poAXNeg.Count, poAYNeg.Count)); i++)
                 windLoadTreeNeg.AppendNode(new object[] { $"{i + 1}", forcesXNeg[i], forcesYNeg[i], poAXNeg[i], poAYNeg[i] }, null);
 
             windLoadTreeNeg.EndUnboundLoad();
