@@ -490,6 +490,8 @@ namespace Drawing3DGL
                 // For positive factors the distance is divided by ZoomSpeed, and for negative
                 // factors it is multiplied by it. Example: ZoomSpeed 1.1 and factor 1 give 0.909,
                 // moving closer; factor -1 gives 1.1, moving away.
+                if (zoomFactor == 0)
+                    return;
                 float delta;
                 if (zoomFactor > 0)
                 {
