@@ -534,6 +534,7 @@ namespace Drawing3DGL
 
         public void AddPolyArea(List<Vector3> poly, Vector3 up, System.Drawing.Color color, DrawMode drawMode, Color frameColor)
         {
+            Color sideColor = color;
             float mul = (float)color.A / 255f;
             byte r = (byte)((float)color.R * mul);
             byte g = (byte)((float)color.G * mul);
@@ -567,10 +568,10 @@ namespace Drawing3DGL
             {
                 if (up != Vector3.Zero && i < poly.Count-1)
                 {
-                    AddQuad(poly[i], poly[i + 1], poly[i + 1] + up, poly[i] + up, color, drawMode, frameColor);
+                    AddQuad(poly[i], poly[i + 1], poly[i + 1] + up, poly[i] + up, sideColor, drawMode, frameColor);
                 }
             }
-            AddQuad(poly[poly.Count - 1], poly[0], poly[0] + up, poly[poly.Count - 1] + up, color, drawMode, frameColor);
+            AddQuad(poly[poly.Count - 1], poly[0], poly[0] + up, poly[poly.Count - 1] + up, sideColor, drawMode, frameColor);
         }
 
         // Draw box, must be created in context of GL
@@ -736,6 +737,11 @@ namespace Drawing3DGL
 
         public void AddSpheroid(Vector3 center, float radius, float height, int segments, int rings, Color color, DrawMode drawMode, System.Drawing.Color frameColor)
         {
+            float mul = (float)color.A / 255f;
+            byte r = (byte)((float)color.R * mul);
+            byte g = (byte)((float)color.G * mul);
+            byte b = (byte)((float)color.B * mul);
+            color = Color.FromArgb(color.A, (int)r, (int)g, (int)b); // premul alpha
             // height is the Y semi-axis and radius the semi-axis in XZ. With 30 segments and 24
             // rings, as AddSphere uses, this makes 720 vertices and 29 × 23 = 667 cells, each
             // split into two triangles.
@@ -779,12 +785,14 @@ namespace Drawing3DGL
                         newPart.V1 = points[i1];
                         newPart.V2 = points[i2];
                         newPart.V3 = points[i3];
+                        newPart.Transparent = color.A != 255;
                         newPart.Color = color;
                         triangles.Add(newPart);
                         newPart = new GL_Triangle();
                         newPart.V1 = points[i1];
                         newPart.V2 = points[i3];
                         newPart.V3 = points[i4];
+                        newPart.Transparent = color.A != 255;
                         newPart.Color = color;
                         triangles.Add(newPart);
                     }
@@ -812,7 +820,11 @@ namespace Drawing3DGL
             try { 
             Vector3 dir = (end - start).Normalized();
             Matrix3 rotation;
-            if (dir != Vector3.UnitY)
+            if (dir == -Vector3.UnitY)
+            {
+                rotation = Matrix3.CreateRotationX((float)Math.PI);
+            }
+            else if (dir != Vector3.UnitY)
             {
                 // vy, dir and vz are mutually perpendicular unit vectors. When dir is exactly
                 // UnitY, the ring built in XZ already lies across it and no rotation is applied.
@@ -861,7 +873,11 @@ namespace Drawing3DGL
                 // dir is a copy, so normalizing it leaves the caller's vector unchanged.
                 dir.Normalize();
                 Matrix3 rotation;
-                if (dir != Vector3.UnitY)
+                if (dir == -Vector3.UnitY)
+                {
+                    rotation = Matrix3.CreateRotationX((float)Math.PI);
+                }
+                else if (dir != Vector3.UnitY)
                 {
                     Vector3 vy = Vector3.Cross(Vector3.Cross(Vector3.UnitY, dir), dir).Normalized();
                     Vector3 vz = Vector3.Cross(dir, vy).Normalized();
