@@ -223,8 +223,8 @@ namespace Drawing3DGL
             float sqrtChars = (float)Math.Sqrt(characters.Count);
 
             int itemsInOneRow = (int)Math.Ceiling(sqrtChars);
-            bitmapDimY = OpenTK.MathHelper.NextPowerOfTwo((int)(height * sqrtChars + 1));
-            bitmapDimX = OpenTK.MathHelper.NextPowerOfTwo(((width + (Fixed26Dot6)1) * (Fixed26Dot6)sqrtChars).ToInt32());
+            bitmapDimY = OpenTK.MathHelper.NextPowerOfTwo((int)(height * (itemsInOneRow + 1) + 1));
+            bitmapDimX = OpenTK.MathHelper.NextPowerOfTwo((width.ToInt32() + 1) * itemsInOneRow + 1);
             Bmp = new Bitmap(bitmapDimX, bitmapDimY);
 
 
@@ -344,6 +344,8 @@ namespace Drawing3DGL
 
                 OpenTK.Graphics.OpenGL.GL.Begin(PrimitiveType.Quads);
                 
+                try
+                {
                 for (int i = 0; i < text.Length; i++)
                 {
                     UInt32 glyph_index;
@@ -389,8 +391,12 @@ namespace Drawing3DGL
                     }
                 }
 
+                }
+                finally
+                {
                 OpenTK.Graphics.OpenGL.GL.End();
                 OpenTK.Graphics.OpenGL.GL.PopMatrix();
+                }
             }
             catch
             {
@@ -422,6 +428,8 @@ namespace Drawing3DGL
 
                 OpenTK.Graphics.OpenGL.GL.Begin(PrimitiveType.Quads);
 
+                try
+                {
                 for (int i = 0; i < text.Length; i++)
                 {
                     UInt32 glyph_index;
@@ -459,8 +467,12 @@ namespace Drawing3DGL
                     }
                 }
 
+                }
+                finally
+                {
                 OpenTK.Graphics.OpenGL.GL.End();
                 OpenTK.Graphics.OpenGL.GL.PopMatrix();
+                }
             }
             catch
             {
@@ -484,8 +496,9 @@ namespace Drawing3DGL
                 return;
             }
             characters = characters.Union(additionalCharacters.Select(c => (int)c)).ToList();
-            // Only the existing atlas is re-uploaded; the bitmap and the glyphs table are not
-            // rebuilt, so the new characters are listed but have no atlas entry.
+            // The bitmap and the glyphs table are rebuilt with the new characters, and the atlas
+            // is then re-uploaded.
+            CreateFontBitmap();
             GL_Init();
             }
             catch
