@@ -157,6 +157,8 @@ namespace Drawing3DGL
                         Camera = new Camera((float)Width, (float)Height, 0, 300, 0, AxisSystem.OpenGL);
                     else
                         Camera = new Camera((float)Width, (float)Height, AxisSystem.OpenGL);
+                    if (OpenGL_isLoaded)
+                        ApplyStoredCameraSettings();
                     GL_SetupViewport();
                 }
             }
@@ -201,11 +203,11 @@ namespace Drawing3DGL
                     Camera = new Camera(this.Camera),
 
                     ShowViewAxis = ShowViewAxis,
-                    vaWidth = ViewAxis.WidthInPixel,
-                    vaHeight = ViewAxis.HeightInPixel,
-                    vaViewPortPos = ViewAxis.ViewportPosition,
-                    vaLineWidth = ViewAxis.LineWidth,
-                    vaTextWidth = ViewAxis.TextSize,
+                    vaWidth = ViewAxis != null ? ViewAxis.WidthInPixel : _viewAxisSizeInPixel.X,
+                    vaHeight = ViewAxis != null ? ViewAxis.HeightInPixel : _viewAxisSizeInPixel.Y,
+                    vaViewPortPos = ViewAxis != null ? ViewAxis.ViewportPosition : _viewAxisPosition,
+                    vaLineWidth = ViewAxis != null ? ViewAxis.LineWidth : _viewAxisLineWidth,
+                    vaTextWidth = ViewAxis != null ? ViewAxis.TextSize : _viewAxisTextSize,
                 };
             }
             set
@@ -227,7 +229,8 @@ namespace Drawing3DGL
                     // The camera is copied, not shared, and ViewAxis is pointed at the new
                     // instance so that the indicator follows it.
                     this.Camera = new Camera(value.Camera);
-                    ViewAxis.Camera = Camera;
+                    if (ViewAxis != null)
+                        ViewAxis.Camera = Camera;
                     // GL resizing and display-list rebuilding need a loaded context. Without one,
                     // only the objects are replaced.
                     if (OpenGL_isLoaded)
@@ -859,6 +862,9 @@ namespace Drawing3DGL
                         Camera = new Camera((float)Width, (float)Height, 0, -20, 10, this.AxisSystem);
                     else
                         Camera = new Camera((float)Width, (float)Height,0 , 10, 20, this.AxisSystem);
+                    ApplyStoredCameraSettings();
+                    if (Lock2d)
+                        Lock2d = true;
 
                     // The grid, axes and view axis are built here from the values the properties
                     // stored earlier. Before this point Grid, Axis and ViewAxis are null, so their
@@ -1169,6 +1175,7 @@ namespace Drawing3DGL
                     {
                         DO.GL_DrawTransparentParts();
                     }
+                    GL.PopAttrib();
                 }
             }
             else
@@ -1197,6 +1204,15 @@ namespace Drawing3DGL
 
             GL.Flush();
             SwapBuffers();
+        }
+
+        private void ApplyStoredCameraSettings()
+        {
+            Camera.ZFar = _zFar;
+            Camera.FoV = _fov;
+            Camera.ZoomSpeed = _zoomSpeed;
+            if (ViewAxis != null)
+                ViewAxis.Camera = Camera;
         }
 
         protected virtual void GL_SetupViewport()
