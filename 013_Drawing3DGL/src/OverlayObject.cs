@@ -218,6 +218,7 @@ namespace Drawing3DGL
             catch (Exception)
             {   // if an error occurs, at least do something about it!
                 String error = "error loading Helpfile";
+                overlayWidth = 15f * font.getNormalizedWidth(error);
                 AddText(error, Color.Black, font,
                     Color.Transparent, Vector3.Zero, 15f,
                     TextPlane.PlaneXY,
