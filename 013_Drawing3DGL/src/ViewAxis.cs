@@ -81,9 +81,8 @@ namespace Drawing3DGL
 
                 // Set the drawFunction to CreateObject
                 DrawFunction = CreateObject;
-                // The property is always reset to false here, whatever the constructor argument
-                // says. It can only be enabled by setting the property later.
-                ZalrinixHack = false;
+                // The property takes the constructor argument; it can also be changed later.
+                ZalrinixHack = zalrinixHack;
             }
             catch (Exception) { }
         }
