@@ -90,8 +90,8 @@ namespace ZALRINIX
                             LoadCase InteractionWorstShearForce = null;
                             LoadCase InteractionWorstEpsD = null;
 
-                            double curInteractionNormalForceFoot = 0;
-                            double curInteractionShearForceFoot = 0;
+                            double curInteractionNormalForceFoot = Double.NegativeInfinity;
+                            double curInteractionShearForceFoot = Double.NegativeInfinity;
                             double curInteractionEpsD = 0;
 
                             List<int> LFK_NormalForceFoot = new List<int>();
@@ -100,7 +100,7 @@ namespace ZALRINIX
 
                             // Finds the load case with the highest utilisation, rated value
                             // divided by resistance, separately for normal and shear force.
-                            // Starting at 0 means only a positive ratio can become worst. A NaN
+                            // Starting below every ratio means any non-NaN ratio can become worst. A NaN
                             // resistance gives a NaN ratio, and a comparison with NaN is always
                             // false, so such cases never win here. They are caught by the failure
                             // lists instead.
@@ -464,7 +464,7 @@ namespace ZALRINIX
 
                             //Groesste Ausnutzung der Normalkraft in der Wandmitte in allen Lastfaellen finden
                             LoadCase InteractionWorstMiddle = null;
-                            double curInteractionNormalForceMiddle = 0;
+                            double curInteractionNormalForceMiddle = Double.NegativeInfinity;
 
                             //Liste alle grossten Werte im jeweiligen LAF suchen
                             List<int> LFK_NormalForceMiddle = new List<int>();
@@ -651,8 +651,8 @@ namespace ZALRINIX
                         LoadCase InteractionWorstShearForce = null;
                         LoadCase InteractionWorstEpsD = null;
 
-                        double curInteractionNormalForceFoot = 0;
-                        double curInteractionShearForceFoot = 0;
+                        double curInteractionNormalForceFoot = Double.NegativeInfinity;
+                        double curInteractionShearForceFoot = Double.NegativeInfinity;
                         double curInteractionEpsD = 0;
 
                         //Liste alle grossten Werte im jeweiligen LAF suchen
@@ -810,6 +810,10 @@ namespace ZALRINIX
                             //LastFallNrs
                             if (LFK_EpsD.Count > 0)
                             {
+                                if (!nichtErfuellt.Contains(iWandnr))
+                                {
+                                    nichtErfuellt.Add(iWandnr);
+                                }
                                 cell.Add(Properties.Text_Common.text_no_big);
                             }
                             else
@@ -833,7 +837,7 @@ namespace ZALRINIX
                             DINCompSpecifics_Wall dinspec = (DINCompSpecifics_Wall)curWall.CalcVals;
 
                             LoadCase InteractionWorstMiddle = null;
-                            double curInteractionNormalForceMiddle = 0;
+                            double curInteractionNormalForceMiddle = Double.NegativeInfinity;
 
                             //Liste alle grossten Werte im jeweiligen LAF suchen
                             List<int> LFK_NormalForceMiddle = new List<int>();
