@@ -745,7 +745,10 @@ namespace ZALRINIX
                                 this.FillStaticResultants(cr, rgs, false, t);
                                 break;
                             case "EqResultants":
-                                this.FillEqResultants(cr, rgs, null, t);
+                                if (t.Length > 2 && t[2] == "DIN1053_100_ForceDistr")
+                                    this.FillForceDistr(cr, null, t);
+                                else
+                                    this.FillEqResultants(cr, rgs, null, t);
                                 break;
                             case "WindResultants":
                                 this.FillWindResultants(cr, rgs, null, t);
@@ -2203,6 +2206,7 @@ namespace ZALRINIX
             {
                 Thread.CurrentThread.CurrentCulture = curCult;
                 XtraMessageBox.Show(e.Message, Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
             finally
             {
@@ -2212,8 +2216,8 @@ namespace ZALRINIX
 
         /// <summary>
         /// Reads the unit loads back: one line per floor-0 wall, then one per support, in the order
-        /// they were written. Too few lines raise an error, which is shown as a message and leaves
-        /// the remaining loads unset.
+        /// they were written. Too few lines raise an error, which is shown as a message and passed
+        /// on to the caller.
         /// </summary>
         protected void SingleFPMode_ReadUnitLoads(Building building)
         {
@@ -2251,6 +2255,7 @@ namespace ZALRINIX
             catch (Exception e)
             {
                 XtraMessageBox.Show(e.Message, Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
         #endregion
