@@ -1995,10 +1995,11 @@ namespace ZALRINIX
                         foreach (List<CSMResultSet> csmResSet in ssResult.moveSectionList)
                         {
                             // Storey stiffness of the upper floors is taken from the first nonzero
-                            // point of the first section and held constant. This needs that
-                            // section to hold at least two points, otherwise the index throws and
-                            // the catch skips every remaining result.
-                            double ResKs = ssResult.moveSectionList[0][1].force / (ssResult.moveSectionList[0][1].move / 100);
+                            // point of the curve and held constant. If there is none, it stays 0,
+                            // which is never used because every point then has move 0.
+                            double ResKs = 0;
+                            CSMResultSet firstMoved = ssResult.moveSectionList.SelectMany(s => s).FirstOrDefault(s => s.move != 0);
+                            if (firstMoved != null) { ResKs = firstMoved.force / (firstMoved.move / 100); }
 
                             foreach (CSMResultSet resSet in csmResSet)
                             {
