@@ -83,9 +83,15 @@ namespace ZALRINIX
                 checkEditRotate.Checked = baseEigenformControl1.Rotate;
                 checkEditAnimate.Checked = baseEigenformControl1.Animate;
                 spinEditScale.Value = (decimal)baseEigenformControl1.ScaleView;
-                // An index outside the combo's item list throws. The catch below then skips the
-                // rest of the copy and leaves loading true, which keeps every handler disabled.
-                comboBoxEditEigenform.SelectedIndex = baseEigenformControl1.Eigenform;
+                // An index outside the combo's item list throws. It is caught here so the rest of
+                // the copy still runs and loading is cleared.
+                try
+                {
+                    comboBoxEditEigenform.SelectedIndex = baseEigenformControl1.Eigenform;
+                }
+                catch (Exception)
+                {
+                }
                 checkEditTransparency.Checked = baseEigenformControl1.Transparency;
                 checkEditViewDeformed.Checked = baseEigenformControl1.Deformed;
                 checkEditViewFormed.Checked = baseEigenformControl1.Formed;
