@@ -467,7 +467,7 @@ namespace ZALRINIX
 			}
 			catch(Exception ex)
 			{
-
+				throw;
 			}
 
 		}
