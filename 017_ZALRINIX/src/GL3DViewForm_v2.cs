@@ -79,6 +79,7 @@ namespace ZALRINIX
             }
             catch (Exception ex)
             {
+                loading = false;
             }
         }
         /// <summary>

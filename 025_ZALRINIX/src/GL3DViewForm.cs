@@ -75,7 +75,7 @@ namespace ZALRINIX
                 checkEditShowAxis.Checked = false;
                 checkEditShowGrid.Checked = false;
             }
-            catch (Exception) { }
+            catch (Exception) { loading = false; }
         }
 
         private void GL3DViewForm_FormClosed(object sender, FormClosedEventArgs e)
