@@ -3367,7 +3367,7 @@ namespace ZALRINIX
                         for (int j = 0; j < masonryNodes.Count; j++)
                         {
                             //add masonry data info
-                            if (pm.concreteWallCouplingMode != WallCouplingMode.None)
+                            if (pm.masonryConcreteWallCouplingMode != WallCouplingMode.None)
                             {
                                 if (pm.masonryConcreteWallCouplingMode == WallCouplingMode.Flexible)
                                 {
