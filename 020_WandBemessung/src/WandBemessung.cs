@@ -78,10 +78,10 @@ namespace WandBemessung
                 double elerich_deg = elerich * Math.PI / 180;
 
                 nx = nxalt * Math.Pow(Math.Cos(elerich_deg), 2) + nyalt * Math.Pow(Math.Sin(elerich_deg), 2) +
-                     nxyalt * Math.Cos(elerich_deg) * Math.Sin(elerich_deg);
+                     2 * nxyalt * Math.Cos(elerich_deg) * Math.Sin(elerich_deg);
 
-                ny = nxalt * Math.Pow(Math.Sin(elerich_deg), 2) + nyalt * Math.Pow(Math.Cos(elerich_deg), 2) +
-                     nxyalt * Math.Cos(elerich_deg) * Math.Sin(elerich_deg);
+                ny = nxalt * Math.Pow(Math.Sin(elerich_deg), 2) + nyalt * Math.Pow(Math.Cos(elerich_deg), 2) -
+                     2 * nxyalt * Math.Cos(elerich_deg) * Math.Sin(elerich_deg);
 
                 nxy = (-nxalt + nyalt) * Math.Cos(elerich_deg) * Math.Sin(elerich_deg) + nxyalt *
                     (Math.Pow(Math.Cos(elerich_deg), 2) - Math.Pow(Math.Sin(elerich_deg), 2));
