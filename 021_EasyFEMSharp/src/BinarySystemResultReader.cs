@@ -344,7 +344,10 @@ namespace EasyFEMSharp
                 for(long s = 0; s < staticResSize; s++)
                 {
                     SystemResults sr = new SystemResults();
-                    ReadSystemResultsBlock(br, ref sr);
+                    if (!ReadSystemResultsBlock(br, ref sr))
+                    {
+                        return false;
+                    }
                     staticResults.Add(sr);
                 }
                 return true;
@@ -374,7 +377,10 @@ namespace EasyFEMSharp
                 for (long s = 0; s < specXSize; s++)
                 {
                     SystemResults sr = new SystemResults();
-                    ReadSystemResultsBlock(br, ref sr);
+                    if (!ReadSystemResultsBlock(br, ref sr))
+                    {
+                        return false;
+                    }
                     spectrumXResults.Add(sr);
                 }
 
@@ -384,7 +390,10 @@ namespace EasyFEMSharp
                 for (long s = 0; s < specYSize; s++)
                 {
                     SystemResults sr = new SystemResults();
-                    ReadSystemResultsBlock(br, ref sr);
+                    if (!ReadSystemResultsBlock(br, ref sr))
+                    {
+                        return false;
+                    }
                     spectrumYResults.Add(sr);
                 }
 
@@ -425,7 +434,10 @@ namespace EasyFEMSharp
                 for (long s = 0; s < modCombXSize; s++)
                 {
                     SystemResults sr = new SystemResults();
-                    ReadSystemResultsBlock(br, ref sr);
+                    if (!ReadSystemResultsBlock(br, ref sr))
+                    {
+                        return false;
+                    }
                     modalCombinationsXResults.Add(sr);
                 }
 
@@ -434,7 +446,10 @@ namespace EasyFEMSharp
                 for (long s = 0; s < modCombYSize; s++)
                 {
                     SystemResults sr = new SystemResults();
-                    ReadSystemResultsBlock(br, ref sr);
+                    if (!ReadSystemResultsBlock(br, ref sr))
+                    {
+                        return false;
+                    }
                     modalCombinationsYResults.Add(sr);
                 }
 
@@ -460,7 +475,10 @@ namespace EasyFEMSharp
                 for (long s = 0; s < combResSize; s++)
                 {
                     SystemResults sr = new SystemResults();
-                    ReadSystemResultsBlock(br, ref sr);
+                    if (!ReadSystemResultsBlock(br, ref sr))
+                    {
+                        return false;
+                    }
                     combinationsResults.Add(sr);
                 }
 
