@@ -1029,7 +1029,7 @@ namespace EasyFEMSharp
         public Boolean WriteTextResult(string filename, long lcId, bool appedFile, bool maxPrecision, bool appendResultNumber,
             bool useLocal, bool sortDisp, bool reducedOutput)
         {
-            return PP_WriteTextResult(filename, lcId, appedFile, maxPrecision, appendResultNumber, useLocal, sortDisp, reducedOutput) == 1
+            return PP_WriteTextResult(filename, lcId, appedFile, maxPrecision, appendResultNumber, sortDisp, useLocal, reducedOutput) == 1
                 ? true
                 : false;
         }
@@ -1106,7 +1106,7 @@ namespace EasyFEMSharp
         public void AddExpectedResult(TestResultType resulType, long lc, long index1, long index2, long index3,
             double val1, double val2, double val3, double val4, double val5, double val6, double tolerance)
         {
-            PP_AddExpectedResult(resulType, lc, index1, index2, index3, val1, val2, val3, val4, val5, val6, tolerance);
+            PP_AddExpectedResult(resulType, index1, index2, index3, lc, val1, val2, val3, val4, val5, val6, tolerance);
         }
 
         [DllImport(helperDll, CallingConvention = CallingConvention.Cdecl)]
