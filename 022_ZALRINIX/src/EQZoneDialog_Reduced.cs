@@ -77,6 +77,7 @@ namespace ZALRINIX
 
                 // InitData later writes damp4149 into this control while loading is true.
                 spinEditDamp4149.EditValue = vDamp;
+                damp4149 = vDamp;
 
                 customSpectrum = new List<SeriesPoint>();
                 isNormSpectrum = true;
