@@ -67,7 +67,9 @@ namespace News
 					// side is chosen, so exactly one slot ends up visible.
 					layoutControlItemImageLeft.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 					var stream1 = new System.IO.MemoryStream(Convert.FromBase64String(entry.base64image));
-					Image image1 = (Bitmap)Image.FromStream(stream1);
+					Image image1;
+					using (Image source1 = Image.FromStream(stream1))
+						image1 = new Bitmap(source1);
 					stream1.Dispose();
 					if (entry.UseRightSideImage == false)
 					{
