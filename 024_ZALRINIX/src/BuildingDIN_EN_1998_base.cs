@@ -814,8 +814,8 @@ namespace ZALRINIX
             {
                 if (SpectrumType == SpectType.Custom)
                 {
-                    if (CustomSpectrum != null)
-                        return CustomSpectrum;
+                    if (CustomSpectrum == null)
+                        return new List<SeriesPoint>();
                     else
                     {
                         List<SeriesPoint> s = new List<SeriesPoint>();
@@ -885,8 +885,8 @@ namespace ZALRINIX
             {
                 if (SpectrumType == SpectType.Custom)
                 {
-                    if (CustomSpectrum != null)
-                        return CustomSpectrum;
+                    if (CustomSpectrum == null)
+                        return new List<SeriesPoint>();
                     else
                     {
                         List<SeriesPoint> s = new List<SeriesPoint>();
