@@ -160,6 +160,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                this.loading = false;
             }
 
         }

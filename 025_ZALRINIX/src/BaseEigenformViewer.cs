@@ -90,7 +90,7 @@ namespace ZALRINIX
                 loading = false;
             }
             catch (Exception ex)
-            { }
+            { loading = false; }
         }
         /// <summary>
         /// Hook for subclasses to fill comboBoxEditEigenform; the base adds no items.

@@ -90,6 +90,7 @@ namespace ZALRINIX
 			}
 			catch (Exception ex)
 			{
+				loading = false;
 				Debug.Write(ex.Message);
 			}
 		}
