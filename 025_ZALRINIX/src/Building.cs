@@ -1989,7 +1989,7 @@ namespace ZALRINIX
                         var p0 = new PointD(w.X1, w.Y1);
                         var pe = new PointD(w.X2, w.Y2);
 
-                        for (var i = -1; i < w.extraPoints.Count - 1; i++)
+                        for (var i = -1; i < w.extraPoints.Count; i++)
                         {
                             var startP = new PointD();
                             var endP = new PointD();
@@ -2000,7 +2000,7 @@ namespace ZALRINIX
                             }
                             else if (i == w.extraPoints.Count - 1)
                             {
-                                startP = w.extraPoints[i - 1];
+                                startP = w.extraPoints[i];
                                 endP = pe;
                             }
                             else
@@ -2277,7 +2277,7 @@ namespace ZALRINIX
                         var p0 = new PointD(w.X1s, w.Y1s);
                         var pe = new PointD(w.X2s, w.Y2s);
 
-                        for (var j = -1; j < w.extraPoints.Count - 1; j++)
+                        for (var j = -1; j < w.extraPoints.Count; j++)
                         {
                             var startP = new PointD();
                             var endP = new PointD();
@@ -2288,7 +2288,7 @@ namespace ZALRINIX
                             }
                             else if (j == w.extraPoints.Count - 1)
                             {
-                                startP = w.extraPoints[j - 1];
+                                startP = w.extraPoints[j];
                                 endP = pe;
                             }
                             else
@@ -2582,7 +2582,7 @@ namespace ZALRINIX
                             var p0 = new PointD(w.X1, w.Y1);
                             var pe = new PointD(w.X2, w.Y2);
 
-                            for (var i = -1; i < w.extraPoints.Count - 1; i++)
+                            for (var i = -1; i < w.extraPoints.Count; i++)
                             {
                                 var startP = new PointD();
                                 var endP = new PointD();
@@ -2593,7 +2593,7 @@ namespace ZALRINIX
                                 }
                                 else if (i == w.extraPoints.Count - 1)
                                 {
-                                    startP = w.extraPoints[i - 1];
+                                    startP = w.extraPoints[i];
                                     endP = pe;
                                 }
                                 else

@@ -78,6 +78,22 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void SingleFloorPlanCheckRefusesABentWallWhoseLastPieceLeavesTheSlab()
+		{
+			DIN_EN_1998_NA_DE_konstruktiv norm = new DIN_EN_1998_NA_DE_konstruktiv();
+			Global.norm = norm;
+			BuildingDINEN1998_konstr b = Calculable((BuildingDINEN1998_konstr)norm.GiveInitBuilding(), Masonry(new MaterialCommonMasonryDIN_EN(1, "KS 12 DM")));
+			Wall w = new Wall(100, 100, 100, 450, 240, 1, 0, 1);
+			w.Material = b.floors[0].walls[0].Material;
+			w.extraPoints.Add(new PointD(100, 300));
+			b.floors[0].walls.Clear();
+			b.floors[0].walls.Add(w);
+			string s = "";
+			Assert.Equal(Building.PlausibilityState.SevereFlaw, b.SingleFPMode_isPlausible(ref s, false));
+			Assert.Contains(string.Format(ZALRINIX.Properties.Text_MINEA_Basics.PlausibilityMsg_SFP_Wallpart_not_in_Edgepoly, w.NameText), s);
+		}
+
+		[Fact]
 		public void CalculatedAndTickedItemsDecideTheSimplifiedEvidence()
 		{
 			BuildingDINEN1998_konstr b = TwoStoreys(new BuildingDINEN1998_konstr());
