@@ -100,11 +100,10 @@ namespace ZALRINIX
 						++idx;
 					// If every damping value is zero, the ratio curve ends at the last damping X.
 					// Otherwise it ends at the X just before the first nonzero damping value; when
-					// that first nonzero value is at index 0, idx - 1 is -1 and the indexer
-					// throws.
+					// that first nonzero value is at index 0, end stays 0.
 					if (idx >= gd.Damping.Count)
 						end = gd.Damping[gd.Damping.Count - 1].X;
-					else
+					else if (idx > 0)
 						end = gd.Damping[idx - 1].X;
                 }                        
 				rPts.Add(new PointD(end, 0.33));
@@ -317,7 +316,7 @@ namespace ZALRINIX
             if (d2 < d1)
                 d2 = d1;
 
-            InterpolateApproxCurves(out cCurve, out dCurve, out rCurve, Vf, d1, d2, (w.Length / height), (w.Surcharge / w.Width), 0.02, Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Enddämpfung]), failType, dampType, hystereticIndex, 0.44, 0.9, 0.2);
+            InterpolateApproxCurves(out cCurve, out dCurve, out rCurve, Vf, d1, d2, ((w.Length / 100) / height), (w.Surcharge / w.Width), 0.02, Convert.ToDouble(mat[Properties.Text_NoTranslation.MaterialProperty_Enddämpfung]), failType, dampType, hystereticIndex, 0.44, 0.9, 0.2);
         }
 
         /// <summary>
