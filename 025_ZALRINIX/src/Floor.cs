@@ -55,6 +55,7 @@ namespace ZALRINIX
             _height = orgFloor._height;
             _maxWallName = orgFloor._maxWallName;
             _maxJoistName = orgFloor._maxJoistName;
+            _maxPartitionWallName = orgFloor._maxPartitionWallName;
             _maxX = orgFloor._maxX;
             _maxY = orgFloor._maxY;
             slab = new Slab(orgFloor.slab);
