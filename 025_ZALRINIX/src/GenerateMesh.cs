@@ -244,10 +244,10 @@ namespace ZALRINIX
             {
                 for (int i = 0; i < wall.poly.Count - 1; i++)
                 {
-                    // A segment is skipped only when both of its end points are slab outline
-                    // points. Such a segment already lies on the boundary chain, and constraining
-                    // it twice would add nothing.
-                    if (!_pm.preparedBuilding.floors[floor].slab.poly.Contains(wall.poly[i]) || !_pm.preparedBuilding.floors[floor].slab.poly.Contains(wall.poly[i + 1]))
+                    // A segment is skipped only when it is an edge of the slab outline. Such a
+                    // segment already lies on the boundary chain, and constraining it twice would
+                    // add nothing.
+                    if (!isSlabEdge(_pm.preparedBuilding.floors[floor].slab.poly, wall.poly[i], wall.poly[i + 1]))
                     {
                         cm_HardEdge tmpEdge = new cm_HardEdge();
 
@@ -283,6 +283,20 @@ namespace ZALRINIX
             }
         }
 
+        private bool isSlabEdge(List<PointF> outline, PointF a, PointF b)
+        {
+            for (int i = 0; i < outline.Count; i++)
+            {
+                PointF p = outline[i];
+                PointF q = outline[(i + 1) % outline.Count];
+                if (p == a && q == b || p == b && q == a)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>
         /// Adds joist lines as hard edges in the same way as walls. This shares cm_Points and
         /// cm_HardEdges, so joists lying on walls reuse the wall's indices and edges.
@@ -293,7 +307,7 @@ namespace ZALRINIX
             {
                 for (int i = 0; i < joist.poly.Count - 1; i++)
                 {
-                    if (!_pm.preparedBuilding.floors[floor].slab.poly.Contains(joist.poly[i]) || !_pm.preparedBuilding.floors[floor].slab.poly.Contains(joist.poly[i + 1]))
+                    if (!isSlabEdge(_pm.preparedBuilding.floors[floor].slab.poly, joist.poly[i], joist.poly[i + 1]))
                     {
                         cm_HardEdge tmpEdge = new cm_HardEdge();
 
@@ -1543,6 +1557,7 @@ namespace ZALRINIX
                 _pm = pm;
                 this.createAnsysFiles = createAnsysFiles;
                 this.ansysPath = ansysPath;
+                meshState = MeshState.None;
 
                 // The native mesher is licensed once per run, before any cm_Init or cm_Mesh call.
                 cm_LicenseInit("Licensed to EXAMPLE_LICENSEE.", "LICENSE_KEY_PLACEHOLDER");
