@@ -82,7 +82,7 @@ namespace ZALRINIX
 
         private void typeName_Validating(object sender, CancelEventArgs e)
         {
-            if ((this.Parent != null)
+            if ((this.Parent != null) && (curType != null)
                 && (((IMTypeDialog)this.FindForm()).nameFound(curType.Id, this.typeName.EditValue.ToString())))
             {
                 this.typeName.ErrorText = Properties.Text_MINEA_Basics.MTypeEditCtrl_ErrMsg_Name_vergeben;
