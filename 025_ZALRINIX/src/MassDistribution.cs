@@ -152,8 +152,7 @@ namespace ZALRINIX {
                 threadPool.Clear();
 
                 // Distances are only computed for the four top-level lists that CalcFields filled.
-                // CalcFieldDistance runs at depth 0 and starts threads only when maxDepth is 0 or
-                // less.
+                // CalcFieldDistance runs at depth 0 and always starts its threads there.
                 CalcFieldDistance(0, bottomLeft.Count, 0, bottomRight.Count, 0, topLeft.Count, 0, topRight.Count, bottomLeft, bottomRight, topLeft, topRight, 0);
                 WaitForThreads();
                 threadPool.Clear();
@@ -242,7 +241,7 @@ namespace ZALRINIX {
         }
         private void CalcFieldDistance(int start1, int end1, int start2, int end2, int start3, int end3, int start4, int end4, List<MassInfo> bottomLeft, List<MassInfo> bottomRight, List<MassInfo> topLeft, List<MassInfo> topRight, int depth) {
             try {
-                if (depth >= maxDepth) {
+                if (depth >= maxDepth || depth == 0) {
                     Thread t1 = new Thread(CalcField);
                     Thread t2 = new Thread(CalcField);
                     Thread t3 = new Thread(CalcField);
@@ -518,15 +517,18 @@ namespace ZALRINIX {
                         }
                     }
                     Monitor.Enter(objLock);
-                    // A tie in distance goes to the wall.
-                    if (minDist <= minDistSupport) {
-                        items[i].wall = minDistWall;
-                        wallsHit[minDistWall] = wallsHit[minDistWall] + 1;
-                    } else {
-                        items[i].support = minDistSupport_;
-                        supportsHit[minDistSupport_] = supportsHit[minDistSupport_] + 1;
+                    try {
+                        // A tie in distance goes to the wall.
+                        if (minDist <= minDistSupport) {
+                            items[i].wall = minDistWall;
+                            wallsHit[minDistWall] = wallsHit[minDistWall] + 1;
+                        } else {
+                            items[i].support = minDistSupport_;
+                            supportsHit[minDistSupport_] = supportsHit[minDistSupport_] + 1;
+                        }
+                    } finally {
+                        Monitor.Exit(objLock);
                     }
-                    Monitor.Exit(objLock);
                 }
             } catch (Exception) {
             }
