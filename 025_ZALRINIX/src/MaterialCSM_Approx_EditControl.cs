@@ -213,6 +213,7 @@ namespace ZALRINIX
             // With no brick type chosen, Poisson's ratio and the thermal expansion coefficient are
             // written as 0.
             double mue = 0, alphaT = 0;
+            double? eMod = null, fk = null, fvk0 = null;
 
             // Table columns are the enum value minus 1. This relies on none being 0 and the other
             // members counting up from 1: the first member after none maps to index 0. The stone
@@ -220,16 +221,16 @@ namespace ZALRINIX
             if (material.BrickTypeVal != Masonry_Definitions.BuildingBrickType.none && material.MortarVal != Masonry_Definitions.MortarGroup.none && material.Stonestrength != 0 &&
                 comboBoxBrick.SelectedIndex != -1 && comboBoxStoneStrength.SelectedIndex != -1 && comboBoxMortar.SelectedIndex != -1)
             {
-                DIN1053_100_Tables.GetEModFactor((int)material.BrickTypeVal - 1);
-                DIN1053_100_Tables.GetFkValue(this.comboBoxStoneStrength.SelectedIndex, (int)material.MortarVal - 1);
+                eMod = DIN1053_100_Tables.GetEModFactor((int)material.BrickTypeVal - 1) *
+                    DIN1053_100_Tables.GetFkValue(this.comboBoxStoneStrength.SelectedIndex, (int)material.MortarVal - 1);
             }
             // This lookup needs a mortar group and a stone strength selection. The compressive
             // strength lookup additionally needs a nonzero stone strength.
             if (material.MortarVal != Masonry_Definitions.MortarGroup.none && comboBoxStoneStrength.SelectedIndex != -1 && comboBoxMortar.SelectedIndex != -1)
             {
                 if (material.Stonestrength != 0)
-                    DIN1053_100_Tables.GetFkValue(this.comboBoxStoneStrength.SelectedIndex, (int)material.MortarVal - 1);
-                DIN1053_100_Tables.GetFvk0Value((int)material.MortarVal - 1, jointMortared.Checked);
+                    fk = DIN1053_100_Tables.GetFkValue(this.comboBoxStoneStrength.SelectedIndex, (int)material.MortarVal - 1);
+                fvk0 = DIN1053_100_Tables.GetFvk0Value((int)material.MortarVal - 1, jointMortared.Checked);
             }
             if (comboBoxBrick.SelectedIndex != -1 && material.BrickTypeVal != Masonry_Definitions.BuildingBrickType.none)
             {
@@ -237,20 +238,26 @@ namespace ZALRINIX
                 alphaT = DIN1053_100_Tables.GetAlphaTValue((int)material.BrickTypeVal - 1);
             }
 
-            // Modulus of elasticity, compressive strength and bond shear strength are skipped
-            // here. They keep the value already stored on the material.
+            // Modulus of elasticity, compressive strength and bond shear strength are only written
+            // when their lookup ran. Otherwise they keep the value already stored on the material.
             foreach (MTypeProperty mp in material.Properties)
             {
                 if (Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul == mp.Name)
-                    continue;
+                {
+                    if (eMod.HasValue) mp.Value = eMod.Value;
+                }
                 else if (Properties.Text_NoTranslation.MaterialProperty_Querkontraktionszahl == mp.Name)
                     mp.Value = mue;
                 else if (Properties.Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == mp.Name)
                     mp.Value = alphaT;
                 else if (Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit == mp.Name)
-                    continue;
+                {
+                    if (fk.HasValue) mp.Value = fk.Value;
+                }
                 else if (Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == mp.Name)
-                    continue;
+                {
+                    if (fvk0.HasValue) mp.Value = fvk0.Value;
+                }
                 else if (Properties.Text_NoTranslation.MaterialProperty_Korrekturfaktor_K == mp.Name)
                 {
                     // With no brick type, the default case leaves the previous K value in place.
