@@ -41,10 +41,9 @@ namespace ZALRINIX
         /// <param name="elementMasonry">If true element masonry.</param>
         public MaterialCommonMasonryDIN_EN_CSM(int id, string name, string brickType, int stonestrength, string mortar,
             bool buttJointMortared, bool elementMasonry)  :
-            base(id, name)
+            base(id, name, brickType, stonestrength, mortar, buttJointMortared, elementMasonry)
         {
-            // Only id and name are passed on. The masonry fields come from the base (id, name)
-            // constructor defaults.
+            // All arguments are passed on, so the base sets the masonry fields from them.
             _matPatternName = ZALRINIX.Properties.Text_MINEA_Basics.matPatternName_MW_beliebig_CSM;
         }
 

@@ -22,12 +22,8 @@ namespace ZALRINIX
             _matPatternName = Text_MINEA_Basics.matPatternName_MW_beliebig_CSM_ext;
         }
 
-        /// <summary>
-        /// Only id and name reach the base; the brick, strength, mortar and joint arguments are not
-        /// stored by this constructor.
-        /// </summary>
         public MaterialCommonMasonryDIN_EN_CSM_ext(int id, string name, string brickType, int stonestrength, string mortar, bool buttJointMortared, bool elementMasonry)
-        : base(id, name)
+        : base(id, name, brickType, stonestrength, mortar, buttJointMortared, elementMasonry)
         {
             _matPatternName = Text_MINEA_Basics.matPatternName_MW_beliebig_CSM_ext;
         }
