@@ -206,6 +206,9 @@ namespace ZALRINIX
                 double fkVal = 0;
                 double bondStrength = 0;
                 double density = 0;
+                Masonry_DefinitionsDIN_EN.StoneType stoneTypeVal = Masonry_DefinitionsDIN_EN.StoneType.none;
+                Masonry_DefinitionsDIN_EN.MortarType mortarTypeVal = Masonry_DefinitionsDIN_EN.MortarType.none;
+                Masonry_DefinitionsDIN_EN.StoneType2 stoneType2Val = Masonry_DefinitionsDIN_EN.StoneType2.none;
 
                 // The values are captured from the incoming object before base.CurType runs,
                 // because the combo handlers below recompute them.
@@ -218,6 +221,9 @@ namespace ZALRINIX
                     fkVal = Convert.ToDouble(value[Text_NoTranslation.MaterialProperty_Druckfestigkeit]);
                     bondStrength = Convert.ToDouble(value[Text_NoTranslation.MaterialProperty_Haftscherfestigkeit]);
                     density = Convert.ToDouble(value[Text_NoTranslation.MaterialProperty_Rohdichte]);
+                    stoneTypeVal = (value as MaterialDIN_EN_1996_NA_DE_Approx_NEW).StoneTypeVal;
+                    mortarTypeVal = (value as MaterialDIN_EN_1996_NA_DE_Approx_NEW).MortarTypeVal;
+                    stoneType2Val = (value as MaterialDIN_EN_1996_NA_DE_Approx_NEW).StoneType2Val;
                 }
 
                 // curType becomes valid only after this call; every block below depends on it.
@@ -240,9 +246,9 @@ namespace ZALRINIX
                         comboBoxBrickType.SelectedIndex = -1;
                     }
 
-                    if ((curType as MaterialDIN_EN_1996_NA_DE_Approx_NEW).StoneTypeVal != Masonry_DefinitionsDIN_EN.StoneType.none)
+                    if (stoneTypeVal != Masonry_DefinitionsDIN_EN.StoneType.none)
                     {
-                        comboBoxStoneType.SelectedItem = (curType as MaterialDIN_EN_1996_NA_DE_Approx_NEW).StoneTypeVal;
+                        comboBoxStoneType.SelectedItem = stoneTypeVal;
                     }
                     else
                     {
@@ -260,9 +266,9 @@ namespace ZALRINIX
                         comboBoxStoneStrength.SelectedIndex = -1;
                     }
 
-                    if ((curType as MaterialDIN_EN_1996_NA_DE_Approx_NEW).MortarTypeVal != Masonry_DefinitionsDIN_EN.MortarType.none)
+                    if (mortarTypeVal != Masonry_DefinitionsDIN_EN.MortarType.none)
                     {
-                        comboBoxMortar.SelectedItem = (curType as MaterialDIN_EN_1996_NA_DE_Approx_NEW).MortarTypeVal;
+                        comboBoxMortar.SelectedItem = mortarTypeVal;
                     }
                     else
                     {
@@ -270,9 +276,9 @@ namespace ZALRINIX
                         comboBoxMortar.SelectedIndex = -1;
                     }
 
-                    if ((curType as MaterialDIN_EN_1996_NA_DE_Approx_NEW).StoneType2Val != Masonry_DefinitionsDIN_EN.StoneType2.none)
+                    if (stoneType2Val != Masonry_DefinitionsDIN_EN.StoneType2.none)
                     {
-                        comboBoxStoneType2.SelectedItem = (curType as MaterialDIN_EN_1996_NA_DE_Approx_NEW).StoneType2Val;
+                        comboBoxStoneType2.SelectedItem = stoneType2Val;
                     }
                     else
                     {
