@@ -430,6 +430,12 @@ namespace ZALRINIX
 
                 if (this.curType != null)
                 {
+                    // Brick and stone handlers clear the dependent choices on the new material, so
+                    // its stored stone, mortar and sub-stone types are read first.
+                    Masonry_DefinitionsDIN_EN.StoneType stoneTypeVal = ((MaterialDIN_EN_1996_NA_DE)(object)this.curType).StoneTypeVal;
+                    Masonry_DefinitionsDIN_EN.MortarType mortarTypeVal = ((MaterialDIN_EN_1996_NA_DE)(object)this.curType).MortarTypeVal;
+                    Masonry_DefinitionsDIN_EN.StoneType2 stoneType2Val = ((MaterialDIN_EN_1996_NA_DE)(object)this.curType).StoneType2Val;
+
                     this.spinEditBulkDensity.EditValue = bulkDens;
 
                     if ((int)((MaterialDIN_EN_1996_NA_DE)(object)this.curType).BrickTypeVal != 0)
@@ -440,8 +446,8 @@ namespace ZALRINIX
                         this.comboBoxBrickType.SelectedIndex = -1;
                     }
 
-                    if ((int)((MaterialDIN_EN_1996_NA_DE)(object)this.curType).StoneTypeVal != 0)
-                        this.comboBoxStoneType.SelectedItem = ((MaterialDIN_EN_1996_NA_DE)(object)this.curType).StoneTypeVal;
+                    if ((int)stoneTypeVal != 0)
+                        this.comboBoxStoneType.SelectedItem = stoneTypeVal;
                     else
                     {
                         this.comboBoxStoneType.SelectedItem = null;
@@ -456,16 +462,16 @@ namespace ZALRINIX
                         this.comboBoxStoneStrength.SelectedIndex = -1;
                     }
 
-                    if ((int)((MaterialDIN_EN_1996_NA_DE)(object)this.curType).MortarTypeVal != 0)
-                        this.comboBoxMortar.SelectedItem = ((MaterialDIN_EN_1996_NA_DE)(object)this.curType).MortarTypeVal;
+                    if ((int)mortarTypeVal != 0)
+                        this.comboBoxMortar.SelectedItem = mortarTypeVal;
                     else
                     {
                         this.comboBoxMortar.SelectedItem = null;
                         this.comboBoxMortar.SelectedIndex = -1;
                     }
 
-                    if ((int)((MaterialDIN_EN_1996_NA_DE)(object)this.curType).StoneType2Val != 0)
-                        this.comboBoxStoneType2.SelectedItem = ((MaterialDIN_EN_1996_NA_DE)(object)this.curType).StoneType2Val;
+                    if ((int)stoneType2Val != 0)
+                        this.comboBoxStoneType2.SelectedItem = stoneType2Val;
                     else
                     {
                         this.comboBoxStoneType2.SelectedItem = null;
