@@ -187,6 +187,11 @@ namespace ZALRINIX
 
                 if (curType != null)
                 {
+                    // The selection handlers below reset these on curType, so they are read first.
+                    Masonry_DefinitionsDIN_EN.StoneType stoneTypeSave = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).StoneTypeVal;
+                    Masonry_DefinitionsDIN_EN.MortarType mortarTypeSave = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).MortarTypeVal;
+                    Masonry_DefinitionsDIN_EN.StoneType2 stoneType2Save = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).StoneType2Val;
+
                     // The spin edit handler writes this into Rohdichte, so it is not restored
                     // again below.
                     spinEditBulkDensity.EditValue = roh;
@@ -203,9 +208,9 @@ namespace ZALRINIX
                         comboBoxBrickType.SelectedIndex = -1;
                     }
 
-                    if (((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).StoneTypeVal != Masonry_DefinitionsDIN_EN.StoneType.none)
+                    if (stoneTypeSave != Masonry_DefinitionsDIN_EN.StoneType.none)
                     {
-                        comboBoxStoneType.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).StoneTypeVal;
+                        comboBoxStoneType.SelectedItem = stoneTypeSave;
                     }
                     else
                     {
@@ -223,9 +228,9 @@ namespace ZALRINIX
                         comboBoxStoneStrength.SelectedIndex = -1;
                     }
 
-                    if (((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).MortarTypeVal != Masonry_DefinitionsDIN_EN.MortarType.none)
+                    if (mortarTypeSave != Masonry_DefinitionsDIN_EN.MortarType.none)
                     {
-                        comboBoxMortar.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).MortarTypeVal;
+                        comboBoxMortar.SelectedItem = mortarTypeSave;
                     }
                     else
                     {
@@ -233,9 +238,9 @@ namespace ZALRINIX
                         comboBoxMortar.SelectedIndex = -1;
                     }
 
-                    if (((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).StoneType2Val != Masonry_DefinitionsDIN_EN.StoneType2.none)
+                    if (stoneType2Save != Masonry_DefinitionsDIN_EN.StoneType2.none)
                     {
-                        comboBoxStoneType2.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_FEMA)curType).StoneType2Val;
+                        comboBoxStoneType2.SelectedItem = stoneType2Save;
                     }
                     else
                     {

@@ -222,6 +222,11 @@ namespace ZALRINIX
 
                 if (curType != null)
                 {
+                    // The selection handlers below reset these on curType, so they are read first.
+                    Masonry_DefinitionsDIN_EN.StoneType stoneTypeSave = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).StoneTypeVal;
+                    Masonry_DefinitionsDIN_EN.MortarType mortarTypeSave = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).MortarTypeVal;
+                    Masonry_DefinitionsDIN_EN.StoneType2 stoneType2Save = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).StoneType2Val;
+
                     spinEditBulkDensity.EditValue = Dichte;
 
                     if (((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).BrickTypeVal != Masonry_DefinitionsDIN_EN.MaterialType.none)
@@ -232,8 +237,8 @@ namespace ZALRINIX
                         comboBoxBrickType.SelectedIndex = -1;
                     }
 
-                    if (((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).StoneTypeVal != Masonry_DefinitionsDIN_EN.StoneType.none)
-                        comboBoxStoneType.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).StoneTypeVal;
+                    if (stoneTypeSave != Masonry_DefinitionsDIN_EN.StoneType.none)
+                        comboBoxStoneType.SelectedItem = stoneTypeSave;
                     else
                     {
                         comboBoxStoneType.SelectedItem = null;
@@ -248,8 +253,8 @@ namespace ZALRINIX
                         comboBoxStoneStrength.SelectedIndex = -1;
                     }
 
-                    if (((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).MortarTypeVal != Masonry_DefinitionsDIN_EN.MortarType.none)
-                        comboBoxMortar.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).MortarTypeVal;
+                    if (mortarTypeSave != Masonry_DefinitionsDIN_EN.MortarType.none)
+                        comboBoxMortar.SelectedItem = mortarTypeSave;
                     else
                     {
                         comboBoxMortar.SelectedItem = null;
@@ -257,8 +262,8 @@ namespace ZALRINIX
                     }
 
                     //StoneType2
-                    if (((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).StoneType2Val != Masonry_DefinitionsDIN_EN.StoneType2.none)
-                        comboBoxStoneType2.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_ExtReinforced_Approx_NEW)curType).StoneType2Val;
+                    if (stoneType2Save != Masonry_DefinitionsDIN_EN.StoneType2.none)
+                        comboBoxStoneType2.SelectedItem = stoneType2Save;
                     else
                     {
                         comboBoxStoneType2.SelectedItem = null;
