@@ -176,6 +176,12 @@ namespace ZALRINIX
 
                 if (this.curType != null)
                 {
+                    // The brick, stone and mortar handlers reset the stored choices to none, so they
+                    // are read before the boxes are filled.
+                    Masonry_DefinitionsDIN_EN.StoneType stoneTypeBuffer = ((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).StoneTypeVal;
+                    Masonry_DefinitionsDIN_EN.MortarType mortarTypeBuffer = ((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).MortarTypeVal;
+                    Masonry_DefinitionsDIN_EN.StoneType2 stoneType2Buffer = ((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).StoneType2Val;
+
                     // Bulk density is restored through the spin edit's change handler rather than
                     // by writing it back at the end.
                     spinEditBulkDensity.EditValue = RohdichteBuffer;
@@ -191,8 +197,8 @@ namespace ZALRINIX
                         comboBoxBrickType.SelectedItem = null;
                         comboBoxBrickType.SelectedIndex = -1;
                     }
-                    if (((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).StoneTypeVal != Masonry_DefinitionsDIN_EN.StoneType.none)
-                        comboBoxStoneType.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).StoneTypeVal;
+                    if (stoneTypeBuffer != Masonry_DefinitionsDIN_EN.StoneType.none)
+                        comboBoxStoneType.SelectedItem = stoneTypeBuffer;
                     else
                     {
                         comboBoxStoneType.SelectedItem = null;
@@ -208,15 +214,15 @@ namespace ZALRINIX
                         comboBoxStoneStrength.SelectedItem = null;
                         comboBoxStoneStrength.SelectedIndex = -1;
                     }
-                    if (((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).MortarTypeVal != Masonry_DefinitionsDIN_EN.MortarType.none)
-                        comboBoxMortar.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).MortarTypeVal;
+                    if (mortarTypeBuffer != Masonry_DefinitionsDIN_EN.MortarType.none)
+                        comboBoxMortar.SelectedItem = mortarTypeBuffer;
                     else
                     {
                         comboBoxMortar.SelectedItem = null;
                         comboBoxMortar.SelectedIndex = -1;
                     }
-                    if (((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).StoneType2Val != Masonry_DefinitionsDIN_EN.StoneType2.none)
-                        comboBoxStoneType2.SelectedItem = ((MaterialDIN_EN_1996_NA_DE_Reinforced_Approx_NEW)curType).StoneType2Val;
+                    if (stoneType2Buffer != Masonry_DefinitionsDIN_EN.StoneType2.none)
+                        comboBoxStoneType2.SelectedItem = stoneType2Buffer;
                     else
                     {
                         comboBoxStoneType2.SelectedItem = null;
