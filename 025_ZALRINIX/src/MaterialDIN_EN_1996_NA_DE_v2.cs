@@ -257,9 +257,10 @@ public class MaterialDIN_EN_1996_NA_DE_v2 : MaterialCommonMasonryDIN_EN
 		: base(id, name)
 	{
 		_brickType = brickType;
-		// This assigns the inherited _stonestrength, not this class's _stoneStrength, so
-		// StoneStrength stays -1 here. The concrete and steel grades keep their field defaults.
+		// This assigns both the inherited _stonestrength and this class's _stoneStrength.
+		// The concrete and steel grades keep their field defaults.
 		_stonestrength = stonestrength;
+		_stoneStrength = stonestrength;
 		_mortarType = mortar;
 		_stoneForm = stoneForm;
 		_buttJointMortared = buttJointMortared;
