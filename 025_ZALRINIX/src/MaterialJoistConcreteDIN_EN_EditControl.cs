@@ -64,9 +64,11 @@ namespace ZALRINIX
 				base.CurType = value;
 				if(curType != null)
 				{
-					// Only the concrete grade is re-applied here; the steel combo keeps its
-					// earlier selection when a new material is assigned.
+					// The concrete grade and the steel type are re-applied when a new material
+					// is assigned.
 					this.concreteType.SelectedIndex = (int)((MaterialJoistConcreteDIN_EN_NA_DE)curType).ConcreteType - 1;
+
+					this.comboBoxEditSteel.SelectedIndex = (int)((MaterialJoistConcreteDIN_EN_NA_DE)curType).SteelType - 1;
 				}
 			}
 		}
