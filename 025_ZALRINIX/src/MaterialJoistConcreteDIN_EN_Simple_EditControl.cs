@@ -115,9 +115,10 @@ namespace ZALRINIX
 			{
 				if (this.concreteType.SelectedIndex != -1)
 				{
-					// Here the modulus comes from Concrete.GetEModVal with the edited density, not
-					// from the ConcreteDIN_EN_NA_DE call used when a grade is picked.
-					this.curType[Text_NoTranslation.MaterialProperty_Elastizitätsmodul] = Concrete.GetEModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
+					// Both moduli come from the ConcreteDIN_EN_NA_DE calls used when a grade is
+					// picked, fed with the edited density.
+					this.curType[Text_NoTranslation.MaterialProperty_Elastizitätsmodul] = ConcreteDIN_EN_NA_DE.GetEModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
+					this.curType[Text_NoTranslation.MaterialProperty_Elastizitäts_Modul] = ConcreteDIN_EN_NA_DE.GetE0ModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
 				}
 				this.propertyTree.RefreshDataSource();
 			}
