@@ -105,8 +105,8 @@ namespace ZALRINIX
                 if (concreteType.SelectedIndex != -1)
                 {
                     curType[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul] = ConcreteDIN_EN_NA_DE.GetEModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
-                    if(curType is MaterialSlabConcreteArbitrary)
-                        curType[Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul] = Concrete.GetE0ModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
+                    if(curType is MaterialRoofConcreteDIN_EN_NA_DE)
+                        curType[Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul] = ConcreteDIN_EN_NA_DE.GetE0ModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
                 }
 
                 propertyTree.RefreshDataSource();
