@@ -146,7 +146,7 @@ namespace ZALRINIX
 
                     // The second modulus is recomputed only for this material type; for others it
                     // keeps its previous value.
-                    if ((object)curType is MaterialSlabConcreteArbitrary)
+                    if ((object)curType is MaterialRoofConcrete)
                         curType[Properties.Text_NoTranslation.MaterialProperty_Elastizitäts_Modul] = Concrete.GetE0ModVal(this.concreteType.SelectedIndex, Convert.ToDouble(e.Value));
                 }
 
