@@ -121,6 +121,7 @@ namespace ZALRINIX
                 if (concreteType.SelectedIndex != -1)
                 {
                     curType[Text_NoTranslation.MaterialProperty_Elastizitätsmodul] = Concrete.GetEModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
+                    curType[Text_NoTranslation.MaterialProperty_Elastizitäts_Modul] = Concrete.GetE0ModVal(concreteType.SelectedIndex, Convert.ToDouble(e.Value));
                 }
                 propertyTree.RefreshDataSource();
             }
