@@ -73,6 +73,7 @@ namespace ZALRINIX
                 if (curType != null)
                 {
                     this.concreteType.SelectedIndex = (int)((MaterialWallConcreteDIN_EN_NA_DE)curType).ConcreteType - 1;
+                    this.comboBoxEditSteel.SelectedIndex = (int)((MaterialWallConcreteDIN_EN_NA_DE)curType).SteelType - 1;
                 }
             }
         }
