@@ -2159,8 +2159,8 @@ namespace ZALRINIX {
         /// Runs the alignment passes in a fixed order. The floors are processed pairwise top-down
         /// and bottom-up, then each floor on its own, then pairwise again. Each pass inserts shared
         /// points into polygons that a later pass compares against. Reordering the passes changes
-        /// which points exist when the next check runs. Any exception stops all remaining passes
-        /// silently and leaves the building partly aligned.
+        /// which points exist when the next check runs. Any exception stops all remaining passes,
+        /// is reported through Message and leaves the building partly aligned.
         /// </summary>
         public void CheckFloors()
         {
@@ -2355,8 +2355,9 @@ namespace ZALRINIX {
                 
                 Message(Text_MINEA_Basics.MeshGenInfoMsg_Fertig);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Message("CheckFloors aborted: " + ex.Message);
             }
         }
 
