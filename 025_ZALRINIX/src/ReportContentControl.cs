@@ -507,6 +507,11 @@ namespace ZALRINIX
 
             TreeListNode nodeToMoveItem = e.Data.GetData(typeof(TreeListNode)) as TreeListNode;
             TreeListNode nodeToTargetItem = treeListSelected.CalcHitInfo(screenPoint).Node;
+            if (nodeToTargetItem == null)
+            {
+                e.Effect = DragDropEffects.None;
+                return;
+            }
 
             // SetNodeIndex reorders only the tree. reportSettings is brought into the same order
             // below.
