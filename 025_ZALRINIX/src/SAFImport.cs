@@ -741,7 +741,7 @@ namespace ZALRINIX
 				Inertia tmp = new Inertia();
 				// Inertia takes metres, so mm are divided by 1000 (2000 for half widths). Its m⁴
 				// results are scaled by 10¹² to mm⁴.
-				tmp.AddWall(b / 2000, 0, b / 2000, h / 1000, h / 1000);
+				tmp.AddWall(b / 2000, 0, b / 2000, h / 1000, b / 1000);
 				It = tmp.TotalIx * 1000000000000;
 				Iz = tmp.InertiaY * 1000000000000;
 				Iy = tmp.InertiaX * 1000000000000;
