@@ -502,14 +502,17 @@ namespace ZALRINIX
         {
             try
             {
-                if (this.materialStdList.SelectedIndex != -1)
+                int selectedIndex = this.materialStdList.SelectedIndex;
+                if (selectedIndex != -1)
                 {
-                    this.materialsStd.RemoveAt(this.materialStdList.SelectedIndex);
+                    this.materialsStd.RemoveAt(selectedIndex);
                     this.materialStdList.Refresh();
                     if (this.materialStdList.SelectedIndex - 1 >= 0)
                         --this.materialStdList.SelectedIndex;
                     else if (this.materialStdList.SelectedIndex >= this.materialStdList.ItemCount)
                         this.materialStdList.SelectedIndex = -1;
+                    if (selectedIndex == 0)
+                        this.materialStdList_SelectedIndexChanged((object)null, (EventArgs)null);
                 }
             }
             catch (Exception ex)

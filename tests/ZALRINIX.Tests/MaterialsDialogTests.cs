@@ -76,6 +76,25 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void DeletingTheFirstStandardMaterialEditsTheOneThatMovesUp()
+		{
+			using (MainForm mf = MainProgramTests.OpenMainForm())
+			{
+				NewMaterial(mf, "editMaterials_Click", "cancel", d =>
+				{
+					MainProgramTests.Get<SimpleButton>(d, "saveAsStd").PerformClick();
+					MainProgramTests.Get<SimpleButton>(d, "saveAsStd").PerformClick();
+					ListBoxControl std = MainProgramTests.Get<ListBoxControl>(d, "materialStdList");
+					std.SelectedIndex = 0;
+					MainProgramTests.Get<SimpleButton>(d, "delStdMaterial").PerformClick();
+					Assert.Same(std.SelectedItem, MainProgramTests.Get<MTypeEditControlBase>(d, "editControl").CurType);
+				});
+				Assert.Null(shown);
+				mf.NeedSave = false;
+			}
+		}
+
+		[Fact]
 		public void SlabAndRoofMaterialsOfThe2DModuleKeepTheLiveLoadOfTheirDialog()
 		{
 			using (MainForm mf = MainProgramTests.OpenMainForm())
