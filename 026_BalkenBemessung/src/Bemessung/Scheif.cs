@@ -17,8 +17,8 @@ namespace Bemessung
             // Transforms the applied stresses into axes rotated by win degrees; the result feeds
             // every case below, so s must hold at least three entries in the order sxx, syy, sxy.
             double xb0 = s[0] * Math.Pow(Math.Cos(wb0), 2) + s[1] * Math.Pow(Math.Sin(wb0), 2) + s[2] * 2 * Math.Sin(wb0) * Math.Cos(wb0);
-            double xb90 = s[0] * Math.Pow(Math.Sin(wb0), 2) + s[1] * Math.Pow(Math.Cos(wb0), 2) + s[2] * 2 * Math.Sin(wb0) * Math.Cos(wb0);
-            double xb90b0 = (s[0] - s[1]) * Math.Cos(wb0) * Math.Sin(wb0) + s[2] * (Math.Pow(Math.Cos(wb0), 2) - Math.Pow(Math.Sin(wb0), 2));//s-xy für den gegeben Winkel
+            double xb90 = s[0] * Math.Pow(Math.Sin(wb0), 2) + s[1] * Math.Pow(Math.Cos(wb0), 2) - s[2] * 2 * Math.Sin(wb0) * Math.Cos(wb0);
+            double xb90b0 = -(s[0] - s[1]) * Math.Cos(wb0) * Math.Sin(wb0) + s[2] * (Math.Pow(Math.Cos(wb0), 2) - Math.Pow(Math.Sin(wb0), 2));//s-xy für den gegeben Winkel
             double fcd = fck / yc;//Zulässige-Beton-Druckkraft
             double fsd = fsy / ys;//Zulässige-Fließgrenze-von-Armierungsstahl            
             // Example: fck = 30 gives max(0.7 - 0.15, 0.5) = 0.55, so szbr = -0.55 * fcd * t.
@@ -73,17 +73,17 @@ namespace Bemessung
                     xb90p = xb90 + xb90b0 / Math.Tan(wb);
                     xb9090p = -2 * xb90b0 / Math.Sin(2*wb);
                     // Keeps the strut angle within the bounds from the summary: tan between 0.5714
-                    // and 1.75, that is 4/7 and 7/4. wb is then set to those tan values as if they
-                    // were radians, and steel and strut force are recomputed with that value.
+                    // and 1.75, that is 4/7 and 7/4. wb is then set to the angles with those tan
+                    // values, and steel and strut force are recomputed with that value.
                     if (Math.Tan(Math.Abs(wb)) < 0.5714285714285714)
                     {
                         if (xb90b0 > ctmax)
                         {
-                            wb = 0.5714285714285714;
+                            wb = Math.Atan(0.5714285714285714);
                         }
                         if (xb90b0 < ctmax)
                         {
-                            wb = -0.5714285714285714;
+                            wb = -Math.Atan(0.5714285714285714);
                         }
                         xb90p = xb90 + xb90b0 / Math.Tan(wb);
                         xb9090p = -2 * xb90b0 / Math.Sin(2 * wb);
@@ -92,11 +92,11 @@ namespace Bemessung
                     {
                         if (xb90b0 > ctmax)
                         {
-                            wb = 1.75;
+                            wb = Math.Atan(1.75);
                         }
                         if (xb90b0 < ctmax)
                         {
-                            wb = -1.75;
+                            wb = -Math.Atan(1.75);
                         }
                         xb90p = xb90 + xb90b0 / Math.Tan(wb);
                         xb9090p = -2 * xb90b0 / Math.Sin(2 * wb);
@@ -118,11 +118,11 @@ namespace Bemessung
                     {
                         if (xb90b0 > ctmax)
                         {
-                            wb = 0.5714285714285714;
+                            wb = Math.Atan(0.5714285714285714);
                         }
                         if (xb90b0 < ctmax)
                         {
-                            wb = -0.5714285714285714;
+                            wb = -Math.Atan(0.5714285714285714);
                         }
                         xb0p = xb0 + xb90b0 * Math.Tan(wb);
                         xb9090p = -2 * xb90b0 / Math.Sin(2 * wb);
@@ -131,11 +131,11 @@ namespace Bemessung
                     {
                         if (xb90b0 > ctmax)
                         {
-                            wb = 1.75;
+                            wb = Math.Atan(1.75);
                         }
                         if (xb90b0 < ctmax)
                         {
-                            wb = -1.75;
+                            wb = -Math.Atan(1.75);
                         }
                         xb0p = xb0 + xb90b0 * Math.Tan(wb);
                         xb9090p = -2 * xb90b0 / Math.Sin(2 * wb);
@@ -167,7 +167,7 @@ namespace Bemessung
             double acossl2 = Math.Abs(sl[2]) / rho;//Cosinus des geg. Winkels bzgl sxy
             //Prüfen ob Hauptdrehwinkel ohne Drehung
             double x, y;
-            if (acossl2 < minimal)//0-bzw.90-Grad-Henkel
+            if (acossl2 >= minimal)//kein 0-bzw.90-Grad-Henkel
             {
                 x = 0.5 * (sl[0] + sl[1]);
                 y = sl[0] - sl[1];
