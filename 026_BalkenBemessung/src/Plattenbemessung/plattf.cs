@@ -244,9 +244,11 @@ namespace Plattenbemessung
                 counter++;
                 double c_new = 1.0; // check -->Alpha_N
                 bool c = false;
+                int counter2 = 0;
                 do  //Differenzierung in die Flaecehn theta_top >= theta_bot bzw. theta_bot > theta_top
                 {
                     c = true;
+                    counter2++;
                     hc = hoehe - (a_bot + a_top) / 2.0; //lever arm of the system
 
                     // Schnittgröße an der maßgebenden Stelle (diejenige mit größter Schnittgröße+Bewehrung) 
@@ -284,7 +286,7 @@ namespace Plattenbemessung
                     else if (Nsx_bot <= -0.001) //[rad]
                     {
                         // A negative x-steel force turns theta_bot, and c = false repeats the
-                        // inner loop with the new angle. The inner loop has no cap of its own.
+                        // inner loop with the new angle. The inner loop is capped at 2001 passes.
                         theta_bot = Math.Atan((2.0 * mx + (hoehe - a_top) * nx) / (0.5 * (hoehe - a_top) * Nc_bot + Mc_bot) / Math.Sin(2.0 * theta_bot));
                         c = false;
                     }
@@ -294,7 +296,7 @@ namespace Plattenbemessung
                         c = false;
                     }
 
-                } while (!c);
+                } while (!c && counter2 <= 2000);
 
                 if (nur_druck)
                 {
@@ -322,9 +324,8 @@ namespace Plattenbemessung
                     bem_check = true;
                     break;
                 }
-                // This case stops when either zone has settled (||), whereas kein_zug requires
-                // both to settle.
-                if (Math.Abs(old_a_bot - a_bot) <= tolhe || Math.Abs(old_a_top - a_top) <= tolhe)
+                // This case stops when both zones have settled, as kein_zug requires.
+                if (Math.Abs(old_a_bot - a_bot) <= tolhe && Math.Abs(old_a_top - a_top) <= tolhe)
                 {
                     schalter2 = true;
                 }
@@ -366,7 +367,7 @@ namespace Plattenbemessung
                         theta_top = 0.0;
                         Nc_top = (my - 0.5 * (hoehe - a_bot) * ny) / (-hc);
                     }
-                    else if (theta_top >= tomax) //[rad]
+                    else if (Math.Abs(theta_top) >= tomax) //[rad]
                     {
                         theta_top = Math.PI / 2.0;
                         Nc_top = (mx - 0.5 * (hoehe - a_bot) * nx) / (-hc);
@@ -395,7 +396,7 @@ namespace Plattenbemessung
                     }
                     if (Nsy_top <= -0.001 && !cn)
                     {
-                        theta_top = Math.Atan((Mc_top - (hoehe - a_bot) * Nc_top) * Math.Sin(2.0 * theta_top) / (2.0 * my - (hoehe - a_bot) * ny));
+                        theta_top = Math.Atan((Mc_top - 0.5 * (hoehe - a_bot) * Nc_top) * Math.Sin(2.0 * theta_top) / (2.0 * my - (hoehe - a_bot) * ny));
                         cn = true;
                     }
                 } while (counter2 <= 2000 && cn != false);
@@ -418,7 +419,7 @@ namespace Plattenbemessung
                     c = (1.0 + 3.65 * alpha) / Math.Pow((1.0 + alpha), 2.0);
                 }
                 a_top = -Nc_top / fcd;
-                a_bot = -Nc_bot / fcd;
+                a_bot = -Nc_bot / fcd / c;
                 if ((a_top + a_bot) > hoehe)
                 {
                     icrush = 1;
@@ -561,7 +562,7 @@ namespace Plattenbemessung
                             kc = 0.4 * (1.0 - Math.Abs(nx / hoehe) / (k1 * fctm * (hoehe / h_star)));
                             // kc is capped at 1; negative values pass through and are set to zero
                             // by the final loop.
-                            if (Math.Abs(kc) > 1.0) { kc = 1.0; }
+                            if (kc > 1.0) { kc = 1.0; }
                         }
                         break;
                     case 2:
@@ -577,7 +578,7 @@ namespace Plattenbemessung
                             if (ny <= 0.0) { k1 = 1.5; }
                             else { k1 = 2.0 * h_star / (3.0 * hoehe); }
                             kc = 0.4 * (1.0 - Math.Abs(ny) / hoehe / (k1 * fctm * (hoehe / h_star)));
-                            if (Math.Abs(kc) > 1.0) { kc = 1.0; }
+                            if (kc > 1.0) { kc = 1.0; }
                         }
                         break;
                 }
@@ -664,7 +665,7 @@ namespace Plattenbemessung
             {
                 // Walls are designed in the global directions, so the angle offset is ignored.
                 // Otherwise the degree difference is converted to radians here, and asmin_riss
-                // must receive the raw degree values.
+                // must receive the angle in degrees.
                 main_ang = 0.0;
             }
             else
@@ -835,7 +836,7 @@ namespace Plattenbemessung
             //=============
             bew();
             //=========
-            asmin_riss(d1, d2, dy_bot, dy_top, fyk, fck, hoehe, bm, main_ang, loc_ang); // analog Einachsigkeit
+            asmin_riss(d1, d2, dy_bot, dy_top, fyk, fck, hoehe, bm, main_ang * 180.0 / Math.PI, 0.0); // analog Einachsigkeit
             // Negative steel forces mean the layer is in compression, so they are clamped to zero
             // area.
             for (int i = 0; i < a_s.GetLength(0); i++)
