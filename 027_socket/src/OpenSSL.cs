@@ -195,10 +195,11 @@ namespace socket {
 		public static extern int SSL_CTX_ctrl(IntPtr ctx, int cmd, int args, IntPtr parg);
 
 		/// <summary>
-		/// This is imported from libeay, while the other SSL_CTX calls are imported from ssleay.
+		/// This is a macro in the library, so it is sent through SSL_CTX_ctrl from ssleay.
 		/// </summary>
-		[DllImport(libeay, CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
-		public static extern int SSL_CTX_set_tmp_dh(IntPtr ctx, IntPtr dh);
+		public static int SSL_CTX_set_tmp_dh(IntPtr ctx, IntPtr dh) {
+			return SSL_CTX_ctrl(ctx, (int)SslCtrl.SSL_CTRL_SET_TMP_DH, 0, dh);
+		}
 
 		[DllImport(ssleay, CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
 		public static extern int SSL_pending(IntPtr ssl);
