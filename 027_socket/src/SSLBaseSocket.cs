@@ -255,6 +255,7 @@ namespace socket
                     {
                         ErrorStatic("error getting client ssl ctx");
                         OpenSSL.SSL_CTX_free(serverctx);
+                        serverctx = IntPtr.Zero;
                         return false;
                     }
                     OpenSSL.SSL_CTX_set_default_verify_paths(serverctx);
