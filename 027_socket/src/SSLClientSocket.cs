@@ -645,7 +645,7 @@ namespace socket
                         else
                         {
                             byte[] sslbuffer = new byte[left - m];
-                            buffer.CopyTo(sslbuffer, m);
+                            Array.Copy(buffer, m, sslbuffer, 0, left - m);
                             // When TLS is active, SSL_write is given a separate array holding only
                             // the part not yet sent.
                             n = OpenSSL.SSL_write(clientssl, sslbuffer, left - m);
@@ -769,7 +769,7 @@ namespace socket
                         else
                         {
                             byte[] sslbuffer = new byte[length - offset];
-                            for (int j = offset; j < length - offset; j++)
+                            for (int j = offset; j < length; j++)
                                 sslbuffer[j - offset] = buffer[j];
                             n = OpenSSL.SSL_write(clientssl, sslbuffer, length - offset);
                         }
@@ -985,6 +985,10 @@ namespace socket
                     // This is a 10 ms select over both sockets. An error on either one ends the
                     // relay.
                     Socket.Select(checkRead, null, checkError, 10000);
+                    if ((clientssl != IntPtr.Zero) && (OpenSSL.SSL_pending(clientssl) > 0) && (!checkRead.Contains(sock)))
+                        checkRead.Insert(0, sock);
+                    if ((cs.clientssl != IntPtr.Zero) && (OpenSSL.SSL_pending(cs.clientssl) > 0) && (!checkRead.Contains(cs.sock)))
+                        checkRead.Add(cs.sock);
                     if (checkError.Count >= 1)
                         return;
                     else
@@ -1125,7 +1129,7 @@ namespace socket
                 buffer[1] = 1;
                 buffer[2] = 0;
                 buffer[3] = 1;
-                // Only the first resolved address is used, and exactly four of its bytes are
+                // Only the first resolved IPv4 address is used, and exactly four of its bytes are
                 // copied. The request declares address type 1, which is IPv4, so the resolved
                 // address is expected to be four bytes long.
                 IPAddress[] ipa = Dns.GetHostAddresses(ip);
@@ -1134,7 +1138,19 @@ namespace socket
                     this.Close(ref sock);
                     return false;
                 }
-                byte[] ipb = ipa[0].GetAddressBytes();
+                IPAddress ip4 = null;
+                foreach (IPAddress a in ipa)
+                    if (a.AddressFamily == AddressFamily.InterNetwork)
+                    {
+                        ip4 = a;
+                        break;
+                    }
+                if (ip4 == null)
+                {
+                    this.Close(ref sock);
+                    return false;
+                }
+                byte[] ipb = ip4.GetAddressBytes();
                 buffer[4] = ipb[0];
                 buffer[5] = ipb[1];
                 buffer[6] = ipb[2];
@@ -1155,7 +1171,7 @@ namespace socket
                 }
                 // A CONNECT reply for an IPv4 address is exactly 10 bytes. Any other size is
                 // treated as failure.
-                if ((n != 10) || (Abort))
+                if ((n != 10) || (buffer[1] != 0) || (Abort))
                 {
                     this.Close(ref sock);
                     return false;
@@ -1255,18 +1271,24 @@ namespace socket
                     return false;
                 }
                 // This is a SOCKS5 BIND request (command 2) with address type 1. Bytes 4 to 9 are
-                // not set here, so whatever the previous exchange left in the buffer is sent as
-                // the address and port.
+                // set to zero, so the address and port are sent as unspecified.
                 buffer[0] = 5;
                 buffer[1] = 2;
                 buffer[2] = 0;
                 buffer[3] = 1;
+                for (int i = 4; i < 10; i++)
+                    buffer[i] = 0;
                 if ((!WriteBytes(10)) || (Abort))
                 {
                     this.Close(ref sock);
                     return false;
                 }
                 if ((!ReadBytes(ref n)) || (Abort))
+                {
+                    this.Close(ref sock);
+                    return false;
+                }
+                if ((n != 10) || (buffer[1] != 0) || (Abort))
                 {
                     this.Close(ref sock);
                     return false;
