@@ -153,6 +153,7 @@ namespace ZALRINIX
             {
                 _regularExcentricity = orig._regularExcentricity;
                 _regularExcMiddle = orig._regularExcMiddle;
+                _regularExcFoot = orig._regularExcFoot;
                 _bracingWalls = new List<int>(orig._bracingWalls);
                 _psi = orig._psi;
                 _auflagertiefe = orig._auflagertiefe;
@@ -271,6 +272,8 @@ namespace ZALRINIX
             {
                 _regularExcentricity = orig._regularExcentricity;
                 _regularExcMiddle = orig._regularExcMiddle;
+                _regularExcFoot = orig._regularExcFoot;
+                _auflagerTiefe = orig._auflagerTiefe;
                 _bracingWalls = new List<int>(orig._bracingWalls);
                 _psi = orig._psi;
                 _mitwPlattenbreite = orig._mitwPlattenbreite;
@@ -921,8 +924,8 @@ namespace ZALRINIX
                         angleWalls += String.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFE_Wandwinkel, w.NameText, (ind + 1));
                     }
                     // Near the perpendicular axis the upper limit is exclusive below 90, so
-                    // exactly 90 is not reported. On the negative side -90 itself is included.
-                    if ((angle0 >= 88.0 && angle0 < 89.999) || (angle0 <= -88.0 && angle0 >= -90.0))
+                    // exactly 90 is not reported. On the negative side -90 is likewise not reported.
+                    if ((angle0 >= 88.0 && angle0 < 89.999) || (angle0 <= -88.0 && angle0 > -89.999))
                     {
                         angleWalls += String.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFE_Wandwinkel, w.NameText, (ind + 1));
                     }
@@ -959,7 +962,7 @@ namespace ZALRINIX
                     {
                         angleWalls += String.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFE_Unterzugwinkel, w.NameText, (ind + 1));
                     }
-                    if ((angle0 >= 88.0 && angle0 < 89.999) || (angle0 <= -88.0 && angle0 >= -90.0))
+                    if ((angle0 >= 88.0 && angle0 < 89.999) || (angle0 <= -88.0 && angle0 > -89.999))
                     {
                         angleWalls += String.Format(Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFE_Unterzugwinkel, w.NameText, (ind + 1));
                     }

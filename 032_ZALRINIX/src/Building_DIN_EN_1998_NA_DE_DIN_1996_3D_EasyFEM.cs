@@ -1446,7 +1446,7 @@ namespace ZALRINIX
                     {
                         tmps += String.Format(ZALRINIX.Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFE_Unterzugwinkel, j.NameText, i + 1);
                     }
-                    else if ((ang >= 88.0 && ang < 89.999) || (ang <= -88.0 && ang >= -90.0))
+                    else if ((ang >= 88.0 && ang < 89.999) || (ang <= -88.0 && ang > -89.999))
                     {
                         tmps += String.Format(ZALRINIX.Properties.Text_DIN_EN_1998_NA_DE_basics.PlausibilityMsg_InfoFE_Unterzugwinkel, j.NameText, i + 1);
                     }
