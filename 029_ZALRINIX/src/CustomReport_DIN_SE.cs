@@ -81,8 +81,8 @@ namespace ZALRINIX
 
 				AddTableCaption("Regeln für „einfache Mauerwerksbauten“ nach DIN EN 1998-1:2010-12/NA:2011-01 Abschnitt 9.7.2");
 				tableReport = new TableReport();
-				// Fewer than 9 + 13 = 22 rows makes GetRange throw. The catch below then ends
-				// filling silently, and no result caption is added.
+				// Fewer than 9 + 13 = 22 rows makes GetRange throw. The catch below adds the
+				// exception's message to the report.
 				tableReport.SetData(tableData.GetRange(9, 13), "tableStyleGrayWhiteBorderNoHeader", TableDefinition.simpleEvidenceDefinition);
 				tableReport.CreateTable();
 				AddSubreport(tableReport);
@@ -92,8 +92,9 @@ namespace ZALRINIX
 				else
 					AddCaption(Text_DIN_EN_1998_NA_DE_basics.CR_SEResult_fehlgeschlagen);
 			}
-			catch (System.Exception)
+			catch (System.Exception ex)
 			{
+				AddText(ex.Message);
 			}
 		}
 
