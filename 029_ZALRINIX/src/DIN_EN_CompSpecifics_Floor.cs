@@ -60,8 +60,8 @@ namespace ZALRINIX {
         protected bool _evidenceFailed;
 
         /// <summary>
-        /// Left out of both constructors, so it starts false and a copied floor always has false
-        /// here, whatever the source holds.
+        /// Left out of the general constructor, so it starts false; a copied floor takes the
+        /// value the source holds.
         /// </summary>
         protected bool _torsionCondFulfilled;
 
@@ -150,6 +150,7 @@ namespace ZALRINIX {
             _loadAreaBorders = orig._loadAreaBorders;
 
             _evidenceFailed = orig._evidenceFailed;
+            _torsionCondFulfilled = orig._torsionCondFulfilled;
 
             regAufriss = orig.regAufriss;
             regGrundriss = orig.regGrundriss;
