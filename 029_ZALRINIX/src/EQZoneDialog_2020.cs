@@ -1516,14 +1516,15 @@ namespace ZALRINIX
 
         /// <summary>
         /// Copies the X design spectrum as "period&lt;TAB&gt;value" lines. This menu is also
-        /// attached to the DIN 4149 chart, but the values always come from chartNormSpectrum.
+        /// attached to the DIN 4149 chart, and the values come from the chart on the shown page.
         /// </summary>
         private void barButtonItemCopyNormSpect_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
                 StringBuilder m_stringBuilder = new StringBuilder();
-                foreach (SeriesPoint p in this.chartNormSpectrum.Series["Design Spectrum X"].Points)
+                ChartControl chart = this.tabControlEQData.SelectedTabPage == this.tabPageDin4149 ? this.spect4149 : this.chartNormSpectrum;
+                foreach (SeriesPoint p in chart.Series["Design Spectrum X"].Points)
                 {
                     m_stringBuilder.AppendFormat("{0}\t{1}", p.NumericalArgument, p.Values[0]);
                     m_stringBuilder.AppendLine();
@@ -1539,7 +1540,8 @@ namespace ZALRINIX
             try
             {
                 StringBuilder m_stringBuilder = new StringBuilder();
-                foreach (SeriesPoint p in this.chartNormSpectrum.Series["Design Spectrum Y"].Points)
+                ChartControl chart = this.tabControlEQData.SelectedTabPage == this.tabPageDin4149 ? this.spect4149 : this.chartNormSpectrum;
+                foreach (SeriesPoint p in chart.Series["Design Spectrum Y"].Points)
                 {
                     m_stringBuilder.AppendFormat("{0}\t{1}", p.NumericalArgument, p.Values[0]);
                     m_stringBuilder.AppendLine();
