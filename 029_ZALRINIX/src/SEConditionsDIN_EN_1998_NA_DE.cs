@@ -536,9 +536,9 @@ namespace ZALRINIX
                 {
                     result.ReportOutputValues[9] = "≥";
                 }
-                // Passed is set false when both spreads stay within 75% of the plan extent. The
+                // Passed is set false when either spread stays within 75% of the plan extent. The
                 // report symbols in slots 6 and 12 use the same comparisons.
-                if ((x <= maxYDistance && y <= maxXDistance))
+                if ((x <= maxYDistance || y <= maxXDistance))
                 {
                     result.Passed = false;
                 }
