@@ -51,7 +51,7 @@ namespace ZALRINIX
 		{
 			try
 			{
-				string bundesland = comboBoxEditBundesland.SelectedItem.ToString();
+				string bundesland = comboBoxEditBundesland.SelectedIndex > 0 ? comboBoxEditBundesland.SelectedItem.ToString() : "";
 				// Index 0 of the state list stands for no filter and is passed on as an empty
 				// state.
 				if (comboBoxEditBundesland.SelectedIndex <= 0)

@@ -111,6 +111,18 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void WindZoneDialogListsThePlacesWhenItOpens()
+		{
+			var dlg = new WindZoneDialog_2020();
+			TreeList places = Find<TreeList>(dlg, "treeListWindData");
+			dlg.Show();
+			Application.DoEvents();
+			// No state is picked yet, so every place of the table is listed.
+			Assert.NotEmpty((System.Collections.IList)places.DataSource);
+			dlg.Dispose();
+		}
+
+		[Fact]
 		public void DinEn2DWindDialogReturnsTheStoreyForcesIntoTheBuilding()
 		{
 			var norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
