@@ -215,9 +215,8 @@ namespace ZALRINIX
                 AddTableCaption("Normalkraft in Wandmitte");
 
                 List<ColDesc> grouping = new List<ColDesc>();
-                // The group title spans all 11 columns (including name and colour) with a span of
-                // 12.
-                grouping.Add(new ColDesc("Einwirkungen", 12));
+                // The group title spans all 11 columns (including name and colour).
+                grouping.Add(new ColDesc("Einwirkungen", 11));
 
                 TableReport tableReport = new TableReport();
                 tableReport.SetData(table, "tableStyleGrayWhiteBorderUnitRow", header, grouping);
