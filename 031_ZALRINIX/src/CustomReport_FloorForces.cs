@@ -48,8 +48,9 @@ namespace ZALRINIX
                 tableReport.CreateTable();
                 AddSubreport(tableReport);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         #region Component Designer generated code
