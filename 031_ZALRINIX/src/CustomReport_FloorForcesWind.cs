@@ -101,8 +101,9 @@ namespace ZALRINIX
                 tableReport.CreateTable();
                 AddSubreport(tableReport);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         #region Component Designer generated code
