@@ -1994,6 +1994,7 @@ namespace ZALRINIX
             {
                 Thread.CurrentThread.CurrentCulture = curCult;
                 XtraMessageBox.Show(e.Message, Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
             finally
             {

@@ -880,6 +880,7 @@ namespace ZALRINIX
             {
                 Thread.CurrentThread.CurrentCulture = temp;
                 XtraMessageBox.Show(e.Message, Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
             finally
             {
@@ -1076,8 +1077,8 @@ namespace ZALRINIX
                         }
 
                         // A type with no matching wall material aborts the write with an
-                        // exception. The catch shows it in a message box, and the method returns
-                        // without rethrowing.
+                        // exception. The catch shows it in a message box and passes it on to the
+                        // caller.
                         if (wallMatch != null)
                         {
                             sw.WriteLine(wallMatch.InternalMaterialName);
@@ -1110,7 +1111,7 @@ namespace ZALRINIX
             {
                 Thread.CurrentThread.CurrentCulture = temp;
                 XtraMessageBox.Show(e.Message, Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                throw;
             }
             finally
             {
@@ -1121,7 +1122,7 @@ namespace ZALRINIX
         /// <summary>
         /// Reads one number per line in invariant format. Walls of floor 0 come first, then
         /// supports. A short file raises EndOfStreamException, which is shown in a message box and
-        /// not passed on. Elements after the missing line keep their previous UnitLoad.
+        /// passed on to the caller. Elements after the missing line keep their previous UnitLoad.
         /// </summary>
         protected void SingleFPMode_ReadUnitLoads(Building building)
         {
@@ -1149,6 +1150,7 @@ namespace ZALRINIX
             catch (Exception e)
             {
                 XtraMessageBox.Show(e.Message, Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
         #endregion
@@ -2047,8 +2049,8 @@ namespace ZALRINIX
             public DIN4149_1053_1_globals(DIN4149_1053_1_globals orig) : base(orig)
             {
                 _alpha_S_attenuated = orig._alpha_S_attenuated;
-                // A copy never uses the torsion factor, whatever the source object holds.
-                _useTorsionFactor = false;
+                // A copy takes over the torsion factor setting of the source object.
+                _useTorsionFactor = orig._useTorsionFactor;
                 _ignoreExcentricities = orig._ignoreExcentricities;
                 _gamma_C_EQ = orig._gamma_C_EQ;
                 _gamma_C_Wind = orig._gamma_C_Wind;
