@@ -743,7 +743,7 @@ namespace ZALRINIX
                         {
                             if (f.slab.NormVals == null)
                                 f.slab.NormVals = new DIN_EN_1998_NA_DE_DIN_1996_base_SlabData();
-                            if (!((DIN_EN_1998_NA_DE_DIN_1996_base_SlabData)f.slab.NormVals).Load(inStream, fileVersion))
+                            if (!((DIN_EN_1998_NA_DE_DIN_1996_base_SlabData)f.slab.NormVals).Load(inStream, fileVer))
                             {
                                 if (binReader != null)
                                     binReader.Close();
@@ -1027,7 +1027,11 @@ namespace ZALRINIX
                 gm.distLimit =((DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)Global.norm).Globals.distLimit;
                 gm.MeshBuilding();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                pm = null;
+                gm = null;
+            }
         }
 
         /// <summary>
