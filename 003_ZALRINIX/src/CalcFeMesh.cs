@@ -1053,7 +1053,7 @@ namespace ZALRINIX {
                 n.x = slabPoint.X;
                 n.y = slabPoint.Y;
                 n.z = gm.pm.preparedBuilding.floors[floor].abs_height;
-                if (Math.Abs(angle) > 0.01)
+                if (Math.Abs(angle) > 0.01 && Math.PI - Math.Abs(angle) > 0.01)
                 { 
                     ret_val = FindSlabNode(n, floor);
                     if (ret_val != -1)
@@ -1652,7 +1652,7 @@ namespace ZALRINIX {
                 pc.StartInfo.Arguments = " \"" + _calcpath + "\\fe.ein" + "\" \"" + _calcpath + "\\fe" + "\" -T\"" + _calcpath + "\\tmp\" -L\"" + _calcpath + "\\tmp\" -D\"" + _calcpath + "\\tmp\" " + this.getHash();
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;
-                pc.StartInfo.RedirectStandardError = true;
+                pc.StartInfo.RedirectStandardError = false;
                 pc.StartInfo.RedirectStandardOutput = true;
                 if (!pc.Start())
                 {
@@ -1665,12 +1665,12 @@ namespace ZALRINIX {
                 string zeile = "";
 
                 // Standard output is shown while the solver runs. The inner loop stops at an empty
-                // line or when the process exits. Whatever is left is read with ReadToEnd after
+                // line, at the end of the stream or when the process exits. Whatever is left is read with ReadToEnd after
                 // the exit.
                 while (!pc.HasExited)
                 {
                     Thread.Sleep(5);
-                    while ((zeile = pc.StandardOutput.ReadLine()) != "" && !pc.HasExited)
+                    while ((zeile = pc.StandardOutput.ReadLine()) != null && zeile != "" && !pc.HasExited)
                     {
                         Message.Invoke(zeile);
                         stdOutput.Add(zeile.Trim());
@@ -1808,7 +1808,7 @@ namespace ZALRINIX {
                 pc.StartInfo.Arguments = " \"" + _calcpath + "\\fe_eigen.ein" + "\" \"" + _calcpath + "\\fe_eigen" + "\" -T\"" + _calcpath + "\\tmp\" -L\"" + _calcpath + "\\tmp\" -D\"" + _calcpath + "\\tmp\" " + this.getHash();
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;
-                pc.StartInfo.RedirectStandardError = true;
+                pc.StartInfo.RedirectStandardError = false;
                 pc.StartInfo.RedirectStandardOutput = true;
                 if (!pc.Start())
                 {
@@ -1824,7 +1824,7 @@ namespace ZALRINIX {
                 while (!pc.HasExited)
                 {
                     Thread.Sleep(5);
-                    while ((zeile = pc.StandardOutput.ReadLine()) != "" && !pc.HasExited)
+                    while ((zeile = pc.StandardOutput.ReadLine()) != null && zeile != "" && !pc.HasExited)
                     {
                         Message.Invoke(zeile);
                         stdOutput.Add(zeile.Trim());

@@ -995,9 +995,9 @@ namespace ZALRINIX
                 temp.x = p.X;
                 temp.y = p.Y;
                 temp.z = gm.pm.preparedBuilding.floors[floor].abs_height;
-                // A polygon point collinear with the beam gives an angle near 0; such points are
-                // skipped, because a direction node on the beam axis cannot fix the local axes.
-                if (Math.Abs(myangle) > 0.01)//0 oder 180° -> Element und Punkt liegen in einer geraden..
+                // A polygon point collinear with the beam gives an angle near 0 or a straight angle;
+                // such points are skipped, because a direction node on the beam axis cannot fix the local axes.
+                if (Math.Abs(myangle) > 0.01 && Math.PI - Math.Abs(myangle) > 0.01)//0 oder 180° -> Element und Punkt liegen in einer geraden..
                 {
                     
                     ret = this.FindSlabNode(temp, floor);
@@ -1563,7 +1563,7 @@ namespace ZALRINIX
                 pc.StartInfo.Arguments = " \"" + this._calcpath + "\\fe.ein\" \"" + this._calcpath + "\\fe\" -T\"" + this._calcpath + "\\tmp\" -L\"" + this._calcpath + "\\tmp\" -D\"" + this._calcpath + "\\tmp\" "+this.getHash();
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;
-                pc.StartInfo.RedirectStandardError = true;
+                pc.StartInfo.RedirectStandardError = false;
                 pc.StartInfo.RedirectStandardOutput = true;
                 
 
@@ -1582,10 +1582,10 @@ namespace ZALRINIX
                 {
 
                     System.Threading.Thread.Sleep(5);
-                    // The inner loop stops on an empty line or once the process has exited; the
-                    // rest of the output is picked up by ReadToEnd after the outer loop, so lines
-                    // are never dropped between the two phases.
-                    while ((strLine = pc.StandardOutput.ReadLine()) != "" && !pc.HasExited)
+                    // The inner loop stops on an empty line, at the end of the stream or once the
+                    // process has exited; the rest of the output is picked up by ReadToEnd after
+                    // the outer loop, so lines are never dropped between the two phases.
+                    while ((strLine = pc.StandardOutput.ReadLine()) != null && strLine != "" && !pc.HasExited)
                     {
                         this.Message(strLine);
                         output.Add(strLine.Trim());
@@ -1736,7 +1736,7 @@ namespace ZALRINIX
                 pc.StartInfo.Arguments = " \"" + this._calcpath + "\\fe_eigen.ein\" \"" + this._calcpath + "\\fe_eigen\" -T\"" + this._calcpath + "\\tmp\" -L\"" + this._calcpath + "\\tmp\" -D\"" + this._calcpath + "\\tmp\" "+this.getHash();
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;
-                pc.StartInfo.RedirectStandardError = true;
+                pc.StartInfo.RedirectStandardError = false;
                 pc.StartInfo.RedirectStandardOutput = true;
                 
 
@@ -1755,7 +1755,7 @@ namespace ZALRINIX
                 {
 
                     System.Threading.Thread.Sleep(5);
-                    while ((strLine = pc.StandardOutput.ReadLine()) != "" && !pc.HasExited)
+                    while ((strLine = pc.StandardOutput.ReadLine()) != null && strLine != "" && !pc.HasExited)
                     {
                         this.Message(strLine);
                         output.Add(strLine.Trim());
