@@ -22,7 +22,7 @@ namespace ZALRINIX
         }
         
         /// <summary>
-        /// Any exception is swallowed, so the page may stay partial with no overall caption.
+        /// Any exception's message is added to the page, which may then stay partial with no overall caption.
         /// </summary>
         public void FillResultTable(Building b, Options opts)
         {
@@ -47,7 +47,7 @@ namespace ZALRINIX
                     { 
                         // A wall with common DIN EN masonry is expected to carry
                         // DIN_EN_CompSpecifics_Wall. If it does not, the cast yields null, the
-                        // next loop throws, and the catch ends the page.
+                        // next loop throws, and the catch adds the message to the page.
                         var CompSpecifics = W.CalcVals as DIN_EN_CompSpecifics_Wall;
 
                         if (W.IsSupporting && (W.Material is MaterialCommonMasonryDIN_EN))
@@ -155,8 +155,9 @@ namespace ZALRINIX
                 else
                     this.AddCaption(Properties.Text_DIN_EN_1998_NA_DE_DIN_1996_3D.EvidenceWindCompleted_Msg);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
