@@ -35,8 +35,8 @@ namespace ZALRINIX
         public void FillEvidenceWind(BUEA_Base.Building building, BUEA_Base.Floor f, int wallId,
             Options opts, DIN_EN_1998_NA_DE_basics norm)
         {
-            // Any exception here ends the section after the storey caption and is swallowed, so
-            // the report goes on without it. Each Fill method has its own try block, so a failing
+            // Any exception here ends the section after the storey caption; its message is added
+            // as text and the report goes on without it. Each Fill method has its own try block, so a failing
             // table drops only that table and the ones after it still appear.
             try
             {
@@ -147,8 +147,9 @@ namespace ZALRINIX
                     AddText(Properties.ReportContent.ResistanceNormalForceCombinedLoading_DIN_EN_1996_1_1_NCI_6_1_2_2);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         #region Eintragen Normalkraft Illustration
@@ -378,8 +379,9 @@ namespace ZALRINIX
                 table.CreateTable();
                 AddSubreport(table);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         /// <summary>
@@ -975,8 +977,9 @@ namespace ZALRINIX
                 table.CreateTable();
                 AddSubreport(table);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
