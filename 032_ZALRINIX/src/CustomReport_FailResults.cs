@@ -50,8 +50,7 @@ namespace ZALRINIX
             try
             {
                 // floor is zero-based, and the header shows it as storey floor + 1. Any exception
-                // ends this section without a message, and whatever was added before it stays in
-                // the report.
+                // adds its message, and whatever was added before it stays in the report.
                 AddPageHeader(String.Format(Text_DIN_EN_3D.CR_Caption_Versagende_Waende_Stockwerk_n, floor + 1));
 
                 List<TableData> data = new List<TableData>();
@@ -129,8 +128,9 @@ namespace ZALRINIX
                 tab.CreateTable();
                 this.AddSubreport(tab);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
