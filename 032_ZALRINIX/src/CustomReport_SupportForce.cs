@@ -97,7 +97,7 @@ namespace ZALRINIX
                             // Supports without forces are left out, so the table can have fewer
                             // rows than nrsupports and may even be empty, yet it is still added.
                             if (forces != null)
-                                table.Add(new SupportForceData_lt(floor, i, sectionColor, forces.Nx_bottom, forces.Nx_bottom, forces.Nx_top, forces.Qy_bottom, forces.Qy_top, forces.Qy_bottom, forces.Qy_top, forces.Mx_bottom, forces.Mx_top, forces.My_bottom, forces.Mx_top, forces.Mz_bottom, forces.Mz_top));
+                                table.Add(new SupportForceData_lt(floor, i, sectionColor, forces.Nx_bottom, forces.Nx_bottom, forces.Nx_top, forces.Qy_bottom, forces.Qy_top, forces.Qz_bottom, forces.Qz_top, forces.Mx_bottom, forces.Mx_top, forces.My_bottom, forces.My_top, forces.Mz_bottom, forces.Mz_top));
                         }
                         List<ColDesc> header = new List<ColDesc>();
                         // The header spans 2 columns for the storey label and 5 each for column
