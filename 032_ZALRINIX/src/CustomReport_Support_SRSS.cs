@@ -117,8 +117,8 @@ namespace ZALRINIX
                                     // into other columns.
                                     data.Add(new SupportForceData_lt(floor, k, col,
                                       tempFE.Nx_bottom, tempFE.Nx_bottom, tempFE.Nx_top,
-                                      tempFE.Qy_bottom, tempFE.Qy_top, tempFE.Qy_bottom, tempFE.Qy_top,
-                                      tempFE.Mx_bottom, tempFE.Mx_top, tempFE.My_bottom, tempFE.Mx_top, tempFE.Mz_bottom, tempFE.Mz_top));
+                                      tempFE.Qy_bottom, tempFE.Qy_top, tempFE.Qz_bottom, tempFE.Qz_top,
+                                      tempFE.Mx_bottom, tempFE.Mx_top, tempFE.My_bottom, tempFE.My_top, tempFE.Mz_bottom, tempFE.Mz_top));
                                 }
 
                             }
@@ -184,8 +184,8 @@ namespace ZALRINIX
                             {
                                 data.Add(new SupportForceData_lt(floor, k, col,
                                   tempFE.Nx_bottom, tempFE.Nx_bottom, tempFE.Nx_top,
-                                  tempFE.Qy_bottom, tempFE.Qy_top, tempFE.Qy_bottom, tempFE.Qy_top,
-                                  tempFE.Mx_bottom, tempFE.Mx_top, tempFE.My_bottom, tempFE.Mx_top, tempFE.Mz_bottom, tempFE.Mz_top));
+                                  tempFE.Qy_bottom, tempFE.Qy_top, tempFE.Qz_bottom, tempFE.Qz_top,
+                                  tempFE.Mx_bottom, tempFE.Mx_top, tempFE.My_bottom, tempFE.My_top, tempFE.Mz_bottom, tempFE.Mz_top));
                             }
 
                         }
