@@ -118,9 +118,9 @@ namespace ZALRINIX
                 // AddTableReport.
                 AddSpace(10);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                AddText(ex.Message);
             }
         }
 
