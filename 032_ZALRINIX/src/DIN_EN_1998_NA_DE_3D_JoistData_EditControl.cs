@@ -56,7 +56,11 @@ namespace ZALRINIX
 							spinEditBwu.EditValue = joistData.Bwu;
 						}
 					}
-					catch (System.Exception) { }
+					catch (System.Exception)
+					{
+						this.joistData = null;
+						this.groupControlParams.Enabled = false;
+					}
 				}
 				else
 				{
