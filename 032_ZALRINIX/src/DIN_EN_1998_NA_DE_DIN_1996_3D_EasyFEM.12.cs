@@ -345,6 +345,7 @@ namespace ZALRINIX
                                         messageList.Add(new OptimizeMessage(OptimizeType.ChangeWallEdge, OptimizeComponent.ColumnCenter, floor, sup.NameText, supPoint, cutPoint));
                                         sup.X = cutPoint.X;
                                         sup.Y = cutPoint.Y;
+                                        supPoint = cutPoint;
                                     }
                                 }
                             }
@@ -366,6 +367,7 @@ namespace ZALRINIX
                                         messageList.Add(new OptimizeMessage(OptimizeType.ChangeWallEdge, OptimizeComponent.ColumnCenter, floor, sup.NameText, supPoint, cutPoint));
                                         sup.X = cutPoint.X;
                                         sup.Y = cutPoint.Y;
+                                        supPoint = cutPoint;
                                     }
                                 }
                             }
@@ -410,7 +412,7 @@ namespace ZALRINIX
                             {
                                 if ((isBevelWall(wall) && BevelWall) || (!isBevelWall(wall) && NormalWall))
                                 {
-                                    processPoly(wall, poly, floorNr, floor.slab.openings.IndexOf(poly), OptimizeComponent.Opening);
+                                    processPoly(wall, poly, floorNr, floor.slab.openings.IndexOf(poly) + 1, OptimizeComponent.Opening);
                                 }
                             }
                         }
@@ -427,7 +429,7 @@ namespace ZALRINIX
                             // Deckenöffnungen durchlaufen, Nr ab 1
                             foreach (Polygon poly in floor.slab.openings)
                             {
-                                processPoint(sup, poly, floorNr, floor.slab.openings.IndexOf(poly), OptimizeComponent.Opening);
+                                processPoint(sup, poly, floorNr, floor.slab.openings.IndexOf(poly) + 1, OptimizeComponent.Opening);
                             }
                         }
                     }
@@ -660,11 +662,11 @@ namespace ZALRINIX
                                 dist22 = distance(op1, op2, h, ref pointIsInsideSection2, ref wallPointCutPoint2, ref dist21);
 
                                 // Both ends of this wall lie at the same distance (within 0.01)
-                                // from the other wall's line, so the walls run parallel. The
-                                // method then returns false at once, and later walls and the slab
-                                // are not checked.
+                                // from the other wall's line, so the walls run parallel. That
+                                // wall is then skipped, and the remaining walls and the slab
+                                // are still checked.
                                 if (Math.Abs(dist12 - dist22) < 0.01)
-                                    return false;
+                                    continue;
 
                                 // A touch onto the other wall's span, near enough, counts as a
                                 // connection.
@@ -709,7 +711,7 @@ namespace ZALRINIX
                             dist22 = distance(p1, p2, h, ref pointIsInsideSection2, ref wallPointCutPoint2, ref dist21);
 
                             if (Math.Abs(dist12 - dist22) < 0.01)
-                                return false;
+                                continue;
 
                             if (pointIsInsideSection1 && dist12 < maxPointDist / 10.0)
                                 return true;
