@@ -80,11 +80,11 @@ namespace ZALRINIX
                             // another wall's end, or of an orthogonal foot on another wall or on a
                             // slab edge. If both ends of this wall are about equally far from some
                             // line (difference below 0.01), the wall is taken as parallel to it
-                            // and the search stops at once with false. That early return also
-                            // skips every wall and edge not yet checked.
+                            // and that wall is skipped. The search then goes on with the next
+                            // wall.
                             if (Math.Abs(lenW21W22P - lenW21W22P2) < .01){
                                 //Grenze und Mauer parallel
-					            return false;
+					            continue;
                             }
                 
                             if((orthoW21W22P) && (lenW21W22P < (this.maxPointDist/10))){
@@ -134,7 +134,7 @@ namespace ZALRINIX
                         if (Math.Abs(len1 - len2) < .01)
                         {
                             //Grenze und Mauer parallel
-                            return false;
+                            continue;
                         }
 
                         if ((ortho1) && (len1 < (this.maxPointDist / 10)))
@@ -540,7 +540,7 @@ namespace ZALRINIX
                 
                             if (Math.Abs(lenW21W22P - lenW21W22P2) < .01){
                                 //Grenze und Mauer parallel
-                                return false;
+                                continue;
                             }
                 
                             if((orthoW21W22P) && (lenW21W22P < (this.maxPointDist/10))){
