@@ -868,6 +868,7 @@ namespace ZALRINIX
                             repGenSetting2.pageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBand;
                             repGenSetting2.parent = repGenSetting;
 
+                            repGenSetting.settings.Add(repGenSetting2);
                             genSubDict.Add(repGenSetting2.id, CreateEffectiveLengthPage);
                         }
                     }
