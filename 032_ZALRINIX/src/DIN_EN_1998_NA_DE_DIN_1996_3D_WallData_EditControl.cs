@@ -235,9 +235,9 @@ namespace ZALRINIX
         {
             try
             {
-                // Checked is false for the indeterminate state, so a change into that state would
-                // write false to every selected wall.
-                if (curWalls != null)
+                // Checked is false for the indeterminate state, so nothing is written then and
+                // each selected wall keeps its own value.
+                if (curWalls != null && checkEditUseFullWallLength.CheckState != System.Windows.Forms.CheckState.Indeterminate)
                     foreach (Wall wall in curWalls)
                         ((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.DIN_EN_1998_NA_DE_DIN_1996_3D_WallData)wall.NormVals).UseFullWallLength = checkEditUseFullWallLength.Checked;
             }
