@@ -1992,15 +1992,15 @@ namespace ZALRINIX
                 {
                     foreach (CSMResult ssResult in sectionResult)
                     {
+                        // Storey stiffness of the upper floors is taken from the first nonzero
+                        // point of the curve and held constant. If there is none, it stays 0,
+                        // which is never used because every point then has move 0.
+                        double ResKs = 0;
+                        CSMResultSet firstMoved = ssResult.moveSectionList.SelectMany(s => s).FirstOrDefault(s => s.move != 0);
+                        if (firstMoved != null) { ResKs = firstMoved.force / (firstMoved.move / 100); }
+
                         foreach (List<CSMResultSet> csmResSet in ssResult.moveSectionList)
                         {
-                            // Storey stiffness of the upper floors is taken from the first nonzero
-                            // point of the curve and held constant. If there is none, it stays 0,
-                            // which is never used because every point then has move 0.
-                            double ResKs = 0;
-                            CSMResultSet firstMoved = ssResult.moveSectionList.SelectMany(s => s).FirstOrDefault(s => s.move != 0);
-                            if (firstMoved != null) { ResKs = firstMoved.force / (firstMoved.move / 100); }
-
                             foreach (CSMResultSet resSet in csmResSet)
                             {
                                 resSet.phiList.Clear();
