@@ -288,10 +288,10 @@ namespace SAF {
          // project is not compiled checked by default.
          var hashCode = 2059207643;
          hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Name);
-         hashCode = hashCode * -1521134295 + ListHash(Materials);
+         hashCode = hashCode * -1521134295 + Lists.Hash(Materials);
          hashCode = hashCode * -1521134295 + EqualityComparer<CrossSectionType>.Default.GetHashCode(Type);
          hashCode = hashCode * -1521134295 + EqualityComparer<CrossSectionShape>.Default.GetHashCode(Shape);
-         hashCode = hashCode * -1521134295 + ListHash(Parameters);
+         hashCode = hashCode * -1521134295 + Lists.Hash(Parameters);
          hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Profile);
          hashCode = hashCode * -1521134295 + EqualityComparer<CrossSectionFormCode>.Default.GetHashCode(FormCode);
          hashCode = hashCode * -1521134295 + EqualityComparer<CrossSectionDescriptionIdOfProfile>.Default.GetHashCode(DescriptionIdOfProfile);
@@ -304,17 +304,6 @@ namespace SAF {
          hashCode = hashCode * -1521134295 + Wplz.GetHashCode();
          hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Id);
          return hashCode;
-      }
-
-      /// <summary>
-      /// Content-based hash of a list that does not depend on element order; null gives 0.
-      /// </summary>
-      private static int ListHash<T>(List<T> list) {
-         var hash = 0;
-         if (list != null) {
-            foreach (var item in list) { hash += EqualityComparer<T>.Default.GetHashCode(item); }
-         }
-         return hash;
       }
 
       /// <summary>

@@ -144,11 +144,11 @@ namespace SAF
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Type);
             hashCode = hashCode * -1521134295 + EqualityComparer<CrossSection>.Default.GetHashCode(CrossSection);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ArbitraryDefinition);
-            hashCode = hashCode * -1521134295 + ListHash(Nodes);
-            hashCode = hashCode * -1521134295 + ListHash(Segments);
+            hashCode = hashCode * -1521134295 + Lists.Hash(Nodes);
+            hashCode = hashCode * -1521134295 + Lists.Hash(Segments);
             hashCode = hashCode * -1521134295 + EqualityComparer<Node>.Default.GetHashCode(BeginNode);
             hashCode = hashCode * -1521134295 + EqualityComparer<Node>.Default.GetHashCode(EndNode);
-            hashCode = hashCode * -1521134295 + ListHash(InternalNodes);
+            hashCode = hashCode * -1521134295 + Lists.Hash(InternalNodes);
             hashCode = hashCode * -1521134295 + Length.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<GeometricalShape>.Default.GetHashCode(GeometricalShape);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ParentID);
@@ -165,17 +165,6 @@ namespace SAF
             hashCode = hashCode * -1521134295 + Color.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Id);
             return hashCode;
-        }
-
-        private static int ListHash<T>(List<T> list)
-        {
-            if (list == null) return 0;
-            int hash = 0;
-            foreach (T item in list)
-            {
-                hash = unchecked(hash + EqualityComparer<T>.Default.GetHashCode(item));
-            }
-            return hash;
         }
 
         // Equality operators

@@ -14,5 +14,16 @@ namespace SAF {
       // Order matters: the same items in another order are unequal.
       return A.SequenceEqual(B);
     }
+
+    /// <summary>
+    /// Hash of a list by its items, for GetHashCode beside AreEqual; null gives 0.
+    /// </summary>
+    public static int Hash<T>(List<T> list) {
+      var hash = 0;
+      if (list != null) {
+        foreach (var item in list) { hash += EqualityComparer<T>.Default.GetHashCode(item); }
+      }
+      return hash;
+    }
   }
 }
