@@ -292,20 +292,6 @@ namespace ZALRINIX
             return false;
         }
 
-        private bool isSlabEdge(List<PointF> outline, PointF a, PointF b)
-        {
-            for (int i = 0; i < outline.Count; i++)
-            {
-                PointF p = outline[i];
-                PointF q = outline[(i + 1) % outline.Count];
-                if (p == a && q == b || p == b && q == a)
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
         /// <summary>
         /// Adds every wall segment that does not lie fully on the slab outline as a hard edge, so
         /// the slab mesh gets node lines along the walls inside the slab.
@@ -318,7 +304,7 @@ namespace ZALRINIX
                 {
                     // A segment is skipped only when it is an edge of the slab outline.
                     // Point equality is exact PointF comparison, not the distLimit tolerance.
-                    if (!isSlabEdge(_pm.preparedBuilding.floors[floor].slab.poly, w.poly[j], w.poly[j + 1]))
+                    if (!GenerateMesh.isSlabEdge(_pm.preparedBuilding.floors[floor].slab.poly, w.poly[j], w.poly[j + 1]))
                     {
                         cm_HardEdge cm = new cm_HardEdge();
                         //edge muss nur aufgenommen werden, wenn sie in Richtung der Decke liegt
@@ -361,7 +347,7 @@ namespace ZALRINIX
             {
                 for (int j = 0; j < joist.poly.Count - 1; j++)
                 {
-                    if (!isSlabEdge(_pm.preparedBuilding.floors[floor].slab.poly, joist.poly[j], joist.poly[j + 1]))
+                    if (!GenerateMesh.isSlabEdge(_pm.preparedBuilding.floors[floor].slab.poly, joist.poly[j], joist.poly[j + 1]))
                     {
                         cm_HardEdge cm = new cm_HardEdge();
                         //edge muss nur aufgenommen werden, wenn sie in Richtung der Decke liegt

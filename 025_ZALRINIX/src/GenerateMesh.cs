@@ -283,7 +283,7 @@ namespace ZALRINIX
             }
         }
 
-        private bool isSlabEdge(List<PointF> outline, PointF a, PointF b)
+        internal static bool isSlabEdge(List<PointF> outline, PointF a, PointF b)
         {
             for (int i = 0; i < outline.Count; i++)
             {
