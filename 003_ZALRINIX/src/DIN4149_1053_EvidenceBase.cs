@@ -2526,6 +2526,10 @@ namespace ZALRINIX
                 // STAT must land at tmpVerformData[2], after SRSS x and y, because
                 // CombineVerformSRSSLf reads that index.
                 CombineVerformSTAT();
+                if (tmpVerformData.Count < 3)
+                {
+                    return;
+                }
 
                 // These eight land at tmpVerformData[3] to [10], which the next calls reference by
                 // number.

@@ -1735,7 +1735,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         protected void CombineVerformSRSS(double xfactor, double yfactor, string desc)
