@@ -268,6 +268,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -127,6 +127,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
