@@ -75,6 +75,7 @@ namespace ZALRINIX
                 // 1) line up with the material numbers written for elements as newMatNr + 1. Joist
                 // materials are appended afterwards by FillJoistMats.
                 CreateMatList(femCalc.materialList, femCalc.profileList);
+                matId = matList.Count;
                 // The creation timestamp is the local time of the export.
                 Workbook book = new Workbook();
                 //Set document properties 
@@ -1528,7 +1529,7 @@ namespace ZALRINIX
 
         /// <summary>
         /// Adds one beam material for each distinct joist material Id across all floors, numbered
-        /// by matId starting from 1.
+        /// by matId following the FE material ids.
         /// </summary>
         private void FillJoistMats()
         {
