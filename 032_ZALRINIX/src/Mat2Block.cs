@@ -63,10 +63,7 @@ namespace ZALRINIX
                     }
                     else
                     {
-                        Byte(0);
-                        Byte(0);
-                        Byte((byte)(16 * (i - 6)));
-                        Byte(65);
+                        Int(BitConverter.ToInt32(BitConverter.GetBytes((float)(i + 2)), 0));
                     }
                 }
                 // Zero tables of 4 and 28 bytes per material surround one float column, so the

@@ -42,13 +42,13 @@ namespace ZALRINIX
                     Char(' ');
                 }
                 // The first entry is 1.0f (bytes 00 00 80 3F); the loop writes count - 1 more
-                // floats: 2, 2.5, 3, 3.5 ... as the third byte rises.
+                // floats: 2, 3, 4 ... up to count.
                 Byte(0);
                 Byte(0);
                 Byte(128);
                 Byte(63);
-                // The third byte rises by 32 or 16 per step and wraps past 255 in the byte cast,
-                // so the series only holds for a limited number of materials.
+                // 2 to 7 are spelled out byte by byte; from 8 on each value is written as a whole
+                // float, so the series continues for any number of materials.
                 for (int i = 0; i < count - 1; i++)
                 {
                     if (i < 6)
@@ -67,10 +67,7 @@ namespace ZALRINIX
                     }
                     else
                     {
-                        Byte(0);
-                        Byte(0);
-                        Byte((byte)(16 * (i - 6)));
-                        Byte(65);
+                        Int(BitConverter.ToInt32(BitConverter.GetBytes((float)(i + 2)), 0));
                     }
                 }
                 for (int i = 0; i < count; i++)
