@@ -47,6 +47,8 @@ namespace ZALRINIX
 			comboBoxEditwallCouplingMode.SelectedIndex = 0;
 			comboBoxEditslabCouplingMode.SelectedIndex = 0;
 			comboBoxEditwallCouplingModeMasonryConcrete.SelectedIndex = 0;
+			comboBoxEditwallCouplingModeConcrete.SelectedIndex = 0;
+			comboBoxEditslabCouplingModeConcrete.SelectedIndex = 0;
 		}
 
 		public MeshFE_options_v2(string caption)
@@ -61,6 +63,8 @@ namespace ZALRINIX
 			comboBoxEditwallCouplingMode.SelectedIndex = 0;
 			comboBoxEditslabCouplingMode.SelectedIndex = 0;
 			comboBoxEditwallCouplingModeMasonryConcrete.SelectedIndex = 0;
+			comboBoxEditwallCouplingModeConcrete.SelectedIndex = 0;
+			comboBoxEditslabCouplingModeConcrete.SelectedIndex = 0;
 		}
 
 		#region Event Handler
