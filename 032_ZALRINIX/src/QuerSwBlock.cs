@@ -66,10 +66,11 @@ namespace ZALRINIX
                     }
                     else
                     {
-                        Byte(0);
-                        Byte(0);
-                        Byte((byte)(16 * (i - 6)));
-                        Byte(65);
+                        byte[] f = BitConverter.GetBytes((float)(i + 2));
+                        Byte(f[0]);
+                        Byte(f[1]);
+                        Byte(f[2]);
+                        Byte(f[3]);
                     }
                 }
 
@@ -116,6 +117,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
