@@ -316,6 +316,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -458,6 +459,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
