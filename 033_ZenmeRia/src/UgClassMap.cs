@@ -54,7 +54,8 @@ namespace ZenmeRia
                         map[i, j] = new List<UgData>();
                 lat_step = (MAX_LAT - MIN_LAT) / LAT_COUNT;
                 lon_step = (MAX_LON - MIN_LON) / LON_COUNT;
-                ReadResource("ZenmeRia.Geo.CSV");
+                if (loadResourceFile)
+                    ReadResource("ZenmeRia.Geo.CSV");
             }
             catch(Exception)
             {
