@@ -458,7 +458,7 @@ namespace XmlLicense
                 this.hardwareList = new List<Hardware>();
                 foreach (Hardware hw in orig.hardwareList)
                 {
-                    this.hardwareList.Add(hw);
+                    this.hardwareList.Add(new Hardware(hw));
                 }
 
                 this.license = new List<License>();
