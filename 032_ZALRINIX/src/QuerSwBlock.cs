@@ -66,11 +66,7 @@ namespace ZALRINIX
                     }
                     else
                     {
-                        byte[] f = BitConverter.GetBytes((float)(i + 2));
-                        Byte(f[0]);
-                        Byte(f[1]);
-                        Byte(f[2]);
-                        Byte(f[3]);
+                        Int(BitConverter.ToInt32(BitConverter.GetBytes((float)(i + 2)), 0));
                     }
                 }
 
