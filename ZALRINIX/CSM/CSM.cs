@@ -1261,7 +1261,7 @@ namespace ZALRINIX
             // Berechnung der Grenz- Verformung der Wand
             try
             {
-                if (Global.deformationCapacity == DeformationCapacity_016.Paper)
+                if (Global.deformationCapacity == DeformationCapacity_CSM_engine.Paper)
                 {
                     // Drift limit 0.4 % of height at low axial stress (|σ0| ≤ 0.15 of the design
                     // strength), otherwise 0.3 %. The flexural limit grows with slenderness and
@@ -1272,7 +1272,7 @@ namespace ZALRINIX
 
                     d2_Bl = 0.006 * Math.Pow(height, 2) / length * Math.Min(alpha, 1);
                 }
-                else if (Global.deformationCapacity == DeformationCapacity_016.Norm)
+                else if (Global.deformationCapacity == DeformationCapacity_CSM_engine.Norm)
                 {
                     double d1_S = GetBaseDeformationCapacity(mat);
                     double maxDefKappa = 9e-3;
@@ -1296,7 +1296,7 @@ namespace ZALRINIX
                         d2_Bl = Math.Max(0.0, d2_Bl * (1 - sigm) / 0.7);
                     }
                 }
-                else if (Global.deformationCapacity == DeformationCapacity_016.Norm_Norsk)
+                else if (Global.deformationCapacity == DeformationCapacity_CSM_engine.Norm_Norsk)
                 {
                     // deformation capacity by norm norsk
 

@@ -702,7 +702,7 @@ namespace ZALRINIX
         {
             try
             {
-                ExportForm_009 ef = new ExportForm_009(b, _norm);
+                ExportForm_DIN4149_3D ef = new ExportForm_DIN4149_3D(b, _norm);
                 ef.ShowDialog();
             }
             catch( Exception exc)

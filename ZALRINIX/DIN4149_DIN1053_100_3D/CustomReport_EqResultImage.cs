@@ -200,16 +200,16 @@ namespace ZALRINIX
 // its resources are those of CustomReport_DimensioningResult (the same .resx embedded under this name).
 namespace ZALRINIX
 {
-    public partial class CustomReport_DimensioningResult_009 : reportGeneration.ReportDinA4
+    public partial class CustomReport_DimensioningResult_DIN4149_3D : reportGeneration.ReportDinA4
     {
         private CustomReport cr;
 
-        public CustomReport_DimensioningResult_009()
+        public CustomReport_DimensioningResult_DIN4149_3D()
         {
             InitializeComponent();
         }
 
-        public CustomReport_DimensioningResult_009(CustomReport cr)
+        public CustomReport_DimensioningResult_DIN4149_3D(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -251,7 +251,7 @@ namespace ZALRINIX
 
 namespace ZALRINIX
 {
-    partial class CustomReport_DimensioningResult_009
+    partial class CustomReport_DimensioningResult_DIN4149_3D
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -266,7 +266,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_DimensioningResult_009));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_DimensioningResult_DIN4149_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -292,16 +292,16 @@ namespace ZALRINIX
 // its resources are those of CustomReport_EigenformImage (the same .resx embedded under this name).
 namespace ZALRINIX
 {
-    public partial class CustomReport_EigenformImage_009 : reportGeneration.ReportDinA4
+    public partial class CustomReport_EigenformImage_DIN4149_3D : reportGeneration.ReportDinA4
     {
         private CustomReport cr;
 
-        public CustomReport_EigenformImage_009()
+        public CustomReport_EigenformImage_DIN4149_3D()
         {
             InitializeComponent();
         }
 
-        public CustomReport_EigenformImage_009(CustomReport cr)
+        public CustomReport_EigenformImage_DIN4149_3D(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -433,7 +433,7 @@ namespace ZALRINIX
 
 namespace ZALRINIX
 {
-    partial class CustomReport_EigenformImage_009
+    partial class CustomReport_EigenformImage_DIN4149_3D
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -448,7 +448,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_EigenformImage_009));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_EigenformImage_DIN4149_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -477,7 +477,7 @@ namespace ZALRINIX
     /// <summary>
     /// DevExpress Report to generate the deformation image
     /// </summary>
-    public class CustomReport_VerformImage_009 : ReportDinA4
+    public class CustomReport_VerformImage_DIN4149_3D : ReportDinA4
     {
         private CustomReport cr;
         private System.ComponentModel.IContainer components = null;
@@ -485,7 +485,7 @@ namespace ZALRINIX
         /// <summary>
         /// Constructor of CustomReport
         /// </summary>
-        public CustomReport_VerformImage_009()
+        public CustomReport_VerformImage_DIN4149_3D()
         {
             InitializeComponent();            
         }
@@ -494,7 +494,7 @@ namespace ZALRINIX
         /// Constructor of CustomReport
         /// </summary>
         /// <param name="cr">CustomReport</param>
-        public CustomReport_VerformImage_009(CustomReport cr)
+        public CustomReport_VerformImage_DIN4149_3D(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -700,7 +700,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_VerformImage_009));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_VerformImage_DIN4149_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

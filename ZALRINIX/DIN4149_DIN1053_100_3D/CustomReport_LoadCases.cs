@@ -10,7 +10,7 @@ namespace ZALRINIX
 	/// Report section listing load case combinations for earthquake, for permanent wind
 	/// combinations, and for rare combinations.
 	/// </summary>
-	public class CustomReport_LoadCases_009 : ReportDinA4
+	public class CustomReport_LoadCases_DIN4149_3D : ReportDinA4
 	{
 
 		private CustomReport cr;
@@ -20,12 +20,12 @@ namespace ZALRINIX
 		#region【Konstruktoren】
 		//----------------------------------------------------------------------
 
-		public CustomReport_LoadCases_009()
+		public CustomReport_LoadCases_DIN4149_3D()
 		{
 			InitializeComponent();
 		}
 
-		public CustomReport_LoadCases_009(CustomReport cr)
+		public CustomReport_LoadCases_DIN4149_3D(CustomReport cr)
 		{
 			InitializeComponent();
 			this.cr = cr;
@@ -156,7 +156,7 @@ namespace ZALRINIX
 
 		private void InitializeComponent()
 		{
-			var resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_LoadCases_009));
+			var resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_LoadCases_DIN4149_3D));
 			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
 			// 
 			// Detail

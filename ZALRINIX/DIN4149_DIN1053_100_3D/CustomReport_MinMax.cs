@@ -14,7 +14,7 @@ namespace ZALRINIX
     /// combinations and over the wind combinations, each as a maximum and a minimum of axial force
     /// and of moment.
     /// </summary>
-    public class CustomReport_MinMax_009 : ReportDinA4
+    public class CustomReport_MinMax_DIN4149_3D : ReportDinA4
     {
         /// <summary>
         /// Customisierter Report
@@ -27,7 +27,7 @@ namespace ZALRINIX
         /// <summary>
         /// Default Konstruktor
         /// </summary>
-        public CustomReport_MinMax_009()
+        public CustomReport_MinMax_DIN4149_3D()
         {
             InitializeComponent();
         }
@@ -36,7 +36,7 @@ namespace ZALRINIX
         /// Konstriktor mit Input
         /// </summary>
         /// <param name="cr">Bericht</param>
-        public CustomReport_MinMax_009(CustomReport cr)
+        public CustomReport_MinMax_DIN4149_3D(CustomReport cr)
         {
             // Both constructors must run InitializeComponent so the Detail band and margins exist
             // before any table is added.
@@ -499,7 +499,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MinMax_009));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MinMax_DIN4149_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

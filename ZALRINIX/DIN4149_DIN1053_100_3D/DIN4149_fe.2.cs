@@ -136,7 +136,7 @@ namespace ZALRINIX
                         loadCase = Convert.ToInt32(locationParts[1].Replace("Lc", ""));
                     }
                     catch (Exception) { }
-                    CustomReport_EigenformImage_009 subpage1 = new CustomReport_EigenformImage_009(cr as CustomReport);
+                    CustomReport_EigenformImage_DIN4149_3D subpage1 = new CustomReport_EigenformImage_DIN4149_3D(cr as CustomReport);
                     subpage1.FillImage(rgs, loadCase);
 
                     (cr as ReportDinA4).AddSubreport(subpage1, rgs.pageBreak);
@@ -151,7 +151,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_VerformImage_009 subpage1 = new CustomReport_VerformImage_009(cr as CustomReport);
+                CustomReport_VerformImage_DIN4149_3D subpage1 = new CustomReport_VerformImage_DIN4149_3D(cr as CustomReport);
                 subpage1.FillImage(rgs);
 
                 (cr as ReportDinA4).AddSubreport(subpage1, rgs.pageBreak);
@@ -281,7 +281,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases_009 CRLoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
+                CustomReport_LoadCases_DIN4149_3D CRLoadCases = new CustomReport_LoadCases_DIN4149_3D(cr as CustomReport);
                 // The general combination tables create the "Lastfallkombinationen" header. The
                 // wind and characteristic tables follow under the same bookmark with no page
                 // break.
@@ -291,12 +291,12 @@ namespace ZALRINIX
                 CRLoadCases.FillLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CRLoadCases, rgs.pageBreak);
 
-                CRLoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
+                CRLoadCases = new CustomReport_LoadCases_DIN4149_3D(cr as CustomReport);
                 CRLoadCases.SetBookmarkParent(parent);
                 CRLoadCases.FillWindLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CRLoadCases, PageBreak.None);
 
-                CRLoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
+                CRLoadCases = new CustomReport_LoadCases_DIN4149_3D(cr as CustomReport);
                 CRLoadCases.SetBookmarkParent(parent);
                 CRLoadCases.FillCharLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CRLoadCases, PageBreak.None);
@@ -310,7 +310,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases_009 CR_LoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
+                CustomReport_LoadCases_DIN4149_3D CR_LoadCases = new CustomReport_LoadCases_DIN4149_3D(cr as CustomReport);
                 CR_LoadCases.FillLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CR_LoadCases, rgs.pageBreak);
             }
@@ -323,7 +323,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases_009 CR_LoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
+                CustomReport_LoadCases_DIN4149_3D CR_LoadCases = new CustomReport_LoadCases_DIN4149_3D(cr as CustomReport);
                 CR_LoadCases.FillWindLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CR_LoadCases, rgs.pageBreak);
             }
@@ -334,7 +334,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_LoadCases_009 CR_LoadCases = new CustomReport_LoadCases_009(cr as CustomReport);
+                CustomReport_LoadCases_DIN4149_3D CR_LoadCases = new CustomReport_LoadCases_DIN4149_3D(cr as CustomReport);
                 CR_LoadCases.FillCharLoadCaseTables(cr.building as BuildingDINfe);
                 (cr as ReportDinA4).AddSubreport(CR_LoadCases, rgs.pageBreak);
             }
@@ -828,7 +828,7 @@ namespace ZALRINIX
                 XRControl chapterParent = null;
                 int stocki = -1;
                 
-                CustomReport_MinMax_009 subpage1 = null;
+                CustomReport_MinMax_DIN4149_3D subpage1 = null;
                 BuildingDINfe building = cr.building as BuildingDINfe;
                 switch (locationParts.Length)
                 {
@@ -840,7 +840,7 @@ namespace ZALRINIX
                             // for the bookmarks to exist.
                             stocki = cr.building.floors.IndexOf(floori);
                             
-                            subpage1 = new CustomReport_MinMax_009();
+                            subpage1 = new CustomReport_MinMax_DIN4149_3D();
                             if (stocki == 0)
                             {
                                 pageParent = subpage1.AddPageHeader(ReportCaption.Bemessungsschnittgroessen);
@@ -866,7 +866,7 @@ namespace ZALRINIX
                         {
                             stocki = cr.building.floors.IndexOf(floori);
                            
-                            subpage1 = new CustomReport_MinMax_009();
+                            subpage1 = new CustomReport_MinMax_DIN4149_3D();
                             if (stocki == 0)
                             {
                                 chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_Wind);
@@ -892,7 +892,7 @@ namespace ZALRINIX
                                 {
                                     stocki = cr.building.floors.IndexOf(floori);
                                     
-                                    subpage1 = new CustomReport_MinMax_009();
+                                    subpage1 = new CustomReport_MinMax_DIN4149_3D();
                                     if (stocki == 0)
                                     {
                                         // In this path pageParent is still null, so the chapter
@@ -918,7 +918,7 @@ namespace ZALRINIX
                                 {
                                     stocki = cr.building.floors.IndexOf(floori);
                                     
-                                    subpage1 = new CustomReport_MinMax_009();
+                                    subpage1 = new CustomReport_MinMax_DIN4149_3D();
                                     if (stocki == 0)
                                     {
                                         chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_Wind);
@@ -949,7 +949,7 @@ namespace ZALRINIX
                         switch (locationParts[1])
                         {
                             case "EQ":
-                                subpage1 = new CustomReport_MinMax_009();
+                                subpage1 = new CustomReport_MinMax_DIN4149_3D();
                                 // The floor is shown starting at 1 while it is stored starting at
                                 // 0. For example, "Floor2" prints as floor 3.
                                 chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_EQ + string.Format(CommonText.Stockwerk_Anhang, stocki + 1));
@@ -958,7 +958,7 @@ namespace ZALRINIX
                                 (cr as ReportDinA4).AddSubreport(subpage1, rgs.pageBreak);
                                 break;
                             case "Wind":
-                                subpage1 = new CustomReport_MinMax_009();
+                                subpage1 = new CustomReport_MinMax_DIN4149_3D();
                                 chapterParent = subpage1.AddChapterHeader(ReportCaption.Kombination_Wind + string.Format(CommonText.Stockwerk_Anhang, stocki + 1));
                                 subpage1.SetLastBookmark(pageParent);
                                 subpage1.CreateWindTable(building, stocki, -1, cr.options);

@@ -236,7 +236,7 @@ namespace ZALRINIX
                         // Unlike the single-segment branch, each page here is a standalone
                         // subreport with its own bookmark and no chapter parents, and currParent
                         // is returned unchanged.
-                        CustomReport_DimensioningResult_009 crBem = new CustomReport_DimensioningResult_009(cr);
+                        CustomReport_DimensioningResult_DIN4149_3D crBem = new CustomReport_DimensioningResult_DIN4149_3D(cr);
                         crBem.FillSlabResult(levelInt, lc, direction1, forceList, resType, string.Format(Text_DIN4149_fe.CR_DimensioningSlabResultPage_Bookmark_Stockwerk_n_X1_X2, levelInt + 1, resDesc, directionText));
 
                         cr.AddSubreport(crBem, rgs2.pageBreak);
@@ -271,7 +271,7 @@ namespace ZALRINIX
                 // and it decides whether a page break is requested for the subreport.
                 bool bRootParentUssed = false;
 
-                CustomReport_DimensioningResult_009 crBem = new CustomReport_DimensioningResult_009(cr);
+                CustomReport_DimensioningResult_DIN4149_3D crBem = new CustomReport_DimensioningResult_DIN4149_3D(cr);
                 if (parent == null && parentCapt != "")
                 {
                     parent = crBem.AddPageHeader(parentCapt);
@@ -336,7 +336,7 @@ namespace ZALRINIX
             try
             {
 
-                CameraPositionForm_009 cpForm = new CameraPositionForm_009(rgs, (BuildingDINfe)b, opt);
+                CameraPositionForm_DIN4149_3D cpForm = new CameraPositionForm_DIN4149_3D(rgs, (BuildingDINfe)b, opt);
                 if (cpForm.ShowDialog() == DialogResult.OK)
                 {
                     return true;
@@ -391,7 +391,7 @@ namespace ZALRINIX
             try
             {
 
-                VerformCameraPositionForm_009 cpForm = new VerformCameraPositionForm_009(rgs, (BuildingDINfe)b, opt);
+                VerformCameraPositionForm_DIN4149_3D cpForm = new VerformCameraPositionForm_DIN4149_3D(rgs, (BuildingDINfe)b, opt);
                 if (cpForm.ShowDialog() == DialogResult.OK)
                 {
                     return true;

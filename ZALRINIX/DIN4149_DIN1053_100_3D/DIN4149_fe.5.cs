@@ -458,7 +458,7 @@ namespace ZALRINIX
                 // to the caller.
                 try
                 {
-                    ExportForm_009 ef = new ExportForm_009((BuildingDINfe)b, this);
+                    ExportForm_DIN4149_3D ef = new ExportForm_DIN4149_3D((BuildingDINfe)b, this);
                     ef.ShowDialog();
                 }
                 catch (Exception e)

@@ -670,7 +670,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_EqData_comp_031 cr_EqData_Fe = new CustomReport_EqData_comp_031(cr);
+                CustomReport_EqData_comp_DIN1053_1_2D cr_EqData_Fe = new CustomReport_EqData_comp_DIN1053_1_2D(cr);
                 cr_EqData_Fe.FillEqDataNew(false, false);
                 cr.AddSubreport(cr_EqData_Fe, rgs.pageBreak);
             }

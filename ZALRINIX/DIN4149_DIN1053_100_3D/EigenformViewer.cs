@@ -107,7 +107,7 @@ namespace ZALRINIX
 // its resources are those of CameraPositionForm (the same .resx embedded under this name).
 namespace ZALRINIX
 {
-    public partial class CameraPositionForm_009 : DevExpress.XtraEditors.XtraForm
+    public partial class CameraPositionForm_DIN4149_3D : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Settings entry this dialog edits; the four RepGenOption fields point into its options
@@ -124,7 +124,7 @@ namespace ZALRINIX
         /// copy is only kept.
         /// </summary>
         private string data = "";
-        public CameraPositionForm_009()
+        public CameraPositionForm_DIN4149_3D()
         {
             InitializeComponent();
             // set DPI-dependent scale
@@ -135,7 +135,7 @@ namespace ZALRINIX
         /// Finds or creates the four options "cpi", "cpiDesc", "cpiHeight" and "cpiRotate", so the
         /// handlers can assume they exist. Any exception leaves the rest unset and is swallowed.
         /// </summary>
-        public CameraPositionForm_009(ReportGenerationSetting rgs, BuildingDINfe building,
+        public CameraPositionForm_DIN4149_3D(ReportGenerationSetting rgs, BuildingDINfe building,
             Options options)
         {
             InitializeComponent();
@@ -396,7 +396,7 @@ namespace ZALRINIX
 
 namespace ZALRINIX
 {
-    partial class CameraPositionForm_009
+    partial class CameraPositionForm_DIN4149_3D
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -411,7 +411,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CameraPositionForm_009));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CameraPositionForm_DIN4149_3D));
             this.simpleButtonOk = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
             this.labelControlDesc = new DevExpress.XtraEditors.LabelControl();

@@ -13,7 +13,7 @@ using ZALRINIX.Properties;
 
 namespace ZALRINIX
 {
-	public partial class ExportForm_009 : DevExpress.XtraEditors.XtraForm
+	public partial class ExportForm_DIN4149_3D : DevExpress.XtraEditors.XtraForm
 	{
 		#region Interface
 
@@ -42,7 +42,7 @@ namespace ZALRINIX
 		/// Takes the path and prefix from the norm settings. Export is disabled without linear
 		/// forces, because the result data would be empty.
 		/// </summary>
-		public ExportForm_009(BuildingDINfe building, DIN4149_fe norm)
+		public ExportForm_DIN4149_3D(BuildingDINfe building, DIN4149_fe norm)
 		{
 			//
 			// Erforderlich für die Windows Form-Designerunterstützung
@@ -102,7 +102,7 @@ namespace ZALRINIX
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm_009));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm_DIN4149_3D));
 			this.labelControlExportNote = new DevExpress.XtraEditors.LabelControl();
 			this.listBoxControlExportLog = new DevExpress.XtraEditors.ListBoxControl();
 			this.labelControlExportLog = new DevExpress.XtraEditors.LabelControl();
@@ -565,7 +565,7 @@ namespace ZALRINIX
 		Dictionary<int, int> supMats = new Dictionary<int, int>();
 		Dictionary<int, int> joistMats = new Dictionary<int, int>();
 
-		List<ExportForm_009.MatInfo> matList = new List<ExportForm_009.MatInfo>();
+		List<ExportForm_DIN4149_3D.MatInfo> matList = new List<ExportForm_DIN4149_3D.MatInfo>();
 
 		/// <summary>
 		/// 1000 / 9.80665. The density divisor used for the "Gamma [kN/m³]" column.
@@ -590,7 +590,7 @@ namespace ZALRINIX
 					if (!slabMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
+						ExportForm_DIN4149_3D.MatInfo mi = new ExportForm_DIN4149_3D.MatInfo();
 						mi.id = matId;
 						mi.matType = "Fläche";
 						mi.name = m.Name;
@@ -624,7 +624,7 @@ namespace ZALRINIX
 					if (!roofMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
+						ExportForm_DIN4149_3D.MatInfo mi = new ExportForm_DIN4149_3D.MatInfo();
 						mi.id = matId;
 						mi.matType = "Fläche";
 						mi.name = m.Name;
@@ -654,7 +654,7 @@ namespace ZALRINIX
 					if (!wallMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
+						ExportForm_DIN4149_3D.MatInfo mi = new ExportForm_DIN4149_3D.MatInfo();
 						mi.id = matId;
 						mi.matType = "Fläche";
 						mi.name = m.Name;
@@ -682,7 +682,7 @@ namespace ZALRINIX
 					if (!supMats.ContainsKey(m.Id))
 					{
 						matId++;
-						ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
+						ExportForm_DIN4149_3D.MatInfo mi = new ExportForm_DIN4149_3D.MatInfo();
 						mi.id = matId;
 						mi.matType = "Stab";
 						mi.name = m.Name;
@@ -731,7 +731,7 @@ namespace ZALRINIX
 						if (!joistMats.ContainsKey(m.Id))
 						{
 							matId++;
-							ExportForm_009.MatInfo mi = new ExportForm_009.MatInfo();
+							ExportForm_DIN4149_3D.MatInfo mi = new ExportForm_DIN4149_3D.MatInfo();
 							mi.id = matId;
 							mi.matType = "Stab";
 							mi.name = m.Name;

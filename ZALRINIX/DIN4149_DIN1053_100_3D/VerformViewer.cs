@@ -161,7 +161,7 @@ namespace ZALRINIX
     /// <summary>
     /// Form zur Auswahl der CameraPosition 
     /// </summary>
-    public partial class VerformCameraPositionForm_009 : DevExpress.XtraEditors.XtraForm
+    public partial class VerformCameraPositionForm_DIN4149_3D : DevExpress.XtraEditors.XtraForm
     {
         ReportGenerationSetting rgs;
         RepGenOption rgo;
@@ -174,7 +174,7 @@ namespace ZALRINIX
         /// <summary>
         /// Konstruktor
         /// </summary>
-        public VerformCameraPositionForm_009()
+        public VerformCameraPositionForm_DIN4149_3D()
         {
             InitializeComponent();
             Global.SetScale(this);
@@ -186,7 +186,7 @@ namespace ZALRINIX
         /// <param name="rgs">ReportGenerationSetting</param>
         /// <param name="building">Gebäude</param>
         /// <param name="options">Optionen</param>
-        public VerformCameraPositionForm_009(ReportGenerationSetting rgs, BuildingDINfe building,
+        public VerformCameraPositionForm_DIN4149_3D(ReportGenerationSetting rgs, BuildingDINfe building,
             Options options)
         {
             InitializeComponent();
@@ -525,7 +525,7 @@ namespace ZALRINIX
 
 namespace ZALRINIX
 {
-    partial class VerformCameraPositionForm_009
+    partial class VerformCameraPositionForm_DIN4149_3D
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -540,7 +540,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VerformCameraPositionForm_009));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VerformCameraPositionForm_DIN4149_3D));
             this.simpleButtonOk = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
             this.labelControlDesc = new DevExpress.XtraEditors.LabelControl();

@@ -10,16 +10,16 @@ namespace ZALRINIX
     /// Earthquake input page for this norm: a parameter table, the spectrum chart and, for tabular
     /// spectra, the ground parameter table.
     /// </summary>
-    public class CustomReport_EqData_comp_031 : CustomReport_EqData
+    public class CustomReport_EqData_comp_DIN1053_1_2D : CustomReport_EqData
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_EqData_comp_031()
+        public CustomReport_EqData_comp_DIN1053_1_2D()
         {
             InitializeComponent();
         }
 
-        public CustomReport_EqData_comp_031(CustomReport cr) : base(cr)
+        public CustomReport_EqData_comp_DIN1053_1_2D(CustomReport cr) : base(cr)
         {
             InitializeComponent();
         }

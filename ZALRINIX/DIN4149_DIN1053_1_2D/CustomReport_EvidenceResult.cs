@@ -8,11 +8,11 @@ namespace ZALRINIX
     /// <summary>
     /// Summary page: one wall table per floor, followed by overall earthquake and wind verdicts.
     /// </summary>
-    public class CustomReport_EvidenceResult_031 : ReportDinA4
+    public class CustomReport_EvidenceResult_DIN1053_1_2D : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_EvidenceResult_031()
+        public CustomReport_EvidenceResult_DIN1053_1_2D()
         {
             InitializeComponent();
         }

@@ -14,14 +14,14 @@ namespace ZALRINIX
     /// <summary>
     /// Summary description for CustomReport_Evidence_EQ.
     /// </summary>
-    public class CustomReport_Evidence_EQ_031 : ReportDinA4
+    public class CustomReport_Evidence_EQ_DIN1053_1_2D : ReportDinA4
     {
         /// <summary>
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public CustomReport_Evidence_EQ_031()
+        public CustomReport_Evidence_EQ_DIN1053_1_2D()
         {
             //
             // Required for Windows Form Designer support

@@ -13,14 +13,14 @@ namespace ZALRINIX
     /// floor. Each Fill method appends one captioned table as a subreport, so the call order
     /// decides the order of tables on the page.
     /// </summary>
-    public class CustomReport_Evidence_Wind_031 : ReportDinA4
+    public class CustomReport_Evidence_Wind_DIN1053_1_2D : ReportDinA4
     {
      /// <summary>
      /// Required designer variable.
      /// </summary>
      private IContainer components = null;
             
-     public CustomReport_Evidence_Wind_031()
+     public CustomReport_Evidence_Wind_DIN1053_1_2D()
      {
       InitializeComponent();
      }

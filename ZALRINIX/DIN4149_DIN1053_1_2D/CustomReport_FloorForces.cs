@@ -11,14 +11,14 @@ namespace ZALRINIX
     /// <summary>
     /// Summary description for CustomReport_FloorForces.
     /// </summary>
-    public class CustomReport_FloorForces_031 : ReportDinA4
+    public class CustomReport_FloorForces_DIN1053_1_2D : ReportDinA4
     {
         /// <summary>
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public CustomReport_FloorForces_031()
+        public CustomReport_FloorForces_DIN1053_1_2D()
         {
             //
             // Required for Windows Form Designer support
@@ -37,11 +37,11 @@ namespace ZALRINIX
                 // Floors are listed from the top down, so index Count-1 comes first.
                 for (Int32 i = building.floors.Count; i > 0; i--)
                 {
-                    stabData.Add(new FloorForcesRepData_031(building, i - 1));
+                    stabData.Add(new FloorForcesRepData_DIN1053_1_2D(building, i - 1));
                 }
                 // Index -1 adds one more row after the floors; FloorForcesRepData is what decides
                 // its content.
-                stabData.Add(new FloorForcesRepData_031(building, -1));
+                stabData.Add(new FloorForcesRepData_DIN1053_1_2D(building, -1));
 
                 TableReport tableReport = new TableReport();
                 tableReport.SetData(stabData, "tableStyleGrayWhiteBorder", TableDefinition.floorForcesDefinition);
@@ -68,7 +68,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FloorForces_031));
+            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FloorForces_DIN1053_1_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

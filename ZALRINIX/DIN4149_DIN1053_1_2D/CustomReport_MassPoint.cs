@@ -6,14 +6,14 @@ namespace ZALRINIX
     /// <summary>
     /// Dieser Report nimmt die Tabelle des Massenschwerpunkts und der Ausmittung in den Report-Pool der ReportGeneration.
     /// </summary>
-    public class CustomReport_MassPoint_031 : reportGeneration.ReportDinA4
+    public class CustomReport_MassPoint_DIN1053_1_2D : reportGeneration.ReportDinA4
     {
         private IContainer components;
 
         /// <summary>
         /// Konstruktor
         /// </summary>
-        public CustomReport_MassPoint_031()
+        public CustomReport_MassPoint_DIN1053_1_2D()
         {
             InitializeComponent();
         }
@@ -76,7 +76,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MassPoint_031));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MassPoint_DIN1053_1_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

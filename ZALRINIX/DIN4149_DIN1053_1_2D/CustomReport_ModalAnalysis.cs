@@ -8,14 +8,14 @@ namespace ZALRINIX
     /// <summary>
     /// Dieser Report nimmt die Tabelle der Ergebnisse der Modalanalyse in den Report-Pool der ReportGeneration.
     /// </summary>
-    public class CustomReport_ModalAnalysis_031 : reportGeneration.ReportDinA4
+    public class CustomReport_ModalAnalysis_DIN1053_1_2D : reportGeneration.ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// Konstruktor
         /// </summary>
-        public CustomReport_ModalAnalysis_031()
+        public CustomReport_ModalAnalysis_DIN1053_1_2D()
         {
             InitializeComponent();
         }
@@ -52,8 +52,8 @@ namespace ZALRINIX
 
                 List<TableData> modalList = new List<TableData>();
                 // One row per axis, x before y.
-                modalList.Add(new ModalAnalysisData_031(building, "x"));
-                modalList.Add(new ModalAnalysisData_031(building, "y"));
+                modalList.Add(new ModalAnalysisData_DIN1053_1_2D(building, "x"));
+                modalList.Add(new ModalAnalysisData_DIN1053_1_2D(building, "y"));
 
                 TableReport tb = new TableReport();
                 tb.SetData(modalList, "tableStyleGrayWhiteBorderUnitRow", colDescriptions);
@@ -95,7 +95,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_ModalAnalysis_031));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_ModalAnalysis_DIN1053_1_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

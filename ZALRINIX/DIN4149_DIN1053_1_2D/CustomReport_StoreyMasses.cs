@@ -14,11 +14,11 @@ namespace ZALRINIX
     /// Report section that lists each storey's slab area, self weight, live loads with their
     /// coefficients, wall weight, psi2 and equivalent mass.
     /// </summary>
-    public class CustomReport_StoreyMasses_031 : ReportDinA4
+    public class CustomReport_StoreyMasses_DIN1053_1_2D : ReportDinA4
     {
         private IContainer components; 
 
-        public CustomReport_StoreyMasses_031()
+        public CustomReport_StoreyMasses_DIN1053_1_2D()
         {
             InitializeComponent();
         }
@@ -109,7 +109,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StoreyMasses_031));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StoreyMasses_DIN1053_1_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(Detail, "Detail");
             // 

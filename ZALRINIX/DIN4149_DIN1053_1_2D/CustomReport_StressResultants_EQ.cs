@@ -15,11 +15,11 @@ namespace ZALRINIX
     /// Report section that tables the earthquake normal force, shear force and moment at the foot
     /// and middle of the supporting walls of one storey.
     /// </summary>
-    public class CustomReport_StressResultants_EQ_031 : ReportDinA4
+    public class CustomReport_StressResultants_EQ_DIN1053_1_2D : ReportDinA4
     {
         private IContainer components; 
 
-        public CustomReport_StressResultants_EQ_031()
+        public CustomReport_StressResultants_EQ_DIN1053_1_2D()
         {
             InitializeComponent();
         }
@@ -50,7 +50,7 @@ namespace ZALRINIX
                     // Walls that are not supporting get no row, even when one of them is asked for
                     // by wallId. In that case the table is empty.
                     if (w.IsSupporting) {
-                        data.Add(new StressResultantsEQ_031((DINCompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
+                        data.Add(new StressResultantsEQ_DIN1053_1_2D((DINCompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
                     }
                 }
                 // Each header group spans two columns. The first, blank one covers the wall name
@@ -82,7 +82,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StressResultants_EQ_031));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StressResultants_EQ_DIN1053_1_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(Detail, "Detail");
             // 

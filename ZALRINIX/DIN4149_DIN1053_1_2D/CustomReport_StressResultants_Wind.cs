@@ -15,11 +15,11 @@ namespace ZALRINIX
     /// Report section that tables the wind shear force and moment at the foot and middle of the
     /// supporting walls of one storey, for both wind directions.
     /// </summary>
-    public class CustomReport_StressResultants_Wind_031 : ReportDinA4
+    public class CustomReport_StressResultants_Wind_DIN1053_1_2D : ReportDinA4
     {
         private IContainer components; 
 
-        public CustomReport_StressResultants_Wind_031()
+        public CustomReport_StressResultants_Wind_DIN1053_1_2D()
         {
             InitializeComponent();
         }
@@ -50,7 +50,7 @@ namespace ZALRINIX
                     // Non-supporting walls are left out, so a single requested wall may produce an
                     // empty table.
                     if (w.IsSupporting) {
-                        data.Add(new StressResultantsWind_031((DINCompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
+                        data.Add(new StressResultantsWind_DIN1053_1_2D((DINCompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
                     }
                 }
                 // Five two-column header groups: name and colour, then foot and middle for (+),
@@ -85,7 +85,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StressResultants_Wind_031));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StressResultants_Wind_DIN1053_1_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(Detail, "Detail");
             // 

@@ -14,11 +14,11 @@ namespace ZALRINIX
     /// Report section listing the stiffness and strength values of all supporting walls of one
     /// storey.
     /// </summary>
-    public class CustomReport_WallStiffness_031 : ReportDinA4
+    public class CustomReport_WallStiffness_DIN1053_1_2D : ReportDinA4
     {
         private IContainer components; 
 
-        public CustomReport_WallStiffness_031()
+        public CustomReport_WallStiffness_DIN1053_1_2D()
         {
             InitializeComponent();
         }
@@ -68,7 +68,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallStiffness_031));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallStiffness_DIN1053_1_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(Detail, "Detail");
             // 

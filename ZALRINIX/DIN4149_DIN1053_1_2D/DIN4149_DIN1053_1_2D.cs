@@ -1234,7 +1234,7 @@ namespace ZALRINIX
         {
             try
             {
-                var p = new CustomReport_EqData_comp_031(cr);
+                var p = new CustomReport_EqData_comp_DIN1053_1_2D(cr);
                 p.FillEqDataNew(false, false);
                 cr.AddSubreport(p, rgs.pageBreak);
             }
@@ -1409,7 +1409,7 @@ namespace ZALRINIX
             try
             {
                 XtraReports.UI.XRControl header = null;
-                CustomReport_StoreyMasses_031 p = new CustomReport_StoreyMasses_031();
+                CustomReport_StoreyMasses_DIN1053_1_2D p = new CustomReport_StoreyMasses_DIN1053_1_2D();
                 if (isHeader)
                 {
                     header = p.AddPageHeader(ReportCaption.Lastverteilung_EQ);
@@ -1432,7 +1432,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_ModalAnalysis_031 p = new CustomReport_ModalAnalysis_031();
+                CustomReport_ModalAnalysis_DIN1053_1_2D p = new CustomReport_ModalAnalysis_DIN1053_1_2D();
                 p.SetBookmarkParent(parent);
                 p.FillModalAnalysis((BuildingDIN1053_1)cr.building, Globals);
                 if (parent == null)
@@ -1455,7 +1455,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForces_031 p = new CustomReport_FloorForces_031();
+                CustomReport_FloorForces_DIN1053_1_2D p = new CustomReport_FloorForces_DIN1053_1_2D();
                 p.SetBookmarkParent(parent);
                 p.FillFloorForces((BuildingDIN1053_1)cr.building, Globals);
                 if (parent == null)
@@ -1477,7 +1477,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_MassPoint_031 p = new CustomReport_MassPoint_031();
+                CustomReport_MassPoint_DIN1053_1_2D p = new CustomReport_MassPoint_DIN1053_1_2D();
                 p.SetBookmarkParent(parent);
                 p.FillMassPointBlock(cr.building.floors[0]);
                 if (parent == null)
@@ -1499,7 +1499,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_WallStiffness_031 p = new CustomReport_WallStiffness_031();
+                CustomReport_WallStiffness_DIN1053_1_2D p = new CustomReport_WallStiffness_DIN1053_1_2D();
                 p.SetBookmarkParent(parent);
                 p.FillWallStiffness(cr.building.floors[0], cr.options);
                 if (parent == null)
@@ -1658,7 +1658,7 @@ namespace ZALRINIX
 
                 XtraReports.UI.XRControl header = null;
                 int floorIndex = -1;
-                CustomReport_StressResultants_Wind_031 p = null;
+                CustomReport_StressResultants_Wind_DIN1053_1_2D p = null;
 
                 switch (opt.Length)
                 {
@@ -1667,7 +1667,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(f);
-                            p = new CustomReport_StressResultants_Wind_031();
+                            p = new CustomReport_StressResultants_Wind_DIN1053_1_2D();
                             p.SetBookmarkParent(parent);
                             if (floorIndex == 0)
                             {
@@ -1705,7 +1705,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_StressResultants_Wind_031();
+                        p = new CustomReport_StressResultants_Wind_DIN1053_1_2D();
                         header = p.AddChapterHeader(ReportCaption.Schnittgroessen + " " + ReportCaption.Lastfall_Wind + 
                                                     string.Format(CommonText.Stockwerk_Anhang, floorIndex + 1));
                         p.SetLastBookmark(parent);
@@ -1743,7 +1743,7 @@ namespace ZALRINIX
 
                 XtraReports.UI.XRControl header = null;
                 int floorIndex = -1;
-                CustomReport_StressResultants_EQ_031 p = null;
+                CustomReport_StressResultants_EQ_DIN1053_1_2D p = null;
 
                 switch (opt.Length)
                 {
@@ -1752,7 +1752,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(f);
-                            p = new CustomReport_StressResultants_EQ_031();
+                            p = new CustomReport_StressResultants_EQ_DIN1053_1_2D();
                             p.SetBookmarkParent(parent);
                             if (floorIndex == 0)
                             {
@@ -1788,7 +1788,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_StressResultants_EQ_031();
+                        p = new CustomReport_StressResultants_EQ_DIN1053_1_2D();
                         header = p.AddChapterHeader(ReportCaption.Schnittgroessen + " " + ReportCaption.Lastfall_EQ +
                                                     string.Format(CommonText.Stockwerk_Anhang, floorIndex + 1));
                         p.SetLastBookmark(parent);
@@ -1853,7 +1853,7 @@ namespace ZALRINIX
                 XtraReports.UI.XRControl masterHeader = null;
                 XtraReports.UI.XRControl floorHeader = null;
                 int floorIndex = -1;
-                CustomReport_Evidence_EQ_031 p = null;
+                CustomReport_Evidence_EQ_DIN1053_1_2D p = null;
                 
                 switch (opt.Length)
                 {
@@ -1862,7 +1862,7 @@ namespace ZALRINIX
                         foreach (Floor floor in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
-                            p = new CustomReport_Evidence_EQ_031();
+                            p = new CustomReport_Evidence_EQ_DIN1053_1_2D();
                             // The master page header is created only for the first floor and only
                             // when a header is requested.
                             if (floorIndex == 0 & isHeader)
@@ -1899,7 +1899,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_Evidence_EQ_031();
+                        p = new CustomReport_Evidence_EQ_DIN1053_1_2D();
                         p.AddChapterHeader(ReportCaption.Kombination_EQ + string.Format(CommonText.Stockwerk_Anhang,
                             floorIndex + 1));
                         p.SetLastBookmark(masterHeader);
@@ -1926,7 +1926,7 @@ namespace ZALRINIX
 
                 XtraReports.UI.XRControl header = null;
                 int floorIndex = -1;
-                CustomReport_Evidence_Wind_031 p = null;
+                CustomReport_Evidence_Wind_DIN1053_1_2D p = null;
 
                 switch (opt.Length)
                 {
@@ -1935,7 +1935,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(f);
-                            p = new CustomReport_Evidence_Wind_031();
+                            p = new CustomReport_Evidence_Wind_DIN1053_1_2D();
                             p.SetBookmarkParent(parent);
                             if (floorIndex == 0)
                             {
@@ -1971,7 +1971,7 @@ namespace ZALRINIX
                         {
                         }
 
-                        p = new CustomReport_Evidence_Wind_031();
+                        p = new CustomReport_Evidence_Wind_DIN1053_1_2D();
                         p.AddChapterHeader(ReportCaption.Kombination_Wind + string.Format(CommonText.Stockwerk_Anhang,
                             floorIndex + 1));
                         p.SetLastBookmark(parent);
@@ -1989,7 +1989,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_EvidenceResult_031 p = new CustomReport_EvidenceResult_031();
+                CustomReport_EvidenceResult_DIN1053_1_2D p = new CustomReport_EvidenceResult_DIN1053_1_2D();
                 p.FillResultTable(cr.building, cr.options, (DIN4149_1053_1_globals)cr.norm.Globals);
 
                 cr.AddSubreport(p, rgs.pageBreak);

@@ -8,12 +8,12 @@ namespace ZALRINIX
     /// One row of the storey-force table. A negative floor index marks the sum row for the whole
     /// building.
     /// </summary>
-    public class FloorForcesRepData_031 : TableData
+    public class FloorForcesRepData_DIN1053_1_2D : TableData
     {
         private BuildingDINcomp_base b;
         private int floor = -1;
 
-        public FloorForcesRepData_031(BuildingDINcomp_base b, int floor)
+        public FloorForcesRepData_DIN1053_1_2D(BuildingDINcomp_base b, int floor)
         {
             this.b = b;
             this.floor = floor;

@@ -9,12 +9,12 @@ namespace ZALRINIX
     /// One row of the period table for a single direction. Any dir other than "x" is read as the y
     /// direction.
     /// </summary>
-    public class ModalAnalysisData_031 : TableData
+    public class ModalAnalysisData_DIN1053_1_2D : TableData
     {
         private BuildingDINcomp_base building;
         private string dir = "";
 
-        public ModalAnalysisData_031(BuildingDINcomp_base building, string dir)
+        public ModalAnalysisData_DIN1053_1_2D(BuildingDINcomp_base building, string dir)
         {
             this.building = building;
             this.dir = dir;

@@ -7,7 +7,7 @@ namespace ZALRINIX
     /// One row of the earthquake table. Its values come directly from the wall's computed values,
     /// at the foot and at the middle.
     /// </summary>
-    public class StressResultantsEQ_031 : TableData
+    public class StressResultantsEQ_DIN1053_1_2D : TableData
     {
         private DINCompSpecifics_Wall wVals;
         private Wall w;
@@ -17,7 +17,7 @@ namespace ZALRINIX
         /// The colors array is passed to GetMaterialColor together with the wall's material id to
         /// pick the row colour.
         /// </summary>
-        public StressResultantsEQ_031(DINCompSpecifics_Wall wVals, Wall w, int[] colors) 
+        public StressResultantsEQ_DIN1053_1_2D(DINCompSpecifics_Wall wVals, Wall w, int[] colors) 
         {
             this.wVals = wVals;
             this.w = w;
@@ -75,13 +75,13 @@ namespace ZALRINIX
     /// One row of the wind table. There is no normal-force column, and each value comes in a (+)
     /// version and a Neg version for the (-) direction.
     /// </summary>
-    public class StressResultantsWind_031 : TableData
+    public class StressResultantsWind_DIN1053_1_2D : TableData
     {
         private DINCompSpecifics_Wall wVals;
         private Wall w;
         int[] wallColors;
 
-        public StressResultantsWind_031(DINCompSpecifics_Wall wVals, Wall w, int[] colors)
+        public StressResultantsWind_DIN1053_1_2D(DINCompSpecifics_Wall wVals, Wall w, int[] colors)
         {
             this.wVals = wVals;
             this.w = w;

@@ -1419,7 +1419,7 @@ namespace ZALRINIX
         public void CreateSE_Page(CustomReport cr, ReportGenerationSetting rgs)
         {
             // create results page for simple evidence
-            CustomReport_DIN_SE_029 xtraCRSE = new CustomReport_DIN_SE_029();
+            CustomReport_DIN_SE_DIN_EN_basics xtraCRSE = new CustomReport_DIN_SE_DIN_EN_basics();
             xtraCRSE.FillSE_Report(seConditions);
 
             cr.AddSubreport(xtraCRSE, rgs.pageBreak);

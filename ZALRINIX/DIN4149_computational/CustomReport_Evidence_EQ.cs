@@ -6,13 +6,13 @@ using reportGeneration;
 
 namespace ZALRINIX
 {
-    public class CustomReport_Evidence_EQ_014 : ReportDinA4
+    public class CustomReport_Evidence_EQ_DIN4149_comp : ReportDinA4
     {
         IContainer components;
 
         #region C'tor and Dispose
         
-        public CustomReport_Evidence_EQ_014()
+        public CustomReport_Evidence_EQ_DIN4149_comp()
         {
             InitializeComponent();
         }
@@ -473,7 +473,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ_014));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ_DIN4149_comp));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

@@ -14,12 +14,12 @@ namespace ZALRINIX
     /// parts, filled in a fixed order by FillEvidenceWind: foot tables, mid-height table, then the
     /// summary with the overall result.
     /// </summary>
-    public class CustomReport_Evidence_Wind_014 : ReportDinA4
+    public class CustomReport_Evidence_Wind_DIN4149_comp : ReportDinA4
     {
         private IContainer components = null;
 
         //Konstruktor
-        public CustomReport_Evidence_Wind_014()
+        public CustomReport_Evidence_Wind_DIN4149_comp()
         {
             InitializeComponent();
         }
@@ -1087,7 +1087,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_Wind_014));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_Wind_DIN4149_comp));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

@@ -358,7 +358,7 @@ namespace ZALRINIX
         /// </summary>
         public override void CreateEqDataPage(CustomReport cr, ReportGenerationSetting rgs)
         {
-            CustomReport_EqData_comp_031 eqDataReport = new CustomReport_EqData_comp_031(cr);
+            CustomReport_EqData_comp_DIN1053_1_2D eqDataReport = new CustomReport_EqData_comp_DIN1053_1_2D(cr);
 
             eqDataReport.FillEqDataNew(false, false);
 
@@ -611,7 +611,7 @@ namespace ZALRINIX
             try
             {
                 XRControl chapterHeader = null;
-                CustomReport_StoreyMasses_031 page = new CustomReport_StoreyMasses_031();
+                CustomReport_StoreyMasses_DIN1053_1_2D page = new CustomReport_StoreyMasses_DIN1053_1_2D();
 
                 if (isHeader)
                 {
@@ -636,7 +636,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_ModalAnalysis_031 page = new CustomReport_ModalAnalysis_031();
+                CustomReport_ModalAnalysis_DIN1053_1_2D page = new CustomReport_ModalAnalysis_DIN1053_1_2D();
                 page.SetBookmarkParent(parent);
 
                 page.FillModalAnalysis((BuildingDINcomp)cr.building, base.Globals);
@@ -655,7 +655,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorForces_031 page = new CustomReport_FloorForces_031();
+                CustomReport_FloorForces_DIN1053_1_2D page = new CustomReport_FloorForces_DIN1053_1_2D();
                 page.SetBookmarkParent(parent);
 
                 page.FillFloorForces((BuildingDINcomp)cr.building, base.Globals);
@@ -674,7 +674,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_MassPoint_031 page = new CustomReport_MassPoint_031();
+                CustomReport_MassPoint_DIN1053_1_2D page = new CustomReport_MassPoint_DIN1053_1_2D();
                 page.SetBookmarkParent(parent);
 
                 // Mass point and wall stiffness report floor 0 only.
@@ -694,7 +694,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_WallStiffness_031 page = new CustomReport_WallStiffness_031();
+                CustomReport_WallStiffness_DIN1053_1_2D page = new CustomReport_WallStiffness_DIN1053_1_2D();
                 page.SetBookmarkParent(parent);
 
                 page.FillWallStiffness(cr.building.floors[0], cr.options);
@@ -859,7 +859,7 @@ namespace ZALRINIX
                 }
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
-                CustomReport_StressResultants_Wind_031 page = null;
+                CustomReport_StressResultants_Wind_DIN1053_1_2D page = null;
 
                 switch (opt.Length)
                 {
@@ -868,7 +868,7 @@ namespace ZALRINIX
                         foreach (Floor floor in cr.building.floors)
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
-                            page = new CustomReport_StressResultants_Wind_031();
+                            page = new CustomReport_StressResultants_Wind_DIN1053_1_2D();
 
                             page.SetBookmarkParent(parent);
                             if (floorIndex == 0)
@@ -904,7 +904,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_StressResultants_Wind_031();
+                        page = new CustomReport_StressResultants_Wind_DIN1053_1_2D();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Schnittgroessen + " " + Properties.ReportCaption.Lastfall_Wind + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
 
                         page.SetLastBookmark(parent);
@@ -945,7 +945,7 @@ namespace ZALRINIX
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
 
-                CustomReport_StressResultants_EQ_031 page = null;
+                CustomReport_StressResultants_EQ_DIN1053_1_2D page = null;
 
                 switch (opt.Length)
                 {
@@ -955,7 +955,7 @@ namespace ZALRINIX
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
 
-                            page = new CustomReport_StressResultants_EQ_031();
+                            page = new CustomReport_StressResultants_EQ_DIN1053_1_2D();
 
                             page.SetBookmarkParent(parent);
                             if (floorIndex == 0)
@@ -989,7 +989,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_StressResultants_EQ_031();
+                        page = new CustomReport_StressResultants_EQ_DIN1053_1_2D();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Schnittgroessen + " " + Properties.ReportCaption.Lastfall_EQ + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
 
                         page.SetLastBookmark(parent);
@@ -1309,7 +1309,7 @@ namespace ZALRINIX
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
 
-                CustomReport_Evidence_EQ_014 page = null;
+                CustomReport_Evidence_EQ_DIN4149_comp page = null;
 
                 switch (opt.Length)
                 {
@@ -1319,7 +1319,7 @@ namespace ZALRINIX
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
 
-                            page = new CustomReport_Evidence_EQ_014();
+                            page = new CustomReport_Evidence_EQ_DIN4149_comp();
 
                             if (floorIndex == 0 && isHeader)
                             {
@@ -1359,7 +1359,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_Evidence_EQ_014();
+                        page = new CustomReport_Evidence_EQ_DIN4149_comp();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Kombination_EQ + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
                         page.SetLastBookmark(chapterHeader);
 
@@ -1388,7 +1388,7 @@ namespace ZALRINIX
                 XRControl floorChapterHeader = null;
                 int floorIndex = -1;
 
-                CustomReport_Evidence_Wind_014 page = null;
+                CustomReport_Evidence_Wind_DIN4149_comp page = null;
 
                 switch (opt.Length)
                 {
@@ -1398,7 +1398,7 @@ namespace ZALRINIX
                         {
                             floorIndex = cr.building.floors.IndexOf(floor);
 
-                            page = new CustomReport_Evidence_Wind_014();
+                            page = new CustomReport_Evidence_Wind_DIN4149_comp();
 
                             page.SetBookmarkParent(parent);
                             if (floorIndex == 0)
@@ -1433,7 +1433,7 @@ namespace ZALRINIX
                         {
 
                         }
-                        page = new CustomReport_Evidence_Wind_014();
+                        page = new CustomReport_Evidence_Wind_DIN4149_comp();
                         floorChapterHeader = page.AddChapterHeader(Properties.ReportCaption.Kombination_Wind + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
                         page.SetLastBookmark(parent);
 

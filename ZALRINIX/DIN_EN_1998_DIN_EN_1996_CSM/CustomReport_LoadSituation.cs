@@ -193,13 +193,13 @@ namespace ZALRINIX
     /// <summary>
     /// Auswertung / Bericht: Modale Massenpunkt
     /// </summary>
-    public class CustomReport_MassPoint_008 : ReportDinA4
+    public class CustomReport_MassPoint_CSM : ReportDinA4
     {
 
         #region "Designer"
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_MassPoint_008()
+        public CustomReport_MassPoint_CSM()
         {
             InitializeComponent();
         }
@@ -228,10 +228,10 @@ namespace ZALRINIX
                 List<TableData> tableData = new List<TableData>();
 
                 // Die Werte für x-Richtung hinzufügen
-                tableData.Add(new MassPointData_008(csm, "x"));
+                tableData.Add(new MassPointData_CSM(csm, "x"));
 
                 // Die Werte für y-Richtung hinzufügen
-                tableData.Add(new MassPointData_008(csm, "y"));
+                tableData.Add(new MassPointData_CSM(csm, "y"));
 
                 TableReport table = new TableReport();
                 table.SetData(tableData, "tableStyleGrayWhiteBorderUnitRow", TableDefinition.massPointDefinition);
@@ -246,8 +246,8 @@ namespace ZALRINIX
                     AddChapterHeader(Properties.ReportCaption.Ausmitten);
 
                     tableData = new List<TableData>();
-                    tableData.Add(new ExcentricitiesData_008(csm, "x"));
-                    tableData.Add(new ExcentricitiesData_008(csm, "y"));
+                    tableData.Add(new ExcentricitiesData_CSM(csm, "x"));
+                    tableData.Add(new ExcentricitiesData_CSM(csm, "y"));
 
                     table = new TableReport();
                     table.SetData(tableData, "tableStyleGrayWhiteBorderUnitRow", TableDefinition.excentricitiesDefinition);
@@ -281,7 +281,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MassPoint_008));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MassPoint_CSM));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -310,12 +310,12 @@ namespace ZALRINIX
     /// 
     /// CR_RohwergebnisseModaleAnalyse_
     /// </summary>
-    public class CustomReport_ModalAnalysis_008 : ReportDinA4
+    public class CustomReport_ModalAnalysis_CSM : ReportDinA4
     {
         #region "Designer"
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_ModalAnalysis_008()
+        public CustomReport_ModalAnalysis_CSM()
         {
             InitializeComponent();
         }
@@ -857,13 +857,13 @@ namespace ZALRINIX
     /// <summary>
     /// Auswertung / Bericht: Etagenmassen
     /// </summary>
-    public class CustomReport_StoreyMasses_008 : ReportDinA4
+    public class CustomReport_StoreyMasses_CSM : ReportDinA4
     {
 
         #region "Designer"
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_StoreyMasses_008()
+        public CustomReport_StoreyMasses_CSM()
         {
             InitializeComponent();
         }
@@ -1011,7 +1011,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StoreyMasses_008));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_StoreyMasses_CSM));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

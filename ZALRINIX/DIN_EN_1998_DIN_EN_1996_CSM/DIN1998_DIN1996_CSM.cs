@@ -2788,7 +2788,7 @@ namespace ZALRINIX
 		#region Wandparameter
 		public override NormWallData_EditControl_Base GiveNormWallDataControl()
 		{
-			return new DIN_EN_1998_NA_DE_2020_WallData_EditControl_008();
+			return new DIN_EN_1998_NA_DE_2020_WallData_EditControl_CSM();
 		}
 		#endregion
 
@@ -2940,7 +2940,7 @@ namespace ZALRINIX
 		{
 			try
 			{
-				CustomReport_StoreyMasses_008 customReport_StoreyMasses = new CustomReport_StoreyMasses_008();
+				CustomReport_StoreyMasses_CSM customReport_StoreyMasses = new CustomReport_StoreyMasses_CSM();
 				customReport_StoreyMasses.SetBookmarkParent(bookmarkParent);
 				customReport_StoreyMasses.FillStoreyMasses((BuildingDIN1998_DIN1996_CSM)cr.building, ec8nadeParams);
 				cr.AddSubreport(customReport_StoreyMasses);
@@ -2954,7 +2954,7 @@ namespace ZALRINIX
 		{
 			try
 			{
-				CustomReport_MassPoint_008 customReport_MassPoint = new CustomReport_MassPoint_008();
+				CustomReport_MassPoint_CSM customReport_MassPoint = new CustomReport_MassPoint_CSM();
 				customReport_MassPoint.SetBookmarkParent(bookmarkParent);
 				customReport_MassPoint.FillMassPointBlock(cr.building.floors[0], ausmitte: true);
 				cr.AddSubreport(customReport_MassPoint);
@@ -2984,7 +2984,7 @@ namespace ZALRINIX
 		{
 			try
 			{
-				CustomReport_ModalAnalysis_008 customReport_ModalAnalysis = new CustomReport_ModalAnalysis_008();
+				CustomReport_ModalAnalysis_CSM customReport_ModalAnalysis = new CustomReport_ModalAnalysis_CSM();
 				customReport_ModalAnalysis.SetBookmarkParent(bookmarkParent);
 				customReport_ModalAnalysis.FillData(cr.building, csm);
 				cr.AddSubreport(customReport_ModalAnalysis, PageBreak.BeforeBand);

@@ -8,7 +8,7 @@ namespace ZALRINIX
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;
 
-    public class DIN_EN_1998_NA_DE_2020_WallData_EditControl_008 : DIN_EN_1998_NA_DE_basics_WallData_EditControl
+    public class DIN_EN_1998_NA_DE_2020_WallData_EditControl_CSM : DIN_EN_1998_NA_DE_basics_WallData_EditControl
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SpinEdit spinEditPsi;
@@ -25,7 +25,7 @@ namespace ZALRINIX
         public DevExpress.XtraEditors.LabelControl labelControlAuflagertiefeUnit;
         public DevExpress.XtraEditors.LabelControl labelControlAuflagertiefe;
 
-        public DIN_EN_1998_NA_DE_2020_WallData_EditControl_008()
+        public DIN_EN_1998_NA_DE_2020_WallData_EditControl_CSM()
         {
             this.InitializeComponent();
         }
@@ -34,7 +34,7 @@ namespace ZALRINIX
         /// isSE hides the middle and foot eccentricity inputs. The general regular eccentricity
         /// stays visible in both cases.
         /// </summary>
-        public DIN_EN_1998_NA_DE_2020_WallData_EditControl_008(bool isSE)
+        public DIN_EN_1998_NA_DE_2020_WallData_EditControl_CSM(bool isSE)
             : this()
         {
             Global.SetScale(this);
@@ -296,7 +296,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DIN_EN_1998_NA_DE_2020_WallData_EditControl_008));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DIN_EN_1998_NA_DE_2020_WallData_EditControl_CSM));
             this.labelControlPsi = new DevExpress.XtraEditors.LabelControl();
             this.spinEditPsi = new DevExpress.XtraEditors.SpinEdit();
             this.labelControlPsiUnit = new DevExpress.XtraEditors.LabelControl();

@@ -77,7 +77,7 @@ namespace ZALRINIX
         {
             try
             {
-                Global.deformationCapacity = (DeformationCapacity_016)comboBoxEditDeformationCapacity.SelectedIndex;
+                Global.deformationCapacity = (DeformationCapacity_CSM_engine)comboBoxEditDeformationCapacity.SelectedIndex;
             }
             catch (Exception)
             {

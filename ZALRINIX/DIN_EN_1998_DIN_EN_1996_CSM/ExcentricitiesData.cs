@@ -9,7 +9,7 @@ namespace ZALRINIX
     /// <summary>
     /// Row with the eccentricities of a floor for one direction.
     /// </summary>
-    public class ExcentricitiesData_008 : TableData
+    public class ExcentricitiesData_CSM : TableData
     {
         private CSM_SpecificFloor fVals;
         private string dir = "";
@@ -17,7 +17,7 @@ namespace ZALRINIX
         /// <summary>
         /// Any dir other than "x" is treated as y.
         /// </summary>
-        public ExcentricitiesData_008(CSM_SpecificFloor fVals, string dir)
+        public ExcentricitiesData_CSM(CSM_SpecificFloor fVals, string dir)
         {
             this.fVals = fVals;
             this.dir = dir;

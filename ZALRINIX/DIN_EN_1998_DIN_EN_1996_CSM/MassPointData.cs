@@ -10,12 +10,12 @@ namespace ZALRINIX
     /// Row with the mass centre and stiffness centre of a floor for one direction. Any dir other
     /// than "x" gives the y values.
     /// </summary>
-    public class MassPointData_008 : TableData
+    public class MassPointData_CSM : TableData
     {
         private CSM_SpecificFloor fVals;
         private string dir = "";
         
-        public MassPointData_008(CSM_SpecificFloor fVals, string dir)
+        public MassPointData_CSM(CSM_SpecificFloor fVals, string dir)
         {
             this.fVals = fVals;
             this.dir = dir;

@@ -13,11 +13,11 @@ namespace ZALRINIX
     /// <summary>
     /// Report page listing stiffness and strength values for the load-bearing walls of one floor.
     /// </summary>
-    public class CustomReport_WallStiffness_010 : ReportDinA4
+    public class CustomReport_WallStiffness_DIN_EN_konstr : ReportDinA4
     {
         private IContainer components = null;
 
-        public CustomReport_WallStiffness_010()
+        public CustomReport_WallStiffness_DIN_EN_konstr()
         {
             InitializeComponent();
         }
@@ -78,7 +78,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallStiffness_010));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallStiffness_DIN_EN_konstr));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

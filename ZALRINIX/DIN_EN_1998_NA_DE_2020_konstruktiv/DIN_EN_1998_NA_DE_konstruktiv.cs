@@ -821,7 +821,7 @@ namespace ZALRINIX
     {
       try
       {
-        CustomReport_WallStiffness_010 wallStiffness = new CustomReport_WallStiffness_010();
+        CustomReport_WallStiffness_DIN_EN_konstr wallStiffness = new CustomReport_WallStiffness_DIN_EN_konstr();
         wallStiffness.SetBookmarkParent(parent);
         wallStiffness.FillWallStiffness(cr.building.floors[0], cr.options);
         if (parent == null)

@@ -5,7 +5,7 @@ using reportGeneration;
 namespace ZALRINIX
 {
     /// <summary>
-    /// Table row of CustomReport_WallStiffness_010 (columns of TableDefinition.wallStiffnessDefinition2020se):
+    /// Table row of CustomReport_WallStiffness_DIN_EN_konstr (columns of TableDefinition.wallStiffnessDefinition2020se):
     /// the wall stiffness values plus the support depth a/t of the 2020 simplified evidence.
     /// </summary>
     public class WallStiffnessData2020SE : TableData

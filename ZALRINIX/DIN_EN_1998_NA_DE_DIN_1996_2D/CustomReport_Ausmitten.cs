@@ -30,8 +30,8 @@ namespace ZALRINIX
 
                 List<TableData> lData = new List<TableData>();
                 lData = new List<TableData>();
-                lData.Add(new ExcentricitiesData_007(fVals, "x"));
-                lData.Add(new ExcentricitiesData_007(fVals, "y"));
+                lData.Add(new ExcentricitiesData_DIN_EN_2D(fVals, "x"));
+                lData.Add(new ExcentricitiesData_DIN_EN_2D(fVals, "y"));
 
                 TableReport report = new TableReport();
                 report.SetData(lData, "tableStyleGrayWhiteBorderUnitRow", TableDefinition.excentricitiesDefinition);

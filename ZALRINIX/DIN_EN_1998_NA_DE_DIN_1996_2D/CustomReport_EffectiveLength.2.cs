@@ -245,11 +245,11 @@ namespace ZALRINIX
    /// <summary>
    /// Any dir other than "x" reads the y values.
    /// </summary>
-   public class ExcentricitiesData_007 : TableData
+   public class ExcentricitiesData_DIN_EN_2D : TableData
    {
       DIN_EN_CompSpecifics_Floor fVals;
       string dir = "";
-      public ExcentricitiesData_007(DIN_EN_CompSpecifics_Floor fVals, string dir)
+      public ExcentricitiesData_DIN_EN_2D(DIN_EN_CompSpecifics_Floor fVals, string dir)
       {
          this.fVals = fVals;
          this.dir = dir;
@@ -322,11 +322,11 @@ namespace ZALRINIX
             }
         } }
    }
-   public class MassPointData_007 : TableData
+   public class MassPointData_DIN_EN_2D : TableData
    {
       DIN_EN_CompSpecifics_Floor fVals;
       string dir = "";
-      public MassPointData_007(DIN_EN_CompSpecifics_Floor fVals, string dir)
+      public MassPointData_DIN_EN_2D(DIN_EN_CompSpecifics_Floor fVals, string dir)
       {
          this.fVals = fVals;
          this.dir = dir;
@@ -362,12 +362,12 @@ namespace ZALRINIX
       }
    }
 
-   public class WallStiffnessData_007 : TableData
+   public class WallStiffnessData_DIN_EN_2D : TableData
    {
       DIN_EN_CompSpecifics_Wall wVals;
       Wall w;
       int[] wallColors;
-      public WallStiffnessData_007(DIN_EN_CompSpecifics_Wall wVals, Wall w, int[] colors)
+      public WallStiffnessData_DIN_EN_2D(DIN_EN_CompSpecifics_Wall wVals, Wall w, int[] colors)
       {
          this.wVals = wVals;
          this.w = w;

@@ -6,11 +6,11 @@ using reportGeneration;
 
 namespace ZALRINIX
 {
-    public class CustomReport_EffectiveLength_007 : ReportDinA4
+    public class CustomReport_EffectiveLength_DIN_EN_2D : ReportDinA4
     {
         private IContainer components;
 
-        public CustomReport_EffectiveLength_007()
+        public CustomReport_EffectiveLength_DIN_EN_2D()
         {
             InitializeComponent();
         }

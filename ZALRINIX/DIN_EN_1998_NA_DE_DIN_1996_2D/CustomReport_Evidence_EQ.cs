@@ -5,11 +5,11 @@ using System.ComponentModel;
 
 namespace ZALRINIX
 {
-    public class CustomReport_Evidence_EQ_007 : reportGeneration.ReportDinA4
+    public class CustomReport_Evidence_EQ_DIN_EN_2D : reportGeneration.ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_Evidence_EQ_007() : base()
+        public CustomReport_Evidence_EQ_DIN_EN_2D() : base()
         {
             InitializeComponent();
         }
@@ -1009,7 +1009,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ_007));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_EQ_DIN_EN_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -1017,7 +1017,7 @@ namespace ZALRINIX
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;
             // 
-            // CustomReport_Evidence_EQ_007
+            // CustomReport_Evidence_EQ_DIN_EN_2D
             // 
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,

@@ -43,8 +43,8 @@ namespace ZALRINIX
                 // the table itself
                 List<TableData> data = new List<TableData>();
                 // One row per axis, x first, then y.
-                data.Add(new MassPointData_007(calcvals, "x"));
-                data.Add(new MassPointData_007(calcvals, "y"));
+                data.Add(new MassPointData_DIN_EN_2D(calcvals, "x"));
+                data.Add(new MassPointData_DIN_EN_2D(calcvals, "y"));
 
                 TableReport table = new TableReport();
                 table.SetData(data, "tableStyleGrayWhiteBorderUnitRow", TableDefinition.massPointDefinition);

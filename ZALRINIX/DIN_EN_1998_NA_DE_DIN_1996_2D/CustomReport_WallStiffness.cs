@@ -41,7 +41,7 @@ namespace ZALRINIX
             {
                if (w.IsSupporting)
                {
-                  dataSource.Add(new WallStiffnessData_007((DIN_EN_CompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
+                  dataSource.Add(new WallStiffnessData_DIN_EN_2D((DIN_EN_CompSpecifics_Wall)w.CalcVals, w, opts.wallColors));
                }
             }
             var table = new TableReport();

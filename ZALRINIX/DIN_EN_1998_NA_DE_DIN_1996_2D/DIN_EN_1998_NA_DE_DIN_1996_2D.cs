@@ -2115,7 +2115,7 @@ namespace ZALRINIX
                 DevExpress.XtraReports.UI.XRControl root = null;
                 DevExpress.XtraReports.UI.XRControl chapter = null;
                 int pos = -1;
-                CustomReport_ForceDistr_007 cr_forceDistr = null;
+                CustomReport_ForceDistr_DIN_EN_2D cr_forceDistr = null;
 
                 pos = opt.Length;
                 switch (pos)
@@ -2126,7 +2126,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             pos = cr.building.floors.IndexOf(f);
-                            cr_forceDistr = new CustomReport_ForceDistr_007();
+                            cr_forceDistr = new CustomReport_ForceDistr_DIN_EN_2D();
                             // Non-short-circuit "&". The page header is created only for the first
                             // floor when this call is the chapter root.
                             if (pos == 0 & isHeader)
@@ -2158,7 +2158,7 @@ namespace ZALRINIX
                         int stind = -1;
                         try { stind = Convert.ToInt32(opt[2].Replace("Floor", "")); }
                         catch (Exception ex1) { }
-                        cr_forceDistr = new CustomReport_ForceDistr_007();
+                        cr_forceDistr = new CustomReport_ForceDistr_DIN_EN_2D();
                         chapter = cr_forceDistr.AddChapterHeader(ReportCaption.Schnittgroessen + " " + ReportCaption.Lastfall_vertikal + String.Format(CommonText.Stockwerk_Anhang, stind + 1));
                         cr_forceDistr.SetLastBookmark(root);
                         cr_forceDistr.FillForceDistribution((BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)cr.building, cr.building.floors[stind], -1, cr.options);
@@ -2369,7 +2369,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_EffectiveLength_007 cr_effectiveLength = new CustomReport_EffectiveLength_007();
+                CustomReport_EffectiveLength_DIN_EN_2D cr_effectiveLength = new CustomReport_EffectiveLength_DIN_EN_2D();
                 cr_effectiveLength.SetBookmarkParent(parent);
                 cr_effectiveLength.FillEffectiveLengthTable(cr.building, cr.options, cr.norm.Globals as DIN_EN_1998_NA_DE_globals);
 
@@ -2422,7 +2422,7 @@ namespace ZALRINIX
                 DevExpress.XtraReports.UI.XRControl header = null;
                 DevExpress.XtraReports.UI.XRControl chapter = null;
                 int pos = -1;
-                CustomReport_Evidence_EQ_007 cr_Ev_eq = null;
+                CustomReport_Evidence_EQ_DIN_EN_2D cr_Ev_eq = null;
 
                 pos = opt.Length;
                 switch (pos)
@@ -2433,7 +2433,7 @@ namespace ZALRINIX
                         foreach (Floor f in cr.building.floors)
                         {
                             pos = cr.building.floors.IndexOf(f);
-                            cr_Ev_eq = new CustomReport_Evidence_EQ_007();
+                            cr_Ev_eq = new CustomReport_Evidence_EQ_DIN_EN_2D();
                             if (pos == 0 & isHeader)
                             {
                                 header = cr_Ev_eq.AddPageHeader(ReportCaption.Nachweise);
@@ -2470,7 +2470,7 @@ namespace ZALRINIX
                         catch (Exception ex1)
                         { }
 
-                        cr_Ev_eq = new CustomReport_Evidence_EQ_007();
+                        cr_Ev_eq = new CustomReport_Evidence_EQ_DIN_EN_2D();
                         chapter = cr_Ev_eq.AddChapterHeader(ReportCaption.Kombination_EQ + String.Format(CommonText.Stockwerk_Anhang, stInd + 1));
                         cr_Ev_eq.SetLastBookmark(header);
 

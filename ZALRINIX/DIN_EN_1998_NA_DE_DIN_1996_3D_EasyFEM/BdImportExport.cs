@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace ZALRINIX
 {
-    public class ExportForm_032 : DevExpress.XtraEditors.XtraForm
+    public class ExportForm_DIN_EN_3D : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl labelControlExportNote;
@@ -28,7 +28,7 @@ namespace ZALRINIX
         public delegate void MsgHandler(string msg);
         public bool exportOk = true;
 
-        public ExportForm_032(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
+        public ExportForm_DIN_EN_3D(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
             :base()
         {
             InitializeComponent();
@@ -381,7 +381,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm_032));
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm_DIN_EN_3D));
             this.labelControlExportNote = new DevExpress.XtraEditors.LabelControl();
             this.listBoxControlExportLog = new DevExpress.XtraEditors.ListBoxControl();
             this.labelControlExportLog = new DevExpress.XtraEditors.LabelControl();

@@ -1,6 +1,6 @@
 namespace ZALRINIX
 {
-    partial class CustomReport_EffectiveLength_032
+    partial class CustomReport_EffectiveLength_DIN_EN_3D
     {
         private System.ComponentModel.IContainer components = null;
 

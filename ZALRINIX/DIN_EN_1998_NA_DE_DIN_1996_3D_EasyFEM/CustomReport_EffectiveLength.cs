@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 namespace ZALRINIX
 {
-    public partial class CustomReport_EffectiveLength_032 : ReportDinA4
+    public partial class CustomReport_EffectiveLength_DIN_EN_3D : ReportDinA4
     {
-        public CustomReport_EffectiveLength_032()
+        public CustomReport_EffectiveLength_DIN_EN_3D()
         {
             InitializeComponent();
         }
@@ -33,7 +33,7 @@ namespace ZALRINIX
                     {
                         if (w.Material is MaterialCommonMasonryDIN_EN && w.IsSupporting)
                         {
-                            data.Add(new EffectiveLengthData_032(w, b, opts.wallColors));
+                            data.Add(new EffectiveLengthData_DIN_EN_3D(w, b, opts.wallColors));
                             // The cast assumes CalcVals of these walls is
                             // DIN_EN_CompSpecifics_Wall; any other type throws, and the catch ends
                             // the section.

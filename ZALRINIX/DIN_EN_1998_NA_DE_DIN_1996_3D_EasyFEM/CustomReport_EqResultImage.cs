@@ -12,12 +12,12 @@ namespace ZALRINIX
     /// Report page with force-gradient images for one storey, either every wall of it or a single
     /// wall.
     /// </summary>
-    public class CustomReport_EqResultImage_032 : ReportDinA4
+    public class CustomReport_EqResultImage_DIN_EN_3D : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         // --------------------------------------------------------------------
-        public CustomReport_EqResultImage_032()
+        public CustomReport_EqResultImage_DIN_EN_3D()
         {
             InitializeComponent();
         }
@@ -115,7 +115,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_EqResultImage_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_EqResultImage_DIN_EN_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

@@ -12,12 +12,12 @@ namespace ZALRINIX
     /// the numbers of the load combinations in which each check failed, then states whether the
     /// building passes overall.
     /// </summary>
-    public class CustomReport_EvidenceResult_032 : ReportDinA4
+    public class CustomReport_EvidenceResult_DIN_EN_3D : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         // --------------------------------------------------------------------
-        public CustomReport_EvidenceResult_032()
+        public CustomReport_EvidenceResult_DIN_EN_3D()
         {
             InitializeComponent();
         }

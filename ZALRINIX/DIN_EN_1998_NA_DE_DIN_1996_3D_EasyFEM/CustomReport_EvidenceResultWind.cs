@@ -11,12 +11,12 @@ namespace ZALRINIX
     /// Wind summary page. It takes its failures from the evidence results already stored on each
     /// wall instead of comparing forces again.
     /// </summary>
-    public class CustomReport_EvidenceResultWind_032 : ReportDinA4
+    public class CustomReport_EvidenceResultWind_DIN_EN_3D : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
         // --------------------------------------------------------------------
-        public CustomReport_EvidenceResultWind_032()
+        public CustomReport_EvidenceResultWind_DIN_EN_3D()
         {
             InitializeComponent();
         }

@@ -6,17 +6,17 @@ using System.ComponentModel;
 
 namespace ZALRINIX
 {
-    public class CustomReport_Evidence_EQ_032 : ReportDinA4
+    public class CustomReport_Evidence_EQ_DIN_EN_3D : ReportDinA4
     {
         private CustomReport cr;
         private IContainer components = null;
 
-        public CustomReport_Evidence_EQ_032()
+        public CustomReport_Evidence_EQ_DIN_EN_3D()
         {
             this.InitializeComponent();
         }
 
-        public CustomReport_Evidence_EQ_032(CustomReport cr)
+        public CustomReport_Evidence_EQ_DIN_EN_3D(CustomReport cr)
         {
             this.InitializeComponent();
             this.cr = cr;
@@ -934,7 +934,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ZALRINIX.CustomReport_Evidence_EQ_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ZALRINIX.CustomReport_Evidence_EQ_DIN_EN_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

@@ -6,11 +6,11 @@ using BUEA_Base = ZALRINIX;
 
 namespace ZALRINIX
 {
-    public class CustomReport_Evidence_Wind_032 : ReportDinA4
+    public class CustomReport_Evidence_Wind_DIN_EN_3D : ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_Evidence_Wind_032()
+        public CustomReport_Evidence_Wind_DIN_EN_3D()
         {
             InitializeComponent();
         }
@@ -999,7 +999,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_Wind_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Evidence_Wind_DIN_EN_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

@@ -8,7 +8,7 @@ using ZALRINIX.Properties;
 namespace ZALRINIX
 {
     /// <summary>Generiert einen Nachweisbericht der Tragfähigkeit</summary>
-    public class CustomReport_FailResults_032 : reportGeneration.ReportDinA4
+    public class CustomReport_FailResults_DIN_EN_3D : reportGeneration.ReportDinA4
     {
         private CustomReport cr;
         private DevExpress.XtraReports.UI.XRPanel xrPanelWallSrssX;
@@ -28,14 +28,14 @@ namespace ZALRINIX
         private System.ComponentModel.IContainer components = null;
 
         /// <remarks/>
-        public CustomReport_FailResults_032()
+        public CustomReport_FailResults_DIN_EN_3D()
         {
             InitializeComponent();
         }
 
 
         /// <remarks/>
-        public CustomReport_FailResults_032(CustomReport cr)
+        public CustomReport_FailResults_DIN_EN_3D(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -149,7 +149,7 @@ namespace ZALRINIX
         /// <remarks/>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FailResults_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FailResults_DIN_EN_3D));
             this.xrPanelWallSrssX = new DevExpress.XtraReports.UI.XRPanel();
             this.xrTableSrssX = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRow1 = new DevExpress.XtraReports.UI.XRTableRow();

@@ -7,7 +7,7 @@ using ZALRINIX.Properties;
 namespace ZALRINIX
 {
 	/// <summary>Generiert einen Bericht der Stockwerksmassen und Mittelpunkte</summary>
-	public class CustomReport_FloorSum_032 : reportGeneration.ReportDinA4
+	public class CustomReport_FloorSum_DIN_EN_3D : reportGeneration.ReportDinA4
 	{
 		private CustomReport cr;
 		private Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building;
@@ -21,14 +21,14 @@ namespace ZALRINIX
 
 
 		/// <remarks/>
-		public CustomReport_FloorSum_032()
+		public CustomReport_FloorSum_DIN_EN_3D()
 		{
 			InitializeComponent();
 		}
 
 
 		/// <remarks/>
-		public CustomReport_FloorSum_032(CustomReport cr)
+		public CustomReport_FloorSum_DIN_EN_3D(CustomReport cr)
 		{
 			InitializeComponent();
 			this.cr = cr;
@@ -55,7 +55,7 @@ namespace ZALRINIX
 				{
 					var floorResults = (DIN_EN_CompSpecifics_Floor)building.floors[i].CalcVals;
 
-					massData.Add(new StoreyMass3DData_032(building, floorResults, i));
+					massData.Add(new StoreyMass3DData_DIN_EN_3D(building, floorResults, i));
 				}
 
 				List<ColDesc> specialColDesc = new List<ColDesc>();
@@ -92,7 +92,7 @@ namespace ZALRINIX
 		/// <remarks/>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FloorSum_032));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_FloorSum_DIN_EN_3D));
 			this.topMarginBand1 = new DevExpress.XtraReports.UI.TopMarginBand();
 			this.bottomMarginBand1 = new DevExpress.XtraReports.UI.BottomMarginBand();
 			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();

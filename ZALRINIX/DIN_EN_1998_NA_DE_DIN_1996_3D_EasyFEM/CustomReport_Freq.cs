@@ -8,7 +8,7 @@ using ZALRINIX.Properties;
 namespace ZALRINIX
 {
     /// <summary>Generiert einen Bericht der Eigenfrequenzen </summary>
-    public class CustomReport_Freq_032 : reportGeneration.ReportDinA4
+    public class CustomReport_Freq_DIN_EN_3D : reportGeneration.ReportDinA4
     {
         private CustomReport cr;
         private TopMarginBand topMarginBand1;
@@ -21,14 +21,14 @@ namespace ZALRINIX
 
 
         /// <remarks/>
-        public CustomReport_Freq_032()
+        public CustomReport_Freq_DIN_EN_3D()
         {
             InitializeComponent();
         }
 
 
         /// <remarks/>
-        public CustomReport_Freq_032(CustomReport cr)
+        public CustomReport_Freq_DIN_EN_3D(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -94,7 +94,7 @@ namespace ZALRINIX
         /// <remarks/>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Freq_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_Freq_DIN_EN_3D));
             this.topMarginBand1 = new DevExpress.XtraReports.UI.TopMarginBand();
             this.bottomMarginBand1 = new DevExpress.XtraReports.UI.BottomMarginBand();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();

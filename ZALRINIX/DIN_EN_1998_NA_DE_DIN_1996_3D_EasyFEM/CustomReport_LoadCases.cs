@@ -8,7 +8,7 @@ using ZALRINIX.Properties;
 namespace ZALRINIX
 {
     /// <summary>Generiert einen Bericht der Lastfallkombinationen </summary>
-    public class CustomReport_LoadCases_032 : reportGeneration.ReportDinA4
+    public class CustomReport_LoadCases_DIN_EN_3D : reportGeneration.ReportDinA4
     {
         private CustomReport cr;
 
@@ -19,14 +19,14 @@ namespace ZALRINIX
 
 
         /// <remarks/>
-        public CustomReport_LoadCases_032()
+        public CustomReport_LoadCases_DIN_EN_3D()
         {
             InitializeComponent();
         }
 
 
         /// <remarks/>
-        public CustomReport_LoadCases_032(CustomReport cr)
+        public CustomReport_LoadCases_DIN_EN_3D(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -149,7 +149,7 @@ namespace ZALRINIX
         /// <remarks/>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_LoadCases_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_LoadCases_DIN_EN_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail

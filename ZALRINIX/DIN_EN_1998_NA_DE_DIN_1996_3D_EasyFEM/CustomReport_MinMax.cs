@@ -12,18 +12,18 @@ namespace ZALRINIX
 	/// seismic combinations and of the persistent/transient combinations. Each table row shows the
 	/// values of a single combination.
 	/// </summary>
-	public class CustomReport_MinMax_032 : ReportDinA4
+	public class CustomReport_MinMax_DIN_EN_3D : ReportDinA4
     {
         CustomReport cr;
         private System.ComponentModel.IContainer components;
 
         #region Konstruktoren
-        public CustomReport_MinMax_032()
+        public CustomReport_MinMax_DIN_EN_3D()
         {
             InitializeComponent();
         }
 
-        public CustomReport_MinMax_032(CustomReport cr) 
+        public CustomReport_MinMax_DIN_EN_3D(CustomReport cr) 
         {
             InitializeComponent();
             this.cr = cr;
@@ -516,7 +516,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MinMax_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_MinMax_DIN_EN_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             //
             // Detail

@@ -3,7 +3,7 @@ namespace ZALRINIX
     /// <summary>
     /// Ein Custom-Report für die SRSS-Kombinationen setzt sich aus mehreren Subreports zusammen.
     /// </summary>
-    public class CustomReport_SRSS_032 : reportGeneration.ReportDinA4
+    public class CustomReport_SRSS_DIN_EN_3D : reportGeneration.ReportDinA4
     {
         private CustomReport cr;
         private System.ComponentModel.IContainer components = null;
@@ -11,7 +11,7 @@ namespace ZALRINIX
         /// <summary>
         /// Ein Standard-Report erzeugt.
         /// </summary>
-        public CustomReport_SRSS_032()
+        public CustomReport_SRSS_DIN_EN_3D()
         : base()
         {
             InitializeComponent();
@@ -21,7 +21,7 @@ namespace ZALRINIX
         /// Ein Report mit Referenz auf den Custom-Report
         /// </summary>
         /// <param name="cr"></param>
-        public CustomReport_SRSS_032(CustomReport cr)
+        public CustomReport_SRSS_DIN_EN_3D(CustomReport cr)
         : base()
         {
             InitializeComponent();
@@ -83,7 +83,7 @@ namespace ZALRINIX
                         for (int i = 0; i < building.gm.pm.preparedBuilding.floors[floor].nrwalls; i++)
                         {
                             Wall w = building.floors[floor].walls[i];
-                            lstTable.Add(new WallForceData_032(building, opts.wallColors, w, d, i, floor, indentBlock));
+                            lstTable.Add(new WallForceData_DIN_EN_3D(building, opts.wallColors, w, d, i, floor, indentBlock));
                         }
 
                         reportGeneration.TableReport report;
@@ -103,7 +103,7 @@ namespace ZALRINIX
                             for (int i = 0; i < building.pm.preparedBuilding.floors[floor].nrsupports; i++)
                             {
                                 Support s = building.floors[floor].supports[i];
-                                lstTable.Add(new SupportForceData_032(building, opts.wallColors, s, d, i, floor, indentBlock));
+                                lstTable.Add(new SupportForceData_DIN_EN_3D(building, opts.wallColors, s, d, i, floor, indentBlock));
                             }
 
                             System.Collections.Generic.List<reportGeneration.ColDesc> leftColsSupport;
@@ -130,7 +130,7 @@ namespace ZALRINIX
                     for (int i = 0; i < building.gm.pm.preparedBuilding.floors[floor].nrwalls; i++)
                     {
                         Wall w = building.floors[floor].walls[i];
-                        lstTable.Add(new WallForceData_032(building, opts.wallColors, w, lc, i, floor, indentBlock));
+                        lstTable.Add(new WallForceData_DIN_EN_3D(building, opts.wallColors, w, lc, i, floor, indentBlock));
                     }
 
                     reportGeneration.TableReport report;
@@ -146,7 +146,7 @@ namespace ZALRINIX
                         for (int i = 0; i < building.pm.preparedBuilding.floors[floor].nrsupports; i++)
                         {
                             Support s = building.floors[floor].supports[i];
-                            lstTable.Add(new SupportForceData_032(building, opts.wallColors, s, lc, i, floor, indentBlock));
+                            lstTable.Add(new SupportForceData_DIN_EN_3D(building, opts.wallColors, s, lc, i, floor, indentBlock));
                         }
 
                         System.Collections.Generic.List<reportGeneration.ColDesc> leftColsSupport;
@@ -178,7 +178,7 @@ namespace ZALRINIX
                     lstTable.Clear();
                     // Single-wall mode adds one wall row and no support table.
                     Wall w = building.floors[floor].walls[wall];
-                    lstTable.Add(new WallForceData_032(building, opts.wallColors, w, lc, wall, floor, indentBlock));
+                    lstTable.Add(new WallForceData_DIN_EN_3D(building, opts.wallColors, w, lc, wall, floor, indentBlock));
 
                     reportGeneration.TableReport report;
                     report = new reportGeneration.TableReport();
@@ -216,7 +216,7 @@ namespace ZALRINIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_SRSS_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_SRSS_DIN_EN_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
 
             resources.ApplyResources(this.Detail, "Detail");

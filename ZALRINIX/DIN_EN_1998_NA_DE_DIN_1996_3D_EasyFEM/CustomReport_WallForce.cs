@@ -11,7 +11,7 @@ namespace ZALRINIX
     /// <summary>
     /// DevExpress Report to generate wall force tables with the forces at wall foot and wall head
     /// </summary>
-    public class CustomReport_WallForce_032 : ReportDinA4
+    public class CustomReport_WallForce_DIN_EN_3D : ReportDinA4
     {
         private CustomReport cr;
         private System.ComponentModel.IContainer components = null;
@@ -19,7 +19,7 @@ namespace ZALRINIX
         /// <summary>
         /// Constructor of CustomReport
         /// </summary>
-        public CustomReport_WallForce_032()
+        public CustomReport_WallForce_DIN_EN_3D()
         {
             InitializeComponent();
         }
@@ -28,7 +28,7 @@ namespace ZALRINIX
         /// Constructor of CustomReport
         /// </summary>
         /// <param name="cr">CustomReport</param>
-        public CustomReport_WallForce_032(CustomReport cr)
+        public CustomReport_WallForce_DIN_EN_3D(CustomReport cr)
         {
             InitializeComponent();
             this.cr = cr;
@@ -63,7 +63,7 @@ namespace ZALRINIX
                 if (wall > -1)
                 {
                     var wa = building.floors[floor].walls[wall];
-                    wfData.Add(new WallForceData_032(building, opts.wallColors, wa, lc, wall, floor, resType));
+                    wfData.Add(new WallForceData_DIN_EN_3D(building, opts.wallColors, wa, lc, wall, floor, resType));
                 }
                 else
                 {
@@ -139,7 +139,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallForce_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_WallForce_DIN_EN_3D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;

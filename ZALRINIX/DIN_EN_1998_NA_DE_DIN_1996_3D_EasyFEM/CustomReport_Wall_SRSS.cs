@@ -123,7 +123,7 @@ namespace ZALRINIX
                     Wall w = ((Building)building).floors[floor].walls[wall];
                     // This row reads its values from the building each time it is bound, instead
                     // of copying them now as the loops above do.
-                    tdata.Add(new WallForceData_032(building, opts.wallColors, w, lc, wall, floor, restype));
+                    tdata.Add(new WallForceData_DIN_EN_3D(building, opts.wallColors, w, lc, wall, floor, restype));
                     AddTableReport(tdata, "tableStyleGrayWhiteBorderUnitRow", TableDefinition.wallForceDefinition, cd);
                 }
                 // Runs once after whichever branch was taken, separating this block from the next

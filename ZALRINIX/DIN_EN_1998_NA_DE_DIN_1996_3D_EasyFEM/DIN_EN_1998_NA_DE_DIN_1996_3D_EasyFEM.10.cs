@@ -262,7 +262,7 @@ namespace ZALRINIX
         {
             try
             {
-                DebugOptionsForm_032 f = new DebugOptionsForm_032();
+                DebugOptionsForm_DIN_EN_3D f = new DebugOptionsForm_DIN_EN_3D();
                 f.ShowDialog();
             }
             catch (Exception e)
@@ -446,7 +446,7 @@ namespace ZALRINIX
 
                 Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM bl = (Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)b;
 
-                CalcForm_032 f2 = new CalcForm_032(bl, this);
+                CalcForm_DIN_EN_3D f2 = new CalcForm_DIN_EN_3D(bl, this);
                 if (f2.ShowDialog() != DialogResult.OK)
                 {
                     f2.Dispose();

@@ -189,7 +189,7 @@ namespace ZALRINIX {
         private void CreateEqResultImagesPage(ReportGenerationSetting rgs, CustomReport cr, int floor, int wall, int lc, string parentCapt, string subParentCap, ref XRControl parent, ref XRControl subParent) {
             try {
                 bool newheader = false;
-                CustomReport_EqResultImage_032 cr1 = new CustomReport_EqResultImage_032();
+                CustomReport_EqResultImage_DIN_EN_3D cr1 = new CustomReport_EqResultImage_DIN_EN_3D();
                 // An empty caption suppresses the top header. Then parent stays null and the
                 // bookmarks are attached to whatever it is.
                 if (parent == null && parentCapt != "") {
@@ -230,7 +230,7 @@ namespace ZALRINIX {
 
         private void CreateEvidenceResultPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_EvidenceResult_032 cr1 = new CustomReport_EvidenceResult_032();
+                CustomReport_EvidenceResult_DIN_EN_3D cr1 = new CustomReport_EvidenceResult_DIN_EN_3D();
                 cr1.FillResultTable(cr.building as Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM, cr.options);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -250,7 +250,7 @@ namespace ZALRINIX {
 
         private void CreateEvidenceWindResultPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_EvidenceResultWind_032 cr1 = new CustomReport_EvidenceResultWind_032();
+                CustomReport_EvidenceResultWind_DIN_EN_3D cr1 = new CustomReport_EvidenceResultWind_DIN_EN_3D();
                 cr1.FillResultTable(cr.building, cr.options);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -270,7 +270,7 @@ namespace ZALRINIX {
 
         public void CreateLoadPages(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_Loads_032 cr1 = new CustomReport_Loads_032(cr);
+                CustomReport_Loads_DIN_EN_3D cr1 = new CustomReport_Loads_DIN_EN_3D(cr);
                 // Both the loads subreport and the optional wind subreport bookmark under this one
                 // header.
                 XRControl parent = cr1.AddPageHeader(ZALRINIX.Properties.ReportCaption.Lasten);
@@ -282,7 +282,7 @@ namespace ZALRINIX {
                 // Wind floor forces follow the loads without a page break, so they read as part of
                 // the same chapter.
                 if (WindActivated) {
-                    cr1 = new CustomReport_Loads_032(cr);
+                    cr1 = new CustomReport_Loads_DIN_EN_3D(cr);
                     cr1.SetBookmarkParent(parent);
                     cr1.FillFloorForcesWind((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                     ((ReportDinA4)cr).AddSubreport(cr1, DevExpress.XtraReports.UI.PageBreak.None);
@@ -294,7 +294,7 @@ namespace ZALRINIX {
 
         public void CreateLoadCasesPages(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
+                CustomReport_LoadCases_DIN_EN_3D cr1 = new CustomReport_LoadCases_DIN_EN_3D(cr);
                 // The header is always added, so the chapter exists even when neither earthquake
                 // nor wind tables are filled.
                 XRControl parent = cr1.AddPageHeader(ZALRINIX.Properties.ReportCaption.Lastfallkombinationen);
@@ -308,11 +308,11 @@ namespace ZALRINIX {
                 // The wind and characteristic tables run on without page breaks, in that order,
                 // under the shared header.
                 if (WindActivated) {
-                    cr1 = new CustomReport_LoadCases_032(cr);
+                    cr1 = new CustomReport_LoadCases_DIN_EN_3D(cr);
                     cr1.SetBookmarkParent(parent);
                     cr1.FillWindLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                     ((ReportDinA4)cr).AddSubreport(cr1, DevExpress.XtraReports.UI.PageBreak.None);
-                    cr1 = new CustomReport_LoadCases_032(cr);
+                    cr1 = new CustomReport_LoadCases_DIN_EN_3D(cr);
                     cr1.SetBookmarkParent(parent);
                     cr1.FillCharLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                     ((ReportDinA4)cr).AddSubreport(cr1, DevExpress.XtraReports.UI.PageBreak.None);
@@ -328,7 +328,7 @@ namespace ZALRINIX {
         /// </summary>
         public void CreateLoadCasesPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
+                CustomReport_LoadCases_DIN_EN_3D cr1 = new CustomReport_LoadCases_DIN_EN_3D(cr);
                 cr1.FillLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -338,7 +338,7 @@ namespace ZALRINIX {
 
         public void CreateWindLoadCasesPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
+                CustomReport_LoadCases_DIN_EN_3D cr1 = new CustomReport_LoadCases_DIN_EN_3D(cr);
                 cr1.FillWindLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -348,7 +348,7 @@ namespace ZALRINIX {
 
         public void CreateCharLoadCasesPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_LoadCases_032 cr1 = new CustomReport_LoadCases_032(cr);
+                CustomReport_LoadCases_DIN_EN_3D cr1 = new CustomReport_LoadCases_DIN_EN_3D(cr);
                 cr1.FillCharLoadCaseTables((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -358,7 +358,7 @@ namespace ZALRINIX {
 
         public void CreateLoadsPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_Loads_032 cr1 = new CustomReport_Loads_032(cr);
+                CustomReport_Loads_DIN_EN_3D cr1 = new CustomReport_Loads_DIN_EN_3D(cr);
                 cr1.FillLoads((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }
@@ -368,7 +368,7 @@ namespace ZALRINIX {
 
         public void CreateWindLoadsPage(CustomReport cr, ReportGenerationSetting rgs) {
             try {
-                CustomReport_Loads_032 cr1 = new CustomReport_Loads_032(cr);
+                CustomReport_Loads_DIN_EN_3D cr1 = new CustomReport_Loads_DIN_EN_3D(cr);
                 cr1.FillFloorForcesWind((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)cr.building);
                 ((ReportDinA4)cr).AddSubreport(cr1, rgs.pageBreak);
             }

@@ -239,7 +239,7 @@ namespace ZALRINIX
             {
                 bool newParent = false;
 
-                CustomReport_WallForce_032 forcesReport = new CustomReport_WallForce_032(cr);
+                CustomReport_WallForce_DIN_EN_3D forcesReport = new CustomReport_WallForce_DIN_EN_3D(cr);
                 // The page header is created only when no parent came in and a caption is given.
                 // Single-entry calls pass "" as caption, so their pages hang under rootParent or
                 // start without a page level.

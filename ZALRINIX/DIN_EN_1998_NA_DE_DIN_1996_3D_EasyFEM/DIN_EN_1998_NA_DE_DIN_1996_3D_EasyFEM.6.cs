@@ -163,7 +163,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_FloorSum_032 cf = new CustomReport_FloorSum_032(cr);
+                CustomReport_FloorSum_DIN_EN_3D cf = new CustomReport_FloorSum_DIN_EN_3D(cr);
                 cf.FillFloorMassTable ();
                 ((ReportDinA4)(cr)).AddSubreport(cf, rgs.pageBreak);
             }
@@ -176,7 +176,7 @@ namespace ZALRINIX
         {
             try
             {
-                CustomReport_Freq_032 cf = new CustomReport_Freq_032(cr);
+                CustomReport_Freq_DIN_EN_3D cf = new CustomReport_Freq_DIN_EN_3D(cr);
                 cf.FillFrqTable();
                 ((ReportDinA4)(cr)).AddSubreport(cf, rgs.pageBreak);
                 
@@ -194,7 +194,7 @@ namespace ZALRINIX
 
         private void CreateEffectiveLengthPage(CustomReport cr, ReportGenerationSetting rgs, XRControl parent) {
             try {
-                CustomReport_EffectiveLength_032 cel = new CustomReport_EffectiveLength_032();
+                CustomReport_EffectiveLength_DIN_EN_3D cel = new CustomReport_EffectiveLength_DIN_EN_3D();
                 cel.FillEffectiveLengthTable(cr.building, cr.options, cr.norm.Globals as DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals);
                 ((ReportDinA4)(cr)).AddSubreport(cel, rgs.pageBreak);
 

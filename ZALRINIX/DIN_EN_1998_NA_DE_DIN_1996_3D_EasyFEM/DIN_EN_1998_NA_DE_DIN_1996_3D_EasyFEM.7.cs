@@ -42,7 +42,7 @@ namespace ZALRINIX
 
                 int floorIndex = -1;
 
-                CustomReport_MinMax_032 report = null;
+                CustomReport_MinMax_DIN_EN_3D report = null;
 
                 Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM bld = cr.building as Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM;
 
@@ -59,7 +59,7 @@ namespace ZALRINIX
                             /// floor index in calc-data must be equal floor index in building
                             /// counting problem with hidden floors in seismic evidence
 
-                            report = new CustomReport_MinMax_032();
+                            report = new CustomReport_MinMax_DIN_EN_3D();
 
                             // The page header and root bookmark are made only with the first
                             // floor's report. Every later chapter is attached to this rootParent.
@@ -104,7 +104,7 @@ namespace ZALRINIX
                             {
                                 floorIndex = cr.building.floors.IndexOf(floor);
 
-                                report = new CustomReport_MinMax_032();
+                                report = new CustomReport_MinMax_DIN_EN_3D();
 
                                 if (floorIndex == 0)
                                 {
@@ -144,7 +144,7 @@ namespace ZALRINIX
                                 {
                                     floorIndex = cr.building.floors.IndexOf(floor);
 
-                                    report = new CustomReport_MinMax_032();
+                                    report = new CustomReport_MinMax_DIN_EN_3D();
 
                                     if (floorIndex == 0)
                                     {
@@ -168,7 +168,7 @@ namespace ZALRINIX
                                 {
                                     floorIndex = cr.building.floors.IndexOf(floor);
 
-                                    report = new CustomReport_MinMax_032();
+                                    report = new CustomReport_MinMax_DIN_EN_3D();
 
                                     if (floorIndex == 0)
                                     {
@@ -199,7 +199,7 @@ namespace ZALRINIX
                         {
                             case "EQ":
                                 #region EQ, one floors
-                                report = new CustomReport_MinMax_032();
+                                report = new CustomReport_MinMax_DIN_EN_3D();
 
                                 // Captions number floors from 1, so index 2 is shown as floor 3.
                                 parent = report.AddChapterHeader(Properties.ReportCaption.Kombination_EQ + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
@@ -214,7 +214,7 @@ namespace ZALRINIX
                                 break;
                             case "Wind":
                                 #region Wind, one floors
-                                report = new CustomReport_MinMax_032();
+                                report = new CustomReport_MinMax_DIN_EN_3D();
 
                                 parent = report.AddChapterHeader(Properties.ReportCaption.Kombination_Wind + String.Format(Properties.CommonText.Stockwerk_Anhang, floorIndex + 1));
                                 report.SetLastBookmark(rootParent);
@@ -254,7 +254,7 @@ namespace ZALRINIX
                     // CreateEqResultPage because rootParent is null.
                     rootParent = CreateEqResultPages(cr, rgsChapter, null, true);
 
-                    CustomReport_EffectiveLength_032 sub = new CustomReport_EffectiveLength_032();
+                    CustomReport_EffectiveLength_DIN_EN_3D sub = new CustomReport_EffectiveLength_DIN_EN_3D();
 
                     sub.SetBookmarkParent(rootParent);
                     sub.FillEffectiveLengthTable(cr.building, cr.options, cr.norm.Globals as DIN_EN_1998_NA_DE_globals);
@@ -414,7 +414,7 @@ namespace ZALRINIX
             {
                 bool isPageBreak = false;
 
-                CustomReport_Evidence_EQ_032 sub = new CustomReport_Evidence_EQ_032(cr);
+                CustomReport_Evidence_EQ_DIN_EN_3D sub = new CustomReport_Evidence_EQ_DIN_EN_3D(cr);
 
                 // A page header is made only when none was passed in and a caption is given. An
                 // empty caption lets the caller supply the root header itself.
@@ -518,7 +518,7 @@ namespace ZALRINIX
 
                 // Wind evidence is filled per floor under one chapter header, shared through the
                 // ref parameters.
-                CustomReport_Evidence_Wind_032 sub = new CustomReport_Evidence_Wind_032();
+                CustomReport_Evidence_Wind_DIN_EN_3D sub = new CustomReport_Evidence_Wind_DIN_EN_3D();
 
                 if (parent == null && parentCapt != "")
                 {

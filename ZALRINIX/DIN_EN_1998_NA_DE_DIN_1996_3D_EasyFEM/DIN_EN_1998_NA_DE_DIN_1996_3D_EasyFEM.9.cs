@@ -819,7 +819,7 @@ namespace ZALRINIX
         {
             try
             {
-                ExportForm_032 EF = new ExportForm_032((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)b, this);
+                ExportForm_DIN_EN_3D EF = new ExportForm_DIN_EN_3D((Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)b, this);
                 EF.ShowDialog();
             }
             catch (Exception)

@@ -1,6 +1,6 @@
 namespace ZALRINIX
 {
-    partial class DebugOptionsForm_032
+    partial class DebugOptionsForm_DIN_EN_3D
     {
         private System.ComponentModel.IContainer components;
 
@@ -31,7 +31,7 @@ namespace ZALRINIX
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DebugOptionsForm_032));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DebugOptionsForm_DIN_EN_3D));
             this.checkEditAlternative_h2l = new DevExpress.XtraEditors.CheckEdit();
             this.simpleButtonClose = new DevExpress.XtraEditors.SimpleButton();
             this.labelControlMassDIagReplaceValue = new DevExpress.XtraEditors.LabelControl();

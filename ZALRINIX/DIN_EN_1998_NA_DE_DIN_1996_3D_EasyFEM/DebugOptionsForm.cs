@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace ZALRINIX
 {
-    public partial class DebugOptionsForm_032 : DevExpress.XtraEditors.XtraForm
+    public partial class DebugOptionsForm_DIN_EN_3D : DevExpress.XtraEditors.XtraForm
     {
         Building b;
 
@@ -13,7 +13,7 @@ namespace ZALRINIX
         /// Every edit is written to the building or to Global as soon as it happens. Closing the
         /// dialog has no cancel path and does not undo anything.
         /// </summary>
-        public DebugOptionsForm_032()
+        public DebugOptionsForm_DIN_EN_3D()
         {
             InitializeComponent();
 

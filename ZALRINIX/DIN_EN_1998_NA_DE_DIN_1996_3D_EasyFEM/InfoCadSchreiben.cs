@@ -7,7 +7,7 @@ using System.IO;
 
 namespace ZALRINIX
 {
-    public class InfoCadMatInfo_032
+    public class InfoCadMatInfo_DIN_EN_3D
     {
         class MatInfo
         {
@@ -273,13 +273,13 @@ namespace ZALRINIX
         private double bulkDensityFactor = 101.9367991845056;
     }
 
-    public class InfoCad_032
+    public class InfoCad_DIN_EN_3D
     {
     #region member variables
         protected BinaryWriter bw;
         protected Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building;
         protected int startBlock;
-        protected InfoCadMatInfo_032 matInfo;
+        protected InfoCadMatInfo_DIN_EN_3D matInfo;
     #endregion
         /// <summary>
         /// Returns false without creating a file when building is null. FileMode.Create overwrites
@@ -301,7 +301,7 @@ namespace ZALRINIX
                 // CreateBlock.
                 startBlock = 1;
 
-                matInfo = new InfoCadMatInfo_032();
+                matInfo = new InfoCadMatInfo_DIN_EN_3D();
                 // Material entries come from the building passed here, not from the mesh built in
                 // CreateFile.
                 matInfo.FillMatInfo(building);

@@ -44,7 +44,7 @@ namespace ZALRINIX
     }
     //<<< All LoadCases
     //>>> WallforceData   
-    public class WallForceData_032 : TableData //DIN EN
+    public class WallForceData_DIN_EN_3D : TableData //DIN EN
     {        
         Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building = null;
         Wall w = null;
@@ -52,7 +52,7 @@ namespace ZALRINIX
         int wall = -1, floor = -1, lc = -1, resType = -1;
 
         //>>> Konstruktor
-        public WallForceData_032(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, Wall w, int lc, int wall, int floor, int resType)
+        public WallForceData_DIN_EN_3D(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, Wall w, int lc, int wall, int floor, int resType)
         {
             this.building = building;
             this.wall = wall;
@@ -196,7 +196,7 @@ namespace ZALRINIX
     //<<< WallforceData   
     
     //>>> SupportForceData   
-    public class SupportForceData_032 : TableData
+    public class SupportForceData_DIN_EN_3D : TableData
     {
         Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building = null;
         Support s = null;
@@ -204,7 +204,7 @@ namespace ZALRINIX
         int support = -1, floor = -1, lc = -1, resType = -1;
 
         //>>> Konstruktor
-        public SupportForceData_032(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, Support s, int lc, int support, int floor, int resType)
+        public SupportForceData_DIN_EN_3D(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, Support s, int lc, int support, int floor, int resType)
         {
             this.building = building;
             this.support = support;
@@ -471,12 +471,12 @@ namespace ZALRINIX
     //<<< JoistForceData 
 
     //>>> Effective Length Data
-    public class EffectiveLengthData_032 : TableData
+    public class EffectiveLengthData_DIN_EN_3D : TableData
     {
         Wall w = null;
         int[] wallColors = null;
         Building b = null;
-        public EffectiveLengthData_032(Wall w, Building b, int[] colors)
+        public EffectiveLengthData_DIN_EN_3D(Wall w, Building b, int[] colors)
         {
             this.w = w;
             this.wallColors = colors;

@@ -9,7 +9,7 @@ namespace ZALRINIX
     /// One table row per storey: mass and net floor area are computed once in the constructor, and
     /// the centre coordinates are read live from fVals on each access.
     /// </summary>
-    public class StoreyMass3DData_032: TableData
+    public class StoreyMass3DData_DIN_EN_3D: TableData
 
     {
         private Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building;
@@ -23,7 +23,7 @@ namespace ZALRINIX
         /// floor is zero-based; the storey must exist in both building.floors and
         /// building.pm.preparedBuilding.floors, or the constructor throws.
         /// </summary>
-        public StoreyMass3DData_032(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_CompSpecifics_Floor fVals, int floor)
+        public StoreyMass3DData_DIN_EN_3D(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_CompSpecifics_Floor fVals, int floor)
         {
             this.building = building;
             this.fVals = fVals;

@@ -8,14 +8,14 @@ using reportGeneration;
 
 namespace ZALRINIX
 {
-	public class CustomReport_DIN_SE_029 : ReportDinA4
+	public class CustomReport_DIN_SE_DIN_EN_basics : ReportDinA4
 	{
 		/// <summary>
 		/// Erforderliche Designervariable.
 		/// </summary>
 		private IContainer components;
 
-		public CustomReport_DIN_SE_029()
+		public CustomReport_DIN_SE_DIN_EN_basics()
 		{
 			InitializeComponent();
 		}
@@ -114,7 +114,7 @@ namespace ZALRINIX
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources =
-				new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_DIN_SE_029));
+				new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_DIN_SE_DIN_EN_basics));
 			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
 			resources.ApplyResources(this.Detail, "Detail");
 			this.Detail.StylePriority.UseFont = false;

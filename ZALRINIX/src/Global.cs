@@ -75,7 +75,7 @@ namespace ZALRINIX
 
 		public static bool use_CSM_N2 = false;
 		public static bool alternative_h2l = false;
-		public static DeformationCapacity_016 deformationCapacity = DeformationCapacity_016.Norm;
+		public static DeformationCapacity_CSM_engine deformationCapacity = DeformationCapacity_CSM_engine.Norm;
 		public static bool useHashCalcPath = false;
 		public static bool useLargeTableReport = false;
 		public static bool useReducedLengthCheck = false;

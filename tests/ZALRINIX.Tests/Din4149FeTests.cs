@@ -192,7 +192,7 @@ namespace ZALRINIX.Tests
 			Install();
 			DIN4149_fe norm = new DIN4149_fe();
 			Assert.False(Global.IsDebug);
-			using (ExportForm_009 dlg = new ExportForm_009(TwoStoreys(norm), norm))
+			using (ExportForm_DIN4149_3D dlg = new ExportForm_DIN4149_3D(TwoStoreys(norm), norm))
 			{
 				dlg.Show();
 				Assert.True(dlg.Controls.Find("simpleButtonOk", true)[0].Visible);

@@ -239,11 +239,11 @@ namespace ZALRINIX.Tests
 			f.RandomExcentricityY = 0.30;
 			f.ExtraExcentricityY = 0.20;
 
-			ExcentricitiesData_007 x = new ExcentricitiesData_007(f, "x");
+			ExcentricitiesData_DIN_EN_2D x = new ExcentricitiesData_DIN_EN_2D(f, "x");
 			Assert.Equal(0.5 * 0.40 - 0.25, x.Emin, 10);       // -0.05: e_min = e0 / 2 - e1
 			Assert.Equal(0.40 + 0.25 + 0.10, x.Emax, 10);      // 0.75: e_max = e0 + e1 + e2
 			// Any other direction than "x" reads the y values.
-			ExcentricitiesData_007 y = new ExcentricitiesData_007(f, "y");
+			ExcentricitiesData_DIN_EN_2D y = new ExcentricitiesData_DIN_EN_2D(f, "y");
 			Assert.Equal(0.5 * 0.80 - 0.30, y.Emin, 10);
 			Assert.Equal(0.80 + 0.30 + 0.20, y.Emax, 10);
 			Assert.Equal(0.80, y.E0, 10);

@@ -86,7 +86,7 @@ namespace ZALRINIX.Tests
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 				{
-					CalcForm_032 cf = f as CalcForm_032;
+					CalcForm_DIN_EN_3D cf = f as CalcForm_DIN_EN_3D;
 					if (cf != null && Array.IndexOf(failures, cf.Status) >= 0)
 					{
 						status = cf.Status;

@@ -11,7 +11,7 @@ namespace ZALRINIX
     /// reading and evidences, each step logged. Closes with OK only when every step succeeded;
     /// otherwise the log and the status line say where it stopped.
     /// </summary>
-    public class CalcForm_032 : XtraForm
+    public class CalcForm_DIN_EN_3D : XtraForm
     {
         private Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b;
         private DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM _norm;
@@ -23,7 +23,7 @@ namespace ZALRINIX
 
         private delegate void MsgHandler(string msg);
 
-        public CalcForm_032(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
+        public CalcForm_DIN_EN_3D(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
         {
             this.b = b;
             this._norm = norm;

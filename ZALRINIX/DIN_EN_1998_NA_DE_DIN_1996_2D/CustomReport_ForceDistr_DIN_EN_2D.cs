@@ -10,11 +10,11 @@ namespace ZALRINIX
     /// The copy of 031's CustomReport_ForceDistr for the 007 norm: its 2D building, the DIN EN wall
     /// values (DIN_EN_CompSpecifics_Wall) and the 007 texts (Text_DIN_EN_1998_DIN_EN_1996_2D).
     /// </summary>
-    public class CustomReport_ForceDistr_007 : reportGeneration.ReportDinA4
+    public class CustomReport_ForceDistr_DIN_EN_2D : reportGeneration.ReportDinA4
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomReport_ForceDistr_007()
+        public CustomReport_ForceDistr_DIN_EN_2D()
             : base()
         {
             InitializeComponent();
@@ -351,7 +351,7 @@ namespace ZALRINIX
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_ForceDistr_007));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomReport_ForceDistr_DIN_EN_2D));
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -359,7 +359,7 @@ namespace ZALRINIX
             resources.ApplyResources(this.Detail, "Detail");
             this.Detail.StylePriority.UseFont = false;
             // 
-            // CustomReport_ForceDistr_007
+            // CustomReport_ForceDistr_DIN_EN_2D
             // 
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,
