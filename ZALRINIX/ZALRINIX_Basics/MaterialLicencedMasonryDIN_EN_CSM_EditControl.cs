@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 
-using System.Xml; // ZALRINIX_Umsetzung_002
+using System.Xml;
 
 using reportGeneration;
 
@@ -38,7 +38,7 @@ namespace ZALRINIX
         {
             this.InitializeComponent();
 
-            Global.SetScale(this); // ZALRINIX_Umsetzung_006
+            Global.SetScale(this);
         }
 
 
@@ -49,7 +49,7 @@ namespace ZALRINIX
         {
             this.InitializeComponent();
 
-            Global.SetScale(this); // ZALRINIX_Umsetzung_006
+            Global.SetScale(this);
 
             // The list starts empty. It is filled only from the selected approval in the licence
             // handler.
@@ -61,7 +61,7 @@ namespace ZALRINIX
             }
 
             // The element-masonry option from the base panel is hidden for this material.
-            this.checkElementMasonry.Visible = false; //ZALRINIX_Umsetzung_014
+            this.checkElementMasonry.Visible = false;
 
             if (this.curType != null)
             {
@@ -73,10 +73,9 @@ namespace ZALRINIX
                 int width = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).Width; //before properties are set, width has to be kept. Otherwise properties will be deleted
                 int stoneStrength = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).Stonestrength; //before properties are set, stone strength has to be kept. Otherwise properties will be deleted
 
-                //ZALRINIX_Umsetzung_008
                 double bulkDensity = System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte]);
-                MortarGroup mortar = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal; //ZALRINIX_Umsetzung_008
-                bool Rho_reduziert = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).AmountOfOffsetReduced; //ZALRINIX_Umsetzung_002
+                MortarGroup mortar = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal;
+                bool Rho_reduziert = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).AmountOfOffsetReduced;
                 
                 // Setting the group fires the group handler. It clears and refills the licence
                 // list and, through the licence handler, empties the licence name, width, stone
@@ -112,14 +111,13 @@ namespace ZALRINIX
                     this.comboBoxStoneStrength.SelectedItem = null;
                 }
 
-                //ZALRINIX_Umsetzung_008
                 this.curType[Text_NoTranslation.MaterialProperty_Rohdichte] = bulkDensity;
                 // A density of 0 counts as "no class". Otherwise the stored density is mapped back
                 // to its class and formatted with "f2", because the list items are "f2" strings
                 // and SelectedItem matches by equality.
                 if (System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte]) != 0)
                 {
-                    this.comboBoxBulkDensitiyClass.SelectedItem = LicencedMasonry_Data.GetBulkDensityClass(((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenceGroup, ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenseName, 2, System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte])).ToString("f2"); //ZALRINIX_Umsetzung_006
+                    this.comboBoxBulkDensitiyClass.SelectedItem = LicencedMasonry_Data.GetBulkDensityClass(((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenceGroup, ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenseName, 2, System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte])).ToString("f2");
                 }
                 else
                 {
@@ -131,7 +129,6 @@ namespace ZALRINIX
                 // strength and density already restored.
                 this.comboBoxMortar.SelectedItem = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal;
 
-                //ZALRINIX_Umsetzung_002
                 ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).AmountOfOffsetReduced = Rho_reduziert;
             }
         }
@@ -161,10 +158,9 @@ namespace ZALRINIX
                     int width = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).Width; //before properties are set, width has to be kept. Otherwise properties will be deleted
                     int stoneStrength = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).Stonestrength; //before properties are set, stone strength has to be kept. Otherwise properties will be deleted
 
-                    //ZALRINIX_Umsetzung_008
                     double bulkDensity = System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte]);
-                    MortarGroup mortar = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal; //ZALRINIX_Umsetzung_008
-                    bool Rho_reduziert = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).AmountOfOffsetReduced; //ZALRINIX_Umsetzung_002
+                    MortarGroup mortar = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal;
+                    bool Rho_reduziert = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).AmountOfOffsetReduced;
 
                     // Setting the group cascades through the licence handler and empties the
                     // dependent lists and values. That is why the stored values are written back
@@ -194,13 +190,12 @@ namespace ZALRINIX
                         this.comboBoxStoneStrength.SelectedItem = null;
                     }
 
-                    //ZALRINIX_Umsetzung_008
                     this.curType[Text_NoTranslation.MaterialProperty_Rohdichte] = bulkDensity;
                     // The "f2" text must match the items added in the licence handler, otherwise
                     // no class is selected.
                     if (System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte]) != 0)
                     {
-                        this.comboBoxBulkDensitiyClass.SelectedItem = LicencedMasonry_Data.GetBulkDensityClass(((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenceGroup, ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenseName, 2, System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte])).ToString("f2"); //ZALRINIX_Umsetzung_006
+                        this.comboBoxBulkDensitiyClass.SelectedItem = LicencedMasonry_Data.GetBulkDensityClass(((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenceGroup, ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).LicenseName, 2, System.Convert.ToDouble(this.curType[Text_NoTranslation.MaterialProperty_Rohdichte])).ToString("f2");
                     }
                     else
                     {
@@ -211,7 +206,6 @@ namespace ZALRINIX
                     // Mortar is restored last so the recalculation sees all other restored values.
                     this.comboBoxMortar.SelectedItem = ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal;
 
-                    //ZALRINIX_Umsetzung_002
                     ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).AmountOfOffsetReduced = Rho_reduziert;
                 }
             }
@@ -309,7 +303,7 @@ namespace ZALRINIX
                             // Classes are stored as "f2" strings. Restoring a class compares
                             // against this exact text, and the density handler parses it back to a
                             // number.
-                            this.comboBoxBulkDensitiyClass.Properties.Items.Add(entry.ToString("f2")); //ZALRINIX_Umsetzung_006
+                            this.comboBoxBulkDensitiyClass.Properties.Items.Add(entry.ToString("f2"));
                         }
                         this.buttonShortInfo.Enabled = true;
                         this.buttonLicence.Enabled = true;
@@ -428,7 +422,7 @@ namespace ZALRINIX
                     else
                     {
                         // 0 marks "no density". The restore code reads it as "no class selected".
-                        this.curType[Text_NoTranslation.MaterialProperty_Rohdichte] = 0.0; //ZALRINIX_Umsetzung_002
+                        this.curType[Text_NoTranslation.MaterialProperty_Rohdichte] = 0.0;
                     }
                     // Density does not feed SetPropertyVals, so only the tree is refreshed here.
                     this.propertyTree.RefreshDataSource();
@@ -448,11 +442,11 @@ namespace ZALRINIX
                 {
                     if (this.comboBoxMortar.SelectedIndex != -1)
                     {
-                        ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal = (MortarGroup)this.comboBoxMortar.SelectedItem; //ZALRINIX_Umsetzung_008
+                        ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal = (MortarGroup)this.comboBoxMortar.SelectedItem;
                     }
                     else
                     {
-                        ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal = MortarGroup.none; //ZALRINIX_Umsetzung_008
+                        ((MaterialLicencedMasonryDIN_EN_CSM)this.curType).MortarVal = MortarGroup.none;
                     }
                     this.SetPropertyVals();
                 }
@@ -465,7 +459,6 @@ namespace ZALRINIX
 
         #endregion
         #region METHODS
-        //ZALRINIX_Umsetzung_008
         //Extration of coherent calculation of properties
         //setting of latered properties
         private void SetPropertyVals()
@@ -504,9 +497,9 @@ namespace ZALRINIX
             {
                 // E is the approval's modulus factor times the compressive strength value. For
                 // example, factor 1000 and fk 5.0 give E = 5000.
-                value_E = LicencedMasonry_Data.GetEModFactor(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2) * LicencedMasonry_Data.GetFkValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex, this.comboBoxMortar.SelectedIndex); //ZALRINIX_Umsetzung_006
-                LicencedMasonry_Data.Get_ShearReduceType(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2); //ZALRINIX_Umsetzung_006
-                LicencedMasonry_Data.Get_ReduceFactor(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex); //ZALRINIX_Umsetzung_006
+                value_E = LicencedMasonry_Data.GetEModFactor(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2) * LicencedMasonry_Data.GetFkValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex, this.comboBoxMortar.SelectedIndex);
+                LicencedMasonry_Data.Get_ShearReduceType(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2);
+                LicencedMasonry_Data.Get_ReduceFactor(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex);
             }
             else
             {
@@ -527,11 +520,11 @@ namespace ZALRINIX
                 }
                 else
                 {
-                    value_f = LicencedMasonry_Data.GetFkValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex, this.comboBoxMortar.SelectedIndex); //ZALRINIX_Umsetzung_006
+                    value_f = LicencedMasonry_Data.GetFkValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex, this.comboBoxMortar.SelectedIndex);
                 }
                 // Adhesive shear strength depends on the mortar only, so it is read even when
                 // stone strength is 0.
-                value_fvk0 = LicencedMasonry_Data.GetFvk0Value(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxMortar.SelectedIndex); //ZALRINIX_Umsetzung_006
+                value_fvk0 = LicencedMasonry_Data.GetFvk0Value(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxMortar.SelectedIndex);
             }
             else
             {
@@ -546,8 +539,8 @@ namespace ZALRINIX
             }
             else if (this.comboBoxStoneStrength.SelectedIndex != -1)
             {
-                value_f_st = LicencedMasonry_Data.GetF_StValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex); //ZALRINIX_Umsetzung_006
-                value_fbtcal = LicencedMasonry_Data.Get_fbtcal(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex); //ZALRINIX_Umsetzung_006
+                value_f_st = LicencedMasonry_Data.GetF_StValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex);
+                value_fbtcal = LicencedMasonry_Data.Get_fbtcal(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2, this.comboBoxStoneStrength.SelectedIndex);
             }
             else
             {
@@ -557,8 +550,8 @@ namespace ZALRINIX
             // Berechnung der restlichen Werte, wenn Zulassungsauswahl vorhanden
             if (this.comboBoxLicenseNr.SelectedIndex != -1)
             {
-                value_mue = LicencedMasonry_Data.GetMueValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2); //ZALRINIX_Umsetzung_006
-                value_alphaT = LicencedMasonry_Data.GetAlphaTValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2); //ZALRINIX_Umsetzung_006
+                value_mue = LicencedMasonry_Data.GetMueValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2);
+                value_alphaT = LicencedMasonry_Data.GetAlphaTValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2);
                 value_finalcreep = LicencedMasonry_Data.GetFinalCreepValue(this.comboBoxLicenceGroup.SelectedItem.ToString(), this.comboBoxLicenseNr.SelectedItem.ToString(), 2);
             }
             // Properties are matched by name. Any property not listed here keeps its value,
