@@ -2520,7 +2520,7 @@ namespace ZALRINIX
             if ((calcFloor.StiffnessMidpointX - calcFloor.CentroidX) >= 0) power *= -1.0;
             double[] _load_eqy_tsp = new double[] { 0.0, dirY, power };
 
-            // Reason for this mess: #4129311: Original code
+            // Reason for this mess: Original code
             // Auslenkungsverfahren differenziert nach Zugseite und Druckseite
             // wird deaktiviert, bis geklärt ist ob dies notwendig ist.
 
