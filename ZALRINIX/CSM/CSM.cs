@@ -1324,7 +1324,7 @@ namespace ZALRINIX
         /// </summary>
         private double GetBaseDeformationCapacity(MaterialWall mat)
         {
-            // 025's MaterialType_v2 knows no NF brick (a Mauerziegel), natural stone or PosTherm K4-16 stone: those arms stay, matched by name.
+            // ZALRINIX_Basics' MaterialType_v2 knows no NF brick (a Mauerziegel), natural stone or PosTherm K4-16 stone: those arms stay, matched by name.
             double result = 3E-3;
 
             if (mat is MaterialCommonMasonryDIN_EN_CSM_ext)

@@ -196,7 +196,7 @@ namespace ZALRINIX
 	}
 }
 
-// DIN 4149 FE (009) version of 032's CustomReport_DimensioningResult: the same page for a BuildingDINfe with 009's classes;
+// DIN 4149 FE (DIN4149_DIN1053_100_3D) version of DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM's CustomReport_DimensioningResult: the same page for a BuildingDINfe with this module's classes;
 // its resources are those of CustomReport_DimensioningResult (the same .resx embedded under this name).
 namespace ZALRINIX
 {
@@ -288,7 +288,7 @@ namespace ZALRINIX
     }
 }
 
-// DIN 4149 FE (009) version of 032's CustomReport_EigenformImage: the same page for a BuildingDINfe with 009's classes;
+// DIN 4149 FE (DIN4149_DIN1053_100_3D) version of DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM's CustomReport_EigenformImage: the same page for a BuildingDINfe with this module's classes;
 // its resources are those of CustomReport_EigenformImage (the same .resx embedded under this name).
 namespace ZALRINIX
 {
@@ -470,7 +470,7 @@ namespace ZALRINIX
     }
 }
 
-// DIN 4149 FE (009) version of 032's CustomReport_VerformImage: the same page for a BuildingDINfe with 009's classes;
+// DIN 4149 FE (DIN4149_DIN1053_100_3D) version of DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM's CustomReport_VerformImage: the same page for a BuildingDINfe with this module's classes;
 // its resources are those of CustomReport_VerformImage (the same .resx embedded under this name).
 namespace ZALRINIX
 {

@@ -87,7 +87,7 @@ namespace ZALRINIX
             this.resetCalculationDone();
             this.ComputationalEvidenceDone = false;
             // The external solver chain is only supported in a 32-bit process on Windows, so a 64-bit
-            // Windows process stops here before any files are touched (as 014 and 031).
+            // Windows process stops here before any files are touched (as DIN4149_computational and DIN4149_DIN1053_1_2D).
             if (Environment.Is64BitProcess && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(CommonText.Not_64bit_compatible,

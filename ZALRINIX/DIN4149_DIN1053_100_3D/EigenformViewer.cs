@@ -103,7 +103,7 @@ namespace ZALRINIX
     }
 }
 
-// DIN 4149 FE (009) version of 032's CameraPositionForm: the same dialog on a BuildingDINfe with 009's viewer;
+// DIN 4149 FE (DIN4149_DIN1053_100_3D) version of DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM's CameraPositionForm: the same dialog on a BuildingDINfe with this module's viewer;
 // its resources are those of CameraPositionForm (the same .resx embedded under this name).
 namespace ZALRINIX
 {

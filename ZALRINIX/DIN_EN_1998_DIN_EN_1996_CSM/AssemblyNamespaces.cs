@@ -1,4 +1,4 @@
-// The namespaces of the original CSM assemblies that the 008 files still name in `using` lines;
+// The namespaces of the original CSM assemblies that this module's files still name in `using` lines;
 // their classes now live in namespace ZALRINIX.
 namespace Basics.FachwerkLib { }
 namespace CSMBasics { }

@@ -1,4 +1,4 @@
-// The namespaces of the original assemblies that the 012 files still name in `using` lines;
+// The namespaces of the original assemblies that this module's files still name in `using` lines;
 // their classes now live in namespace ZALRINIX (like ZALRINIX/DIN_EN_1998_NA_DE_basics/AssemblyNamespaces.cs).
 namespace ZALRINIX_Basics { }
 namespace ZALRINIX_Basics.Dialogs { }

@@ -7,8 +7,8 @@ namespace ZALRINIX
 {
     /// <summary>
     /// Document of vertical load distribution.
-    /// The copy of 031's CustomReport_ForceDistr for the 007 norm: its 2D building, the DIN EN wall
-    /// values (DIN_EN_CompSpecifics_Wall) and the 007 texts (Text_DIN_EN_1998_DIN_EN_1996_2D).
+    /// The copy of DIN4149_DIN1053_1_2D's CustomReport_ForceDistr for this module's norm: its 2D building, the DIN EN wall
+    /// values (DIN_EN_CompSpecifics_Wall) and this module's texts (Text_DIN_EN_1998_DIN_EN_1996_2D).
     /// </summary>
     public class CustomReport_ForceDistr_DIN_EN_2D : reportGeneration.ReportDinA4
     {

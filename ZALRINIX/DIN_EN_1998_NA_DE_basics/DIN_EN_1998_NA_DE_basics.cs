@@ -2063,7 +2063,7 @@ namespace ZALRINIX
 		/// CalcWallResistances with l_cal for wind where earthquake is false, then the mid-height shear
 		/// values and the two shear resistances with f_vlt1 (V_Rdlt_NA19) and f_vlt2 (V_Rdlt_NA21), the
 		/// smaller of which is V_Rd. Only DIN EN masonry walls get resistances. option is not evaluated:
-		/// the 3D evidence passes false, the older 006 version true; what it switched is not in the code.
+		/// the 3D evidence passes false, the older 3D module (DIN_EN_1998_NA_DE_DIN_1996_3D) true; what it switched is not in the code.
 		/// </summary>
 		public void CalcMaxShearForces(BuildingDIN_EN_1998_NA_DE_base building, Floor f, Wall w, double gamma, StressResultants_Wall s, Resistances_Wall r, bool earthquake, bool option)
 		{

@@ -29,8 +29,8 @@ namespace ZALRINIX
             SevereFlaw = 3,
             CriticalFlaw = 4,
 
-            // the names the FE buildings (009, 032) give the same states: passed, a warning the
-            // user may accept, a flaw that stops the calculation
+            // the names the FE buildings (DIN4149_DIN1053_100_3D, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM) give
+            // the same states: passed, a warning the user may accept, a flaw that stops the calculation
             plausible = CheckPassed,
             NoProblemFound = CheckPassed,
             implausibleWarning = MinorFlaw,

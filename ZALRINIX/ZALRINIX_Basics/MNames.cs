@@ -36,9 +36,10 @@ namespace ZALRINIX
         openings = 1,
         slabweights,
         materials,
-        // the slab toothing (Ueberzahnung) control that 010's norm lists in getSlabControlsNotToEnable
+        // the slab toothing (Ueberzahnung) control that DIN_EN_1998_NA_DE_2020_konstruktiv's norm lists in getSlabControlsNotToEnable
         EnableUeberzahnung,
-        // the controls the FE norms list there: 009 the Ke calculation setting, 032 the edit button
+        // the controls the FE norms list there: DIN4149_DIN1053_100_3D the Ke calculation setting,
+        // DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM the edit button
         KeRechnung,
         EditButton
     }
@@ -134,8 +135,8 @@ namespace ZALRINIX
         Wall,
         Support,
         Opening,
-        // names the FE optimizations (009, 032) use for the same parts: the slab edge polygon, a
-        // point of an opening, a wall's centre line or shell end point, a column's centre
+        // names the FE optimizations (DIN4149_DIN1053_100_3D, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM) use for the same parts:
+        // the slab edge polygon, a point of an opening, a wall's centre line or shell end point, a column's centre
         Slab = EdgePoly,
         OpeningPoint = Opening,
         WallCenter = Wall,
@@ -153,7 +154,8 @@ namespace ZALRINIX
         AddComponent,
         DeleteComponent,
         ChangeComponent,
-        // names the FE optimizations (009, 032) use for the same steps: a point moved onto another
+        // names the FE optimizations (DIN4149_DIN1053_100_3D, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM) use for the same steps:
+        // a point moved onto another
         // (MatchPoint, PointChange), a point put into a polygon edge (BevelPoly, Add,
         // CreatePolygonPoint), a wall end changed (Change, ChangeWallEdge), a wall shell end taken off
         MatchPoint = MovePoint,
@@ -164,7 +166,7 @@ namespace ZALRINIX
         Change = ChangeComponent,
         ChangeWallEdge = ChangeComponent,
         deleteEntity = DeleteComponent,
-        // a wall end moved by the wall-length optimization of 032
+        // a wall end moved by the wall-length optimization of DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM
         Optimize
     }
 }

@@ -19,9 +19,9 @@ namespace ZALRINIX
             wind = 2,
             gridParams = 3,
             calcParams = 4,
-            // the names the FE norms (009, 032) give the same groups: 032 marks the rows that
-            // 009 marks text (mesh rows) and numerical (calculation rows) as finiteExpandable
-            // and calcExpandable
+            // the names the FE norms (DIN4149_DIN1053_100_3D, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM) give the same groups:
+            // DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM marks the rows that DIN4149_DIN1053_100_3D marks text (mesh rows)
+            // and numerical (calculation rows) as finiteExpandable and calcExpandable
             normal = building,
             eqExpandable = earthquake,
             windExpandable = wind,

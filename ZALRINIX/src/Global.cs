@@ -542,7 +542,7 @@ namespace ZALRINIX
 		#endregion
 
 		/// <summary>
-		/// Key parts of the maker's protected wind/snow table (029 WindZoneDialog_2020 passes them to
+		/// Key parts of the maker's protected wind/snow table (DIN_EN_1998_NA_DE_basics' WindZoneDialog_2020 passes them to
 		/// WindDb.Init). The sample table in files\ is plain JSON and needs none, so they stay unset.
 		/// </summary>
 		public static string st, st2;
