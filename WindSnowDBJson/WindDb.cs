@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 namespace WindSnowDBJson
 {
     /// <summary>
-    /// One town of the wind and snow load zone table (the properties of 028's WindSnowAccess.Entry
+    /// One town of the wind and snow load zone table (the properties of WindSnowDB's WindSnowAccess.Entry
     /// that the wind-zone dialog shows).
     /// </summary>
     public class EntryGemeinden

@@ -1,5 +1,5 @@
 // Stand-in for JACOBI.exe, the eigenvalue solver the DIN 4149 computational modules start with the
-// working directory din_na (003 DIN4149_comp_base.WriteJacobiFiles / ReadJacobiFiles):
+// working directory din_na (DIN4149_comp_basics' DIN4149_comp_base.WriteJacobiFiles / ReadJacobiFiles):
 // reads "tmp" (the number N of degrees of freedom), "kmatr" (N lines of N stiffness values) and
 // "mdiag" (the N diagonal masses, one a line), solves K·x = ω²·M·x and writes to "peri" the N
 // periods T = 2π/ω, one a line in invariant culture, the longest first.

@@ -1,10 +1,10 @@
 // Stand-in for Massenverteilung.exe, the load distribution program the DIN 4149 computational
-// modules start with the working directory din_na (014 DIN4149_computational and 031
+// modules start with the working directory din_na (DIN4149_computational and
 // DIN4149_DIN1053_1_2D: SingleFPMode_WriteWalls / _WriteSlabs, SingleFPMode_ReadUnitLoads).
 // Reads the first (top) storey block of input\walls.txt and input\slabdata.txt (in single floor
 // plan mode every block holds floor 0's plan) and writes massdata\einheitslasten.txt: one unit
 // load a wall (load area in m² per m of wall), then one a support (load area in m²). The load
-// areas follow the rule of 025 MassDistribution: the slab is cut into square cells, and each cell
+// areas follow the rule of ZALRINIX_Basics' MassDistribution: the slab is cut into square cells, and each cell
 // inside the slab and outside the openings goes to the nearest supporting wall, or to a support
 // that is strictly nearer; a wall or support seen only across the slab edge or an opening counts
 // only when no other is seen straight. Equal distances share the cell. code.txt and

@@ -1,5 +1,5 @@
-/* Stand-in for EasyFEMHelper.dll, the native finite-element solver that 021 EasyFEMSharp
-   (src/EasyFEMSharp.cs) calls through DllImport; the solver itself can't be had.
+/* Stand-in for EasyFEMHelper.dll, the native finite-element solver that EasyFEMSharp
+   (EasyFEMSharp/src/EasyFEMSharp.cs) calls through DllImport; the solver itself can't be had.
    Every function answers "not available", never a result:
    - the SByte functions (SolverInit, PreSolve, Solve, the timesteps, the Read/Write functions,
      PrepareSpectrum, TestResults, SR_ImportResult, SR_CalcModalCombinations, SR_WriteBinaryResult,

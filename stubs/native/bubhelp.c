@@ -1,4 +1,4 @@
-/* Stand-in for bubhelp.dll, the reader of the bubrec solver's result files that 003 BubAccess.cs
+/* Stand-in for bubhelp.dll, the reader of the bubrec solver's result files that DIN4149_comp_basics/BubAccess.cs
    calls through DllImport; it can't be had. Every call answers "not available": Init, Init_light,
    Cleanup and Cleanup_light return 0 (BubAccess counts only 1 as success, so BubInit is false and
    MeshResults shows its Read*Msg_Oeffnen_fehlgeschlagen message; the other BubGet* readers return

@@ -1,7 +1,7 @@
-/* Stand-in for the quad mesher behind two DLL names: cm2quad.dll (025 GenerateMesh.cs, the DIN 4149
-   FE module) and MeshHelper.dll (017 GenerateMesh_v2.cs, the EasyFEM module). Both import the same
+/* Stand-in for the quad mesher behind two DLL names: cm2quad.dll (ZALRINIX_Basics/GenerateMesh.cs, the DIN 4149
+   FE module) and MeshHelper.dll (EasyFEMCalc/GenerateMesh_v2.cs, the EasyFEM module). Both import the same
    17 cm_* functions; the commercial mesher itself can't be had. Every call answers "not available":
-   cm_Mesh and cm_Mesh_file return 0 (the callers count only 1 as success, so MeshFloor, and 025's
+   cm_Mesh and cm_Mesh_file return 0 (the callers count only 1 as success, so MeshFloor, and GenerateMesh.cs's
    MeshWall, return false and MeshBuilding reports the failed part), the counts return 0, the void
    functions (licence, input, cleanup) do nothing and the cm_Get* functions write none of their ref
    arguments.

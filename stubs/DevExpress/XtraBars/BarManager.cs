@@ -246,6 +246,6 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Docking
 {
-    // The namespace is imported (022 BuildingDIN_base.cs) but none of its types is used.
+    // The namespace is imported (DIN4149_basics/BuildingDIN_base.cs) but none of its types is used.
     internal static class NamespaceAnchor { }
 }
