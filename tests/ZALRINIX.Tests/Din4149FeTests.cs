@@ -9,7 +9,7 @@ using Xunit;
 namespace ZALRINIX.Tests
 {
 	/// <summary>
-	/// The 3D finite-element module DIN 4149 - DIN 1053-100 (009): its calculation through the batch
+	/// The 3D finite-element module DIN 4149 - DIN 1053-100 (DIN4149_DIN1053_100_3D): its calculation through the batch
 	/// path and the settings of an optimisation. The demo licence activates no module; doBatchCalc
 	/// does not ask the licence itself. The native mesher and solver are the stand-ins of
 	/// stubs/native, which answer every call "not available", so the calculation ends in the code's

@@ -8,7 +8,8 @@ using Xunit;
 namespace ZALRINIX.Tests
 {
 	/// <summary>
-	/// The DIN 4149 modules 001, 014 and 031. The demo licence activates none of them; their doCalc
+	/// The DIN 4149 modules DIN4149_konstruktiv, DIN4149_computational and DIN4149_DIN1053_1_2D.
+	/// The demo licence activates none of them; their doCalc
 	/// does not ask the licence itself (the main form does), so the calculations run through the batch
 	/// path (doBatchCalc: no dialogs) with the stand-ins JACOBI.exe and Massenverteilung.exe.
 	/// </summary>
@@ -20,7 +21,7 @@ namespace ZALRINIX.Tests
 		{
 			string bin = AppDomain.CurrentDomain.BaseDirectory;
 			ProgramStart.CheckApplicationData();
-			// The spectrum (029 ElasticSpectrum) reads the DIN EN parameters, which the program loads
+			// The spectrum (DIN_EN_1998_NA_DE_basics' ElasticSpectrum) reads the DIN EN parameters, which the program loads
 			// at its start when initNormTypes creates every registered norm, the DIN EN ones among them.
 			if (DIN_EN_1998_NA_DE_basics.ec8nadeParams == null)
 				using (FileStream fs = File.OpenRead(Path.Combine(bin, "files", "EC8NADEParams.xml")))
@@ -140,7 +141,7 @@ namespace ZALRINIX.Tests
 			Assert.True(new FileInfo(pdf).Length > 0);
 		}
 
-		/// <summary>Opens the DIN 1053-1 stress rule of the normal force evidence (005 calcStressVals_NF).</summary>
+		/// <summary>Opens the DIN 1053-1 stress rule of the normal force evidence (DIN4149_DIN1053_1_base's calcStressVals_NF).</summary>
 		class StressRule : DIN4149_DIN1053_1_2D
 		{
 			public double Stress(double lengthCm, int widthMm, double n, double m)

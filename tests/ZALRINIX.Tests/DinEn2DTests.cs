@@ -9,7 +9,8 @@ using Xunit;
 namespace ZALRINIX.Tests
 {
 	/// <summary>
-	/// The 2D module DIN EN 1998-1/NA-DE - DIN EN 1996-1-1/NA-DE (007, with the 012 report and control
+	/// The 2D module DIN EN 1998-1/NA-DE - DIN EN 1996-1-1/NA-DE (DIN_EN_1998_NA_DE_DIN_1996_2D, with the
+	/// DIN_EN_1998_NA_DE_DIN_1996_2020_2D report and control
 	/// classes it uses): the norm and its building, its calculation and report, the rules of its
 	/// report rows and of the wall evidences after DIN EN 1996-1-1/NA. The demo licence activates
 	/// no module; doCalc does not ask the licence itself (the EQ form and the main form do), so the

@@ -11,11 +11,11 @@ using Xunit;
 namespace ZALRINIX.Tests
 {
 	/// <summary>
-	/// The 2020 simplified-evidence module DIN EN 1998-1/NA-DE konstruktiv (010) and the pushover
-	/// module DIN EN 1998-1 - DIN EN 1996-1-1 (008 with its engine 016): the norms and their
+	/// The 2020 simplified-evidence module DIN EN 1998-1/NA-DE konstruktiv (DIN_EN_1998_NA_DE_2020_konstruktiv) and the
+	/// pushover module DIN EN 1998-1 - DIN EN 1996-1-1 (DIN_EN_1998_DIN_EN_1996_CSM with its engine CSM): the norms and their
 	/// buildings, their calculation, result control and report, and the rules the evidences rest
 	/// on. The demo licence activates no module; doCalc does not ask the licence (the main form
-	/// does). 010's doCalc ends in its modal evidence dialog, which a timer leaves as the user does.
+	/// does). The konstruktiv module's doCalc ends in its modal evidence dialog, which a timer leaves as the user does.
 	/// </summary>
 	public class DinEnKonstrCsmTests
 	{

@@ -9,8 +9,8 @@ using Xunit;
 namespace ZALRINIX.Tests
 {
 	/// <summary>
-	/// The 3D module DIN EN 1998-1/NA-DE - DIN EN 1996-1-1/NA-DE with EasyFEM (032, on the mesh and
-	/// driver of 017): its calculation through doCalc, the wind combinations and wall resistances its
+	/// The 3D module DIN EN 1998-1/NA-DE - DIN EN 1996-1-1/NA-DE with EasyFEM (DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM, on the
+	/// mesh and driver of EasyFEMCalc): its calculation through doCalc, the wind combinations and wall resistances its
 	/// evidence rests on, and the settings of an optimisation. The demo
 	/// licence activates no module; doCalc does not ask the licence itself. The native mesher and
 	/// solver are the stand-ins of stubs/native, which answer every call "not available", so the

@@ -10,7 +10,7 @@ namespace ZALRINIX.Tests
 	public class OutsideProgramsTests
 	{
 		// Copies the stand-in into a fresh din_na tree, writes the given input files there and runs it
-		// with din_na as working directory, as 003 DIN4149_comp_base.callFortran does.
+		// with din_na as working directory, as DIN4149_comp_basics' DIN4149_comp_base.callFortran does.
 		static string Run(string exeName, params (string file, string text)[] inputs)
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "din_na_" + Guid.NewGuid().ToString("N"));
