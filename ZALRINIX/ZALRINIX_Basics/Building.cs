@@ -538,9 +538,9 @@ namespace ZALRINIX
                         // The stored wall count is kept as MaxWallName. Walls get the names 1..n
                         // in file order.
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -614,9 +614,9 @@ namespace ZALRINIX
                         var temp = new Floor();
                         temp.Height = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -698,9 +698,9 @@ namespace ZALRINIX
                         var temp = new Floor();
                         temp.Height = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -783,9 +783,9 @@ namespace ZALRINIX
                         var temp = new Floor();
                         temp.Height = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -867,9 +867,9 @@ namespace ZALRINIX
                         temp.WindForceX = r.ReadDouble();
                         temp.WindForceY = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -953,9 +953,9 @@ namespace ZALRINIX
                         temp.WindForceX = r.ReadDouble();
                         temp.WindForceY = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -1044,9 +1044,9 @@ namespace ZALRINIX
                         temp.WindPointOfApplicationX = r.ReadDouble();
                         temp.WindPointOfApplicationY = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -1133,9 +1133,9 @@ namespace ZALRINIX
                         temp.WindPointOfApplicationX = r.ReadDouble();
                         temp.WindPointOfApplicationY = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -1226,9 +1226,9 @@ namespace ZALRINIX
                         temp.WindTorsionFactorX = r.ReadDouble();
                         temp.WindTorsionFactorY = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -1319,9 +1319,9 @@ namespace ZALRINIX
                         temp.WindTorsionFactorX = r.ReadDouble();
                         temp.WindTorsionFactorY = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -1337,9 +1337,9 @@ namespace ZALRINIX
                         }
 
                         temp.MaxJoistName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxJoistName; artlooser++)
+                        for (var index = 0; index < temp.MaxJoistName; index++)
                         {
-                            var joi = new Joist(artlooser + 1);
+                            var joi = new Joist(index + 1);
                             joi.X1 = r.ReadDouble();
                             joi.X2 = r.ReadDouble();
                             joi.Y1 = r.ReadDouble();
@@ -1435,9 +1435,9 @@ namespace ZALRINIX
                         temp.WindTorsionFactorXNeg = r.ReadDouble();
                         temp.WindTorsionFactorYNeg = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -1453,9 +1453,9 @@ namespace ZALRINIX
                         }
 
                         temp.MaxJoistName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxJoistName; artlooser++)
+                        for (var index = 0; index < temp.MaxJoistName; index++)
                         {
-                            var joi = new Joist(artlooser + 1);
+                            var joi = new Joist(index + 1);
                             joi.X1 = r.ReadDouble();
                             joi.X2 = r.ReadDouble();
                             joi.Y1 = r.ReadDouble();
@@ -1551,9 +1551,9 @@ namespace ZALRINIX
                         temp.WindTorsionFactorXNeg = r.ReadDouble();
                         temp.WindTorsionFactorYNeg = r.ReadDouble();
                         temp.MaxWallName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxWallName; artlooser++)
+                        for (var index = 0; index < temp.MaxWallName; index++)
                         {
-                            var w = new Wall(artlooser + 1);
+                            var w = new Wall(index + 1);
                             w.X1 = r.ReadDouble();
                             w.X2 = r.ReadDouble();
                             w.Y1 = r.ReadDouble();
@@ -1581,9 +1581,9 @@ namespace ZALRINIX
                         }
 
                         temp.MaxJoistName = r.ReadInt32();
-                        for (var artlooser = 0; artlooser < temp.MaxJoistName; artlooser++)
+                        for (var index = 0; index < temp.MaxJoistName; index++)
                         {
-                            var joi = new Joist(artlooser + 1);
+                            var joi = new Joist(index + 1);
                             joi.X1 = r.ReadDouble();
                             joi.X2 = r.ReadDouble();
                             joi.Y1 = r.ReadDouble();
