@@ -681,13 +681,13 @@ namespace ZALRINIX
 				{
 					Message(String.Format(Text_DIN_comp_basics.ReadDynamicResultsMsg_Auflagerkraefte_Ergebnisblock_n, loop_ak_lst + 1));
 
-					bubrecResult erwisaResult = new bubrecResult();
+					bubrecResult result = new bubrecResult();
 					for(int i = 0; i < ba.Auflagerkraft_list[loop_ak_lst].Count; i++)
 					{
 						Auflagerkraft ak = new Auflagerkraft(ba.Auflagerkraft_list[loop_ak_lst][i]);
-						erwisaResult.auflagerkraftList.Add(ak);
+						result.auflagerkraftList.Add(ak);
 					}
-					dynamicBubrecResultList.Add(erwisaResult);
+					dynamicBubrecResultList.Add(result);
 					Message(Text_DIN_comp_basics.ReadDynamicResultsMsg_Auflagerkraefte_uebernehmen_fertig);
 				}
 				return true;
@@ -840,13 +840,13 @@ namespace ZALRINIX
 				{
 					Message(String.Format(Text_DIN_comp_basics.ReadLinearResultsMsg_Auflagerkraefte_Lastfall_n, loop_ak_lst + 1));
 
-					bubrecResult erwisaResult = new bubrecResult();
+					bubrecResult result = new bubrecResult();
 					for(int i = 0; i < ba.Auflagerkraft_list[loop_ak_lst].Count; i++)
 					{
 						Auflagerkraft ak = new Auflagerkraft(ba.Auflagerkraft_list[loop_ak_lst][i]);
-						erwisaResult.auflagerkraftList.Add(ak);
+						result.auflagerkraftList.Add(ak);
 					}
-					bubrecResultList.Add(erwisaResult);
+					bubrecResultList.Add(result);
 					Message(Text_DIN_comp_basics.ReadLinearResultsMsg_Auflagerkraefte_uebernehmen_fertig);
 				}
 				return true;
@@ -884,13 +884,13 @@ namespace ZALRINIX
 
 				for(int i = 0; i < ba.Eigenmodes_list.Count; i++)
 				{
-					bubrecResult erwisaResult = new bubrecResult();
+					bubrecResult result = new bubrecResult();
 					for(int j = 0; j < ba.Eigenmodes_list[i].Count; j++)
 					{
 						Verformung vf = new Verformung(ba.Eigenmodes_list[i][j]);
-						erwisaResult.verformList.Add(vf);
+						result.verformList.Add(vf);
 					}
-					bubrecEigenmodesResultList.Add(erwisaResult);
+					bubrecEigenmodesResultList.Add(result);
 				}
 				return true;
 			}
