@@ -780,21 +780,21 @@ namespace ZALRINIX
       ((MaterialDIN_EN_1996_NA_DE_v2)(this.curType)).ElementMasonry = ElemMasonry;
       // Calculated stone tensile strength from the stone strength and the stone form. At fstwk =
       // 12 this gives Hohlblock 0.24, Hochloch 0.312 and Vollstein 0.384. With no form it stays 0.
-      double rvulck = 0;
+      double fbtcal = 0;
       if (((MaterialDIN_EN_1996_NA_DE_v2)(this.curType)).StoneFormVal ==
        Masonry_DefinitionsDIN_EN_v2.StoneForm_v2.Hohlblock)
       {
-        rvulck = 0.02 * fstwk;
+        fbtcal = 0.02 * fstwk;
       }
       else if (((MaterialDIN_EN_1996_NA_DE_v2)(this.curType)).StoneFormVal ==
        Masonry_DefinitionsDIN_EN_v2.StoneForm_v2.Hochloch)
       {
-        rvulck = 0.026 * fstwk;
+        fbtcal = 0.026 * fstwk;
       }
       else if (((MaterialDIN_EN_1996_NA_DE_v2)(this.curType)).StoneFormVal ==
        Masonry_DefinitionsDIN_EN_v2.StoneForm_v2.Vollstein)
       {
-        rvulck = 0.032 * fstwk;
+        fbtcal = 0.032 * fstwk;
       }
 
       else if (((MaterialDIN_EN_1996_NA_DE_v2)
@@ -803,7 +803,7 @@ namespace ZALRINIX
       {
         // For aerated concrete planstones at fstwk = 4: sqrt(4/25) = 0.4, 4 / 1.1 ≈ 3.636, times
         // 0.0656 ≈ 0.239.
-        rvulck = 0.0656 *
+        fbtcal = 0.0656 *
           (fstwk / (0.7 + Math.Pow((fstwk / 25), 0.5)));
       }
 
@@ -867,7 +867,7 @@ namespace ZALRINIX
         //Ausgabe für rechnerische Steinzugfestigkeit
         else if (Text_NoTranslation.MaterialProperty_Rechn_Steinzugfestigkeit == property.Name)
         {
-          property.Value = rvulck;
+          property.Value = fbtcal;
         }
         //Ausgabe für Mauerwerksabmaße
         else if (Text_NoTranslation.MaterialProperty_Elementhoehe == property.Name)
