@@ -684,14 +684,14 @@ namespace ZALRINIX
                         int wallIndex = joistTree.Nodes.IndexOf(e.OldNode.RootNode);
                         if (wallIndex >= 0 && wallIndex < building.floors[curFloor].joists.Count)
                         {
-                            Joist curQuandelJoist = building.floors[curFloor].joists[wallIndex];
+                            Joist curJoist = building.floors[curFloor].joists[wallIndex];
 
                             // Passing false lets the floor-plan shift carry this joist along,
                             // since it is already stored on the floor.
-                            treatNegativeJoistCoords(curQuandelJoist, false);
+                            treatNegativeJoistCoords(curJoist, false);
 
                             string errMsg;
-                            if (validateJoist(curQuandelJoist, building.floors[curFloor], out errMsg))
+                            if (validateJoist(curJoist, building.floors[curFloor], out errMsg))
                                 e.CanFocus = true;
                             else
                             {
