@@ -793,35 +793,35 @@ namespace ZALRINIX
                 // Other buildings transfer only what base.importNormVals takes over.
                 if (orig is BuildingDIN_EN_1998_NA_DE_base)
                 {
-                    BuildingDIN_EN_1998_NA_DE_base oggi_e = (BuildingDIN_EN_1998_NA_DE_base)orig;
-                    _spectType = oggi_e.SpectrumType;
-                    State = oggi_e.State;
-                    District = oggi_e.District;
-                    Township = oggi_e.Township;
-                    Boundary = oggi_e.Boundary;
-                    SubSoilClass = oggi_e.SubSoilClass;
-                    BedrockClass = oggi_e.BedrockClass;
-                    SignificanceCategory = oggi_e.SignificanceCategory;
-                    SignificanceFactor = oggi_e.SignificanceFactor;
-                    UseType = oggi_e.UseType;
-                    ViscousDamping = oggi_e.ViscousDamping;
-                    _factor_q_x = oggi_e._factor_q_x;
-                    _factor_q_y = oggi_e._factor_q_y;
-                    _longVal = oggi_e._longVal;
-                    _latVal = oggi_e._latVal;
-                    _ugIndex = oggi_e._ugIndex;
-                    _sapr = oggi_e._sapr;
-                    _town = oggi_e._town;
-                    _street = oggi_e._street;
-                    _spectrum_expandedPlateau = oggi_e._spectrum_expandedPlateau;
+                    BuildingDIN_EN_1998_NA_DE_base origNA_DE = (BuildingDIN_EN_1998_NA_DE_base)orig;
+                    _spectType = origNA_DE.SpectrumType;
+                    State = origNA_DE.State;
+                    District = origNA_DE.District;
+                    Township = origNA_DE.Township;
+                    Boundary = origNA_DE.Boundary;
+                    SubSoilClass = origNA_DE.SubSoilClass;
+                    BedrockClass = origNA_DE.BedrockClass;
+                    SignificanceCategory = origNA_DE.SignificanceCategory;
+                    SignificanceFactor = origNA_DE.SignificanceFactor;
+                    UseType = origNA_DE.UseType;
+                    ViscousDamping = origNA_DE.ViscousDamping;
+                    _factor_q_x = origNA_DE._factor_q_x;
+                    _factor_q_y = origNA_DE._factor_q_y;
+                    _longVal = origNA_DE._longVal;
+                    _latVal = origNA_DE._latVal;
+                    _ugIndex = origNA_DE._ugIndex;
+                    _sapr = origNA_DE._sapr;
+                    _town = origNA_DE._town;
+                    _street = origNA_DE._street;
+                    _spectrum_expandedPlateau = origNA_DE._spectrum_expandedPlateau;
 
-                    EQZone = oggi_e.EQZone;
-                    SubSoilClass4149 = oggi_e.SubSoilClass4149;
-                    BedrockClass4149 = oggi_e.BedrockClass4149;
-                    _factor_q_x4149 = oggi_e._factor_q_x4149;
-                    _factor_q_y4149 = oggi_e._factor_q_y4149;
-                    ViscousDamping4149 = oggi_e.ViscousDamping4149;
-                    _spectrum_expandedPlateau4149 = oggi_e._spectrum_expandedPlateau4149;
+                    EQZone = origNA_DE.EQZone;
+                    SubSoilClass4149 = origNA_DE.SubSoilClass4149;
+                    BedrockClass4149 = origNA_DE.BedrockClass4149;
+                    _factor_q_x4149 = origNA_DE._factor_q_x4149;
+                    _factor_q_y4149 = origNA_DE._factor_q_y4149;
+                    ViscousDamping4149 = origNA_DE.ViscousDamping4149;
+                    _spectrum_expandedPlateau4149 = origNA_DE._spectrum_expandedPlateau4149;
                 }
             }
             catch (Exception)
