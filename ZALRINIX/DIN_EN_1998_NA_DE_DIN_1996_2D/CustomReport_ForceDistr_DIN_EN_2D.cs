@@ -86,31 +86,31 @@ namespace ZALRINIX
                 // The first column takes the space the load columns leave in a 1800-wide table.
                 // Example: 4 columns of 399 leave 1800 - 1596 = 204, of which 20 go to the colour
                 // column.
-                int first_unway = 200;
+                int firstColWidth = 200;
                 if (colCount == 4)
                 {
                     rowCtWidth = 399;
-                    first_unway = 1800 - 4 * rowCtWidth;
+                    firstColWidth = 1800 - 4 * rowCtWidth;
                 }
                 else if (colCount == 5)
                 {
                     rowCtWidth = 319;
-                    first_unway = 1800 - 5 * rowCtWidth;
+                    firstColWidth = 1800 - 5 * rowCtWidth;
                 }
                 else if (colCount == 6)
                 {
                     rowCtWidth = 266;
-                    first_unway = 1800 - 6 * rowCtWidth;
+                    firstColWidth = 1800 - 6 * rowCtWidth;
                 }
                 else if (colCount == 7)
                 {
                     rowCtWidth = 228;
-                    first_unway = 1800 - 7 * rowCtWidth;
+                    firstColWidth = 1800 - 7 * rowCtWidth;
                 }
 
                 // Wandfüße
                 colDescs = new List<reportGeneration.ColDesc>();
-                colDescs.Add(new reportGeneration.ColDesc(first_unway - 20, "Wand", string.Empty, 0, string.Empty, TextAlignment.MiddleLeft));
+                colDescs.Add(new reportGeneration.ColDesc(firstColWidth - 20, "Wand", string.Empty, 0, string.Empty, TextAlignment.MiddleLeft));
                 colDescs.Add(new reportGeneration.ColDesc(20, string.Empty, string.Empty, 1, string.Empty, TextAlignment.MiddleLeft));
                 // 1. Spezifische Gewichtskraft des Daches
                 colDescs.Add(new reportGeneration.ColDesc(rowCtWidth, Properties.Text_DIN_EN_1998_DIN_EN_1996_2D.CR_ForceDistr_TableRowCaption_Eigengewicht_oberste_Decke, "[kN]", 2, "{0:f2}", TextAlignment.MiddleRight));
