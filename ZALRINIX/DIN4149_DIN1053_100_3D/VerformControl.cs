@@ -49,15 +49,15 @@ namespace ZALRINIX
                     double h = 0;
                     for (int i = 0; i < building.floors.Count; i++)
                     {
-                        h += (double)building.floors[i].Height / 100.0;
+                        h += building.floors[i].Height / 100.0;
                     }
 
                     // The offsets are the centre of floor 0's extents: minX 200 and maxX 1200 give
                     // xOffset 7.0. yOffset carries a minus sign because mesh y is drawn negated.
-                    xOffset = (float)((double)(building.floors[0].maxX - building.floors[0].minX) / 2.0 + building.floors[0].minX);
-                    yOffset = -(float)((double)(building.floors[0].maxY - building.floors[0].minY) / 2.0 + building.floors[0].minY);
-                    xOffset = (float)xOffset / 100.0f;
-                    yOffset = (float)yOffset / 100.0f;
+                    xOffset = (float)((building.floors[0].maxX - building.floors[0].minX) / 2.0 + building.floors[0].minX);
+                    yOffset = -(float)((building.floors[0].maxY - building.floors[0].minY) / 2.0 + building.floors[0].minY);
+                    xOffset = xOffset / 100.0f;
+                    yOffset = yOffset / 100.0f;
                     height = (float)h;
                 }
                 // Runs last because it reads mr, gm and me, which are set above.

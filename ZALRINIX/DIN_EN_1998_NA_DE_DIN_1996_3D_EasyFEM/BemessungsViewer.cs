@@ -192,7 +192,7 @@ namespace ZALRINIX
         {
           // The scale value reaches the render control only through this button. The spin edit has
           // no change handler.
-          bemessungsControl.ScaleView = (float)(float)spinEditScale.Value;
+          bemessungsControl.ScaleView = (float)spinEditScale.Value;
         }
       }
       catch (Exception ex)

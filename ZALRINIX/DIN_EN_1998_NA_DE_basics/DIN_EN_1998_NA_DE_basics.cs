@@ -1505,7 +1505,7 @@ namespace ZALRINIX
 				if (zu <= (w.Width / 6.0)) {
 					beta = 0.75;
 				} else if (zu < (w.Width / 3.0)) {
-					beta = ((double)(zu - (w.Width / 6.0)) * 3 / 2) / w.Width + 0.75;
+					beta = ((zu - (w.Width / 6.0)) * 3 / 2) / w.Width + 0.75;
 				} else {
 					beta = 1;
 				}
