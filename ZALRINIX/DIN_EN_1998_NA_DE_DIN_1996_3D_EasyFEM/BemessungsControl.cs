@@ -113,8 +113,7 @@ namespace ZALRINIX
 
             ZalrinixHack = true;
 
-            // 270 matches endAngle, the upper end of the colour range.
-            cb = new ColorBlend(270);
+            cb = new ColorBlend(endAngle);
         }
 
         public void Init(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int[] wallColors, GenerateMesh_v2 gm, DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me)
