@@ -64,7 +64,7 @@ namespace ZALRINIX.Tests
 			Assert.False(Global.moduleActivated(norm.Description));
 			BuildingDINfe b = TwoStoreys(norm);
 			// The calculation folder must exist and hold no dot (PermissionCheck).
-			string dir = Path.Combine(Path.GetTempPath(), "fe009" + Guid.NewGuid().ToString("N"));
+			string dir = Path.Combine(Path.GetTempPath(), "din4149fe" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			norm.Globals.calcPath = dir;
 			try

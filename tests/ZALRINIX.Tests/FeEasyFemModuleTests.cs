@@ -71,7 +71,7 @@ namespace ZALRINIX.Tests
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			Global.building = b;
 			// The calculation folder must exist and hold no dot (PermissionCheck).
-			string dir = Path.Combine(Path.GetTempPath(), "easyfem032" + Guid.NewGuid().ToString("N"));
+			string dir = Path.Combine(Path.GetTempPath(), "easyfem" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			norm.Globals.calcPath = dir;
 
