@@ -402,10 +402,10 @@ namespace ZALRINIX
 
 		private void updateOutputText(object sender, OutputTextEventArgs e)
 		{
-			((Control)(object)e.outDlg.stdOutput).Text += e.text;
-			((TextEdit)(object)e.outDlg.stdOutput).SelectionStart = ((Control)(object)e.outDlg.stdOutput).Text.Length;
-			((TextEdit)(object)e.outDlg.stdOutput).ScrollToCaret();
-			((Control)(object)e.outDlg.stdOutput).Refresh();
+			((Control)e.outDlg.stdOutput).Text += e.text;
+			((TextEdit)e.outDlg.stdOutput).SelectionStart = ((Control)e.outDlg.stdOutput).Text.Length;
+			((TextEdit)e.outDlg.stdOutput).ScrollToCaret();
+			((Control)e.outDlg.stdOutput).Refresh();
 		}
 
 		private delegate void MsgDelegate(string msg);
@@ -422,16 +422,16 @@ namespace ZALRINIX
 			{
 				if (outputDialog != null)
 				{
-					if (((Control)(object)outputDialog.stdOutput).InvokeRequired)
+					if (((Control)outputDialog.stdOutput).InvokeRequired)
 					{
-						((Control)(object)outputDialog.stdOutput).Invoke(new MsgDelegate(Msg), msg);
+						((Control)outputDialog.stdOutput).Invoke(new MsgDelegate(Msg), msg);
 					}
 					else
 					{
 						MemoEdit obj = outputDialog.stdOutput;
-						((Control)(object)obj).Text += $"[{DateTime.Now.ToString()}] {msg}\r\n";
-						((TextEdit)(object)outputDialog.stdOutput).SelectionStart = ((Control)(object)outputDialog.stdOutput).Text.Length - 1;
-						((TextEdit)(object)outputDialog.stdOutput).ScrollToCaret();
+						((Control)obj).Text += $"[{DateTime.Now.ToString()}] {msg}\r\n";
+						((TextEdit)outputDialog.stdOutput).SelectionStart = ((Control)outputDialog.stdOutput).Text.Length - 1;
+						((TextEdit)outputDialog.stdOutput).ScrollToCaret();
 						Application.DoEvents();
 					}
 				}
@@ -628,7 +628,7 @@ namespace ZALRINIX
 				}
 				// Floor 0 loses its previous results before new calc objects are assigned.
 				buildingDIN1998_DIN1996_CSM.floors[0].CalcVals = null;
-				((Control)(object)outputDialog.stdOutput).Text = Text_DIN1998_CSM_basics.CalcOutput_Starte_Berechnung___ + Environment.NewLine + Environment.NewLine;
+				((Control)outputDialog.stdOutput).Text = Text_DIN1998_CSM_basics.CalcOutput_Starte_Berechnung___ + Environment.NewLine + Environment.NewLine;
 				Global.form.Enabled = false;
 				((Form)outputDialog).Show(Global.form);
 				Application.DoEvents();
@@ -658,14 +658,14 @@ namespace ZALRINIX
 						thread.Abort();
 						ComputationalEvidenceDone = false;
 						((Form)outputDialog).Close();
-						((Component)(object)outputDialog).Dispose();
+						((Component)outputDialog).Dispose();
 						_resultsAvailable = false;
 						return false;
 					}
 				}
 				ComputationalEvidenceDone = true;
 				((Form)outputDialog).Close();
-				((Component)(object)outputDialog).Dispose();
+				((Component)outputDialog).Dispose();
 				_resultsAvailable = true;
 				return true;
 			}

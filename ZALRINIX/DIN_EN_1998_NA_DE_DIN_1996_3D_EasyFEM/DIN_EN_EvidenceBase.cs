@@ -836,7 +836,7 @@ namespace ZALRINIX
                             index = Basics.matLists.materialsRoof.IndexOf((Material)item2);
                         }
                     }
-                    psi2Roof = ((MaterialSlab_roof)(object)Basics.matLists.materialsRoof[index]).CombinationCoefficient2;
+                    psi2Roof = ((MaterialSlab_roof)Basics.matLists.materialsRoof[index]).CombinationCoefficient2;
                     return;
                 }
             }

@@ -52,7 +52,7 @@ namespace ZALRINIX
             Global.SetScale(this);
         }
 
-        public MaterialSupportRigid_EditControl(MaterialSupportRigid selectedType, Norm usedNorm) : base((Material)(object)selectedType, usedNorm)
+        public MaterialSupportRigid_EditControl(MaterialSupportRigid selectedType, Norm usedNorm) : base((Material)selectedType, usedNorm)
         {
             InitializeComponent();
             Global.SetScale(this);
@@ -62,7 +62,7 @@ namespace ZALRINIX
             {
                 // Area is a typed property, while the other four values go through the
                 // string-keyed indexer of the base material.
-                area.EditValue = ((MaterialSupportRigid)(object)curType).Area;
+                area.EditValue = ((MaterialSupportRigid)curType).Area;
                 spinEditIy.EditValue = curType[Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iy];
                 spinEditIz.EditValue = curType[Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iz];
                 spinEditIx.EditValue = curType[Text_NoTranslation.MaterialProperty_Torsionstraegheitsmoment_It];
@@ -83,7 +83,7 @@ namespace ZALRINIX
                 // into the newly selected material, not the previous one.
                 if (curType != null)
                 {
-                    area.EditValue = ((MaterialSupportRigid)(object)curType).Area;
+                    area.EditValue = ((MaterialSupportRigid)curType).Area;
                     spinEditIy.EditValue = curType[Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iy];
                     spinEditIz.EditValue = curType[Text_NoTranslation.MaterialProperty_Flaechentraegheitsmoment_Iz];
                     spinEditIx.EditValue = curType[Text_NoTranslation.MaterialProperty_Torsionstraegheitsmoment_It];
@@ -285,7 +285,7 @@ namespace ZALRINIX
                 // message.
                 if (curType != null)
                 {
-                    ((MaterialSupportRigid)(object)curType).Area = Convert.ToDouble(area.EditValue);
+                    ((MaterialSupportRigid)curType).Area = Convert.ToDouble(area.EditValue);
                 }
             }
             catch (Exception ex)
