@@ -589,8 +589,8 @@ namespace ZALRINIX
                         FloorDimensioningResults f = new FloorDimensioningResults();
                         f.floor = fl;
 
-                        // The method replaces f through out, so its floor number and the wall
-                        // entries added below belong to the returned object.
+                        // The method fills f in place (ref), so its floor number and the wall
+                        // entries added below stay on this object.
                         mr.GetSlabDimensioningResults(si, ref f, fl);
 
                         for (int wa = 0; wa < pm.preparedBuilding.floors[fl].nrwalls; wa++)
@@ -598,8 +598,8 @@ namespace ZALRINIX
                             WallDimensioningResults wf = new WallDimensioningResults();
                             wf.floor = fl;
                             wf.wall = wa;
-                            // The placeholder is added before the out call, so the list keeps the
-                            // placeholder and not the object GetWallDimensioningResults returns.
+                            // The entry is added before the call, which fills this same object
+                            // in place (ref), so the list holds the filled wall result.
                             f.wallResults.Add(wf);
 
                             mr.GetWallDimensioningResults(si, ref wf, fl, wa);
