@@ -1640,10 +1640,10 @@ namespace ZALRINIX
 							{
 								p2.X = p2.X + p.X * (-1) * newelementlength;
 								p2.Y = p2.Y + p.Y * (-1) * newelementlength;
-								// Inserting at i + k keeps the points in order from poly[i-1]
+								// Inserting at i keeps the points in order from poly[i-1]
 								// toward poly[i], because each new point lies further from
-								// poly[i].
-								poly.Insert(i + k, p2);
+								// poly[i] and so goes before the one inserted last.
+								poly.Insert(i, p2);
 							}
 						} // insert schräg
 					}

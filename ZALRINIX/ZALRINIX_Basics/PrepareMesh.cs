@@ -2084,7 +2084,7 @@ namespace ZALRINIX {
                             {
                                 p.X += v.X * -xlen;
                                 p.Y += v.Y * -xlen;
-                                poly.Insert(i + j, p);
+                                poly.Insert(i, p);
                             }                            
                         }
                     }

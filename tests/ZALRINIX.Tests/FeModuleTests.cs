@@ -51,6 +51,17 @@ namespace ZALRINIX.Tests
 			Assert.Equal(2, calc.coupled_nodes.Count);
 		}
 
+		[Fact]
+		public void ReverseSplitOfASlopedSegmentKeepsThePointsInOrder()
+		{
+			// A 500 long sloped segment with a maximum of 100 gets 4 points, 100 apart, from start to end.
+			Polygon poly = new Polygon { new System.Drawing.PointF(0, 0), new System.Drawing.PointF(300, 400) };
+			new PrepareMesh_v2().dividePoly(poly, true, 100);
+			Assert.Equal(6, poly.Count);
+			for (int k = 1; k < 5; k++)
+				Assert.Equal(60 * k, poly[k].X, 2);
+		}
+
 		class TestCalc : EasyFEMCalc
 		{
 			public void Couple(long n1, long n2)
