@@ -165,6 +165,13 @@ namespace ZALRINIX.Tests
 			Assert.Equal(3 + 0.7 * 256 + 0.5 * 8 + 64, n(198), 9);
 		}
 
+		[Fact]
+		public void JoistDesignRefusesConcreteAboveC50InsteadOfOmittingTheBendingSteel()
+		{
+			// 100 kNm on a 300 x 500 mm beam of C55/67: the omega tables end at C50/60.
+			Assert.Throws<ArgumentOutOfRangeException>(() => new BalkenBemessung.Balkena().recba2(0, 100, 55, 500, 300, 500, 50, 50, 1.5, 1.15));
+		}
+
 		/// <summary>Opens the combination of the linear dimensioning results.</summary>
 		class Combination : DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence
 		{

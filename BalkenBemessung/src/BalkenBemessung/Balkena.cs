@@ -33,8 +33,8 @@ namespace BalkenBemessung
             }
 
             double[] omega = new double[2];
-            // For fck > 50 no table is used, and omega stays {0, 0}, so only the axial term
-            // remains.
+            // The tables hold concrete up to C50/60 only; for fck > 50 there is none, so the call
+            // fails instead of leaving omega at {0, 0} and the bending steel out.
             if (fck_val <= 50)
             {
                 if (mue_sd < 0.3)
@@ -53,6 +53,8 @@ namespace BalkenBemessung
                     omega = aa.getomega();
                 }
             }
+            else
+                throw new ArgumentOutOfRangeException("fck_val");
 
             double[] a_s = new double[2]; //[cm^2/m] (from unit cancellation and dimensional analysis with respective powers of 10)
             // The tension steel carries the omega share plus the axial force N.
