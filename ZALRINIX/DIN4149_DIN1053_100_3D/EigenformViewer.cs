@@ -111,7 +111,7 @@ namespace ZALRINIX
     {
         /// <summary>
         /// Settings entry this dialog edits; the four RepGenOption fields point into its options
-        /// list, so edits here change it directly.
+        /// list (new ones join it on OK), and the editors are written into them only on OK.
         /// </summary>
         private ReportGenerationSetting rgs;
         private RepGenOption rgo;
@@ -181,15 +181,14 @@ namespace ZALRINIX
                         break;
                     }
                 }
-                // New options are added to rgs.options here, so they are kept even if the dialog
-                // is cancelled.
+                // New options are added to rgs.options only on OK, so Cancel leaves the list as
+                // it was.
                 if (bBuild == false)
                 {
                     RepGenOption r = new RepGenOption();
                     r.description = "cpi";
                     r.typ = "CameraPositionInfo";
                     r.value = "";
-                    rgs.options.Add(r);
                     rgo = r;
                 }
                 
@@ -209,7 +208,6 @@ namespace ZALRINIX
                     r.description = "cpiDesc";
                     r.typ = "String";
                     r.value = "";
-                    rgs.options.Add(r);
                     rgoDesc = r;
                 }
 
@@ -230,7 +228,6 @@ namespace ZALRINIX
                     r.typ = "Int";
                     // "0" means no height set; the report then uses its default height.
                     r.value = "0";
-                    rgs.options.Add(r);
                     rgoHeight = r;
                 }
 
@@ -250,7 +247,6 @@ namespace ZALRINIX
                     r.description = "cpiRotate";
                     r.typ = "Bool";
                     r.value = "false";
-                    rgs.options.Add(r);
                     rgoRotate = r;
                 }
             }
@@ -333,13 +329,18 @@ namespace ZALRINIX
         }
 
         /// <summary>
-        /// Only the camera and page break are written here; caption, height and rotation are
-        /// written as they are edited, so Cancel does not undo them.
+        /// Caption, height, rotation, camera and page break are all written here, so Cancel
+        /// leaves the settings as they were.
         /// </summary>
         private void simpleButtonOk_Click(object sender, EventArgs e)
         {
             try
             {
+                textEditDesc_TextChanged(sender, e);
+                textEditHeight_EditValueChanged(sender, e);
+                checkEditRotate_EditValueChanged(sender, e);
+                foreach (RepGenOption r in new RepGenOption[] { rgo, rgoDesc, rgoHeight, rgoRotate })
+                    if (!rgs.options.Contains(r)) rgs.options.Add(r);
                 CameraPositionInfo cpi = eigenformViewer1.GetCPI();
                 CameraPositionInfo.XmlToString(cpi, out rgo.value);
                 rgs.pageBreak = (DevExpress.XtraReports.UI.PageBreak)(comboBoxEditPageBreak.SelectedIndex);
@@ -453,7 +454,6 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditDesc, "textEditDesc");
             this.textEditDesc.Name = "textEditDesc";
-            this.textEditDesc.TextChanged += new System.EventHandler(this.textEditDesc_TextChanged);
             // 
             // labelControlReportHeight
             // 
@@ -464,7 +464,6 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditHeight, "textEditHeight");
             this.textEditHeight.Name = "textEditHeight";
-            this.textEditHeight.EditValueChanged += new System.EventHandler(this.textEditHeight_EditValueChanged);
             // 
             // checkEditRotate
             // 
@@ -472,7 +471,6 @@ namespace ZALRINIX
             resources.ApplyResources(this.checkEditRotate, "checkEditRotate");
             this.checkEditRotate.Name = "checkEditRotate";
             this.checkEditRotate.Properties.Caption = resources.GetString("checkEditRotate.Properties.Caption");
-            this.checkEditRotate.EditValueChanged += new System.EventHandler(this.checkEditRotate_EditValueChanged);
             // 
             // groupControlReportOptions
             // 

@@ -224,15 +224,14 @@ namespace ZALRINIX
                         break;
                     }
                 }
-                // A missing camera entry is added with an empty value, so the Shown handler fits
-                // the view instead of restoring a camera.
+                // A missing camera entry is made with an empty value, so the Shown handler fits
+                // the view instead of restoring a camera; new entries join the list only on OK.
                 if (found == false)
                 {
                     RepGenOption r = new RepGenOption();
                     r.description = "cpi";
                     r.typ = "VerformCameraPositionInfo";
                     r.value = "";
-                    rgs.options.Add(r);
                     rgo = r;
                 }
                 //----------------------------------------------------------------------------
@@ -252,7 +251,6 @@ namespace ZALRINIX
                     r.description = "cpiDesc";
                     r.typ = "String";
                     r.value = "";
-                    rgs.options.Add(r);
                     rgoDesc = r;
                 }
                 //----------------------------------------------------------------------------
@@ -273,7 +271,6 @@ namespace ZALRINIX
                     r.typ = "Int";
                     // "0" marks an unset height. The Shown handler only shows positive values.
                     r.value = "0";
-                    rgs.options.Add(r);
                     rgoPicHeight = r;
                 }
                 //----------------------------------------------------------------------------
@@ -293,7 +290,6 @@ namespace ZALRINIX
                     r.description = "cpiLegendWidth";
                     r.typ = "Int";
                     r.value = "0";
-                    rgs.options.Add(r);
                     rgoLegendWidth = r;
                 }
                 //----------------------------------------------------------------------------
@@ -315,7 +311,6 @@ namespace ZALRINIX
                     // Kept as the text form of a bool, because the Shown handler reads it back
                     // with Convert.ToBoolean.
                     r.value = "false";
-                    rgs.options.Add(r);
                     rgoLegendRight = r;
                 }
             }
@@ -415,10 +410,15 @@ namespace ZALRINIX
         {
             try
             {
-                // Only the camera position and the page break are written here. Caption, picture
-                // height, legend width and legend side are already written into their options by
-                // the change handlers, so closing with Cancel keeps those edits in the report
-                // settings, while the camera position and page break keep their old values.
+                // Caption, picture height, legend width, legend side, camera position and page
+                // break are all written here, so closing with Cancel keeps the report settings as
+                // they were.
+                textEditDesc_TextChanged(sender, e);
+                textEditPicHeight_EditValueChanged(sender, e);
+                textEditLegendHeight_EditValueChanged(sender, e);
+                checkEditLegendRight_EditValueChanged(sender, e);
+                foreach (RepGenOption r in new RepGenOption[] { rgo, rgoDesc, rgoPicHeight, rgoLegendWidth, rgoLegendRight })
+                    if (!rgs.options.Contains(r)) rgs.options.Add(r);
                 VerformCameraPositionInfo.XmlToString(verformViewer1.GetCPI(), ref rgo.value);
                 rgs.pageBreak = (PageBreak)comboBoxEditPageBreak.SelectedIndex;
             }
@@ -432,8 +432,7 @@ namespace ZALRINIX
         {
             try
             {
-                // The caption is written back on every keystroke, so the option always matches the
-                // editor text.
+                // Called on OK, so the option takes the editor text only then.
                 rgoDesc.value = textEditDesc.Text;
             }
             catch (Exception exc)
@@ -477,7 +476,7 @@ namespace ZALRINIX
                 int u = 0;
                 try
                 {
-                    // The width editor is wired to this handler despite its name. Text that is not
+                    // The width editor is read here despite the handler's name. Text that is not
                     // an integer is stored as "0".
                     u = Convert.ToInt32(textEditLegendWidth.Text);
                 }
@@ -585,7 +584,6 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditDesc, "textEditDesc");
             this.textEditDesc.Name = "textEditDesc";
-            this.textEditDesc.TextChanged += new System.EventHandler(this.textEditDesc_TextChanged);
             // 
             // labelControl1
             // 
@@ -596,20 +594,17 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditPicHeight, "textEditPicHeight");
             this.textEditPicHeight.Name = "textEditPicHeight";
-            this.textEditPicHeight.EditValueChanged += new System.EventHandler(this.textEditPicHeight_EditValueChanged);
             // 
             // checkEditLegendRight
             // 
             resources.ApplyResources(this.checkEditLegendRight, "checkEditLegendRight");
             this.checkEditLegendRight.Name = "checkEditLegendRight";
             this.checkEditLegendRight.Properties.Caption = resources.GetString("checkEditLegendRight.Properties.Caption");
-            this.checkEditLegendRight.EditValueChanged += new System.EventHandler(this.checkEditLegendRight_EditValueChanged);
             // 
             // textEditLegendWidth
             // 
             resources.ApplyResources(this.textEditLegendWidth, "textEditLegendWidth");
             this.textEditLegendWidth.Name = "textEditLegendWidth";
-            this.textEditLegendWidth.EditValueChanged += new System.EventHandler(this.textEditLegendHeight_EditValueChanged);
             // 
             // labelControlLegendWidth
             // 

@@ -57,7 +57,6 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditDesc, "textEditDesc");
             this.textEditDesc.Name = "textEditDesc";
-            this.textEditDesc.TextChanged += new System.EventHandler(this.textEditDesc_TextChanged);
             // 
             // labelControlReportHeight
             // 
@@ -68,7 +67,6 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditHeight, "textEditHeight");
             this.textEditHeight.Name = "textEditHeight";
-            this.textEditHeight.EditValueChanged += new System.EventHandler(this.textEditHeight_EditValueChanged);
             // 
             // checkEditRotate
             // 
@@ -76,7 +74,6 @@ namespace ZALRINIX
             resources.ApplyResources(this.checkEditRotate, "checkEditRotate");
             this.checkEditRotate.Name = "checkEditRotate";
             this.checkEditRotate.Properties.Caption = resources.GetString("checkEditRotate.Properties.Caption");
-            this.checkEditRotate.EditValueChanged += new System.EventHandler(this.checkEditRotate_EditValueChanged);
             // 
             // groupControlReportOptions
             // 

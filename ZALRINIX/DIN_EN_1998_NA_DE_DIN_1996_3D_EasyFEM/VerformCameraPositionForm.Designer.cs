@@ -60,7 +60,6 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditDesc, "textEditDesc");
             this.textEditDesc.Name = "textEditDesc";
-            this.textEditDesc.TextChanged += new System.EventHandler(this.textEditDesc_TextChanged);
             // 
             // labelControl1
             // 
@@ -71,20 +70,17 @@ namespace ZALRINIX
             // 
             resources.ApplyResources(this.textEditPicHeight, "textEditPicHeight");
             this.textEditPicHeight.Name = "textEditPicHeight";
-            this.textEditPicHeight.EditValueChanged += new System.EventHandler(this.textEditPicHeight_EditValueChanged);
             // 
             // checkEditLegendRight
             // 
             resources.ApplyResources(this.checkEditLegendRight, "checkEditLegendRight");
             this.checkEditLegendRight.Name = "checkEditLegendRight";
             this.checkEditLegendRight.Properties.Caption = resources.GetString("checkEditLegendRight.Properties.Caption");
-            this.checkEditLegendRight.EditValueChanged += new System.EventHandler(this.checkEditLegendRight_EditValueChanged);
             // 
             // textEditLegendWidth
             // 
             resources.ApplyResources(this.textEditLegendWidth, "textEditLegendWidth");
             this.textEditLegendWidth.Name = "textEditLegendWidth";
-            this.textEditLegendWidth.EditValueChanged += new System.EventHandler(this.textEditLegendHeight_EditValueChanged);
             // 
             // labelControlLegendWidth
             // 

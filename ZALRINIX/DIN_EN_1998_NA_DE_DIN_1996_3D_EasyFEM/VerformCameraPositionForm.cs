@@ -76,15 +76,14 @@ namespace ZALRINIX
                         break;
                     }
                 }
-                // A missing camera entry is added with an empty value, so the Shown handler fits
-                // the view instead of restoring a camera.
+                // A missing camera entry is made with an empty value, so the Shown handler fits
+                // the view instead of restoring a camera; new entries join the list only on OK.
                 if (found == false)
                 {
                     RepGenOption r = new RepGenOption();
                     r.description = "cpi";
                     r.typ = "VerformCameraPositionInfo";
                     r.value = "";
-                    rgs.options.Add(r);
                     rgo = r;
                 }
                 //----------------------------------------------------------------------------
@@ -104,7 +103,6 @@ namespace ZALRINIX
                     r.description = "cpiDesc";
                     r.typ = "String";
                     r.value = "";
-                    rgs.options.Add(r);
                     rgoDesc = r;
                 }
                 //----------------------------------------------------------------------------
@@ -125,7 +123,6 @@ namespace ZALRINIX
                     r.typ = "Int";
                     // "0" marks an unset height. The Shown handler only shows positive values.
                     r.value = "0";
-                    rgs.options.Add(r);
                     rgoPicHeight = r;
                 }
                 //----------------------------------------------------------------------------
@@ -145,7 +142,6 @@ namespace ZALRINIX
                     r.description = "cpiLegendWidth";
                     r.typ = "Int";
                     r.value = "0";
-                    rgs.options.Add(r);
                     rgoLegendWidth = r;
                 }
                 //----------------------------------------------------------------------------
@@ -167,7 +163,6 @@ namespace ZALRINIX
                     // Kept as the text form of a bool, because the Shown handler reads it back
                     // with Convert.ToBoolean.
                     r.value = "false";
-                    rgs.options.Add(r);
                     rgoLegendRight = r;
                 }
             }
@@ -267,10 +262,15 @@ namespace ZALRINIX
         {
             try
             {
-                // Only the camera position and the page break are written here. Caption, picture
-                // height, legend width and legend side are already written into their options by
-                // the change handlers, so closing with Cancel keeps those edits in the report
-                // settings, while the camera position and page break keep their old values.
+                // Caption, picture height, legend width, legend side, camera position and page
+                // break are all written here, so closing with Cancel keeps the report settings as
+                // they were.
+                textEditDesc_TextChanged(sender, e);
+                textEditPicHeight_EditValueChanged(sender, e);
+                textEditLegendHeight_EditValueChanged(sender, e);
+                checkEditLegendRight_EditValueChanged(sender, e);
+                foreach (RepGenOption r in new RepGenOption[] { rgo, rgoDesc, rgoPicHeight, rgoLegendWidth, rgoLegendRight })
+                    if (!rgs.options.Contains(r)) rgs.options.Add(r);
                 VerformCameraPositionInfo.XmlToString(verformViewer1.GetCPI(), ref rgo.value);
                 rgs.pageBreak = (PageBreak)comboBoxEditPageBreak.SelectedIndex;
             }
@@ -284,8 +284,7 @@ namespace ZALRINIX
         {
             try
             {
-                // The caption is written back on every keystroke, so the option always matches the
-                // editor text.
+                // Called on OK, so the option takes the editor text only then.
                 rgoDesc.value = textEditDesc.Text;
             }
             catch (Exception exc)
@@ -329,7 +328,7 @@ namespace ZALRINIX
                 int u = 0;
                 try
                 {
-                    // The width editor is wired to this handler despite its name. Text that is not
+                    // The width editor is read here despite the handler's name. Text that is not
                     // an integer is stored as "0".
                     u = Convert.ToInt32(textEditLegendWidth.Text);
                 }

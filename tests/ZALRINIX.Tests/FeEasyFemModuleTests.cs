@@ -346,6 +346,37 @@ namespace ZALRINIX.Tests
 			Assert.Contains(rgs.options, o => o.description == "cpi" && o.value != "");
 		}
 
+		[Fact]
+		public void CameraDialogCancelledLeavesTheReportSettingAsItWas()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			norm.FillReportAvailableSettings(b, new Options());
+			ReportGenerationSetting rgs = new ReportGenerationSetting { id = "Eigenform\\Lc0" };
+			rgs.options.Add(new RepGenOption { description = "cpiDesc", typ = "String", value = "Old" });
+			// The user types a new caption, then presses Cancel.
+			EventHandler idle = (s, e) =>
+			{
+				foreach (CameraPositionForm f in Application.OpenForms.OfType<CameraPositionForm>().ToArray())
+				{
+					FindAll(f).First(c => c.Name == "textEditDesc").Text = "New";
+					FindAll(f).OfType<IButtonControl>().First(k => k.DialogResult == DialogResult.Cancel).PerformClick();
+				}
+			};
+			Application.Idle += idle;
+			try
+			{
+				Assert.False(norm.editSubDict["Eigenform"](b, new Options(), rgs));
+			}
+			finally
+			{
+				Application.Idle -= idle;
+			}
+			Assert.Equal("Old", Assert.Single(rgs.options).value);
+		}
+
 		static System.Collections.Generic.IEnumerable<Control> FindAll(Control c)
 		{
 			foreach (Control x in c.Controls)
