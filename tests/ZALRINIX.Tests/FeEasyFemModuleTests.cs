@@ -165,6 +165,13 @@ namespace ZALRINIX.Tests
 			Assert.Equal(3 + 0.7 * 256 + 0.5 * 8 + 64, n(198), 9);
 		}
 
+		[Fact]
+		public void JoistDesignRefusesConcreteAboveC50InsteadOfOmittingTheBendingSteel()
+		{
+			// 100 kNm on a 300 x 500 mm beam of C55/67: the omega tables end at C50/60.
+			Assert.Throws<ArgumentOutOfRangeException>(() => new BalkenBemessung.Balkena().recba2(0, 100, 55, 500, 300, 500, 50, 50, 1.5, 1.15));
+		}
+
 		/// <summary>Opens the combination of the linear dimensioning results.</summary>
 		class Combination : DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence
 		{
@@ -337,6 +344,37 @@ namespace ZALRINIX.Tests
 			// The 3D view lies inside the viewer and takes the greater part of its width.
 			Assert.True(viewer.Contains(view) && view.Width > viewer.Width / 2, view + " in " + viewer);
 			Assert.Contains(rgs.options, o => o.description == "cpi" && o.value != "");
+		}
+
+		[Fact]
+		public void CameraDialogCancelledLeavesTheReportSettingAsItWas()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			norm.FillReportAvailableSettings(b, new Options());
+			ReportGenerationSetting rgs = new ReportGenerationSetting { id = "Eigenform\\Lc0" };
+			rgs.options.Add(new RepGenOption { description = "cpiDesc", typ = "String", value = "Old" });
+			// The user types a new caption, then presses Cancel.
+			EventHandler idle = (s, e) =>
+			{
+				foreach (CameraPositionForm f in Application.OpenForms.OfType<CameraPositionForm>().ToArray())
+				{
+					FindAll(f).First(c => c.Name == "textEditDesc").Text = "New";
+					FindAll(f).OfType<IButtonControl>().First(k => k.DialogResult == DialogResult.Cancel).PerformClick();
+				}
+			};
+			Application.Idle += idle;
+			try
+			{
+				Assert.False(norm.editSubDict["Eigenform"](b, new Options(), rgs));
+			}
+			finally
+			{
+				Application.Idle -= idle;
+			}
+			Assert.Equal("Old", Assert.Single(rgs.options).value);
 		}
 
 		static System.Collections.Generic.IEnumerable<Control> FindAll(Control c)
