@@ -210,27 +210,27 @@ namespace ZALRINIX
         }
         /// <summary>
         /// Recomputes the derived properties of the current material from the selections. The
-        /// Elastizitätsmodul, Druckfestigkeit and Abgem_Haftscherfestigkeit entries are skipped, so
-        /// the user's entered values for these are kept.
+        /// Elastizitätsmodul, Druckfestigkeit and Abgem_Haftscherfestigkeit entries are written
+        /// only when their table lookup ran; otherwise the stored values are kept.
         /// </summary>
         private void SetPropertyVals()
         {
             MaterialCSM_ReinforcedMasonryApprox cur = (MaterialCSM_ReinforcedMasonryApprox)curType;
             double mue = 0, alphat = 0;
+            double? eMod = null, fk = null, fvk0 = null;
             // The table lookups run only when both enum values are set and every combo box has a
             // selection, so no table is read with an index of -1.
             if (cur.BrickTypeVal != Masonry_Definitions.BuildingBrickType.none && cur.MortarVal != Masonry_Definitions.MortarGroup.none && cur.Stonestrength != 0 && comboBoxBrick.SelectedIndex != -1 && comboBoxStoneStrength.SelectedIndex != -1 && comboBoxMortar.SelectedIndex != -1)
             {
                 // Enum values are shifted by one to give a zero-based table index, because "none"
                 // comes before the real members. Example: a member with value 1 reads table row 0.
-                double bricktypeFactor = DIN1053_100_Tables.GetEModFactor((int)cur.BrickTypeVal-1);
-                double fwkVal = DIN1053_100_Tables.GetFkValue(comboBoxStoneStrength.SelectedIndex, (int)cur.MortarVal-1);
+                eMod = DIN1053_100_Tables.GetEModFactor((int)cur.BrickTypeVal-1) * DIN1053_100_Tables.GetFkValue(comboBoxStoneStrength.SelectedIndex, (int)cur.MortarVal-1);
             }
             // The mortar group alone decides the Fvk0 lookup; brick type is not required here.
             if (cur.MortarVal != Masonry_Definitions.MortarGroup.none && comboBoxStoneStrength.SelectedIndex != -1 && comboBoxMortar.SelectedIndex != -1)
             {
-                if (cur.Stonestrength != 0) DIN1053_100_Tables.GetFkValue(comboBoxStoneStrength.SelectedIndex, (int)cur.MortarVal-1);
-                double fvk0Val = DIN1053_100_Tables.GetFvk0Value((int)cur.MortarVal-1, jointMortared.Checked);
+                if (cur.Stonestrength != 0) fk = DIN1053_100_Tables.GetFkValue(comboBoxStoneStrength.SelectedIndex, (int)cur.MortarVal-1);
+                fvk0 = DIN1053_100_Tables.GetFvk0Value((int)cur.MortarVal-1, jointMortared.Checked);
             }
             // With no brick type selected, mue and alphat stay 0, and those properties are written
             // as 0 in the loop below.
@@ -244,11 +244,11 @@ namespace ZALRINIX
             // branches is left unchanged.
             foreach (MTypeProperty prop in cur.Properties)
             {
-                if (Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name) continue;
+                if (Text_NoTranslation.MaterialProperty_Elastizitätsmodul == prop.Name) { if (eMod.HasValue) prop.Value = eMod.Value; }
                 else if (Text_NoTranslation.MaterialProperty_Querkontraktionszahl == prop.Name) prop.Value = mue;
                 else if (Text_NoTranslation.MaterialProperty_Temperaturausdehnungskoeff == prop.Name) prop.Value = alphat;
-                else if (Text_NoTranslation.MaterialProperty_Druckfestigkeit == prop.Name) continue;
-                else if (Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name) continue;
+                else if (Text_NoTranslation.MaterialProperty_Druckfestigkeit == prop.Name) { if (fk.HasValue) prop.Value = fk.Value; }
+                else if (Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit == prop.Name) { if (fvk0.HasValue) prop.Value = fvk0.Value; }
                 else if (Text_NoTranslation.MaterialProperty_Korrekturfaktor_K == prop.Name)
                 {
                     // Every brick type has a fixed factor here. For "none" or any other value, the

@@ -170,5 +170,19 @@ namespace ZALRINIX.Tests
 				mf.NeedSave = false;
 			}
 		}
+
+		[Fact]
+		public void TheReinforcedApproximationMasonryMaterialGetsEFkAndFvk0FromItsBrickStoneStrengthAndMortarLists()
+		{
+			MaterialCSM_ReinforcedMasonryApprox m = new MaterialCSM_ReinforcedMasonryApprox(1, "m");
+			Material_EditControl c = m.GetEditControl(Global.norm);
+			MainProgramTests.Get<ComboBoxEdit>(c, "comboBoxBrick").SelectedItem = Masonry_Definitions.BuildingBrickType.Kalksandsteine;
+			ComboBoxEdit s = MainProgramTests.Get<ComboBoxEdit>(c, "comboBoxStoneStrength");
+			s.SelectedIndex = s.Properties.Items.IndexOf("12");
+			MainProgramTests.Get<ComboBoxEdit>(c, "comboBoxMortar").SelectedItem = Masonry_Definitions.MortarGroup.IIa;
+			Assert.Equal(new object[] { 4750.0, 5.0, 0.09 }, new[] { m[Properties.Text_NoTranslation.MaterialProperty_Elastizitätsmodul],
+				m[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit], m[Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit] });
+		}
+
 	}
 }
