@@ -53,13 +53,13 @@ namespace ZALRINIX
 		}
 
 		/// <summary>
-		/// The brick, strength, mortar and butt joint arguments are ignored here; only id and name
-		/// reach the base, and the brick type is always none.
+		/// The brick, strength, mortar and butt joint arguments are passed on to the base; the
+		/// simplified-method brick type is always none.
 		/// </summary>
 		public MaterialSimpleMasonry
 			(int id, string name,
 			string brickType, int stonestrength, string mortar,
-			bool buttJointMortared) : base(id, name)
+			bool buttJointMortared) : base(id, name, brickType, stonestrength, mortar, buttJointMortared)
 		{
 			_matPatternName = Text_MINEA_Basics.matPatternName_MW_vereinfacht;
 

@@ -52,13 +52,13 @@ namespace ZALRINIX
 		}
 
 		/// <summary>
-		/// The brick, strength, mortar and butt joint arguments are ignored; only id and name reach
-		/// the base.
+		/// The brick, strength, mortar and butt joint arguments are passed on to the base; the
+		/// simplified-method brick type starts at none.
 		/// </summary>
 		public MaterialSimpleMasonry_DIN_EN
 			(int id, string name,
 			string brickType, int stonestrength, string mortar,
-			bool buttJointMortared) : base(id, name)
+			bool buttJointMortared) : base(id, name, brickType, stonestrength, mortar, buttJointMortared)
 		{
 			_matPatternName = Text_MINEA_Basics.matPatternName_MW_vereinfacht;
 

@@ -184,5 +184,11 @@ namespace ZALRINIX.Tests
 				m[Properties.Text_NoTranslation.MaterialProperty_Druckfestigkeit], m[Properties.Text_NoTranslation.MaterialProperty_Abgem_Haftscherfestigkeit] });
 		}
 
+		[Fact]
+		public void SimplifiedMasonryMaterialsKeepTheStoneStrengthAndButtJointTheyAreCreatedWith()
+		{
+			MaterialCommonMasonry[] mats = { new MaterialSimpleMasonry(1, "m", "", 12, "", true), new MaterialSimpleMasonry_DIN_EN(2, "m", "", 12, "", true) };
+			Assert.Equal(new object[] { 12, true, 12, true }, mats.SelectMany(m => new object[] { m.Stonestrength, m.ButtJointMortared }));
+		}
 	}
 }
