@@ -4,7 +4,7 @@ namespace ZALRINIX;
 
 /// <summary>
 /// Approximation variant of the older masonry material. Bulk density, Poisson's ratio and final
-/// creep stay editable, and four extra input properties are added.
+/// creep are set through its editor, and four extra input properties are added.
 /// </summary>
 public class MaterialDIN_EN_1996_NA_DE_Approx_NEW : MaterialDIN_EN_1996_NA_DE
 {
