@@ -122,15 +122,15 @@ namespace ZALRINIX
                             // applies only to the elements drawn after it.
                             var scale = scaleView*AnimateFactor;
                             // Deformations are not divided by 100 like positions; only scale sizes
-                            // them. Tx goes to view x, Tz to view y and Ty to view z.
+                            // them. Tx goes to view x, Tz to view y and -Ty to view z, as for model y.
                             var vVerform1 = new Vector3((float) verformList[ele.newNode1].Tx*scale,
-                                (float) verformList[ele.newNode1].Tz*scale, (float) verformList[ele.newNode1].Ty*scale);
+                                (float) verformList[ele.newNode1].Tz*scale, -(float) verformList[ele.newNode1].Ty*scale);
                             var vVerform2 = new Vector3((float) verformList[ele.newNode2].Tx*scale,
-                                (float) verformList[ele.newNode2].Tz*scale, (float) verformList[ele.newNode2].Ty*scale);
+                                (float) verformList[ele.newNode2].Tz*scale, -(float) verformList[ele.newNode2].Ty*scale);
                             var vVerform3 = new Vector3((float) verformList[ele.newNode3].Tx*scale,
-                                (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
+                                (float) verformList[ele.newNode3].Tz*scale, -(float) verformList[ele.newNode3].Ty*scale);
                             var vVerform4 = new Vector3((float) verformList[ele.newNode4].Tx*scale,
-                                (float) verformList[ele.newNode4].Tz*scale, (float) verformList[ele.newNode4].Ty*scale);
+                                (float) verformList[ele.newNode4].Tz*scale, -(float) verformList[ele.newNode4].Ty*scale);
                             drawObject.AddQuad(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, v4 + vVerform4, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                         else if (ele.eleType == GenerateMesh.ElementType.Triangle)
@@ -143,11 +143,11 @@ namespace ZALRINIX
                             var v3 = new Vector3((float) vo3.x/100 - xOffset, (float) vo3.z/100, -(float) vo3.y/100 - yOffset);
                             var scale = scaleView*AnimateFactor;
                             var vVerform1 = new Vector3((float) verformList[ele.newNode1].Tx*scale,
-                                (float) verformList[ele.newNode1].Tz*scale, (float) verformList[ele.newNode1].Ty*scale);
+                                (float) verformList[ele.newNode1].Tz*scale, -(float) verformList[ele.newNode1].Ty*scale);
                             var vVerform2 = new Vector3((float) verformList[ele.newNode2].Tx*scale,
-                                (float) verformList[ele.newNode2].Tz*scale, (float) verformList[ele.newNode2].Ty*scale);
+                                (float) verformList[ele.newNode2].Tz*scale, -(float) verformList[ele.newNode2].Ty*scale);
                             var vVerform3 = new Vector3((float) verformList[ele.newNode3].Tx*scale,
-                                (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
+                                (float) verformList[ele.newNode3].Tz*scale, -(float) verformList[ele.newNode3].Ty*scale);
                             drawObject.AddTriangle(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
@@ -184,13 +184,13 @@ namespace ZALRINIX
                             var v4 = new Vector3((float) vo4.x/100 - xOffset, (float) vo4.z/100, -(float) vo4.y/100 - yOffset);
                             var scale = scaleView*AnimateFactor;
                             var vVerform1 = new Vector3((float) verformList[ele.newNode1].Tx*scale,
-                                (float) verformList[ele.newNode1].Tz*scale, (float) verformList[ele.newNode1].Ty*scale);
+                                (float) verformList[ele.newNode1].Tz*scale, -(float) verformList[ele.newNode1].Ty*scale);
                             var vVerform2 = new Vector3((float) verformList[ele.newNode2].Tx*scale,
-                                (float) verformList[ele.newNode2].Tz*scale, (float) verformList[ele.newNode2].Ty*scale);
+                                (float) verformList[ele.newNode2].Tz*scale, -(float) verformList[ele.newNode2].Ty*scale);
                             var vVerform3 = new Vector3((float) verformList[ele.newNode3].Tx*scale,
-                                (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
+                                (float) verformList[ele.newNode3].Tz*scale, -(float) verformList[ele.newNode3].Ty*scale);
                             var vVerform4 = new Vector3((float) verformList[ele.newNode4].Tx*scale,
-                                (float) verformList[ele.newNode4].Tz*scale, (float) verformList[ele.newNode4].Ty*scale);
+                                (float) verformList[ele.newNode4].Tz*scale, -(float) verformList[ele.newNode4].Ty*scale);
                             drawObject.AddQuad(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, v4 + vVerform4, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                         else if (ele.eleType == GenerateMesh.ElementType.Triangle)
@@ -203,11 +203,11 @@ namespace ZALRINIX
                             var v3 = new Vector3((float) vo3.x/100 - xOffset, (float) vo3.z/100, -(float) vo3.y/100 - yOffset);
                             var scale = scaleView*AnimateFactor;
                             var vVerform1 = new Vector3((float) verformList[ele.newNode1].Tx*scale,
-                                (float) verformList[ele.newNode1].Tz*scale, (float) verformList[ele.newNode1].Ty*scale);
+                                (float) verformList[ele.newNode1].Tz*scale, -(float) verformList[ele.newNode1].Ty*scale);
                             var vVerform2 = new Vector3((float) verformList[ele.newNode2].Tx*scale,
-                                (float) verformList[ele.newNode2].Tz*scale, (float) verformList[ele.newNode2].Ty*scale);
+                                (float) verformList[ele.newNode2].Tz*scale, -(float) verformList[ele.newNode2].Ty*scale);
                             var vVerform3 = new Vector3((float) verformList[ele.newNode3].Tx*scale,
-                                (float) verformList[ele.newNode3].Tz*scale, (float) verformList[ele.newNode3].Ty*scale);
+                                (float) verformList[ele.newNode3].Tz*scale, -(float) verformList[ele.newNode3].Ty*scale);
                             drawObject.AddTriangle(v1 + vVerform1, v2 + vVerform2, v3 + vVerform3, c, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
@@ -238,9 +238,9 @@ namespace ZALRINIX
                             var v2 = new Vector3((float) vo2.x/100 - xOffset, (float) vo2.z/100, -(float) vo2.y/100 - yOffset);
                             var scale = scaleView*AnimateFactor;
                             var vVerform1 = new Vector3((float) verformList[ele.newNode1].Tx*scale,
-                                (float) verformList[ele.newNode1].Tz*scale, (float) verformList[ele.newNode1].Ty*scale);
+                                (float) verformList[ele.newNode1].Tz*scale, -(float) verformList[ele.newNode1].Ty*scale);
                             var vVerform2 = new Vector3((float) verformList[ele.newNode2].Tx*scale,
-                                (float) verformList[ele.newNode2].Tz*scale, (float) verformList[ele.newNode2].Ty*scale);
+                                (float) verformList[ele.newNode2].Tz*scale, -(float) verformList[ele.newNode2].Ty*scale);
                             drawObject.AddLine(v1 + vVerform1, v2 + vVerform2, c);
                         }
             }

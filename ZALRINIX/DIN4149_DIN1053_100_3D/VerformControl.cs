@@ -97,7 +97,7 @@ namespace ZALRINIX
                             Vector3 p2 = new Vector3((float)n2.x / 100.0f - xOffset, (float)n2.z / 100.0f, -(float)n2.y / 100.0f - yOffset);
                             Vector3 p3 = new Vector3((float)n3.x / 100.0f - xOffset, (float)n3.z / 100.0f, -(float)n3.y / 100.0f - yOffset);
                             Vector3 p4 = new Vector3((float)n4.x / 100.0f - xOffset, (float)n4.z / 100.0f, -(float)n4.y / 100.0f - yOffset);
-                            // Displacements are applied as (Tx, Tz, Ty) times scaleView and added
+                            // Displacements are applied as (Tx, Tz, -Ty) times scaleView and added
                             // to the undeformed corner positions.
                             float scaleListLocal = scaleView;
                             // verformList is indexed by mesh node number, so it must have an entry
@@ -105,16 +105,16 @@ namespace ZALRINIX
                             // catch ends drawing of the remaining wall elements.
                             Vector3 vs1 = new Vector3((float)verformList[l.newNode1].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode1].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode1].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode1].Ty * scaleListLocal);
                             Vector3 vs2 = new Vector3((float)verformList[l.newNode2].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode2].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode2].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode2].Ty * scaleListLocal);
                             Vector3 vs3 = new Vector3((float)verformList[l.newNode3].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode3].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode3].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode3].Ty * scaleListLocal);
                             Vector3 vs4 = new Vector3((float)verformList[l.newNode4].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode4].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode4].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode4].Ty * scaleListLocal);
                             drawObject.AddQuad(p1 + vs1, p2 + vs2, p3 + vs3, p4 + vs4, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
                         else if (l.eleType == GenerateMesh.ElementType.Triangle)
@@ -128,13 +128,13 @@ namespace ZALRINIX
                             float scaleListLocal = scaleView;
                             Vector3 vs1 = new Vector3((float)verformList[l.newNode1].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode1].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode1].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode1].Ty * scaleListLocal);
                             Vector3 vs2 = new Vector3((float)verformList[l.newNode2].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode2].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode2].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode2].Ty * scaleListLocal);
                             Vector3 vs3 = new Vector3((float)verformList[l.newNode3].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode3].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode3].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode3].Ty * scaleListLocal);
                             drawObject.AddTriangle(p1 + vs1, p2 + vs2, p3 + vs3, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
@@ -172,16 +172,16 @@ namespace ZALRINIX
                             float scaleListLocal = scaleView;
                             Vector3 vs1 = new Vector3((float)verformList[l.newNode1].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode1].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode1].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode1].Ty * scaleListLocal);
                             Vector3 vs2 = new Vector3((float)verformList[l.newNode2].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode2].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode2].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode2].Ty * scaleListLocal);
                             Vector3 vs3 = new Vector3((float)verformList[l.newNode3].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode3].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode3].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode3].Ty * scaleListLocal);
                             Vector3 vs4 = new Vector3((float)verformList[l.newNode4].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode4].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode4].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode4].Ty * scaleListLocal);
                             drawObject.AddQuad(p1 + vs1, p2 + vs2, p3 + vs3, p4 + vs4, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
                         else if (l.eleType == GenerateMesh.ElementType.Triangle)
@@ -195,13 +195,13 @@ namespace ZALRINIX
                             float scaleListLocal = scaleView;
                             Vector3 vs1 = new Vector3((float)verformList[l.newNode1].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode1].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode1].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode1].Ty * scaleListLocal);
                             Vector3 vs2 = new Vector3((float)verformList[l.newNode2].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode2].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode2].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode2].Ty * scaleListLocal);
                             Vector3 vs3 = new Vector3((float)verformList[l.newNode3].Tx * scaleListLocal,
                                                           (float)verformList[l.newNode3].Tz * scaleListLocal,
-                                                          (float)verformList[l.newNode3].Ty * scaleListLocal);
+                                                          -(float)verformList[l.newNode3].Ty * scaleListLocal);
                             drawObject.AddTriangle(p1 + vs1, p2 + vs2, p3 + vs3, cc, Drawing3DGL.DrawMode.Fill, fc);
                         }
                     }
@@ -232,10 +232,10 @@ namespace ZALRINIX
                         float scaleListLocal = scaleView;
                         Vector3 vs1 = new Vector3((float)verformList[l.newNode1].Tx * scaleListLocal,
                                                       (float)verformList[l.newNode1].Tz * scaleListLocal,
-                                                      (float)verformList[l.newNode1].Ty * scaleListLocal);
+                                                      -(float)verformList[l.newNode1].Ty * scaleListLocal);
                         Vector3 vs2 = new Vector3((float)verformList[l.newNode2].Tx * scaleListLocal,
                                                       (float)verformList[l.newNode2].Tz * scaleListLocal,
-                                                      (float)verformList[l.newNode2].Ty * scaleListLocal);
+                                                      -(float)verformList[l.newNode2].Ty * scaleListLocal);
                         drawObject.AddLine(p1 + vs1, p2 + vs2, cc);
                     }
                 }

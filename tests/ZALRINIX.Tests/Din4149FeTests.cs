@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using Drawing3DGL;
 using Xunit;
 
 namespace ZALRINIX.Tests
@@ -198,6 +199,39 @@ namespace ZALRINIX.Tests
 				Assert.True(dlg.Controls.Find("simpleButtonOk", true)[0].Visible);
 				Assert.False(dlg.Controls.Find("simpleButtonInfoCad", true)[0].Visible);
 			}
+		}
+
+		// The eigenform and the deformation view opened to their deformed support lines, drawn into
+		// a draw object that shows its lines.
+		class Eigenform : EigenformControl
+		{
+			public void Draw(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSupportElementsDeformed(m, d, Color.Black); }
+		}
+		class Verform : VerformControl
+		{
+			public void Draw(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSupportElementsDeformed(m, d, Color.Black); }
+		}
+		class Lines : DrawObject
+		{
+			public List<GL_Line> All { get { return lines; } }
+		}
+
+		[Fact]
+		public void DeformedViewsMoveANodeAlongModelYTheWayItsPositionIsDrawn()
+		{
+			// A support from y 0 to y 100 cm (drawn at view z 0 and -1) whose upper node moves 1 m along model y.
+			GenerateMesh m = new GenerateMesh();
+			m.nodeList.Add(new GenerateMesh.Node());
+			m.nodeList.Add(new GenerateMesh.Node { y = 100 });
+			m.elementList.Add(new GenerateMesh.Element { partOf = GenerateMesh.PartOf.Support, eleType = GenerateMesh.ElementType.Line, newNode1 = 0, newNode2 = 1 });
+			List<Verformung> v = new List<Verformung> { new Verformung(), new Verformung { Ty = 1 } };
+			Lines eigen = new Lines(), verform = new Lines();
+			using (Eigenform e = new Eigenform())
+				e.Draw(m, v, eigen);
+			using (Verform f = new Verform())
+				f.Draw(m, v, verform);
+			Assert.Equal(-2f, eigen.All[0].V2.Z);
+			Assert.Equal(-2f, verform.All[0].V2.Z);
 		}
 	}
 }
