@@ -171,24 +171,24 @@ namespace ZALRINIX
                             Vector3 deformV1 = new Vector3(
                                 (float)verform1.Tx * deformFactor,
                                 (float)verform1.Tz * deformFactor,
-                                (float)verform1.Ty * deformFactor
+                                -(float)verform1.Ty * deformFactor
                                 );
                             // Displacements use the same axis swap as the vertices (model z goes
-                            // to screen y) but are not negated on y, unlike the vertex positions.
+                            // to screen y) and are negated on y, like the vertex positions.
                             Vector3 deformV2 = new Vector3(
                                 (float)verform2.Tx * deformFactor,
                                 (float)verform2.Tz * deformFactor,
-                                (float)verform2.Ty * deformFactor
+                                -(float)verform2.Ty * deformFactor
                                 );
                             Vector3 deformV3 = new Vector3(
                                 (float)verform3.Tx * deformFactor,
                                 (float)verform3.Tz * deformFactor,
-                                (float)verform3.Ty * deformFactor
+                                -(float)verform3.Ty * deformFactor
                                 );
                             Vector3 deformV4 = new Vector3(
                                 (float)verform4.Tx * deformFactor,
                                 (float)verform4.Tz * deformFactor,
-                                (float)verform4.Ty * deformFactor
+                                -(float)verform4.Ty * deformFactor
                                 );
 
                             drawObject.AddQuad(
@@ -234,17 +234,17 @@ namespace ZALRINIX
                             Vector3 deformV1 = new Vector3(
                                 (float)verform1.Tx * deformFactor,
                                 (float)verform1.Tz * deformFactor,
-                                (float)verform1.Ty * deformFactor
+                                -(float)verform1.Ty * deformFactor
                                 );
                             Vector3 deformV2 = new Vector3(
                                 (float)verform2.Tx * deformFactor,
                                 (float)verform2.Tz * deformFactor,
-                                (float)verform2.Ty * deformFactor
+                                -(float)verform2.Ty * deformFactor
                                 );
                             Vector3 deformV3 = new Vector3(
                                 (float)verform3.Tx * deformFactor,
                                 (float)verform3.Tz * deformFactor,
-                                (float)verform3.Ty * deformFactor
+                                -(float)verform3.Ty * deformFactor
                                 );
 
                             drawObject.AddTriangle(
@@ -317,22 +317,22 @@ namespace ZALRINIX
                             Vector3 deformV1 = new Vector3(
                                 (float)verform1.Tx * deformFactor,
                                 (float)verform1.Tz * deformFactor,
-                                (float)verform1.Ty * deformFactor
+                                -(float)verform1.Ty * deformFactor
                                 );
                             Vector3 deformV2 = new Vector3(
                                 (float)verform2.Tx * deformFactor,
                                 (float)verform2.Tz * deformFactor,
-                                (float)verform2.Ty * deformFactor
+                                -(float)verform2.Ty * deformFactor
                                 );
                             Vector3 deformV3 = new Vector3(
                                 (float)verform3.Tx * deformFactor,
                                 (float)verform3.Tz * deformFactor,
-                                (float)verform3.Ty * deformFactor
+                                -(float)verform3.Ty * deformFactor
                                 );
                             Vector3 deformV4 = new Vector3(
                                 (float)verform4.Tx * deformFactor,
                                 (float)verform4.Tz * deformFactor,
-                                (float)verform4.Ty * deformFactor
+                                -(float)verform4.Ty * deformFactor
                                 );
 
                             drawObject.AddQuad(
@@ -378,17 +378,17 @@ namespace ZALRINIX
                             Vector3 deformV1 = new Vector3(
                                 (float)verform1.Tx * deformFactor,
                                 (float)verform1.Tz * deformFactor,
-                                (float)verform1.Ty * deformFactor
+                                -(float)verform1.Ty * deformFactor
                                 );
                             Vector3 deformV2 = new Vector3(
                                 (float)verform2.Tx * deformFactor,
                                 (float)verform2.Tz * deformFactor,
-                                (float)verform2.Ty * deformFactor
+                                -(float)verform2.Ty * deformFactor
                                 );
                             Vector3 deformV3 = new Vector3(
                                 (float)verform3.Tx * deformFactor,
                                 (float)verform3.Tz * deformFactor,
-                                (float)verform3.Ty * deformFactor
+                                -(float)verform3.Ty * deformFactor
                                 );
 
                             drawObject.AddTriangle(
@@ -442,12 +442,12 @@ namespace ZALRINIX
                         Vector3 deformV1 = new Vector3(
                             (float)verform1.Tx * deformFactor,
                             (float)verform1.Tz * deformFactor,
-                            (float)verform1.Ty * deformFactor
+                            -(float)verform1.Ty * deformFactor
                             );
                         Vector3 deformV2 = new Vector3(
                             (float)verform2.Tx * deformFactor,
                             (float)verform2.Tz * deformFactor,
-                            (float)verform2.Ty * deformFactor
+                            -(float)verform2.Ty * deformFactor
                             );
 
                         drawObject.AddLine(
@@ -499,12 +499,12 @@ namespace ZALRINIX
                         Vector3 deformV1 = new Vector3(
                             (float)verform1.Tx * deformFactor,
                             (float)verform1.Tz * deformFactor,
-                            (float)verform1.Ty * deformFactor
+                            -(float)verform1.Ty * deformFactor
                             );
                         Vector3 deformV2 = new Vector3(
                             (float)verform2.Tx * deformFactor,
                             (float)verform2.Tz * deformFactor,
-                            (float)verform2.Ty * deformFactor
+                            -(float)verform2.Ty * deformFactor
                             );
 
                         drawObject.AddLine(

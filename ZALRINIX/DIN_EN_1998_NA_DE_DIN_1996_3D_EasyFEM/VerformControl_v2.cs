@@ -128,12 +128,12 @@ namespace ZALRINIX
 
 								// Result Tz is placed on the screen Y axis and Ty on screen Z,
 								// matching the point mapping above, where model z is drawn upward.
-								// Unlike the base position, Ty is added without the sign flip
-								// applied to node.y.
-								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, (float)vv1.Ty * df);
-								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
-								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
-								Vector3 def4 = new Vector3((float)vv4.Tx * df, (float)vv4.Tz * df, (float)vv4.Ty * df);
+								// Like the base position, Ty takes the sign flip applied to
+								// node.y.
+								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, -(float)vv1.Ty * df);
+								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, -(float)vv2.Ty * df);
+								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, -(float)vv3.Ty * df);
+								Vector3 def4 = new Vector3((float)vv4.Tx * df, (float)vv4.Tz * df, -(float)vv4.Ty * df);
 
 								drawObject.AddQuad(p1 + def1, p2 + def2, p3 + def3, p4 + def4, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
@@ -152,9 +152,9 @@ namespace ZALRINIX
 								Verformung_ vv2 = verformList[(int)gm.nodeIndex[e1.newNode2 + 1]];
 								Verformung_ vv3 = verformList[(int)gm.nodeIndex[e1.newNode3 + 1]];
 
-								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, (float)vv1.Ty * df);
-								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
-								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
+								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, -(float)vv1.Ty * df);
+								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, -(float)vv2.Ty * df);
+								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, -(float)vv3.Ty * df);
 
 								drawObject.AddTriangle(p1 + def1, p2 + def2, p3 + def3, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
@@ -197,10 +197,10 @@ namespace ZALRINIX
 								Verformung_ vv3 = verformList[(int)gm.nodeIndex[e1.newNode3 + 1]];
 								Verformung_ vv4 = verformList[(int)gm.nodeIndex[e1.newNode4 + 1]];
 
-								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, (float)vv1.Ty * df);
-								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
-								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
-								Vector3 def4 = new Vector3((float)vv4.Tx * df, (float)vv4.Tz * df, (float)vv4.Ty * df);
+								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, -(float)vv1.Ty * df);
+								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, -(float)vv2.Ty * df);
+								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, -(float)vv3.Ty * df);
+								Vector3 def4 = new Vector3((float)vv4.Tx * df, (float)vv4.Tz * df, -(float)vv4.Ty * df);
 
 								drawObject.AddQuad(p1 + def1, p2 + def2, p3 + def3, p4 + def4, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
@@ -219,9 +219,9 @@ namespace ZALRINIX
 								Verformung_ vv2 = verformList[(int)gm.nodeIndex[e1.newNode2 + 1]];
 								Verformung_ vv3 = verformList[(int)gm.nodeIndex[e1.newNode3 + 1]];
 
-								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, (float)vv1.Ty * df);
-								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
-								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, (float)vv3.Ty * df);
+								Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, -(float)vv1.Ty * df);
+								Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, -(float)vv2.Ty * df);
+								Vector3 def3 = new Vector3((float)vv3.Tx * df, (float)vv3.Tz * df, -(float)vv3.Ty * df);
 
 								drawObject.AddTriangle(p1 + def1, p2 + def2, p3 + def3, e2, Drawing3DGL.DrawMode.Both, fc);
 							}
@@ -256,8 +256,8 @@ namespace ZALRINIX
 							Verformung_ vv1 = verformList[(int)gm.nodeIndex[e1.newNode1 + 1]];
 							Verformung_ vv2 = verformList[(int)gm.nodeIndex[e1.newNode2 + 1]];
 
-							Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, (float)vv1.Ty * df);
-							Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
+							Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, -(float)vv1.Ty * df);
+							Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, -(float)vv2.Ty * df);
 
 							drawObject.AddLine(p1 + def1, p2 + def2, e2);
 						}
@@ -293,8 +293,8 @@ namespace ZALRINIX
 						Verformung_ vv1 = verformList[(int)gm.nodeIndex[e1.newNode1 + 1]];
 						Verformung_ vv2 = verformList[(int)gm.nodeIndex[e1.newNode2 + 1]];
 
-						Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, (float)vv1.Ty * df);
-						Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, (float)vv2.Ty * df);
+						Vector3 def1 = new Vector3((float)vv1.Tx * df, (float)vv1.Tz * df, -(float)vv1.Ty * df);
+						Vector3 def2 = new Vector3((float)vv2.Tx * df, (float)vv2.Tz * df, -(float)vv2.Ty * df);
 
 						drawObject.AddLine(p1 + def1, p2 + def2, e2);
 					}

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Drawing3DGL;
 using Xunit;
 
 namespace ZALRINIX.Tests
@@ -347,6 +349,41 @@ namespace ZALRINIX.Tests
 				foreach (Control y in FindAll(x))
 					yield return y;
 			}
+		}
+
+		// The eigenform and the deformation view (of a dynamic result, resultType 1) opened to their
+		// deformed support lines, drawn into a draw object that shows its lines.
+		class Eigenform : EigenformControl_v2
+		{
+			public void Draw(GenerateMesh_v2 m, List<Verformung_> v, DrawObject d) { verformList = v; DrawSupportElementsDeformed(m, d, Color.Black); }
+		}
+		class Verform : VerformControl_v2
+		{
+			public void Draw(GenerateMesh_v2 m, List<Verformung_> v, DrawObject d) { verformList = v; resultType = 1; DrawSupportElementsDeformed(m, d, Color.Black); }
+		}
+		class Lines : DrawObject
+		{
+			public List<GL_Line> All { get { return lines; } }
+		}
+
+		[Fact]
+		public void DeformedViewsMoveANodeAlongModelYTheWayItsPositionIsDrawn()
+		{
+			// A support from y 0 to y 100 cm (drawn at view z 0 and -1) whose upper node moves 1 m along model y.
+			GenerateMesh_v2 m = new GenerateMesh_v2();
+			m.nodeList.Add(new GenerateMesh_v2.Node(0, 0, 0));
+			m.nodeList.Add(new GenerateMesh_v2.Node(0, 100, 0));
+			m.nodeIndex[1] = 0;
+			m.nodeIndex[2] = 1;
+			m.elementList.Add(new GenerateMesh_v2.Element { partOf = GenerateMesh_v2.PartOf.Support, eleType = GenerateMesh_v2.ElementType.Line, newNode1 = 0, newNode2 = 1 });
+			List<Verformung_> v = new List<Verformung_> { new Verformung_(), new Verformung_ { Ty = 1 } };
+			Lines eigen = new Lines(), verform = new Lines();
+			using (Eigenform e = new Eigenform())
+				e.Draw(m, v, eigen);
+			using (Verform f = new Verform())
+				f.Draw(m, v, verform);
+			Assert.Equal(-2f, eigen.All[0].V2.Z);
+			Assert.Equal(-2f, verform.All[0].V2.Z);
 		}
 	}
 }
