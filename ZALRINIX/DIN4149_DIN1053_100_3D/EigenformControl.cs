@@ -170,7 +170,7 @@ namespace ZALRINIX
             try
             {
                 foreach (var ele in gm.elementList)
-                    if (ele.partOf == GenerateMesh.PartOf.Slab || ele.partOf == GenerateMesh.PartOf.Slab)
+                    if (ele.partOf == GenerateMesh.PartOf.Slab || ele.partOf == GenerateMesh.PartOf.Roof)
                     {
                         if (ele.eleType == GenerateMesh.ElementType.Quad)
                         {

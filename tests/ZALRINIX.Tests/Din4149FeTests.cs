@@ -201,19 +201,21 @@ namespace ZALRINIX.Tests
 			}
 		}
 
-		// The eigenform and the deformation view opened to their deformed support lines, drawn into
-		// a draw object that shows its lines.
+		// The eigenform and the deformation view opened to their deformed support lines (and the
+		// eigenform view to its slabs), drawn into a draw object that shows its lines and triangles.
 		class Eigenform : EigenformControl
 		{
 			public void Draw(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSupportElementsDeformed(m, d, Color.Black); }
+			public void DrawSlabs(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSlabElementsDeformed(m, d, Color.Gray, Color.Black); }
 		}
 		class Verform : VerformControl
 		{
 			public void Draw(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSupportElementsDeformed(m, d, Color.Black); }
 		}
-		class Lines : DrawObject
+		class Shapes : DrawObject
 		{
 			public List<GL_Line> All { get { return lines; } }
+			public List<GL_Triangle> Triangles { get { return triangles; } }
 		}
 
 		[Fact]
@@ -225,13 +227,27 @@ namespace ZALRINIX.Tests
 			m.nodeList.Add(new GenerateMesh.Node { y = 100 });
 			m.elementList.Add(new GenerateMesh.Element { partOf = GenerateMesh.PartOf.Support, eleType = GenerateMesh.ElementType.Line, newNode1 = 0, newNode2 = 1 });
 			List<Verformung> v = new List<Verformung> { new Verformung(), new Verformung { Ty = 1 } };
-			Lines eigen = new Lines(), verform = new Lines();
+			Shapes eigen = new Shapes(), verform = new Shapes();
 			using (Eigenform e = new Eigenform())
 				e.Draw(m, v, eigen);
 			using (Verform f = new Verform())
 				f.Draw(m, v, verform);
 			Assert.Equal(-2f, eigen.All[0].V2.Z);
 			Assert.Equal(-2f, verform.All[0].V2.Z);
+		}
+
+		[Fact]
+		public void EigenformViewDrawsTheRoofSlabOfTheTopStorey()
+		{
+			// One triangle of the top storey's slab, which the mesh marks as roof.
+			GenerateMesh m = new GenerateMesh();
+			for (int i = 0; i < 3; i++)
+				m.nodeList.Add(new GenerateMesh.Node { x = i == 1 ? 100 : 0, y = i == 2 ? 100 : 0, z = 550 });
+			m.elementList.Add(new GenerateMesh.Element { partOf = GenerateMesh.PartOf.Roof, eleType = GenerateMesh.ElementType.Triangle, newNode1 = 0, newNode2 = 1, newNode3 = 2 });
+			Shapes drawn = new Shapes();
+			using (Eigenform e = new Eigenform())
+				e.DrawSlabs(m, new List<Verformung> { new Verformung(), new Verformung(), new Verformung() }, drawn);
+			Assert.Single(drawn.Triangles);
 		}
 	}
 }
