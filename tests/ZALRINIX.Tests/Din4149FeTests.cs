@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using Drawing3DGL;
 using Xunit;
 
 namespace ZALRINIX.Tests
@@ -198,6 +199,55 @@ namespace ZALRINIX.Tests
 				Assert.True(dlg.Controls.Find("simpleButtonOk", true)[0].Visible);
 				Assert.False(dlg.Controls.Find("simpleButtonInfoCad", true)[0].Visible);
 			}
+		}
+
+		// The eigenform and the deformation view opened to their deformed support lines (and the
+		// eigenform view to its slabs), drawn into a draw object that shows its lines and triangles.
+		class Eigenform : EigenformControl
+		{
+			public void Draw(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSupportElementsDeformed(m, d, Color.Black); }
+			public void DrawSlabs(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSlabElementsDeformed(m, d, Color.Gray, Color.Black); }
+		}
+		class Verform : VerformControl
+		{
+			public void Draw(GenerateMesh m, List<Verformung> v, DrawObject d) { verformList = v; DrawSupportElementsDeformed(m, d, Color.Black); }
+		}
+		class Shapes : DrawObject
+		{
+			public List<GL_Line> All { get { return lines; } }
+			public List<GL_Triangle> Triangles { get { return triangles; } }
+		}
+
+		[Fact]
+		public void DeformedViewsMoveANodeAlongModelYTheWayItsPositionIsDrawn()
+		{
+			// A support from y 0 to y 100 cm (drawn at view z 0 and -1) whose upper node moves 1 m along model y.
+			GenerateMesh m = new GenerateMesh();
+			m.nodeList.Add(new GenerateMesh.Node());
+			m.nodeList.Add(new GenerateMesh.Node { y = 100 });
+			m.elementList.Add(new GenerateMesh.Element { partOf = GenerateMesh.PartOf.Support, eleType = GenerateMesh.ElementType.Line, newNode1 = 0, newNode2 = 1 });
+			List<Verformung> v = new List<Verformung> { new Verformung(), new Verformung { Ty = 1 } };
+			Shapes eigen = new Shapes(), verform = new Shapes();
+			using (Eigenform e = new Eigenform())
+				e.Draw(m, v, eigen);
+			using (Verform f = new Verform())
+				f.Draw(m, v, verform);
+			Assert.Equal(-2f, eigen.All[0].V2.Z);
+			Assert.Equal(-2f, verform.All[0].V2.Z);
+		}
+
+		[Fact]
+		public void EigenformViewDrawsTheRoofSlabOfTheTopStorey()
+		{
+			// One triangle of the top storey's slab, which the mesh marks as roof.
+			GenerateMesh m = new GenerateMesh();
+			for (int i = 0; i < 3; i++)
+				m.nodeList.Add(new GenerateMesh.Node { x = i == 1 ? 100 : 0, y = i == 2 ? 100 : 0, z = 550 });
+			m.elementList.Add(new GenerateMesh.Element { partOf = GenerateMesh.PartOf.Roof, eleType = GenerateMesh.ElementType.Triangle, newNode1 = 0, newNode2 = 1, newNode3 = 2 });
+			Shapes drawn = new Shapes();
+			using (Eigenform e = new Eigenform())
+				e.DrawSlabs(m, new List<Verformung> { new Verformung(), new Verformung(), new Verformung() }, drawn);
+			Assert.Single(drawn.Triangles);
 		}
 	}
 }
