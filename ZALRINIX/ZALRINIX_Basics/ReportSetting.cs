@@ -172,10 +172,11 @@ namespace ZALRINIX
             // backslashes from the outermost ancestor down. For example, "A", "B" and "C" give
             // "A\B\C". It is built once here because the copy has no parent to walk later.
             string shortDesc = rgs.shortDescription;
-            while (rgs.parent != null)
+            ReportGenerationSetting ancestor = rgs;
+            while (ancestor.parent != null)
             {
-                rgs = rgs.parent;
-                shortDesc = rgs.shortDescription + "\\" + shortDesc;
+                ancestor = ancestor.parent;
+                shortDesc = ancestor.shortDescription + "\\" + shortDesc;
             }
             foreach (RepGenOption rgo in rgs.options)
             {

@@ -162,5 +162,19 @@ namespace ZALRINIX.Tests
 			Assert.Equal(cols.Count, values.Count);
 			Assert.Equal(30.0, values[0]);
 		}
+
+		[Fact]
+		public void CopyOfChildSettingKeepsItsOwnOptions()
+		{
+			ReportGenerationSetting root = new ReportGenerationSetting { shortDescription = "A" };
+			root.options.Add(new RepGenOption { description = "RootOpt" });
+			ReportGenerationSetting child = new ReportGenerationSetting { shortDescription = "B", parent = root };
+			child.options.Add(new RepGenOption { description = "ChildOpt" });
+
+			ReportGenerationSetting copy = new ReportGenerationSetting(child);
+
+			Assert.Equal("A\\B", copy.shortDescription);
+			Assert.Equal("ChildOpt", Assert.Single(copy.options).description);
+		}
 	}
 }
