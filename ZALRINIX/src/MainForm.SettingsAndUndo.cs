@@ -521,7 +521,7 @@ namespace ZALRINIX
 
         /// <summary>
         /// Saves the current state for redo, then replaces the live model with the newest undo
-        /// snapshot. Exceptions are swallowed.
+        /// snapshot. An exception clears internalUpdate and reaches the caller.
         /// </summary>
         public void Restore_undo()
             {
@@ -608,6 +608,8 @@ namespace ZALRINIX
                 }
             catch (Exception)
                 {
+                internalUpdate = false;
+                throw;
                 }
             }
 
@@ -695,6 +697,8 @@ namespace ZALRINIX
                 }
             catch (Exception)
                 {
+                internalUpdate = false;
+                throw;
                 }
             }
 

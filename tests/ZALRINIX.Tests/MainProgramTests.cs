@@ -283,6 +283,26 @@ namespace ZALRINIX.Tests
 			}
 		}
 
+		/// <summary>A module's wall material that was given no copy constructor.</summary>
+		public class MaterialWallWithoutCopy : MaterialWall
+		{
+			public MaterialWallWithoutCopy() : base(8, "Ohne Kopie") { }
+		}
+
+		[Fact]
+		public void UndoThatFailsReportsTheErrorAndLeavesLaterEditsClearingRedo()
+		{
+			using (MainForm mf = OpenMainForm())
+			{
+				DrawWall(mf, 0, 0, 500, 0);
+				Basics.matLists.materials.Add(new MaterialWallWithoutCopy());
+				Assert.Throws<TargetInvocationException>(() => Call(mf, "barButtonItemUndo_ItemClick", mf, null));
+				Assert.False(Get<bool>(mf, "internalUpdate"));
+				Basics.matLists.materials.RemoveAt(Basics.matLists.materials.Count - 1);
+				mf.NeedSave = false;
+			}
+		}
+
 		[Fact]
 		public void OpeningABuildingOfAnotherModuleTakesThatModulesMenusAndTabs()
 		{
