@@ -38,8 +38,8 @@ namespace ZALRINIX
         public virtual void FillEffLength(Building building, int wallId, Options opts, string knickComment,
             string bearingDepthFailed)
         {
-            // Any exception ends the filling, and the report keeps what was added up to that
-            // point.
+            // Any exception ends the filling, and its message is added as text after what was
+            // added up to that point.
             try
             {
                 foreach (Floor floor in building.floors)
@@ -54,7 +54,7 @@ namespace ZALRINIX
                     if (wallId > -1)
                     {
                         // The same index is used on every floor. An index out of range throws, and
-                        // the catch below ends the report there.
+                        // the catch below ends the report there with the error's message.
                         walls.Add(floor.walls[wallId]);
                     }
                     else
@@ -109,8 +109,9 @@ namespace ZALRINIX
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

@@ -39,7 +39,8 @@ namespace ZALRINIX
                         tableData.Add(new EffectiveLengthData(wall, b, opts.wallColors));
 
                         // The cast assumes every listed wall carries wall results of this type;
-                        // otherwise it throws and the rest of the section is dropped.
+                        // otherwise it throws, and the error's message stands in for the rest of
+                        // the section.
                         if (((DIN_EN_CompSpecifics_Wall)wall.CalcVals).bLengthFailed)
                             lengthFailed = true;
                     }
@@ -60,7 +61,7 @@ namespace ZALRINIX
                     this.AddFootnote(ZALRINIX.Properties.ReportContent.Knicklaenge_DIN_EN_NA);
 
             }
-            catch (Exception) { }
+            catch (Exception ex) { AddText(ex.Message); }
         }
 
 

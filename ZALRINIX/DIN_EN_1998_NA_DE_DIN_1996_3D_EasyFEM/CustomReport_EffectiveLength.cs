@@ -36,7 +36,7 @@ namespace ZALRINIX
                             data.Add(new EffectiveLengthData_DIN_EN_3D(w, b, opts.wallColors));
                             // The cast assumes CalcVals of these walls is
                             // DIN_EN_CompSpecifics_Wall; any other type throws, and the catch ends
-                            // the section.
+                            // the section with the error's message.
                             if (((DIN_EN_CompSpecifics_Wall)w.CalcVals).bLengthFailed == true)
                             {
                                 bEffectiveLengthFailed = true;
@@ -63,8 +63,9 @@ namespace ZALRINIX
                     this.AddText(Properties.ReportContent.Knicklaenge_DIN_EN_NA);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
     }

@@ -122,6 +122,18 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void EffectiveLengthsOfAnUncalculatedBuildingShowTheErrorInTheReport()
+		{
+			Install();
+			var norm = new DIN4149_computational();
+			BuildingDINcomp b = TwoStoreys<BuildingDINcomp>(norm, new MaterialDIN1053_100(1, "KS 12"));
+			CustomReport_EffectiveLength ce = new CustomReport_EffectiveLength();
+			ce.FillEffLength(b, -1, new Options());
+			DevExpress.XtraReports.UI.XRControl last = ce.Detail.Controls[ce.Detail.Controls.Count - 1];
+			Assert.Contains("not set to an instance of an object", last.Text);
+		}
+
+		[Fact]
 		public void SimpleEvidenceNormAllowsOnlyTheSingleFloorPlan()
 		{
 			Install();
