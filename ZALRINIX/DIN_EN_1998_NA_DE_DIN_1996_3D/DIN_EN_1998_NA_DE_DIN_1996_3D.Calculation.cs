@@ -20,8 +20,8 @@ namespace ZALRINIX
         /// <param name="b">Geb&auml;udeklasse</param>
         private void FindRelevantLc(Building_DIN_EN_1998_NA_DE_DIN_1996_3D b)
         {
-            // Any exception thrown while the walls are evaluated ends the whole pass without a
-            // message. Walls that were already processed keep their results, and the rest keep
+            // Any exception thrown while the walls are evaluated ends the whole pass and reaches
+            // the caller. Walls that were already processed keep their results, and the rest keep
             // whatever they held before.
             try
             {
@@ -432,6 +432,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -966,6 +966,7 @@ namespace ZALRINIX
             }
             catch (Exception exc)
             {
+                throw;
             }
         }
 

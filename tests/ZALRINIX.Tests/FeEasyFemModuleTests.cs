@@ -241,6 +241,17 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void CollectingTheEvidenceOfUncalculatedWallsGivesTheErrorToTheCaller()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			Exception e = Assert.Throws<System.Reflection.TargetInvocationException>(() => MainProgramTests.Call(norm, "FindRelevantLc", b));
+			Assert.IsType<NullReferenceException>(e.InnerException);
+		}
+
+		[Fact]
 		public void OptimisationSettingsAreSavedAndLoadedAgain()
 		{
 			Install();
