@@ -234,9 +234,9 @@ namespace ZALRINIX
                 AddSubreport(table);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                AddText(ex.Message);
             }
         }
 

@@ -294,6 +294,17 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void PunchingShearTableOfAWallNotOnTheFloorShowsTheError()
+		{
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => b.floors[0].walls[4]).Message;
+			CustomReport_Durchstanzbewehrung r = new CustomReport_Durchstanzbewehrung();
+			r.FillTable(b, b.floors[0], 4, new Options(), new DIN_EN_1998_NA_DE_DIN_1996_2D());
+			Assert.Equal(1, r.Detail.Controls.Count);
+			Assert.Equal(expected, r.Detail.Controls[0].Text);
+		}
+
+		[Fact]
 		public void FloorForceChapterExportsItsTable()
 		{
 			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
