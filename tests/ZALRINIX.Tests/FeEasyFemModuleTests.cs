@@ -326,34 +326,17 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void CameraDialogOfTheReportShowsTheEigenformViewInsideItsViewer()
 		{
-			Install();
-			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
-			Global.norm = norm;
-			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
-			norm.FillReportAvailableSettings(b, new Options());
 			ReportGenerationSetting rgs = new ReportGenerationSetting { id = "Eigenform\\Lc0" };
-			// As the report settings open it (ReportContentControl); without results the viewer is empty.
+			// Without results the viewer is empty.
 			Rectangle view = Rectangle.Empty, viewer = Rectangle.Empty;
-			EventHandler idle = (s, e) =>
+			Assert.True(EditEigenformImage(rgs, f =>
 			{
-				foreach (CameraPositionForm f in Application.OpenForms.OfType<CameraPositionForm>().ToArray())
-				{
-					EigenformViewer_v2 ev = FindAll(f).OfType<EigenformViewer_v2>().Single();
-					OpenTK.GLControl gl = FindAll(ev).OfType<OpenTK.GLControl>().Single();
-					viewer = ev.ClientRectangle;
-					view = ev.RectangleToClient(gl.RectangleToScreen(gl.ClientRectangle));
-					FindAll(f).OfType<IButtonControl>().First(k => k.DialogResult == DialogResult.OK).PerformClick();
-				}
-			};
-			Application.Idle += idle;
-			try
-			{
-				Assert.True(norm.editSubDict["Eigenform"](b, new Options(), rgs));
-			}
-			finally
-			{
-				Application.Idle -= idle;
-			}
+				EigenformViewer_v2 ev = FindAll(f).OfType<EigenformViewer_v2>().Single();
+				OpenTK.GLControl gl = FindAll(ev).OfType<OpenTK.GLControl>().Single();
+				viewer = ev.ClientRectangle;
+				view = ev.RectangleToClient(gl.RectangleToScreen(gl.ClientRectangle));
+				FindAll(f).OfType<IButtonControl>().First(k => k.DialogResult == DialogResult.OK).PerformClick();
+			}));
 			// The 3D view lies inside the viewer and takes the greater part of its width.
 			Assert.True(viewer.Contains(view) && view.Width > viewer.Width / 2, view + " in " + viewer);
 			Assert.Contains(rgs.options, o => o.description == "cpi" && o.value != "");
@@ -362,32 +345,40 @@ namespace ZALRINIX.Tests
 		[Fact]
 		public void CameraDialogCancelledLeavesTheReportSettingAsItWas()
 		{
+			ReportGenerationSetting rgs = new ReportGenerationSetting { id = "Eigenform\\Lc0" };
+			rgs.options.Add(new RepGenOption { description = "cpiDesc", typ = "String", value = "Old" });
+			// The user types a new caption, then presses Cancel.
+			Assert.False(EditEigenformImage(rgs, f =>
+			{
+				FindAll(f).First(c => c.Name == "textEditDesc").Text = "New";
+				FindAll(f).OfType<IButtonControl>().First(k => k.DialogResult == DialogResult.Cancel).PerformClick();
+			}));
+			Assert.Equal("Old", Assert.Single(rgs.options).value);
+		}
+
+		// Opens the eigenform image's camera dialog as the report settings do (ReportContentControl),
+		// and lets the user act on it once it is shown.
+		static bool EditEigenformImage(ReportGenerationSetting rgs, Action<CameraPositionForm> user)
+		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
 			Global.norm = norm;
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			norm.FillReportAvailableSettings(b, new Options());
-			ReportGenerationSetting rgs = new ReportGenerationSetting { id = "Eigenform\\Lc0" };
-			rgs.options.Add(new RepGenOption { description = "cpiDesc", typ = "String", value = "Old" });
-			// The user types a new caption, then presses Cancel.
 			EventHandler idle = (s, e) =>
 			{
 				foreach (CameraPositionForm f in Application.OpenForms.OfType<CameraPositionForm>().ToArray())
-				{
-					FindAll(f).First(c => c.Name == "textEditDesc").Text = "New";
-					FindAll(f).OfType<IButtonControl>().First(k => k.DialogResult == DialogResult.Cancel).PerformClick();
-				}
+					user(f);
 			};
 			Application.Idle += idle;
 			try
 			{
-				Assert.False(norm.editSubDict["Eigenform"](b, new Options(), rgs));
+				return norm.editSubDict["Eigenform"](b, new Options(), rgs);
 			}
 			finally
 			{
 				Application.Idle -= idle;
 			}
-			Assert.Equal("Old", Assert.Single(rgs.options).value);
 		}
 
 		static System.Collections.Generic.IEnumerable<Control> FindAll(Control c)
