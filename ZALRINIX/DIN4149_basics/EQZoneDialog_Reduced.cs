@@ -57,7 +57,7 @@ namespace ZALRINIX
         /// A fraction, because spinEditDamp4149 is capped at 1 and shown with a percent format. For
         /// example, 0.05 is displayed as 5.0 %.
         /// </summary>
-        private float damp4149 = 5.0f;
+        private float damp4149 = 0.05f;
 
         private double gammaI = 1;
 

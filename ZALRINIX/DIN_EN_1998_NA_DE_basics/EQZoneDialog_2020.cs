@@ -37,13 +37,13 @@ namespace ZALRINIX
         double gammaI = 1.0;
         double q_x = 1.0;
         double q_y = 1.0;
-        float damp = 5.0f;
+        float damp = 0.05f;
 
         private SpectType spectType;
 
         double q_x4149 = 1.0;
         double q_y4149 = 1.0;
-        float damp4149 = 5.0f;
+        float damp4149 = 0.05f;
         bool expandedPlateau4149;
         char bedrock4149, subsoil4149;
         int eqZone = 0;
@@ -108,6 +108,7 @@ namespace ZALRINIX
 
                 
                 this.viscousDamping.EditValue = vDamp;
+                this.damp = vDamp;
                 this.q_x = factor_q_x;
                 this.q_y = factor_q_y;
                 this.expandedPlateau = spectrumExpandPlateau;

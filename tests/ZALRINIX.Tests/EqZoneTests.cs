@@ -111,6 +111,21 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void DinEnEarthquakeDialogKeepsAViscousDampingOfZero()
+		{
+			ProgramStart.CheckApplicationData();
+			var norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
+			Global.norm = norm;
+			var b = (BuildingDIN_EN_1998_NA_DE_DIN_1996_2D)norm.GiveInitBuilding();
+			EQZoneDialog_2020 dlg = new EQZoneDialog_2020(SpectType.DinEn, b.SignificanceCategory, b.SignificanceFactor, 0f, b.BedrockClass, b.SubSoilClass, b.LongVal,
+				b.LatVal, b.Town, b.Street, b.Sapr, b.Factor_q_x, b.Factor_q_y, true, true, true, b.Spectrum_expandedPlateau, norm.CanCustomSpectrum, b.CustomSpectrum, b.EQZone,
+				(float)b.ViscousDamping4149, b.BedrockClass4149, b.SubSoilClass4149, b.Factor_q_x4149, b.Factor_q_y4149, b.Spectrum_expandedPlateau4149, false);
+			// 0 % damping, not the 500 % of the field's former default.
+			Assert.Equal(0f, dlg.ViscDamp);
+			dlg.Dispose();
+		}
+
+		[Fact]
 		public void WindZoneDialogListsThePlacesWhenItOpens()
 		{
 			var dlg = new WindZoneDialog_2020();
