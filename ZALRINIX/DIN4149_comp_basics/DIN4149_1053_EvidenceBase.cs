@@ -500,8 +500,8 @@ namespace ZALRINIX
                     // The list position equals lc, which the second pass relies on.
                     linearForces.Add(bf);
 
-                    // Calling Clear on a null list throws. Because the catch is empty, the
-                    // remaining load cases are then skipped without notice.
+                    // Calling Clear on a null list throws, and the catch passes the error on to
+                    // the caller.
                     ed.Clear();
                     ed = null;
 
@@ -557,7 +557,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             { 
-                
+                throw;
             }
         }
 
@@ -1043,7 +1043,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 

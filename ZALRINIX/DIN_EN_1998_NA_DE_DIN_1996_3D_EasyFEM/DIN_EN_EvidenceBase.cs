@@ -446,8 +446,8 @@ namespace ZALRINIX
 
         /// <summary>
         /// Builds SRSS x and y from modal forces, adds wind and accidental torsion, then appends
-        /// all directional and static+seismic combinations. Any exception is swallowed, so
-        /// buildingForces can be left partly filled.
+        /// all directional and static+seismic combinations. Any exception is passed on to the
+        /// caller.
         /// </summary>
         public void CalcSRSS()
         {
@@ -597,6 +597,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
+                throw;
             }
 
 

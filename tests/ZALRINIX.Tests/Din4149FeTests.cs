@@ -89,6 +89,31 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void EvidenceFromUnreadableResultsGivesTheErrorToTheCaller()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			string dir = Path.Combine(Path.GetTempPath(), "din4149fe" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			norm.Globals.calcPath = dir;
+			try
+			{
+				// The failed run keeps the prepared model; the solver stand-in wrote no result file.
+				Assert.False(norm.doBatchCalc(b, new Options()));
+				string bbe = Path.Combine(dir, "fe.bbe");
+				MeshEvidence me = new MeshEvidence(new MeshResults(null, null, null, bbe, bbe, bbe), b.pm, norm, b, false, null);
+				Assert.ThrowsAny<Exception>(() => me.GetLinearResults(bbe));
+				// No modal results were read, so the SRSS has nothing to combine.
+				Assert.ThrowsAny<Exception>(() => me.CalcSRSS());
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
 		public void BevelWallsPutASupportOnABevelledSlabEdgeOnce()
 		{
 			Install();

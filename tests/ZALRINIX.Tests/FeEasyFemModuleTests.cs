@@ -168,6 +168,14 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void SrssWithoutModalResultsGivesTheErrorToTheCaller()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = OneWallEvidence(new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM());
+			Assert.ThrowsAny<Exception>(() => me.CalcSRSS());
+		}
+
+		[Fact]
 		public void JoistDesignRefusesConcreteAboveC50InsteadOfOmittingTheBendingSteel()
 		{
 			// 100 kNm on a 300 x 500 mm beam of C55/67: the omega tables end at C50/60.
