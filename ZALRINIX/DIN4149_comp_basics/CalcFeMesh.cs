@@ -1791,20 +1791,21 @@ namespace ZALRINIX {
 
                 DateTime start = DateTime.Now;
                 // More than 30 frequencies choose a larger solver build: 31–50, 51–100, 101–200 or
-                // 101–300. Above 300 the name stays unchanged. The replacement is stored in
-                // _bubpath, so later runs keep the renamed executable.
+                // 201–300. Above 300 the name stays unchanged. The replacement is made for this run
+                // only; _bubpath keeps the plain name for later runs.
+                string bubpath = _bubpath;
                 if (this.numberOfFreq > 30)
                 {
                     if (this.numberOfFreq <= 50)
-                        _bubpath = _bubpath.Replace("bubrec.exe", "bubrec-50.exe");
+                        bubpath = _bubpath.Replace("bubrec.exe", "bubrec-50.exe");
                     else if (this.numberOfFreq <= 100)
-                        _bubpath = _bubpath.Replace("bubrec.exe", "bubrec-100.exe");
+                        bubpath = _bubpath.Replace("bubrec.exe", "bubrec-100.exe");
                     else if (this.numberOfFreq <= 200)
-                        _bubpath = _bubpath.Replace("bubrec.exe", "bubrec-200.exe");
+                        bubpath = _bubpath.Replace("bubrec.exe", "bubrec-200.exe");
                     else if (this.numberOfFreq <= 300)
-                        _bubpath = _bubpath.Replace("bubrec.exe", "bubrec-300.exe");
+                        bubpath = _bubpath.Replace("bubrec.exe", "bubrec-300.exe");
                 }
-                pc.StartInfo.FileName = _startpath + _bubpath + " ";
+                pc.StartInfo.FileName = _startpath + bubpath + " ";
                 pc.StartInfo.Arguments = " \"" + _calcpath + "\\fe_eigen.ein" + "\" \"" + _calcpath + "\\fe_eigen" + "\" -T\"" + _calcpath + "\\tmp\" -L\"" + _calcpath + "\\tmp\" -D\"" + _calcpath + "\\tmp\" " + this.getHash();
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;

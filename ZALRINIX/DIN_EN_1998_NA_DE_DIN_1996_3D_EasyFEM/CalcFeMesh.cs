@@ -1717,22 +1717,23 @@ namespace ZALRINIX
                 DateTime dtBegin = DateTime.Now;
 
                 // Larger eigenvalue counts switch to a differently named solver executable; above
-                // 300 the name stays unchanged. Replace only acts if the path still holds the
-                // plain name, so a second call keeps the first replacement.
+                // 300 the name stays unchanged. The renamed path is used for this call only, so
+                // _bubpath keeps the plain name for later calls.
+                string bubpath = this._bubpath;
                 if (numberOfFreq > 30)
                 {
                     if (numberOfFreq <= 50)
-                        this._bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-50.exe");
+                        bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-50.exe");
                     else if (numberOfFreq <= 100)
-                        this._bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-100.exe");
+                        bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-100.exe");
                     else if (numberOfFreq <= 200)
-                        this._bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-200.exe");
+                        bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-200.exe");
                     else if (numberOfFreq <= 300)
-                        this._bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-300.exe");
+                        bubpath = this._bubpath.Replace("bubrec.exe", "bubrec-300.exe");
 
                 }
 
-                pc.StartInfo.FileName = this._startpath + this._bubpath + " ";
+                pc.StartInfo.FileName = this._startpath + bubpath + " ";
                 pc.StartInfo.Arguments = " \"" + this._calcpath + "\\fe_eigen.ein\" \"" + this._calcpath + "\\fe_eigen\" -T\"" + this._calcpath + "\\tmp\" -L\"" + this._calcpath + "\\tmp\" -D\"" + this._calcpath + "\\tmp\" "+this.getHash();
                 pc.StartInfo.UseShellExecute = false;
                 pc.StartInfo.CreateNoWindow = true;

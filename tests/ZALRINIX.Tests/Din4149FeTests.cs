@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -248,6 +249,69 @@ namespace ZALRINIX.Tests
 			using (Eigenform e = new Eigenform())
 				e.DrawSlabs(m, new List<Verformung> { new Verformung(), new Verformung(), new Verformung() }, drawn);
 			Assert.Single(drawn.Triangles);
+		}
+
+		// A finished run of the solver bubrec in its output file (fe.prt, fe_eigen.prt).
+		const string SolverDone = "--> Dreieckszerlegung:  100%.\n==> Spannungsmittelung bzw. -ausgabe Lastfall    1\nBeginn der dynamischen Berechnung:\n";
+
+		// A mesh without elements whose solver builds under dir\bubwin\bin are scripts: each adds its
+		// name to dir/runs, writes a finished run to both output files, closes its output and exits
+		// 0 a moment later. Mono takes the trailing blank of the code's program name as part of it.
+		static CalcFeMesh MeshWithScriptSolvers(string dir)
+		{
+			Directory.CreateDirectory(Path.Combine(dir, "bubwin", "bin"));
+			foreach (string name in new[] { "bubrec.exe", "bubrec-50.exe", "bubrec-200.exe" })
+			{
+				string exe = Path.Combine(dir, "bubwin", "bin", name + " ");
+				File.WriteAllText(exe, "#!/bin/sh\necho " + name + " >> '" + dir + "/runs'\nfor f in fe fe_eigen; do printf -- '" + SolverDone.Replace("%", "%%") + "' > '" + dir + "'/$f.prt; done\nexec 1>&-\nsleep 0.3\n");
+				Process.Start("chmod", "+x '" + exe + "'").WaitForExit();
+			}
+			GenerateMesh gm = new GenerateMesh();
+			gm.pm = new PrepareMesh();
+			gm.pm.preparedBuilding = new PrepareMesh._building();
+			CalcFeMesh cfm = new CalcFeMesh(gm, null);
+			cfm.startpath = dir;
+			cfm.bubpath = "\\bubwin\\bin\\bubrec.exe";
+			cfm.calcpath = dir;
+			return cfm;
+		}
+
+		[Fact]
+		public void SolverThatClosesItsOutputBeforeItExitsEndsInASuccessfulRun()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "bubrec" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				CalcFeMesh cfm = MeshWithScriptSolvers(dir);
+				cfm.CreateBBInputFile(false);
+				cfm.do_fe(true);
+				Assert.Equal(CalcFeMesh.FeState.Ok, cfm.feState);
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
+		public void EachRunStartsTheSolverBuildForItsOwnNumberOfFrequencies()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "bubrec" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				CalcFeMesh cfm = MeshWithScriptSolvers(dir);
+				cfm.CreateBBInputFile(true, 0.8, 1.0, 0.1, 0.3, 2, 0.05, 1.5, new double[] { }, new double[] { }, new double[] { }, new double[] { }, 32, 8, 1, 1, 1.5, 1.5, 1.0, false, false);
+				cfm.do_fe_eigen(true);
+				cfm.CreateBBInputFile(false);
+				cfm.do_fe(true);
+				cfm.CreateBBInputFile(true, 0.8, 1.0, 0.1, 0.3, 2, 0.05, 1.5, new double[] { }, new double[] { }, new double[] { }, new double[] { }, 142, 8, 1, 1, 1.5, 1.5, 1.0, false, false);
+				cfm.do_fe_eigen(true);
+				Assert.Equal(new[] { "bubrec-50.exe", "bubrec.exe", "bubrec-200.exe" }, File.ReadAllLines(Path.Combine(dir, "runs")));
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
 		}
 	}
 }
