@@ -25,8 +25,8 @@ namespace ZALRINIX
         }
 
         /// <summary>
-        /// Both parameters are ignored here. Any exception is swallowed, so a partly filled page
-        /// can remain.
+        /// Both parameters are ignored here. Any exception ends the page with its message, after
+        /// the parts already filled.
         /// </summary>
         public override void FillEqDataNew(bool useBothQ = false, bool isCsmReport = false)
         {
@@ -36,7 +36,7 @@ namespace ZALRINIX
                 SetLastBookmark();
 
                 // The cast assumes the report's building is this norm's building type; otherwise
-                // the catch leaves the page nearly empty.
+                // the catch leaves the page with the error's message only.
                 BuildingDINcomp_base building = (BuildingDINcomp_base)cr.building;
                 List<TableData> spectParams = new List<TableData>();
 
@@ -143,9 +143,9 @@ namespace ZALRINIX
                     AddSubreport(tablereport);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                AddText(ex.Message);
             }
         }
 

@@ -246,7 +246,7 @@ namespace ZALRINIX
             }
         /// <summary>
         /// Both parameters are accepted to match the override and are not read here. Any exception
-        /// while building the page is swallowed, so a partly filled page may be left.
+        /// while building the page ends it with the error's message.
         /// </summary>
         public override void FillEqDataNew(bool useBothQ = false, bool isCsmReport = false)
             {
@@ -256,7 +256,7 @@ namespace ZALRINIX
                 SetLastBookmark();          // der letzte PageHeader ist ab jetzt das Bookmark
 
                 // The cast requires cr.building to be a BuildingDINconstr. Anything else throws,
-                // and the empty catch turns that into a silently incomplete page.
+                // and the catch puts the error's message on the page.
                 BuildingDINconstr b = (BuildingDINconstr)cr.building;
 
                 List<reportGeneration.TableData> list = new List<reportGeneration.TableData>();
@@ -349,8 +349,9 @@ namespace ZALRINIX
                     AddSubreport(tb2);
                     }
                 }
-            catch (Exception)
+            catch (Exception ex)
                 {
+                AddText(ex.Message);
                 }
             }
         /// <summary>

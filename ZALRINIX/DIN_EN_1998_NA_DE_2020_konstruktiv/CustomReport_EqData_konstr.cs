@@ -33,11 +33,11 @@ namespace ZALRINIX
             {
 
                 // If the report's building is not a BuildingDINEN1998_konstr, this cast gives
-                // null, the next access throws, and the catch at the end leaves the section empty
-                // or only partly built.
+                // null, the next access throws, and the catch at the end puts the error's message
+                // in the section.
                 BuildingDINEN1998_konstr building = this.cr.building as BuildingDINEN1998_konstr;
-                // UgIndex must be a valid index into ugData, otherwise the whole section is
-                // dropped by the catch.
+                // UgIndex must be a valid index into ugData, otherwise the catch shows the error's
+                // message instead of the section.
                 ZenmeRia.UndergroundData ugdata = ZenmeRia.NormSpectDIN_EN_2020.ugData[building.UgIndex];
 
                 base.AddPageHeader(ReportCaption.Erdbebendaten);
@@ -141,8 +141,9 @@ namespace ZALRINIX
                     base.AddSubreport(report2);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         private System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPoint> createSpectrum(BuildingDINEN1998_konstr building)

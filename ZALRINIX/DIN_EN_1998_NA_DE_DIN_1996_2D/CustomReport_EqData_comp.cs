@@ -151,7 +151,7 @@ namespace ZALRINIX
                     AddXYSeries(chartResp, points2, "Bemessungsspektrum Y");
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { AddText(ex.Message); }
         }
 
         protected override void Dispose(bool disposing)

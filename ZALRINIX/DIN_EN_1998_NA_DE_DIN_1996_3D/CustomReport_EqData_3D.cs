@@ -39,7 +39,7 @@ namespace ZALRINIX
                 SetLastBookmark(ReportCaption.Erdbebendaten);
                 // The hard cast throws when the building is a different type, while the norm uses
                 // "as" and turns into null, which then fails at norm.EqActivated. Either way, the
-                // catch at the end ends the section without output.
+                // catch at the end ends the section with the error's message.
                 Building_DIN_EN_1998_NA_DE_DIN_1996_3D building = (Building_DIN_EN_1998_NA_DE_DIN_1996_3D)cr.building;
                 DIN_EN_1998_NA_DE_DIN_1996_3D norm = cr.norm as DIN_EN_1998_NA_DE_DIN_1996_3D;
 
@@ -229,8 +229,9 @@ namespace ZALRINIX
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

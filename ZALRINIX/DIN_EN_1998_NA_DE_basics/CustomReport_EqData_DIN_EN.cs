@@ -34,8 +34,8 @@ namespace ZALRINIX
         /// </summary>
         public override void FillEqDataNew(bool useBothQ = false, bool isCsmReport = false)
         {
-            // Any exception ends the section at that point without a message. Blocks already added
-            // stay in the report.
+            // Any exception ends the section at that point with its message as text. Blocks already
+            // added stay in the report.
             try
             {
                 this.AddPageHeader(ReportCaption.Gebaeudedaten);
@@ -300,7 +300,7 @@ namespace ZALRINIX
                     this.AddText(ReportContent.Use_DIN4149_spectrum);
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { this.AddText(ex.Message); }
         }
 
         protected override void Dispose(bool disposing)

@@ -143,9 +143,9 @@ namespace ZALRINIX
                     AddSubreport(tableP2);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // nix machen   
+                AddText(ex.Message);
             }
 		}
 

@@ -518,7 +518,7 @@ namespace ZALRINIX
         }
         /// <summary>
         /// The building must have at least one floor; floors[0] otherwise throws and the catch
-        /// drops the whole table and its page break.
+        /// puts the error's message in place of the table and its page break.
         /// </summary>
         public virtual void FillEqDataNew(bool useBothQ = false, bool isCsmReport = false)
         {
@@ -539,7 +539,7 @@ namespace ZALRINIX
                 AddSubreport(tr);
                 AddPageBreak();
             }
-            catch (Exception) { }
+            catch (Exception ex) { AddText(ex.Message); }
         }
 
         /// <summary>

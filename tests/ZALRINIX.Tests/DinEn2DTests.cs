@@ -305,6 +305,17 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void EqDataPageOfABuildingWithoutGroundClassShowsTheError()
+		{
+			Install();
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();    // no ground class chosen: UgIndex -1
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => ZenmeRia.NormSpectDIN_EN_2020.ugData[b.UgIndex]).Message;
+			CustomReport_EqData_comp r = new CustomReport_EqData_comp(new CustomReport(b, new Options(), new DIN_EN_1998_NA_DE_DIN_1996_2D()));
+			r.FillEqDataNew();
+			Assert.Equal(expected, r.Detail.Controls[r.Detail.Controls.Count - 1].Text);
+		}
+
+		[Fact]
 		public void FloorForceChapterExportsItsTable()
 		{
 			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
