@@ -543,7 +543,7 @@ namespace ZALRINIX
         /// <summary>
         /// Fills all five wall tables in order for one wall or, when wallId is -1 or lower, every
         /// wall of the floor. wallId indexes f.walls and is not bounds-checked; an out-of-range
-        /// value is swallowed and nothing is printed.
+        /// value prints only the error's message.
         /// </summary>
         public void FillEvidenceEQ(Building building, Floor f, Int32 wallId, Options opts, DIN4149_comp_base norm)
         {
@@ -563,8 +563,9 @@ namespace ZALRINIX
                 FillOverviewFoot(norm, opts, walls);
                 FillOverviewMiddle(norm, opts, walls);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
 
         }

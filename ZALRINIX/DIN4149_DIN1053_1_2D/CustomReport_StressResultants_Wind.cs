@@ -26,7 +26,7 @@ namespace ZALRINIX
 
         /// <summary>
         /// A wallId of -1 or less reports every wall of the storey. Any other value must be a valid
-        /// index into f.walls. Any exception leaves the section unfinished with no error shown.
+        /// index into f.walls. Any exception leaves the section unfinished with the error's message.
         /// </summary>
         public void FillWindResultants(Building b, Floor f, int wallId, Options opts)
         {            
@@ -69,6 +69,7 @@ namespace ZALRINIX
             }
             catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

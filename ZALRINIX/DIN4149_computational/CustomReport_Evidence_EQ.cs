@@ -454,8 +454,9 @@ namespace ZALRINIX
                 FillNormalForceMiddle(norm, opts, wallsToFill);
                 FillEvidenceResult(norm, opts, wallsToFill, f);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

@@ -42,7 +42,7 @@ namespace ZALRINIX
 			{
 				// When wallId is -1 or lower the whole floor is reported. Any other value is used
 				// as an index into f.walls, so an index out of range throws and the outer catch
-				// drops the whole section.
+				// puts the error's message in place of the section.
 				List<Wall> walls = new List<Wall>(f.walls.Count);
 				if (wallId > -1)
 				{
@@ -112,7 +112,7 @@ namespace ZALRINIX
                     AddText(Properties.ReportContent.Combined_load);
                 }
             }
-			catch (Exception) { }
+			catch (Exception ex) { AddText(ex.Message); }
         }
 
         void FillNormalForceFoot(DIN_EN_1998_NA_DE_basics norm, Options opts, List<ZALRINIX.Wall> walls)

@@ -129,7 +129,7 @@ namespace ZALRINIX
                         AddText(ReportContent.EffectsTheorySecondOrderWindConditionNotFullFilled);
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { AddText(e.Message); }
         }
 
         #region Code from DevExpress Designer

@@ -32,15 +32,16 @@ namespace ZALRINIX
 
         public void FillEvidenceEQ(Building building, Floor f, int wallId, Options opts, DIN_EN_1998_NA_DE_basics norm)
         {
-            // Any exception here ends the section. Tables already added by the Fill methods stay
-            // in the report, and the method texts below are not written.
+            // Any exception here ends the section with its message. Tables already added by the
+            // Fill methods stay in the report, and the method texts below are not written.
             try
             {
                 // nur eine Wand darstellen
                 List<Wall> walls = new List<Wall>(f.walls.Count);
 
                 // wallId is an index into f.walls, and any negative value selects every wall of
-                // the floor. An index past the end throws, so no table is produced for this call.
+                // the floor. An index past the end throws, so only its message is produced for
+                // this call.
                 if (wallId > -1)
                 {
                     walls.Add(f.walls[wallId]);
@@ -143,8 +144,9 @@ namespace ZALRINIX
                     AddText("Tragwiderstände N{_Rd_} unter kombinierter Beanspruchung nach DIN EN 1996-1-1/NA NCI zu 6.1.2.2(NA.iii)");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

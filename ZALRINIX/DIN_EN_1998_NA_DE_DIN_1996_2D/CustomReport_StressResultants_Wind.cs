@@ -32,8 +32,8 @@ namespace ZALRINIX
       /// <param name="opts">Stift- und Farbeneinstellungen</param>
       public void FillWindResultants(Building b, Floor f, int wallId, Options opts)
       {
-         // Exceptions are swallowed, so a failure leaves only the part of the section built so
-         // far.
+         // A failure leaves the part of the section built so far, followed by the error's
+         // message.
          try
          {
             // The header uses the 1-based index of f in b.floors.
@@ -81,8 +81,9 @@ namespace ZALRINIX
             table.CreateTable();
             AddSubreport(table);
          }
-         catch (System.Exception)
+         catch (System.Exception ex)
          {
+            AddText(ex.Message);
          }
       }
 

@@ -55,8 +55,8 @@ namespace ZALRINIX
         /// A wallId of -1 or less reports every wall of the floor. Any other value is used directly
         /// as an index into f.walls. Tables are added in a fixed order: normal force at the foot,
         /// shear at the foot, normal force at mid-height, bed-joint failure, then the method note.
-        /// Any exception ends the section silently, and the tables already added stay in the
-        /// report.
+        /// Any exception ends the section with its message, and the tables already added stay in
+        /// the report.
         /// </summary>
         public void FillEvidenceEQ(Building_DIN_EN_1998_NA_DE_DIN_1996_3D building, ZALRINIX.Floor f, int wallId, int lc, ZALRINIX.Options opts, DIN_EN_1998_NA_DE_DIN_1996_3D norm)
         {
@@ -143,8 +143,9 @@ namespace ZALRINIX
                     if (norm.Globals.CombinedLoad) AddText("Tragwiderstände N{_Rd_} unter kombinierter Beanspruchung nach DIN EN 1996-1-1/NA NCI zu 6.1.2.2");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
 
         }

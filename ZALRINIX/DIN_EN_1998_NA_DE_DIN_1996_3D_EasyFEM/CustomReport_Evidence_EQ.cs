@@ -63,8 +63,8 @@ namespace ZALRINIX
 
                 //nur ein Wand, oder alle Wände
                 List<Wall> walls = new List<Wall>(f.walls.Count);
-                // An index outside f.walls throws here. The catch below then drops the whole floor
-                // section, leaving only the caption and bookmark already added.
+                // An index outside f.walls throws here. The catch below then ends the floor
+                // section with the error's message after the caption and bookmark already added.
                 if (wallId > -1)
                     walls.Add(f.walls[wallId]);
                 else
@@ -153,8 +153,9 @@ namespace ZALRINIX
                     this.AddText(ZALRINIX.Properties.ReportContent.ResistanceNormalForceCombinedLoading_DIN_EN_1996_1_1_NCI_6_1_2_2);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 

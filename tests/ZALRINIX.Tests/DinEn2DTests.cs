@@ -316,6 +316,20 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void EqEvidenceAndWindTablesOfAWallNotOnTheFloorShowTheError()
+		{
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => b.floors[0].walls[4]).Message;
+			CustomReport_Evidence_EQ_DIN_EN_2D eq = new CustomReport_Evidence_EQ_DIN_EN_2D();
+			eq.FillEvidenceEQ(b, b.floors[0], 4, new Options(), new DIN_EN_1998_NA_DE_DIN_1996_2D());
+			Assert.Equal(1, eq.Detail.Controls.Count);
+			Assert.Equal(expected, eq.Detail.Controls[0].Text);
+			CustomReport_StressResultants_Wind wind = new CustomReport_StressResultants_Wind();
+			wind.FillWindResultants(b, b.floors[0], 4, new Options());
+			Assert.Equal(expected, wind.Detail.Controls[wind.Detail.Controls.Count - 1].Text);
+		}
+
+		[Fact]
 		public void FloorForceChapterExportsItsTable()
 		{
 			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
