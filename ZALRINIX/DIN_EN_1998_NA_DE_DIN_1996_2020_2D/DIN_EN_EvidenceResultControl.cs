@@ -43,8 +43,8 @@ namespace ZALRINIX
         /// <summary>
         /// Fills one "Stockwerk n" item per floor into every combo and selects the first floor
         /// everywhere, which fills all tables. It then sets the two summary texts and decides which
-        /// tabs and notes are visible. Any exception is caught at the end, and the remaining steps
-        /// are skipped.
+        /// tabs and notes are visible. Any exception is caught at the end and shown in a message
+        /// box, and the remaining steps are skipped.
         /// </summary>
         public DIN_EN_EvidenceResultControl(Building b, Options options, string descEQ, string descWind, int elemSize, bool useTorsionFactor, DIN_EN_1998_NA_DE_DIN_1996_2D norm)
         {
@@ -299,6 +299,7 @@ namespace ZALRINIX
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

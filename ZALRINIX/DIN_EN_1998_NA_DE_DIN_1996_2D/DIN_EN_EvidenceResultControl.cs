@@ -619,9 +619,9 @@ namespace ZALRINIX
                     this.xtraTabPageFugenversagenWind.PageVisible = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             
         }

@@ -330,6 +330,29 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void ResultControlOfAnUncalculatedBuildingShowsTheError()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_2D norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
+			Global.norm = norm;
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = Calculable(norm);    // its walls have no calculation values
+			string shown = null;
+			using (Timer t = new Timer { Interval = 100 })
+			{
+				t.Tick += (s, e) =>
+				{
+					Form[] open = new Form[Application.OpenForms.Count];
+					((System.Collections.ICollection)Application.OpenForms).CopyTo(open, 0);
+					foreach (Form f in open)
+						if (f.GetType().Name == "MessageBoxForm") { shown = shown ?? f.Text; f.Close(); }
+				};
+				t.Start();
+				new DIN_EN_EvidenceResultControl(b, new Options(), "", "", 5, false, norm).Dispose();
+			}
+			Assert.Equal(Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, shown);
+		}
+
+		[Fact]
 		public void FloorForceChapterExportsItsTable()
 		{
 			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
