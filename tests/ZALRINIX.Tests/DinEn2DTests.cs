@@ -305,6 +305,54 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void EqDataPageOfABuildingWithoutGroundClassShowsTheError()
+		{
+			Install();
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();    // no ground class chosen: UgIndex -1
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => ZenmeRia.NormSpectDIN_EN_2020.ugData[b.UgIndex]).Message;
+			CustomReport_EqData_comp r = new CustomReport_EqData_comp(new CustomReport(b, new Options(), new DIN_EN_1998_NA_DE_DIN_1996_2D()));
+			r.FillEqDataNew();
+			Assert.Equal(expected, r.Detail.Controls[r.Detail.Controls.Count - 1].Text);
+		}
+
+		[Fact]
+		public void EqEvidenceAndWindTablesOfAWallNotOnTheFloorShowTheError()
+		{
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => b.floors[0].walls[4]).Message;
+			CustomReport_Evidence_EQ_DIN_EN_2D eq = new CustomReport_Evidence_EQ_DIN_EN_2D();
+			eq.FillEvidenceEQ(b, b.floors[0], 4, new Options(), new DIN_EN_1998_NA_DE_DIN_1996_2D());
+			Assert.Equal(1, eq.Detail.Controls.Count);
+			Assert.Equal(expected, eq.Detail.Controls[0].Text);
+			CustomReport_StressResultants_Wind wind = new CustomReport_StressResultants_Wind();
+			wind.FillWindResultants(b, b.floors[0], 4, new Options());
+			Assert.Equal(expected, wind.Detail.Controls[wind.Detail.Controls.Count - 1].Text);
+		}
+
+		[Fact]
+		public void ResultControlOfAnUncalculatedBuildingShowsTheError()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_2D norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
+			Global.norm = norm;
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = Calculable(norm);    // its walls have no calculation values
+			string shown = null;
+			using (Timer t = new Timer { Interval = 100 })
+			{
+				t.Tick += (s, e) =>
+				{
+					Form[] open = new Form[Application.OpenForms.Count];
+					((System.Collections.ICollection)Application.OpenForms).CopyTo(open, 0);
+					foreach (Form f in open)
+						if (f.GetType().Name == "MessageBoxForm") { shown = shown ?? f.Text; f.Close(); }
+				};
+				t.Start();
+				new DIN_EN_EvidenceResultControl(b, new Options(), "", "", 5, false, norm).Dispose();
+			}
+			Assert.Equal(Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, shown);
+		}
+
+		[Fact]
 		public void FloorForceChapterExportsItsTable()
 		{
 			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
