@@ -749,11 +749,11 @@ namespace ZALRINIX
 			        			
 			                        if (dist < this.maxDist){
 				                        if(firstWallPoint){
-					                        // For openings, the first end may only move if it was
-					                        // already snapped to the slab edge in the first pass,
-					                        // and the second end only if it was not. Openings are
-					                        // passed over twice, the same way as the slab edge.
-					                        if (this.WallLengthChange && firstnew && !hasNearPoint(f, w, true)){
+					                        // For openings, either end may only move if it was
+					                        // not already snapped to the slab edge in the first
+					                        // pass. Openings are passed over twice, the same way
+					                        // as the slab edge.
+					                        if (this.WallLengthChange && !firstnew && !hasNearPoint(f, w, true)){
                                                 
 						                        this.messageList.Add(new OptimizeMessage(OptimizeType.Optimize, 
 							                        OptimizeComponent.Wall, iF, w.NameText, new PointF((float)w.X1, (float)w.Y1), cutPoint));
@@ -793,7 +793,7 @@ namespace ZALRINIX
 			        			
 			                        if (dist < this.maxDist){
 				                        if(firstWallPoint){
-					                        if (this.WallLengthChange && firstnew &&!hasNearPoint(f, w, true)) {
+					                        if (this.WallLengthChange && !firstnew &&!hasNearPoint(f, w, true)) {
                                                 
 						                        this.messageList.Add(new OptimizeMessage(OptimizeType.Optimize, 
 							                        OptimizeComponent.Wall, iF, w.NameText, new PointF((float)w.X1, (float)w.Y1), cutPoint));

@@ -286,6 +286,32 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void BevelledWallEndNearAnOpeningEdgeIsSnappedOntoIt()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			Floor f = b.floors[0];
+			f.slab.edgePolygon.Clear();
+			f.slab.edgePolygon.AddRange(new[] { new PointF(0, 0), new PointF(1000, 0), new PointF(1000, 1000), new PointF(0, 1000) });
+			// A diamond opening; the wall's first end stops 14 cm short of its edge x - y = 100,
+			// far from the straight slab edge.
+			f.slab.openings.Add(new Polygon { new PointF(400, 300), new PointF(500, 400), new PointF(400, 500), new PointF(300, 400) });
+			f.walls.Clear();
+			Wall w = new Wall(460, 340, 700, 100, 240, 1, 0, 1);
+			f.walls.Add(w);
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.OptimizationBevelWallEndpoints opt = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM.OptimizationBevelWallEndpoints(b);
+			opt.MaxDist = 250;
+			opt.MaxPointDist = 200;
+			opt.WallLengthChange = true;
+			Assert.True(opt.DoOptimize());
+			Assert.Equal(450, w.X1, 3);
+			Assert.Equal(350, w.Y1, 3);
+			Assert.Equal(5, f.slab.openings[0].Count);
+		}
+
+		[Fact]
 		public void GlobalsDialogShowsItsOneMasonryTypeAndKeepsIt()
 		{
 			Install();
