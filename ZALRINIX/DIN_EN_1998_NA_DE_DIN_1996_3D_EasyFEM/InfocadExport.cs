@@ -52,8 +52,7 @@ namespace ZALRINIX
 
         /// <summary>
         /// This writes the whole model to fileName in a fixed sheet order. Any exception along the
-        /// way is caught, and in that case the workbook is never saved and the caller gets no
-        /// signal.
+        /// way leaves the workbook unsaved and is passed on to the caller.
         /// </summary>
         public void Export(EasyFEMCalc femCalc, Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm, string fileName)
         {
@@ -201,7 +200,7 @@ namespace ZALRINIX
 
                 // Joist beams are numbered after the last mesh element. This assumes the last
                 // entry of elementList carries the highest new_number. An empty elementList throws
-                // here, and the outer catch then ends the export without saving the file.
+                // here, and the export ends without saving the file, passing the error on.
                 int lineStartNumber = femCalc.gm.elementList[femCalc.gm.elementList.Count - 1].new_number;
                 sheet = book.Worksheets.Add("Unterzüge (Stäbe)");
                 for (int i = 0; i < femCalc.gm.pm.preparedBuilding.floors.Count; i++)
@@ -427,8 +426,8 @@ namespace ZALRINIX
                         if (eci.partOf == PartOf.Foundation)
                         {
                             // For Foundation parts the slab material must be a MaterialSlab_roof.
-                            // If it is not, the cast throws and the outer catch ends the export
-                            // without saving.
+                            // If it is not, the cast throws and the export ends without saving,
+                            // passing the error on.
                             factor = femCalc.gm.build.floors[eci.floor].slab.Material.SelfWeight2;
                             factor += ((MaterialSlab_roof)femCalc.gm.build.floors[eci.floor].slab.Material).RoofSelfWeight;
                         }
@@ -1379,7 +1378,7 @@ namespace ZALRINIX
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
