@@ -150,8 +150,8 @@ namespace ZALRINIX
                 }
                 mesh1Thread = null;
 
-                // objectChanged means the check altered the building. The run stops here and
-                // reports failure, and pm is not stored.
+                // Error means the wall-length check or the floor checks failed. The run stops here
+                // and reports failure, and pm is not stored.
                 if (prepareMesh.wallLengthCheck == PrepareMesh_v2.CheckState.Error)
                 {
                     return false;

@@ -1694,8 +1694,7 @@ namespace ZALRINIX
 		}
 
 		/// <summary>
-		/// Rebuilds the mesh model from scratch. Any exception is swallowed and leaves a partly
-		/// filled model.
+		/// Rebuilds the mesh model from scratch. Any exception is passed on to the caller.
 		/// </summary>
 		public void LoadData()
 		{
@@ -1716,6 +1715,7 @@ namespace ZALRINIX
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 
@@ -1723,7 +1723,8 @@ namespace ZALRINIX
 		/// The steps build on each other: first points are aligned between neighbouring storeys,
 		/// then within each storey, then heights are summed, upper walls and supports are carried
 		/// down, and walls and joists are split. Repeated wall checks in both directions make
-		/// points added by one pass visible to the next. Exceptions are swallowed.
+		/// points added by one pass visible to the next. An exception stops the remaining steps and
+		/// sets wallLengthCheck to Error, which the callers check (it runs on a worker thread).
 		/// </summary>
 		public void CheckFloors()
 		{
@@ -1915,6 +1916,7 @@ namespace ZALRINIX
 			}
 			catch (Exception)
 			{
+				wallLengthCheck = CheckState.Error;
 			}
 		}
 

@@ -2121,7 +2121,7 @@ namespace ZALRINIX {
         /// <summary>
         /// Reads the source building into the internal floor list. It first clears the previous
         /// result, so calling it again does not duplicate floors. Any exception ends the read
-        /// silently and keeps whatever floors were added so far.
+        /// and is passed on to the caller.
         /// </summary>
         public void LoadData()
         {
@@ -2150,6 +2150,7 @@ namespace ZALRINIX {
             }
             catch (Exception)
             {
+                throw;
             }
 
            
@@ -2160,7 +2161,7 @@ namespace ZALRINIX {
         /// and bottom-up, then each floor on its own, then pairwise again. Each pass inserts shared
         /// points into polygons that a later pass compares against. Reordering the passes changes
         /// which points exist when the next check runs. Any exception stops all remaining passes,
-        /// is reported through Message and leaves the building partly aligned.
+        /// is reported through Message and sets wallLengthCheck to Error, which the callers check.
         /// </summary>
         public void CheckFloors()
         {
@@ -2358,6 +2359,7 @@ namespace ZALRINIX {
             catch (Exception ex)
             {
                 Message("CheckFloors aborted: " + ex.Message);
+                wallLengthCheck = CheckState.Error;
             }
         }
 
