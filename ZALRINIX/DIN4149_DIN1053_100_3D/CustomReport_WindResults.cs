@@ -44,7 +44,8 @@ namespace ZALRINIX
         /// <summary>
         /// Writes the axial-force check at the wall foot for supporting masonry walls. It shows the
         /// governing axial-force case with its resistance and the governing edge-strain case. Any
-        /// exception ends this table without affecting the tables that follow.
+        /// exception ends this table, writing its message instead, without affecting the tables
+        /// that follow.
         /// </summary>
         private void FillEvidenceNormalForceFoot(BuildingDINfe building, Options opts,
             DIN4149_comp_base norm, List<Wall> walls, int floor)
@@ -158,8 +159,9 @@ namespace ZALRINIX
                 AddFootnote(string.Format(Text_DIN4149_comp_common.CR_EvidenceWind_RemarkLine_eta_gamma_m,
                     "γ{_M_}", norm.Globals.Gamma_M_Wind));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -240,8 +242,9 @@ namespace ZALRINIX
                 AddFootnote(string.Format(Text_DIN4149_comp_common.CR_EvidenceWind_RemarkLine_eta_gamma_m,
                     "γ{_M_}", norm.Globals.Gamma_M_Wind));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -352,8 +355,9 @@ namespace ZALRINIX
                     AddText(Text_DIN4149_comp_common.CR_EffLength_Comment_LicenceProd_kein_Knicken);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -481,8 +485,9 @@ namespace ZALRINIX
                 AddFootnote(string.Format(Text_DIN4149_comp_common.CR_EvidenceWind_RemarkLine_eta_gamma_m,
                     "γ{_M_}", norm.Globals.Gamma_M_Wind));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

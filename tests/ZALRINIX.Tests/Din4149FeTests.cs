@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Drawing3DGL;
@@ -185,6 +186,19 @@ namespace ZALRINIX.Tests
 			Assert.Contains("(A-R) Tj", text);
 			Assert.Contains("(KS 12) Tj", text);
 			Assert.DoesNotContain(Basics.extendedBuildingData.availableReportSettings, r => r.id == "FloorMass" || r.id == "RootLoads");
+		}
+
+		[Fact]
+		public void WindResultTablesOfAnUncalculatedBuildingShowTheError()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			CustomReport_WindResults r = new CustomReport_WindResults();
+			r.FillResultTables(b, 0, -1, new Options(), norm);
+			// Each of the five tables (foot axial force, foot shear, mid-height axial force, the two
+			// overviews) meets the missing results and says so.
+			Assert.Equal(5, r.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Count(c => c.Text.Contains("not set to an instance of an object")));
 		}
 
 		[Fact]
