@@ -38,7 +38,7 @@ namespace ZALRINIX
 		public void FillForceTable(BuildingDINfe building, int floor, int wall, int lc, int resType, Options opts)
 		{
 			// Any exception leaves the report with whatever subreports were added up to that
-			// point, and nothing is shown to the user.
+			// point, followed by the exception's message.
 			try
 			{
 				string lcName = "";
@@ -122,6 +122,7 @@ namespace ZALRINIX
             }
 			catch (Exception ex)
 			{
+				AddText(ex.Message);
 			}
         }
 		#endregion

@@ -41,8 +41,8 @@ namespace ZALRINIX
         /// </summary>
         public void FillForceTable(Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM building, int floor, int support, int lc, int resType, Options opts)
         {
-            // Any exception ends filling without reaching the caller, and the bookmark and
-            // trailing space are then not added.
+            // Any exception ends filling without reaching the caller; its message is added to the
+            // report, and the bookmark and trailing space are then not added.
             try
             {
                 string caption = "";
@@ -120,8 +120,9 @@ namespace ZALRINIX
                 this.SetLastBookmark(String.Format(ZALRINIX.Properties.Text_DIN_EN_comp_common.CR_Label_Stockwerk_n, floor + 1));
                 this.AddSpace(10);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

@@ -202,6 +202,18 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void WallForceTableOfAWallNotOnTheFloorShowsTheError()
+		{
+			Install();
+			BuildingDINfe b = TwoStoreys(new DIN4149_fe());
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => b.floors[0].walls[4]).Message;
+			CustomReport_WallForce r = new CustomReport_WallForce();
+			r.FillForceTable(b, 0, 4, 0, 0, new Options());
+			Assert.Equal(1, r.Detail.Controls.Count);
+			Assert.Equal(expected, r.Detail.Controls[0].Text);
+		}
+
+		[Fact]
 		public void ExportFormHidesTheInfoCadButtonOutsideDebugMode()
 		{
 			Install();

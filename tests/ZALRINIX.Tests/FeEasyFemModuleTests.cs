@@ -324,6 +324,19 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void SupportForceTableOfAnUncalculatedBuildingShowsTheError()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			CustomReport_SupportForce r = new CustomReport_SupportForce();
+			r.FillForceTable(b, 0, -1, 0, 0, new Options());
+			Assert.Equal(1, r.Detail.Controls.Count);
+			Assert.Contains("not set to an instance of an object", r.Detail.Controls[0].Text);
+		}
+
+		[Fact]
 		public void CameraDialogOfTheReportShowsTheEigenformViewInsideItsViewer()
 		{
 			ReportGenerationSetting rgs = new ReportGenerationSetting { id = "Eigenform\\Lc0" };
