@@ -554,8 +554,9 @@ namespace ZALRINIX
                 if (licProduct)
                     AddText(Properties.Text_DIN_EN_1998_NA_DE_common.LicencedProductNote);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         /// <summary>
@@ -663,8 +664,9 @@ namespace ZALRINIX
                 table.CreateTable();
                 AddSubreport(table);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         /// <summary>
@@ -782,8 +784,9 @@ namespace ZALRINIX
                         .Evidence_EdgeStrain_DIN_EN_1996_1_1_NA_Simplified_YoungsModulus);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         private void FillRanddehnungMiddle(DIN_EN_1998_NA_DE_basics norm,
@@ -889,8 +892,9 @@ namespace ZALRINIX
                         .Evidence_EdgeStrain_DIN_EN_1996_1_1_NA_Simplified_YoungsModulus);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         /// <summary>

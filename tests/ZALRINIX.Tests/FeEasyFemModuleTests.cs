@@ -324,6 +324,21 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void WindEvidenceTablesOfAnUncalculatedStoreyShowTheError()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
+			Global.norm = norm;
+			norm.Globals.ResistenceMethod = DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.ds;
+			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
+			CustomReport_Evidence_Wind_DIN_EN_3D r = new CustomReport_Evidence_Wind_DIN_EN_3D();
+			r.FillEvidenceWind(b, b.floors[0], -1, new Options(), norm);
+			// The walls have no governing load cases yet: the foot axial force, foot shear, mid-height
+			// axial force and foot edge strain tables each say so.
+			Assert.Equal(4, r.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Count(c => c.Text.Contains("not set to an instance of an object")));
+		}
+
+		[Fact]
 		public void SupportForceTableOfAnUncalculatedBuildingShowsTheError()
 		{
 			Install();
