@@ -374,8 +374,9 @@ namespace ZALRINIX
                     picbox.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -451,10 +452,10 @@ namespace ZALRINIX
                 {
                     sb.Append(p.ToString() + "; ");
                 }
-                // Drops the trailing "; " after the last point. With an empty outline, Length is 0
-                // and Remove throws. The catch below then ends the method before any table is
-                // added.
-                sb.Remove(sb.Length - 2, 2);
+                // Drops the trailing "; " after the last point. An empty outline (a storey whose
+                // slab is not drawn yet) has none, and its tables are still added.
+                if (sb.Length > 0)
+                    sb.Remove(sb.Length - 2, 2);
                 tableList.Add(new InfoTableData(ZALRINIX.Properties.Text_MINEA_Basics.CR_Floorinfo_Text_Edgepolygon, sb));
 
                 // Net slab area is the outline area minus every opening. Dividing by 10000 gives
@@ -527,8 +528,9 @@ namespace ZALRINIX
                 report.CreateTable();
                 AddSubreport(report);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

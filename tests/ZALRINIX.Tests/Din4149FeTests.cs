@@ -214,6 +214,19 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void FloorDataOfAStoreyWithoutSlabOutlineStillListsItsWalls()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			b.floors[0].slab.edgePolygon.Clear();
+			CustomReport_Floorinfo fi = new CustomReport_Floorinfo(new CustomReport(b, new Options(), norm));
+			fi.CreateFloorInfo(0);
+			Assert.Contains(fi.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>(), c => c.Text == "Wandscheiben");
+			Assert.Contains(fi.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>(), c => c.Text == "Decke");
+		}
+
+		[Fact]
 		public void ExportFormHidesTheInfoCadButtonOutsideDebugMode()
 		{
 			Install();
