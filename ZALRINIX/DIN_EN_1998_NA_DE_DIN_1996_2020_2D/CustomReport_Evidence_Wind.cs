@@ -27,9 +27,9 @@ namespace ZALRINIX {
 
         public void FillEvidenceWind(Building building, Floor f, int wallId, Options opts, DIN_EN_1998_NA_DE_basics norm)
         {
-            // Every failure in this method is swallowed, so a broken section never stops the rest
-            // of the report. Each Fill method has its own catch, so a failure there skips only the
-            // rest of that one table.
+            // A failure in this method adds its message and ends the section, so a broken section
+            // never stops the rest of the report. Each Fill method has its own catch, so a failure
+            // there skips only the rest of that one table, whose place shows the message.
             try
             {
                 // The capacity is the wall count of the floor, which is the most the list can hold
@@ -37,7 +37,7 @@ namespace ZALRINIX {
                 System.Collections.Generic.List<Wall> list = new System.Collections.Generic.List<Wall>(f.walls.Count);
                 // A wallId of -1 or less reports every wall of the floor in floor order. Any other
                 // value must be a valid index into f.walls. Otherwise the exception is caught
-                // below and nothing of this section is added.
+                // below and only its message is added.
                 if (wallId > -1)
                     list.Add(f.walls[wallId]);
                 else
@@ -121,8 +121,9 @@ namespace ZALRINIX {
                 if (norm.Globals.CombinedLoad)
                     AddText(Properties.ReportContent.Combined_load);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -346,8 +347,9 @@ namespace ZALRINIX {
                 tab.CreateTable();
                 AddSubreport(tab);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -517,8 +519,9 @@ namespace ZALRINIX {
                     AddText(Properties.Text_DIN_EN_1998_NA_DE_common.LicencedProductNote);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -624,8 +627,9 @@ namespace ZALRINIX {
                 tab.CreateTable();
                 AddSubreport(tab);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
         /// <summary>
@@ -750,8 +754,9 @@ namespace ZALRINIX {
                     AddFootnote(Properties.ReportContent.Evidence_EdgeStrain_DIN_EN_1996_1_1_NA_Simplified_YoungsModulus);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -855,8 +860,9 @@ namespace ZALRINIX {
                     AddFootnote(Properties.ReportContent.Evidence_EdgeStrain_DIN_EN_1996_1_1_NA_Simplified_YoungsModulus);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 
@@ -927,8 +933,9 @@ namespace ZALRINIX {
                 tab.CreateTable();
                 AddSubreport(tab);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddText(ex.Message);
             }
         }
 

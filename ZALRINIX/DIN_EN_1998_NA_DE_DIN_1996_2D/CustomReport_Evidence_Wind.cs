@@ -67,8 +67,8 @@ namespace ZALRINIX
             Structure_2D.Options opts,
             DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_basics norm)
         {
-            // Any exception ends the section silently. The tables already added stay in the
-            // report, and the notes are skipped.
+            // Any exception ends the section with its message. The tables already added stay in
+            // the report, and the notes are skipped.
             try
             {
                 System.Collections.Generic.List<Structure_2D.Wall> xwalls = new System.Collections.Generic.List<Structure_2D.Wall>(f.walls.Count);
@@ -164,8 +164,9 @@ namespace ZALRINIX
                     this.AddText("Tragwiderstände N{_Rd_} unter kombinierter Beanspruchung nach DIN EN 1996-1-1/NA NCI zu 6.1.2.2(NA.iii)");
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 
@@ -422,8 +423,9 @@ namespace ZALRINIX
                 report.CreateTable();
                 this.AddSubreport(report);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 
@@ -609,8 +611,9 @@ namespace ZALRINIX
                     this.AddText(Text_DIN_EN_1998_NA_DE_common.LicencedProductNote);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 
@@ -716,8 +719,9 @@ namespace ZALRINIX
                 report.CreateTable();
                 this.AddSubreport(report);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 
@@ -836,8 +840,9 @@ namespace ZALRINIX
                     this.AddFootnote("*: Der Randdehnungsnachweis erfolgt nach DIN EN 1996-1-1/NA mit dem vereinfachten Elastizitätsmodul von Mauerwerk mit E = 1000 f{_k_}");
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 
@@ -944,8 +949,9 @@ namespace ZALRINIX
                     this.AddFootnote("*: Der Randdehnungsnachweis erfolgt nach DIN EN 1996-1-1/NA mit dem vereinfachten Elastizitätsmodul von Mauerwerk mit E = 1000 f{_k_}");
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 
@@ -1018,8 +1024,9 @@ namespace ZALRINIX
                 report.CreateTable();
                 this.AddSubreport(report);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                this.AddText(ex.Message);
             }
         }
 

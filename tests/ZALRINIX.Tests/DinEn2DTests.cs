@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -325,6 +326,27 @@ namespace ZALRINIX.Tests
 			Assert.Contains("(" + ZALRINIX.Properties.ReportContent.Floor_forces_eq_distribution + ") Tj", pdf);
 			Assert.Contains("(Stockwerk) Tj", pdf);
 			Assert.Contains("(2) Tj", pdf);
+		}
+
+		[Fact]
+		public void WindEvidenceTablesOfUncalculatedMasonryWallsShowTheError()
+		{
+			Install();
+			DIN_EN_1998_NA_DE_DIN_1996_2D norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
+			Global.norm = norm;
+			norm.Globals.ResistenceMethod = DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.dA2024;
+			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = TwoStoreys();
+			MaterialCommonMasonryDIN_EN mat = new MaterialCommonMasonryDIN_EN(1, "KS 12");
+			foreach (Wall w in b.floors[0].walls)
+				w.Material = mat;
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => b.floors[0].walls[4]).Message;
+			CustomReport_Evidence_Wind r = new CustomReport_Evidence_Wind();
+			r.FillEvidenceWind(b, b.floors[0], -1, new Options(), norm);
+			// Without governing load cases the foot axial force, foot shear, mid-height axial force
+			// and foot edge strain tables each say so; a wall the storey does not have ends the section.
+			Assert.Equal(4, r.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Count(c => c.Text.Contains("not set to an instance of an object")));
+			r.FillEvidenceWind(b, b.floors[0], 4, new Options(), norm);
+			Assert.Equal(expected, r.Detail.Controls[r.Detail.Controls.Count - 1].Text);
 		}
 	}
 }
