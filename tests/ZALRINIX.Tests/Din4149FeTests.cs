@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Drawing3DGL;
@@ -211,6 +212,44 @@ namespace ZALRINIX.Tests
 			Assert.Contains("(A-R) Tj", text);
 			Assert.Contains("(KS 12) Tj", text);
 			Assert.DoesNotContain(Basics.extendedBuildingData.availableReportSettings, r => r.id == "FloorMass" || r.id == "RootLoads");
+		}
+
+		[Fact]
+		public void WindResultTablesOfAnUncalculatedBuildingShowTheError()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			CustomReport_WindResults r = new CustomReport_WindResults();
+			r.FillResultTables(b, 0, -1, new Options(), norm);
+			// Each of the five tables (foot axial force, foot shear, mid-height axial force, the two
+			// overviews) meets the missing results and says so.
+			Assert.Equal(5, r.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Count(c => c.Text.Contains("not set to an instance of an object")));
+		}
+
+		[Fact]
+		public void WallForceTableOfAWallNotOnTheFloorShowsTheError()
+		{
+			Install();
+			BuildingDINfe b = TwoStoreys(new DIN4149_fe());
+			string expected = Assert.Throws<ArgumentOutOfRangeException>(() => b.floors[0].walls[4]).Message;
+			CustomReport_WallForce r = new CustomReport_WallForce();
+			r.FillForceTable(b, 0, 4, 0, 0, new Options());
+			Assert.Equal(1, r.Detail.Controls.Count);
+			Assert.Equal(expected, r.Detail.Controls[0].Text);
+		}
+
+		[Fact]
+		public void FloorDataOfAStoreyWithoutSlabOutlineStillListsItsWalls()
+		{
+			Install();
+			DIN4149_fe norm = new DIN4149_fe();
+			BuildingDINfe b = TwoStoreys(norm);
+			b.floors[0].slab.edgePolygon.Clear();
+			CustomReport_Floorinfo fi = new CustomReport_Floorinfo(new CustomReport(b, new Options(), norm));
+			fi.CreateFloorInfo(0);
+			Assert.Contains(fi.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>(), c => c.Text == "Wandscheiben");
+			Assert.Contains(fi.Detail.Controls.Cast<DevExpress.XtraReports.UI.XRControl>(), c => c.Text == "Decke");
 		}
 
 		[Fact]
