@@ -359,7 +359,8 @@ namespace ZALRINIX
         /// <summary>
         /// Restores a saved view. Because loading is false here, each checkbox setter also fires
         /// its handler and updates the render control. The scale is written directly, since the
-        /// spin edit does not apply itself.
+        /// spin edit does not apply itself, and after the combos, whose handlers set the mode's
+        /// factor as the scale.
         /// </summary>
         public void SetCPI(VerformCameraPositionInfo value)
         {
@@ -374,12 +375,12 @@ namespace ZALRINIX
                 this.checkEditViewSupports.Checked = value.showSupport;
                 this.checkEditViewWalls.Checked = value.showWall;
                 this.checkEditWireframe.Checked = value.camera.WireFrame;
-                this.spinEditScale.Value = (decimal)value.scaleExtern;
-                this.baseVerformControl1.ScaleView = (float)value.scaleExtern;
                 // Set in the same order as Init: result type, then eigenform, then force type.
                 this.comboBoxEditResultType.SelectedIndex = value.resultType;
                 this.comboBoxEigenform.SelectedIndex = value.eigenform;
                 this.comboBoxEditForceType.SelectedIndex = value.forceType;
+                this.spinEditScale.Value = (decimal)value.scaleExtern;
+                this.baseVerformControl1.ScaleView = (float)value.scaleExtern;
                 this.checkEditTransparency.Checked = value.camera.Transparency;
 
             }

@@ -297,14 +297,15 @@ namespace ZALRINIX
 				checkEditViewWalls.Checked = value.showWall;
 				checkEditWireframe.Checked = value.camera.WireFrame;
 
-				spinEditScale.Value = (decimal)value.scaleExtern;
-				// The spin edit has no change handler and only the button applies it, so the scale
-				// is pushed here directly.
-				baseVerformControl1.ScaleView = (float)value.scaleExtern;
-
 				comboBoxEditResultType.SelectedIndex = value.resultType;
 				comboBoxEigenform.SelectedIndex = value.eigenform;
 				comboBoxEditForceType.SelectedIndex = (int)value.forceType;
+
+				spinEditScale.Value = (decimal)value.scaleExtern;
+				// The spin edit has no change handler and only the button applies it, so the scale
+				// is pushed here directly, after the combos, whose handlers set the mode's factor
+				// as the scale.
+				baseVerformControl1.ScaleView = (float)value.scaleExtern;
 				checkEditTransparency.Checked = value.camera.Transparency;
 			}
 			catch (Exception ex)

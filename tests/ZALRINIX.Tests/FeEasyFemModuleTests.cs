@@ -425,5 +425,31 @@ namespace ZALRINIX.Tests
 			Assert.Equal(-2f, eigen.All[0].V2.Z);
 			Assert.Equal(-2f, verform.All[0].V2.Z);
 		}
+
+		// A deformation viewer of each 3D module whose mode list has two entries and whose result has a
+		// deformation factor of 40.
+		class ModeViewer : BaseVerformViewer_v2
+		{
+			public ModeViewer() { comboBoxEigenform.Properties.Items.AddRange(new object[] { "1", "2" }); baseVerformControl1.FactMax = 40; }
+		}
+		class ModeViewer4149 : BaseVerformViewer
+		{
+			public ModeViewer4149() { comboBoxEigenform.Properties.Items.AddRange(new object[] { "1", "2" }); baseVerformControl1.FactMax = 40; }
+		}
+
+		[Fact]
+		public void SavedViewOfAnotherModeIsRestoredWithItsOwnScale()
+		{
+			using (ModeViewer v = new ModeViewer())
+			{
+				v.SetCPI(new VerformCameraPositionInfo { eigenform = 1, scaleExtern = 5, camera = v.GetCPI().camera });
+				Assert.Equal(5f, v.baseVerformControl1.ScaleView);
+			}
+			using (ModeViewer4149 v = new ModeViewer4149())
+			{
+				v.SetCPI(new VerformCameraPositionInfo { eigenform = 1, scaleExtern = 5, camera = v.GetCPI().camera });
+				Assert.Equal(5f, v.baseVerformControl1.ScaleView);
+			}
+		}
 	}
 }
