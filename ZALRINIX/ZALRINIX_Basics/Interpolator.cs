@@ -384,6 +384,8 @@ namespace ZALRINIX
                // Empty results mean q was outside the stored q range at maxL2h.
                if(!cCurve.isEmpty() && !dCurve.isEmpty() && !rCurve.isEmpty())
                 {                    
+                    // A copy, so that a stored curve handed back within the radius is not scaled itself.
+                    cCurve = new Curve(cCurve.l2h, cCurve.q, cCurve.Points);
                     for (int i = 0; i < cCurve.Points.Count; i++)
                     {
                         PointD p = cCurve.Points[i];
@@ -457,7 +459,8 @@ namespace ZALRINIX
 
         /// <summary>
         /// Linear interpolation between neighbouring points, which must be ascending in X. Points
-        /// (0,0) and (2,10) give 2.5 at x 0.5. An x beyond the last point gives 0.
+        /// (0,0) and (2,10) give 2.5 at x 0.5. An x before the first point is taken on the line from
+        /// the origin (0,0) to it; an x beyond the last point gives 0.
         /// </summary>
         public double interpolatePoint(Curve c, double x) 
         {
@@ -480,7 +483,7 @@ namespace ZALRINIX
                 }
 
                 PointD a = c.Points[i];
-                PointD b = c.Points[i - 1];
+                PointD b = i > 0 ? c.Points[i - 1] : new PointD(0, 0);
 
                 double m = (a.Y - b.Y) / (a.X - b.X);
                 val = b.Y + m * (x - b.X);

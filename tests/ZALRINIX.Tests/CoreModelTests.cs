@@ -176,5 +176,35 @@ namespace ZALRINIX.Tests
 			Assert.Equal("A\\B", copy.shortDescription);
 			Assert.Equal("ChildOpt", Assert.Single(copy.options).description);
 		}
+
+		[Fact]
+		public void LongWallNearAStoredCurveScalesACopyAndLeavesTheStoredCurve()
+		{
+			// One stored wall of l/h 2; a wall of l/h 3 with the same surcharge is taken as a long wall.
+			Curve stored = new Curve(2, 0.1, new[] { new PointD(0, 0), new PointD(1, 10) });
+			Curve[] damping = { new Curve(2, 0.1, new[] { new PointD(0, 0.05), new PointD(1, 0.05) }) };
+			Curve[] reduction = { new Curve(2, 0.1, new[] { new PointD(0, 0.33), new PointD(1, 0.33) }) };
+			Interpolator ip = new Interpolator(new[] { stored }, damping, reduction, 3, 0.1, 0);
+			Curve c, d, r;
+			for (int k = 0; k < 2; k++)
+			{
+				Assert.Equal(InterpolationStatus.OK, ip.Interpolate(out c, out d, out r, InterpolationWFMode.exponential, 1, true, InterpolationNormalizationMode.normBoth));
+				Assert.Equal(15, c.Points[1].Y);
+			}
+			Assert.Equal(10, stored.Points[1].Y);
+		}
+
+		[Fact]
+		public void CurvesThatStartAfterTheOriginAreInterpolated()
+		{
+			// Two stored walls of l/h 1 and 3 whose capacity curves have no point at x 0.
+			Curve[] capacity = { new Curve(1, 0.1, new[] { new PointD(1, 10), new PointD(2, 20) }), new Curve(3, 0.1, new[] { new PointD(1, 10), new PointD(2, 20) }) };
+			Curve[] damping = { new Curve(1, 0.1, new[] { new PointD(0, 0.05), new PointD(2, 0.05) }), new Curve(3, 0.1, new[] { new PointD(0, 0.05), new PointD(2, 0.05) }) };
+			Curve[] reduction = { new Curve(1, 0.1, new[] { new PointD(0, 0.33), new PointD(2, 0.33) }), new Curve(3, 0.1, new[] { new PointD(0, 0.33), new PointD(2, 0.33) }) };
+			Interpolator ip = new Interpolator(capacity, damping, reduction, 2, 0.1, 0);
+			Curve c, d, r;
+			Assert.Equal(InterpolationStatus.OK, ip.Interpolate(out c, out d, out r, InterpolationWFMode.exponential, 1, true, InterpolationNormalizationMode.normBoth));
+			Assert.Equal(10, c.Points[50].Y);
+		}
 	}
 }
