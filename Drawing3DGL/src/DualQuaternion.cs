@@ -13,7 +13,8 @@ namespace Drawing3DGL
         
         /// <summary>
         /// Unit rotation quaternion; kept normalized by the Real setter, so any value assigned
-        /// through Real is rescaled to length 1.
+        /// through Real is rescaled to length 1. Only the scalar product stores it scaled, as the
+        /// weight of a blend.
         /// </summary>
         private OpenTK.Quaternion _real;
         public OpenTK.Quaternion Dual
@@ -78,10 +79,10 @@ namespace Drawing3DGL
         public static DualQuaternion Normalized(DualQuaternion dualQuat)
         {
             DualQuaternion dualQuat_n = new DualQuaternion();
-            float len = QuaternionDotProduct(dualQuat.Real, dualQuat.Real);
-            // Since Real is always stored normalized, len is near 1 and this check returns early
-            // for nearly every input, including lengths below 1.
-            if (len - 1.0f < 0.000001f)
+            float len = (float)Math.Sqrt(QuaternionDotProduct(dualQuat.Real, dualQuat.Real));
+            // Real is stored normalized except after a scalar product, so this check returns early
+            // for every other input.
+            if (Math.Abs(len - 1.0f) < 0.000001f)
             {
                 return dualQuat;
             }
@@ -93,8 +94,8 @@ namespace Drawing3DGL
         }
         public void Normalize()
         {
-            float len = QuaternionDotProduct(Real, Real);
-            if (len - 1.0f < 0.000001f)
+            float len = (float)Math.Sqrt(QuaternionDotProduct(Real, Real));
+            if (Math.Abs(len - 1.0f) < 0.000001f)
                 return;
             Real *= (1.0f / len);
             Dual *= (1.0f / len);
@@ -104,14 +105,15 @@ namespace Drawing3DGL
             return new DualQuaternion(OpenTK.Quaternion.Conjugate(dualQuat.Real), OpenTK.Quaternion.Conjugate(dualQuat.Dual));
         }
         /// <summary>
-        /// Mutates and returns the left operand itself, so the caller's instance is changed.
-        /// Scaling Real has no effect because its setter renormalizes.
+        /// Returns a scaled copy. Real is scaled past its normalizing setter, so the weight stays on
+        /// the rotation too and a sum of weighted transforms blends them.
         /// </summary>
         public static DualQuaternion operator *(DualQuaternion dualQuat, float scalar)
         {
-            dualQuat.Real *= scalar;
-            dualQuat.Dual *= scalar;
-            return dualQuat;
+            DualQuaternion scaled = new DualQuaternion();
+            scaled._real = dualQuat.Real * scalar;
+            scaled.Dual = dualQuat.Dual * scalar;
+            return scaled;
         }
         public static DualQuaternion operator *(DualQuaternion lhs, DualQuaternion rhs)
         {
@@ -121,7 +123,9 @@ namespace Drawing3DGL
         }
         public static DualQuaternion operator +(DualQuaternion lhs, DualQuaternion rhs)
         {
-            return new DualQuaternion(lhs.Real + rhs.Real, lhs.Dual + rhs.Dual);
+            // The Real setter rescales the summed rotation to length 1, so the dual sum is divided
+            // by the same length.
+            return new DualQuaternion(lhs.Real + rhs.Real, (lhs.Dual + rhs.Dual) * (1.0f / (lhs.Real + rhs.Real).Length));
         }
         public static OpenTK.Matrix4 ToMatrix(DualQuaternion dualQuat)
         {

@@ -451,5 +451,29 @@ namespace ZALRINIX.Tests
 				Assert.Equal(5f, v.baseVerformControl1.ScaleView);
 			}
 		}
+
+		static void Near(OpenTK.Vector3 expected, OpenTK.Vector3 actual)
+		{
+			Assert.True((expected - actual).Length < 1e-5f, expected + " <> " + actual);
+		}
+
+		[Fact]
+		public void BlendsOfTransformsKeepTheirTranslationAndWeights()
+		{
+			DualQuaternion a = new DualQuaternion(OpenTK.Quaternion.Identity, new OpenTK.Vector3(2, 0, 0));
+			DualQuaternion b = new DualQuaternion(OpenTK.Quaternion.FromAxisAngle(OpenTK.Vector3.UnitZ, (float)Math.PI / 2), new OpenTK.Vector3(0, 4, 0));
+			OpenTK.Matrix4 mb = DualQuaternion.ToMatrix(b);
+			// Two equal transforms blend to the same transform.
+			Near(new OpenTK.Vector3(2, 0, 0), (a + new DualQuaternion(a)).Translation);
+			// All the weight on a gives a, and b stays as it was.
+			DualQuaternion blend = a * 1f + b * 0f;
+			Near(a.Rotation.Xyz, blend.Rotation.Xyz);
+			Near(new OpenTK.Vector3(2, 0, 0), blend.Translation);
+			Near(new OpenTK.Vector3(0, 4, 0), b.Translation);
+			// A weighted transform still draws as the transform.
+			OpenTK.Matrix4 half = DualQuaternion.ToMatrix(b * 0.5f);
+			Near(mb.Row0.Xyz, half.Row0.Xyz);
+			Near(mb.Row3.Xyz, half.Row3.Xyz);
+		}
 	}
 }
