@@ -487,5 +487,55 @@ namespace ZALRINIX.Tests
 			Assert.Equal(-2f, eigen.All[0].V2.Z);
 			Assert.Equal(-2f, verform.All[0].V2.Z);
 		}
+
+		// A deformation viewer of each 3D module whose mode list has two entries and whose result has a
+		// deformation factor of 40.
+		class ModeViewer : BaseVerformViewer_v2
+		{
+			public ModeViewer() { comboBoxEigenform.Properties.Items.AddRange(new object[] { "1", "2" }); baseVerformControl1.FactMax = 40; }
+		}
+		class ModeViewer4149 : BaseVerformViewer
+		{
+			public ModeViewer4149() { comboBoxEigenform.Properties.Items.AddRange(new object[] { "1", "2" }); baseVerformControl1.FactMax = 40; }
+		}
+
+		[Fact]
+		public void SavedViewOfAnotherModeIsRestoredWithItsOwnScale()
+		{
+			using (ModeViewer v = new ModeViewer())
+			{
+				v.SetCPI(new VerformCameraPositionInfo { eigenform = 1, scaleExtern = 5, camera = v.GetCPI().camera });
+				Assert.Equal(5f, v.baseVerformControl1.ScaleView);
+			}
+			using (ModeViewer4149 v = new ModeViewer4149())
+			{
+				v.SetCPI(new VerformCameraPositionInfo { eigenform = 1, scaleExtern = 5, camera = v.GetCPI().camera });
+				Assert.Equal(5f, v.baseVerformControl1.ScaleView);
+			}
+		}
+
+		static void Near(OpenTK.Vector3 expected, OpenTK.Vector3 actual)
+		{
+			Assert.True((expected - actual).Length < 1e-5f, expected + " <> " + actual);
+		}
+
+		[Fact]
+		public void BlendsOfTransformsKeepTheirTranslationAndWeights()
+		{
+			DualQuaternion a = new DualQuaternion(OpenTK.Quaternion.Identity, new OpenTK.Vector3(2, 0, 0));
+			DualQuaternion b = new DualQuaternion(OpenTK.Quaternion.FromAxisAngle(OpenTK.Vector3.UnitZ, (float)Math.PI / 2), new OpenTK.Vector3(0, 4, 0));
+			OpenTK.Matrix4 mb = DualQuaternion.ToMatrix(b);
+			// Two equal transforms blend to the same transform.
+			Near(new OpenTK.Vector3(2, 0, 0), (a + new DualQuaternion(a)).Translation);
+			// All the weight on a gives a, and b stays as it was.
+			DualQuaternion blend = a * 1f + b * 0f;
+			Near(a.Rotation.Xyz, blend.Rotation.Xyz);
+			Near(new OpenTK.Vector3(2, 0, 0), blend.Translation);
+			Near(new OpenTK.Vector3(0, 4, 0), b.Translation);
+			// A weighted transform still draws as the transform.
+			OpenTK.Matrix4 half = DualQuaternion.ToMatrix(b * 0.5f);
+			Near(mb.Row0.Xyz, half.Row0.Xyz);
+			Near(mb.Row3.Xyz, half.Row3.Xyz);
+		}
 	}
 }
