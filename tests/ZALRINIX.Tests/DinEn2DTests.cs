@@ -135,10 +135,16 @@ namespace ZALRINIX.Tests
 			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = Calculable(norm);
 			// A free spectrum from 2 s to 4 s: the stiff box's periods lie below it.
 			b.CustomSpectrum = new List<DevExpress.XtraCharts.SeriesPoint> { new DevExpress.XtraCharts.SeriesPoint(2.0, 1.0), new DevExpress.XtraCharts.SeriesPoint(4.0, 0.5) };
+			Assert.Equal(Properties.Text_DIN_EN_1998_NA_DE_basics.JacobiErrorMsgHeader_Periode_nicht_in_Spektrum_X,
+				CaptionOfMessageBoxDuring(() => Assert.False(norm.doBatchCalc(b, new Options()))));
+		}
+
+		/// <summary>Runs run, closing the message boxes it shows, and gives the first one's caption.</summary>
+		static string CaptionOfMessageBoxDuring(Action run)
+		{
 			string shown = null;
 			using (Timer t = new Timer { Interval = 100 })
 			{
-				// The calculation's message box is closed, its caption kept.
 				t.Tick += (s, e) =>
 				{
 					Form[] open = new Form[Application.OpenForms.Count];
@@ -147,9 +153,9 @@ namespace ZALRINIX.Tests
 						if (f.GetType().Name == "MessageBoxForm") { shown = shown ?? f.Text; f.Close(); }
 				};
 				t.Start();
-				Assert.False(norm.doBatchCalc(b, new Options()));
+				run();
 			}
-			Assert.Equal(Properties.Text_DIN_EN_1998_NA_DE_basics.JacobiErrorMsgHeader_Periode_nicht_in_Spektrum_X, shown);
+			return shown;
 		}
 
 		/// <summary>Opens the wall resistances of the module's base (DIN EN 1996-1-1/NA).</summary>
@@ -337,20 +343,8 @@ namespace ZALRINIX.Tests
 			DIN_EN_1998_NA_DE_DIN_1996_2D norm = new DIN_EN_1998_NA_DE_DIN_1996_2D();
 			Global.norm = norm;
 			BuildingDIN_EN_1998_NA_DE_DIN_1996_2D b = Calculable(norm);    // its walls have no calculation values
-			string shown = null;
-			using (Timer t = new Timer { Interval = 100 })
-			{
-				t.Tick += (s, e) =>
-				{
-					Form[] open = new Form[Application.OpenForms.Count];
-					((System.Collections.ICollection)Application.OpenForms).CopyTo(open, 0);
-					foreach (Form f in open)
-						if (f.GetType().Name == "MessageBoxForm") { shown = shown ?? f.Text; f.Close(); }
-				};
-				t.Start();
-				new DIN_EN_EvidenceResultControl(b, new Options(), "", "", 5, false, norm).Dispose();
-			}
-			Assert.Equal(Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler, shown);
+			Assert.Equal(Properties.Text_Common.ErrorMsgHeader_Schwerwiegender_Fehler,
+				CaptionOfMessageBoxDuring(() => new DIN_EN_EvidenceResultControl(b, new Options(), "", "", 5, false, norm).Dispose()));
 		}
 
 		[Fact]
