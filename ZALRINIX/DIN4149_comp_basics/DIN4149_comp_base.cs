@@ -1509,9 +1509,8 @@ namespace ZALRINIX {
 			}
 		}
 		/// <summary>
-		/// Same mid-height check, but with the eccentricity from the rated values of a load case.
-		/// NormalForceMiddleOK still compares with the earthquake value on the wall, not the load
-		/// case value.
+		/// Same mid-height check, but with the eccentricity and the normal force from the rated
+		/// values of a load case.
 		/// </summary>
 		public virtual void calcDIN1053_100_NormalForceEvidenceWallMiddle(BuildingDINcomp_base b, Floor f, Wall w, LoadCase lc) {
 			if (!(w.Material is MaterialLicencedMasonry)) {
@@ -1544,7 +1543,7 @@ namespace ZALRINIX {
 				dcsW.phi_m = Math.Min(dcsW.phi_m, 1 - 2 * dcsW.e_m / (w.Width / 1000.0));
 				dcsW.phi_m = Math.Max(dcsW.phi_m, 0);
 				dcsW.MaxNormalForceMiddle = dcsW.phi_m * sectionArea * 1000 * dcsW.RatedCompressiveStrength * dcsW.Phi1Middle;
-				dcsW.NormalForceMiddleOK = dcsW.MaxNormalForceMiddle >= dcsW.NormalForceMiddle;
+				dcsW.NormalForceMiddleOK = dcsW.MaxNormalForceMiddle >= lc.RatedVals.NormalForceMiddle;
 
 				//Exceptional effect on limit normal force for high walls with small area and low compression
 				//DIN EN 1052 3, 2.3.1(3)

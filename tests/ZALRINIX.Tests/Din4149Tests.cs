@@ -122,6 +122,28 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
+		public void Din1053_100_WindMidHeightCheckComparesWithTheLoadCaseForce()
+		{
+			Install();
+			var norm = new DIN4149_computational();
+			BuildingDINcomp b = TwoStoreys<BuildingDINcomp>(norm, new MaterialDIN1053_100(1, "KS 12"));
+			Wall w = b.floors[0].walls[0];
+			// As the calculation sets the wall up before its checks.
+			DINCompSpecifics_Wall dcsW = new DINCompSpecifics_Wall();
+			w.CalcVals = dcsW;
+			w.NormVals = new BuildingDINcomp_base.DINcomp_base_WallData();
+			// The earthquake left no mid-height force on the wall; the wind load case carries 100 MN.
+			dcsW.NormalForceMiddle = 0;
+			LoadCase lc = new LoadCase();
+			lc.RatedVals = new StressResultants_Wall { NormalForceFoot = 1e5, NormalForceMiddle = 1e5, MomentumMiddle = 1 };
+			lc.Resistances = new Resistances_Wall();
+			Assert.True(new NormalForceEvidence().CalcEvidence(b, b.floors[0], w, lc, norm, true));
+			Assert.True(lc.Resistances.MaxNormalForceMiddle < 1e5);
+			Assert.False(dcsW.NormalForceMiddleOK);
+			Assert.False(dcsW.wallEvidences[dcsW.wallEvidences.Count - 1].provided);
+		}
+
+		[Fact]
 		public void EffectiveLengthsOfAnUncalculatedBuildingShowTheErrorInTheReport()
 		{
 			Install();
