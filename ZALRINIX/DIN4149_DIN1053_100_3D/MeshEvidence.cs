@@ -806,6 +806,7 @@ namespace ZALRINIX
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 

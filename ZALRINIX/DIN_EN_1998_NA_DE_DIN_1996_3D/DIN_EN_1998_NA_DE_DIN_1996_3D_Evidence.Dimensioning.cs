@@ -433,7 +433,7 @@ namespace ZALRINIX
                     this.maxDimensioningResults[4] = maxEnd;
             }
             catch (Exception)
-            { }
+            { throw; }
         }
 
         /// <summary>

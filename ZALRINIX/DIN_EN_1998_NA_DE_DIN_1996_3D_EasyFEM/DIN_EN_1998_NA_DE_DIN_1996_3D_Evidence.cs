@@ -1046,7 +1046,7 @@ namespace ZALRINIX
                 if (maxDimensioningResults.Count == 4) { this.maxDimensioningResults.Add(thisisTotalMax); }
                 else { this.maxDimensioningResults[4] = thisisTotalMax; }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         /* Creates an empty object representing a building dimensioning result with calculated values for each floor. */

@@ -108,6 +108,8 @@ namespace ZALRINIX.Tests
 				Assert.ThrowsAny<Exception>(() => me.GetLinearResults(bbe));
 				// No modal results were read, so the SRSS has nothing to combine.
 				Assert.ThrowsAny<Exception>(() => me.CalcSRSS());
+				// No envelopes were built, so the total maximum has nothing to combine.
+				Assert.ThrowsAny<Exception>(() => me.CalcDimensioningTotalMax());
 			}
 			finally
 			{

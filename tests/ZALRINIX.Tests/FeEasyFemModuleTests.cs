@@ -168,11 +168,13 @@ namespace ZALRINIX.Tests
 		}
 
 		[Fact]
-		public void SrssWithoutModalResultsGivesTheErrorToTheCaller()
+		public void SrssAndTotalMaximumWithoutResultsGiveTheErrorToTheCaller()
 		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_Evidence me = OneWallEvidence(new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM());
 			Assert.ThrowsAny<Exception>(() => me.CalcSRSS());
+			// No envelopes were built, so the total maximum has nothing to combine.
+			Assert.ThrowsAny<Exception>(() => me.CalcDimensioningTotalMax());
 		}
 
 		[Fact]
