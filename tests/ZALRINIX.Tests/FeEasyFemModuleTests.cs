@@ -29,6 +29,7 @@ namespace ZALRINIX.Tests
 		static Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM Building(DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm)
 		{
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = (Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM)norm.GiveInitBuilding();
+			Global.norm = norm;    // the chosen norm, which the material asks for its brick type
 			MaterialCommonMasonryDIN_EN mat = new MaterialCommonMasonryDIN_EN(1, "KS 12 DM");
 			mat.Width = 240;
 			mat.ButtJointMortared = true;
