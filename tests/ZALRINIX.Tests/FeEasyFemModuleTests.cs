@@ -265,7 +265,6 @@ namespace ZALRINIX.Tests
 		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
-			Global.norm = norm;
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			Exception e = Assert.Throws<System.Reflection.TargetInvocationException>(() => MainProgramTests.Call(norm, "FindRelevantLc", b));
 			Assert.IsType<NullReferenceException>(e.InnerException);
@@ -301,7 +300,6 @@ namespace ZALRINIX.Tests
 		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
-			Global.norm = norm;
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			Floor f = b.floors[0];
 			f.slab.edgePolygon.Clear();
@@ -341,7 +339,6 @@ namespace ZALRINIX.Tests
 		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
-			Global.norm = norm;
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			b.UgIndex = 0;    // the site's ground, as the earthquake dialog sets it
 			string pdf = Path.Combine(Path.GetTempPath(), "EasyFem3D.pdf");
@@ -365,7 +362,6 @@ namespace ZALRINIX.Tests
 		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
-			Global.norm = norm;
 			norm.Globals.ResistenceMethod = DIN_EN_1998_NA_DE_basics.DIN_EN_1998_NA_DE_globals.DIN_EN_Resistence_Method.ds;
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			CustomReport_Evidence_Wind_DIN_EN_3D r = new CustomReport_Evidence_Wind_DIN_EN_3D();
@@ -380,7 +376,6 @@ namespace ZALRINIX.Tests
 		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
-			Global.norm = norm;
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			CustomReport_SupportForce r = new CustomReport_SupportForce();
 			r.FillForceTable(b, 0, -1, 0, 0, new Options());
@@ -427,7 +422,6 @@ namespace ZALRINIX.Tests
 		{
 			Install();
 			DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM norm = new DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM();
-			Global.norm = norm;
 			Building_DIN_EN_1998_NA_DE_DIN_1996_3D_EasyFEM b = Building(norm);
 			norm.FillReportAvailableSettings(b, new Options());
 			EventHandler idle = (s, e) =>
